@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace AlarmServerModule
+{
+    class AMPM_A001 : AlarmMessageParseModule
+    {
+        public AMPM_A001() : base()
+        { }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace AlarmServerModule
+{
+    public class AlarmMessageParserException : Exception
+    {
+        public AlarmMessageParserException(string msg)
+            : base("AlarmTypeException. Msg=[" + msg + "]")
+        { }
+    }
+}

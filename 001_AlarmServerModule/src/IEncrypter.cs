@@ -1,0 +1,8 @@
+namespace AlarmServerModule
+{
+    interface IEncrypter
+    {
+        string Encrypt(string input);
+        string Decrypt(string input);
+    }
+}

@@ -1,0 +1,10 @@
+namespace CMS_Libs
+{
+    public class CmsLibrary
+    {
+        public CmsLibrary()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using App.Holders;
+
+namespace App.Holders
+{
+    /// <summary>
+    /// Plain holder of player zoom and channel state. Every value starts at zero.
+    /// </summary>
+    class PlayerViewState
+    {
+        private int _zoomRatio;
+        private int _playCH;
+        private int _checkZoom;
+
+		public PlayerViewState() {}
+
+        public int zoomRatio { get { return _zoomRatio; } set { _zoomRatio = value; } }
+        /// <summary>
+        /// 플레이 CH
+        /// </summary>
+        public int playCH { get { return _playCH; } set { _playCH = value; } }
+        public int checkZoom { get { return _checkZoom; } set { _checkZoom = value; } }
+    }
+}

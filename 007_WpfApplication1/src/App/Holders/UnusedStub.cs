@@ -1,0 +1,9 @@
+namespace App.Holders
+{
+    class UnusedStub
+    {
+        public UnusedStub()
+        {
+        }
+    }
+}

@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Win32;
+
+using System.Windows;
+using System.Windows.Threading;
+using System.Windows.Controls;
+using System.Windows.Automation.Peers;
+using System.Windows.Automation.Provider;
+using System.Windows.Media.Animation;
+using System.IO.Ports;
+
+using System.Management;//signal
+using System.Diagnostics;//pslist
+
+using Support;
+
+namespace WpfApplication1
+{
+    /// <summary>
+    /// MainWindow.xaml 的互動邏輯
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        //treeview uppdate
+        /*mode = 0 update dataview when switching lobby
+         * mode = 1 update dataview,node
+         * */
+       public string[] tvOP_update(TreeViewItem tv,int mode, paraContainer paraC = null)
+
+        {
+            // Slot 2 carries the status and slots 0 and 1 stay null here. Callers read slot 2.
+            string[] ret = new string[3];
+
+            try
+            {
+                switch (mode)
+                {
+
+                    case 0:
+                        //clear others lobby datavies
+
+                        StackPanel stp1 = (StackPanel)tv.Parent;
+                       
+                        // tv's logical parent must be a StackPanel, or the cast above throws and
+                        // the result is "error". Every matching sibling is disabled, including the
+                        // label beside tv itself.
+                        foreach (object c0 in LogicalTreeHelper.GetChildren(stp1))
+                        {
+
+                            // Children are picked only by the length of their runtime type name. A
+                            // match that is not a TextBlock throws on the cast, so the method
+                            // returns "error" and later siblings keep their state.
+                            if (c0.GetType().Name.ToString().Length == 11)//textbolck type is text block 
+                            {
+                                ((TextBlock)c0).SetValue(TextBlock.IsEnabledProperty, false);
+                            }
+
+                        }
+                        ret[2] = "ready";
+                        break;
+                    case 1:
+                        {
+                            // A null container or view leaves the current list untouched.
+                            if (paraC != null&&paraC.datavies!=null)
+                            {
+                                // Invoke runs the rebinding on the UI thread and waits for it, so
+                                // "ready" is set only after the list shows the new view.
+                                Dispatcher.Invoke(new Action(() =>
+                                {
+                                    WindowList.ItemsSource = paraC.datavies;
+                                }));
+                                ret[2] = "ready";
+
+                            }
+                            else
+                            {
+                                ret[2] = "nulldata";
+                            }
+                            break;
+                        }
+                    default:
+                        ret[2] = "error";
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+
+                ret[2] = "error";
+            }
+            return ret;
+        }
+
+        public string[] tvOP_delete(TreeViewItem tv,int mode, paraContainer paraC = null)
+        {
+            string[] ret = new string[3];
+
+            try
+            {
+                // If tv sits directly under the TreeView root, this cast fails and the method
+                // returns "err".
+                TreeViewItem item = (TreeViewItem)ItemsControl.ItemsControlFromItemContainer(tv);
+                switch (mode)
+                {
+                    // Only mode 1 removes the item. Any other mode leaves the tree as it is.
+                    case 1:
+                        item.Items.Remove(tv);
+                        ret[2] = "ready";
+                        break;
+                    default:
+                        ret[2] = "nulldata";
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                ret[2] = "err";
+            }
+            return ret;
+        }
+
+        //when delete, Check DV refer to windows child clear or not
+        public string[] tvOP_checkDvChild(TreeViewItem tv,int mode=0, paraContainer paraC = null)
+        {
+            string[] ret = new string[3];
+
+            ret[2] = "ready";
+            ret[0] = "empty";
+            try
+            {
+                // Only an item with no children is removed.
+                if (tv.Items.Count <= 0)
+                {
+                    // For a top-level item this yields null. The Remove call then throws, so the
+                    // result is "err" with slot 0 still "empty".
+                    TreeViewItem item = ItemsControl.ItemsControlFromItemContainer(tv) as TreeViewItem;
+
+                    item.Items.Remove(tv);
+
+                    ret[0] = "removed";
+                    ret[2] = "ready";
+                }
+                else
+                {
+                    ret[0] = "notEmpty";
+                    ret[2] = "nulldata";
+                }
+           }
+            catch (Exception ex)
+            {
+                ret[2] = "err";
+            }
+            return ret;
+        }
+
+
+
+
+
+
+        /// <summary>
+        /// Nothing here is caught, so a failing source stops the assignments after it.
+        /// </summary>
+        private void LoadResourceStrings()
+        {
+            firstColumnHeader = SingletonHolder0552.Invoke();
+
+            resourceText02 = TextSourceTwo.Invoke();
+
+            resourceText03 = SingletonHolder057.Invoke();
+
+            // Uses the same source as firstColumnHeader, and the later fields repeat several
+            // sources from above.
+            resourceText04 = SingletonHolder0552.Invoke();
+
+            resourceText05 = SingletonHolder093.Invoke();
+
+            resourceText06 = StateMarkerFifteen.Invoke();
+
+            resourceText07 = TextSourceSeven.Invoke();
+
+            resourceText08 = SingletonHolder1162.Invoke();
+
+            resourceText09 = TextSourceNine.Invoke();
+
+            noSelectionMessage = SingletonHolder040.Invoke();
+
+            resourceText11 = "";
+
+            resourceText12 = EmbeddedStrings.ReadString(16488);
+
+            conditionOneText = TextSourceThirteen.Invoke();
+
+            conditionTwoText = SingletonHolder0062.Invoke();
+
+            conditionThreeText = SingletonHolder148.Invoke();
+
+            conditionFourText = Holder025.Invoke();
+
+            conditionFiveText = SingletonHolder116.Invoke();
+
+            defaultConditionText = EmbeddedStrings.ReadString(16499);
+
+            resourceText19 = TextSourceSeven.Invoke();
+
+            resourceText20 = SingletonHolder1162.Invoke();
+
+            resourceText21 = TextSourceNine.Invoke();
+
+            resourceText22 = SingletonHolder0062.Invoke();
+
+            resourceText23 = SingletonHolder148.Invoke();
+
+            resourceText24 = Holder025.Invoke();
+
+            resourceText25 = EmbeddedStrings.ReadString(16534);
+
+            defaultStatusText = Holder137.Invoke();
+
+            readyStatusText = EmbeddedStrings.ReadString(16545);
+
+            resourceText28 = EmbeddedStrings.ReadString(16566);
+
+            resourceText29 = EmbeddedStrings.ReadString(16587);
+
+            resourceText30 = EmbeddedStrings.ReadString(16608);
+
+            resourceText31 = EmbeddedStrings.ReadString(16629);
+
+            resourceText32 = EmbeddedStrings.ReadString(16650);
+
+            busyStatusText = EmbeddedStrings.ReadString(16671);
+
+            resourceText34 = EmbeddedStrings.ReadString(16694);
+
+            resourceText35 = EmbeddedStrings.ReadString(16717);
+
+            resourceText36 = EmbeddedStrings.ReadString(16740);
+
+            resourceText37 = SingletonHolder123.Invoke();
+
+            resourceText38 = Holder106.Invoke();
+
+            resourceText39 = Token48.Invoke();
+
+            resourceText40 = SingletonHolder060.Invoke();
+
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System.Windows.Controls;
+
+namespace WpfApplication1
+{
+    /// <summary>
+    /// Groups one device's id, head and model names, tree root and camera title. Nothing is
+    /// validated; dvid starts at 0 and references start null.
+    /// </summary>
+    public class paraContainer
+    {
+        private int _dvid;
+        private string _headName;
+        private string _modelName;
+        /// <summary>
+        /// Holds a WPF TreeViewItem, which may only be accessed on the thread that created it.
+        /// </summary>
+        private TreeViewItem _tRoot;
+        private deviceCameraTitle_Container _camTitle;
+
+        public paraContainer()
+        {
+        }
+
+        public int dvid
+        {
+            get
+            {
+                return _dvid;
+            }
+            set
+            {
+                _dvid = value;
+            }
+        }
+
+        public string headName
+        {
+            get
+            {
+                return _headName;
+            }
+            set
+            {
+                _headName = value;
+            }
+        }
+
+        public string modelName
+        {
+            get
+            {
+                return _modelName;
+            }
+            set
+            {
+                _modelName = value;
+            }
+        }
+
+        public TreeViewItem tRoot
+        {
+            get
+            {
+                return _tRoot;
+            }
+            set
+            {
+                _tRoot = value;
+            }
+        }
+
+        public deviceCameraTitle_Container camTitle
+        {
+            get
+            {
+                return _camTitle;
+            }
+            set
+            {
+                _camTitle = value;
+            }
+        }
+    }
+}
