@@ -125,6 +125,7 @@ namespace AlarmServerModule
 
         private void Server_OnHttpsRequestArrived(object sender, TinyWebServer.HttpRequestArrivedEventArgs e)
         {
+            Server_OnHttpRequestArrived(sender, e);
         }
     }
 }

@@ -40,7 +40,44 @@ namespace AlarmServerModule
         /// <returns></returns>
         public string Encrypt(string input)
         {
-            return null;
+            string ret = "";
+            Random rnd = new Random();
+
+            // 104 chars per block; an empty input still makes one block.
+            int start = 0;
+            do
+            {
+                string part = input.Substring(start, Math.Min(104, input.Length - start));
+                start += 104;
+
+                // plain block: [0..15] key, [16] length, [24..] text, the rest random.
+                int[] Plain = new int[128];
+                for (int i = 0; i < Plain.Length; i++)
+                    Plain[i] = rnd.Next(256);
+                Plain[16] = part.Length;
+                for (int i = 0; i < part.Length; i++)
+                    Plain[24 + i] = Convert.ToByte(part[i]); // throws for chars above U+00FF
+
+                // step 1st: shift groups and place them in column order
+                int[] OutVal = new int[128];
+                for (int i = 0; i < GroupPos.Length; i++)
+                {
+                    int pos = GroupPos[i];
+                    for (int j = 0; j < 8; j++)
+                        OutVal[(16 * j) + pos] = (i < 2) ? Plain[(8 * i) + j] : GetShiftedValue(Plain[(8 * i) + j], Plain[pos], 0);
+                }
+
+                // step 2nd: check sums of the 32-byte groups, as CheckSumVerify reads them
+                List<List<int>> ListGroup = ListChunk(OutVal.ToList(), 32);
+                for (int g = 0; g < ListGroup.Count; g++)
+                    OutVal[(16 * (g + 1)) + GroupPos[2]] = GetCheckSum(ListGroup[g], 2, g);
+
+                foreach (int v in OutVal)
+                    ret += v.ToString("X2");
+            }
+            while (start < input.Length);
+
+            return ret;
         }
 
         /// <summary>

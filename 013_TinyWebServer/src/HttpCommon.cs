@@ -30,4 +30,7 @@ namespace TinyWebServer
     {
         HttpAuthenticationResult Verify(HttpListenerContext context, HttpResponseContainer ResponseContainer);
     }
+
+    class HttpAuthenticationResult
+    { }
 }
