@@ -2,7 +2,7 @@ using System.Reflection;
 
 [assembly: System.Runtime.InteropServices.ComVisibleAttribute(false)]
 [assembly: System.Runtime.InteropServices.TypeLibVersionAttribute(1, 0)]
-[assembly: System.Windows.Forms.AxHost.Data.ImportTypeLibAttribute("ConfigOcx.ocx")]
+[assembly: System.Runtime.InteropServices.ImportedFromTypeLibAttribute("ConfigOcx.ocx")]
 [assembly: AssemblyVersionAttribute("1.0.0.0")]
 
 namespace AxConfigOcxLib {

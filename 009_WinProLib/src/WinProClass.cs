@@ -22,5 +22,12 @@ namespace WinProLib
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		public virtual extern int GetHWND();
+
+		[DispId(2)]
+		public virtual extern int CH { get; set; }
+
+		public virtual extern event _DWinProEvents_DblClickEventHandler DblClick;
+		public virtual extern event _DWinProEvents_VideoMouseWheelEventHandler VideoMouseWheel;
+		public virtual extern event _DWinProEvents_ClickEventHandler Click;
 	}
 }

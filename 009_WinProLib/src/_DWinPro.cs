@@ -17,5 +17,8 @@ namespace WinProLib
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
 		int GetHWND();
+
+		[DispId(2)]
+		int CH { get; set; }
 	}
 }

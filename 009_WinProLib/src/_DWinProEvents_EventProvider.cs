@@ -196,7 +196,7 @@ namespace WinProLib {
         ///Dispose
         ///</summary>
         public void Dispose() {
-            this.Finalize();
+            this.Cleanup();
             // Cleanup has just run, so the finalizer is suppressed to keep it from running a
             // second time.
             GC.SuppressFinalize(this);

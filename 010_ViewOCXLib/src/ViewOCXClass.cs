@@ -529,5 +529,11 @@ namespace ViewOCXLib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetExtendDataEx([In] int CH, [In] int dataType);
+
+        public virtual extern event _DViewOCXEvents_ChannelStatusEventHandler ChannelStatus;
+        public virtual extern event _DViewOCXEvents_PlayTimeEventHandler PlayTime;
+        public virtual extern event _DViewOCXEvents_ViewerStatusEventHandler ViewerStatus;
+        public virtual extern event _DViewOCXEvents_ViewSnapshotEventEventHandler ViewSnapshotEvent;
+        public virtual extern event _DViewOCXEvents_ViewerStringStatusEventHandler ViewerStringStatus;
     }
 }

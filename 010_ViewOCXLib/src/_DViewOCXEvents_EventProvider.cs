@@ -312,7 +312,7 @@ namespace ViewOCXLib
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Finalization is suppressed after the cleanup has already run, so the finalizer does
             // not repeat it.
             GC.SuppressFinalize(this);
