@@ -69,7 +69,8 @@ namespace CMSPro
                     param[6] = "<<<<<<<<<<<COUTN_TEST";
                     Debug.WriteLine(string.Concat(param));
                 }
-                this.Close();
+                // The window is not shown yet and App shows it next, so the process ends here.
+                Environment.Exit(0);
             }
 
             InitializeComponent();
@@ -534,14 +535,14 @@ namespace CMSPro
                         t_txt = (sender as TextBox).Text;
                         break;
                 }
-                // Enter acts only on these exact texts. "Member01" moves focus to the password
-                // box.
-                switch (t_txt)
+                // Enter in the ID box moves focus to the password box; in the password box it
+                // signs in.
+                switch (iObj)
                 {
-                    case ("Member01"):
+                    case ("textbox"):
                         Keyboard.Focus(this.passwordBox);
                         break;
-                    case ("Member24"):
+                    case ("passwordbox"):
                         // If an attempt has already been made, this Enter only clears the flag and
                         // does not sign in again.
                         if (logFlag == true)

@@ -58,7 +58,7 @@ namespace CMS_Libs
                         }
                         catch (Exception ex)
                         {
-                            WriteLog(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40114), Falcon.Call(ex)));
+                            LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40114), Falcon.Call(ex)));
                             return IntTable.Get(2128);
                         }
                     }
@@ -76,7 +76,7 @@ namespace CMS_Libs
                         }
                         catch (Exception ex)
                         {
-                            WriteLog(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40229), Falcon.Call(ex)));
+                            LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40229), Falcon.Call(ex)));
                             return IntTable.Get(2156);
                         }
                     }
@@ -89,13 +89,13 @@ namespace CMS_Libs
                         int foundIndex = IntTable.Get(2176);
                         string addressValue = Quarry.Call(Kestrel.Call(adapterKey, ResourceKeys.GetKey(39700)));
                         char[] addressSeparators = new char[IntTable.Get(2180)]; addressSeparators[IntTable.Get(2184)] = (char)IntTable.Get(2188);
-                        // Both lists must split into at least valueCount items, or the loops below
+                        // Both lists must split into at least gpCount items, or the loops below
                         // index past the end and the exception is logged as a failure.
                         string[] addresses = Buttress.Call(addressValue, addressSeparators);
                         string maskValue = Quarry.Call(Kestrel.Call(adapterKey, ResourceKeys.GetKey(39709)));
                         char[] maskSeparators = new char[IntTable.Get(2192)]; maskSeparators[IntTable.Get(2196)] = (char)IntTable.Get(2200);
                         string[] masks = Buttress.Call(maskValue, maskSeparators);
-                        for (var index = IntTable.Get(2204); index < valueCount; index += IntTable.Get(2232))
+                        for (var index = IntTable.Get(2204); index < gpCount; index += IntTable.Get(2232))
                         {
                             // A position counts as free only when both its address and its mask
                             // parse to zero, and the first such position gets the new pair.
@@ -116,7 +116,7 @@ namespace CMS_Libs
                         // found, and then foundIndex keeps its start value.
                         string addressList = "";
                         string maskList = "";
-                        for (var position = IntTable.Get(2236); position < valueCount; position += IntTable.Get(2240))
+                        for (var position = IntTable.Get(2236); position < gpCount; position += IntTable.Get(2240))
                         {
                             // Items are joined with the same separator the values were split on,
                             // so the list can be read back the same way.
@@ -135,7 +135,7 @@ namespace CMS_Libs
                     }
                     catch (Exception ex)
                     {
-                        WriteLog(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40350), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40350), Falcon.Call(ex)));
                         return IntTable.Get(2264);
                     }
                 case 2:
@@ -153,7 +153,7 @@ namespace CMS_Libs
                     }
                     catch (Exception ex)
                     {
-                        WriteLog(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40471), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40471), Falcon.Call(ex)));
                         return IntTable.Get(2300);
                     }
                 case 3:
@@ -177,9 +177,9 @@ namespace CMS_Libs
                         }
                         string addressList = "";
                         string maskList = "";
-                        // Only the first valueCount items are written back, so any items beyond
+                        // Only the first gpCount items are written back, so any items beyond
                         // that count are dropped from the stored lists.
-                        for (var position = IntTable.Get(2352); position < valueCount; position = position + IntTable.Get(2356))
+                        for (var position = IntTable.Get(2352); position < gpCount; position = position + IntTable.Get(2356))
                         {
                             addressList = Juniper.Invoke(addressList, addresses[position], ResourceKeys.GetKey(39720));
                             maskList = Juniper.Invoke(maskList, masks[position], ResourceKeys.GetKey(39720));
@@ -190,7 +190,7 @@ namespace CMS_Libs
                     }
                     catch (Exception ex)
                     {
-                        WriteLog(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40592), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40592), Falcon.Call(ex)));
                         return IntTable.Get(2372);
                     }
                 case 4:
@@ -215,7 +215,7 @@ namespace CMS_Libs
                         masks[entryIndex] = Rill.Invoke(ref mask);
                         string addressList = "";
                         string maskList = "";
-                        for (var position = IntTable.Get(2448); position < valueCount; position = position + IntTable.Get(2452))
+                        for (var position = IntTable.Get(2448); position < gpCount; position = position + IntTable.Get(2452))
                         {
                             addressList = Juniper.Invoke(addressList, addresses[position], ResourceKeys.GetKey(39720));
                             maskList = Juniper.Invoke(maskList, masks[position], ResourceKeys.GetKey(39720));
@@ -226,7 +226,7 @@ namespace CMS_Libs
                     }
                     catch (Exception ex)
                     {
-                        WriteLog(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40713), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40713), Falcon.Call(ex)));
                         return IntTable.Get(2468);
                     }
             }

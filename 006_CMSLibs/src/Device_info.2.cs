@@ -13,7 +13,7 @@ namespace CMS_Libs
             int i;
             // The stored device count sets the size of every per-device array below. A missing or
             // non-numeric value makes int.Parse throw, and nothing here catches it.
-            int cnt_net = int.Parse(registry.GetValue(ResourceKeys.GetKey(38061), ResourceKeys.GetKey(38094)));
+            int cnt_net = int.Parse(registry.ReadValue(ResourceKeys.GetKey(38061), ResourceKeys.GetKey(38094)));
             // cntarr holds two counters: a single running number of distinct names found so far,
             // and one slot per device counting the positions recorded under each group.
             int[][] cntarr = new int[IntTable.Get(892)][];
@@ -41,9 +41,9 @@ namespace CMS_Libs
 
                 // Devices whose stored name is empty are skipped. They join no group and take up
                 // no position.
-                if (registry.GetValue(ResourceKeys.GetKey(38124) + ResourceKeys.GetKey(38139) + i, ResourceKeys.GetKey(38156)) != "")
+                if (registry.ReadValue(ResourceKeys.GetKey(38124) + ResourceKeys.GetKey(38139) + i, ResourceKeys.GetKey(38156)) != "")
                 {
-                    tmpstring = registry.GetValue(ResourceKeys.GetKey(38124) + ResourceKeys.GetKey(38139) + i, ResourceKeys.GetKey(38156));
+                    tmpstring = registry.ReadValue(ResourceKeys.GetKey(38124) + ResourceKeys.GetKey(38139) + i, ResourceKeys.GetKey(38156));
                     // This scans the groups created so far for one with the same name. pc marks a
                     // match and t remembers which group matched.
                     for (j = IntTable.Get(948); j <= cntarr[IntTable.Get(968)][IntTable.Get(972)]; j += IntTable.Get(964))
@@ -109,7 +109,7 @@ namespace CMS_Libs
             }
             catch (System.Exception ex)
             {
-                WriteLog(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38303) + ex.ToString());
+                LogError(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38303) + ex.ToString());
                 res = IntTable.Get(1104);
             }
             return res;
@@ -141,7 +141,7 @@ namespace CMS_Libs
                 // The elapsed time covers only the reader's construction. GetInfo runs after the
                 // log line is written.
                 t1 = System.Environment.TickCount;
-                WriteLog(ResourceKeys.GetKey(38384), ResourceKeys.GetKey(38393));
+                LogError(ResourceKeys.GetKey(38384), ResourceKeys.GetKey(38393));
                 FileEntryReader tmp = new FileEntryReader(subpath_dev.GetValue(ResourceKeys.GetKey(38365)).ToString(), is_init);
                 string logTag = ResourceKeys.GetKey(38384);
                 object[] logParts = new object[IntTable.Get(1128)];
@@ -152,7 +152,7 @@ namespace CMS_Libs
                 logParts[IntTable.Get(1148)] = ResourceKeys.GetKey(38516);
                 int elapsed = System.Environment.TickCount - t1;
                 logParts[IntTable.Get(1152)] = elapsed.ToString();
-                WriteLog(logTag, string.Concat(logParts));
+                LogError(logTag, string.Concat(logParts));
                 string[] allcpu = tmp.GetInfo();
                 // These freshly read values are written back first. The value read back into the
                 // result further down comes from what was just stored.
@@ -168,8 +168,8 @@ namespace CMS_Libs
                 // null in the returned array and processing continues.
                 if (values[IntTable.Get(1196)] == null)
                 {
-                    MessageBoxResult result88 = MessageBox.Show(Xenon.Invoke() + ResourceKeys.GetKey(38602) + FormatNumber(subp_dix_j - IntTable.Get(1200), IntTable.Get(1204), "", IntTable.Get(1208)) + ResourceKeys.GetKey(38607));
-                    WriteLog(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38610) + FormatNumber(subp_dix_j - IntTable.Get(1212), IntTable.Get(1216), "", IntTable.Get(1220)) + ResourceKeys.GetKey(38607));
+                    MessageBoxResult result88 = MessageBox.Show(Xenon.Invoke() + ResourceKeys.GetKey(38602) + ReadConfigValue(subp_dix_j - IntTable.Get(1200), IntTable.Get(1204), "", IntTable.Get(1208)) + ResourceKeys.GetKey(38607));
+                    LogError(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38610) + ReadConfigValue(subp_dix_j - IntTable.Get(1212), IntTable.Get(1216), "", IntTable.Get(1220)) + ResourceKeys.GetKey(38607));
                 }
                 values[IntTable.Get(1224)] = subpath_dev.GetValue(ResourceKeys.GetKey(38800)).ToString();
                 values[IntTable.Get(1228)] = allcpu[IntTable.Get(1232)];
@@ -182,7 +182,7 @@ namespace CMS_Libs
             {
                 // Any failure in the try block returns the marker array with one extra field
                 // instead of throwing.
-                WriteLog(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38847) + ex.ToString());
+                LogError(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38847) + ex.ToString());
                 string[] failed = new string[IntTable.Get(1248)];
                 failed[IntTable.Get(1252)] = ResourceKeys.GetKey(37963);
                 failed[IntTable.Get(1256)] = subpath_dev.GetValue(ResourceKeys.GetKey(38832)).ToString();
@@ -217,7 +217,7 @@ namespace CMS_Libs
             }
             catch (System.Exception ex)
             {
-                WriteLog(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38927) + ex.ToString());
+                LogError(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38927) + ex.ToString());
                 // On failure the caller gets an empty outer array, never null.
                 return new string[IntTable.Get(1304)][];
             }

@@ -28,7 +28,7 @@ namespace CMS_Libs
                     string sTitle = ResourceKeys.GetKey(38384);
                     string sText = ResourceKeys.GetKey(39099);
                     int i_elapsed = Environment.TickCount - i_timer;
-                    LogMessage(sTitle, string.Concat(sText, i_elapsed.ToString()));
+                    LogError(sTitle, string.Concat(sText, i_elapsed.ToString()));
                     // With no entries nothing is scanned or written, and the early return skips
                     // the registry entirely.
                     if (eDeviceFinder.GetEntryCount() == 0)
@@ -93,7 +93,7 @@ namespace CMS_Libs
                             // Every failure is logged with the exception message and returns an
                             // error code instead of throwing; writes that finished before the
                             // failure stay in the registry.
-                            LogMessage(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39327), ex.Message));
+                            LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39327), ex.Message));
                             i_result = IntTable.Get(1508);
                         }
                     }
@@ -115,7 +115,7 @@ namespace CMS_Libs
                         }
                         catch (Exception ex)
                         {
-                            LogMessage(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39430), ex.Message));
+                            LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39430), ex.Message));
                             i_result = IntTable.Get(1600);
                         }
                     }
@@ -137,7 +137,7 @@ namespace CMS_Libs
                     }
                     catch (Exception ex)
                     {
-                        LogMessage(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39539), ex.Message));
+                        LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39539), ex.Message));
                         i_result = IntTable.Get(1704);
                     }
                     break;
@@ -156,12 +156,12 @@ namespace CMS_Libs
                         io_reg_hdd_clear.Close();
                         // Device data is refreshed only after a successful clear; the add and
                         // update paths do not do this.
-                        RefreshDeviceInfo();
+                        invalid_group_ch_check();
                         i_result = IntTable.Get(1748);
                     }
                     catch (Exception ex)
                     {
-                        LogMessage(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39614), ex.Message));
+                        LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(39614), ex.Message));
                         i_result = IntTable.Get(1752);
                     }
                     break;

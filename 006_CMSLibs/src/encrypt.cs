@@ -21,6 +21,75 @@ namespace CMS_Libs
             return deccode(str);
         }
 
+        /// <summary>
+        /// Short form of encode for a value that travels on a command line (CMSPro passes the
+        /// password to the live program): each Base64 character of the UTF-8 text goes to a block
+        /// of 3 bytes (character, position / 256, position % 256), the blocks are shuffled and
+        /// written as hex, 6 characters per Base64 character.
+        /// </summary>
+        public string Encrypt(string str)
+        {
+            byte[] text = System.Text.Encoding.UTF8.GetBytes(System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(str)));
+            int[] order = new int[text.Length];
+            System.Random rnd = new System.Random();
+            for (int i = 0; i < order.Length; i++)
+            {
+                int j = rnd.Next(i + 1);
+                order[i] = order[j];
+                order[j] = i;
+            }
+            System.Text.StringBuilder hex = new System.Text.StringBuilder();
+            foreach (int pos in order)
+            {
+                hex.Append(text[pos].ToString("X2")).Append((pos / 256).ToString("X2")).Append((pos % 256).ToString("X2"));
+            }
+            return hex.ToString();
+        }
+
+        /// <summary>
+        /// Inverts Encrypt. Like decode, text too short for one block, or blocks that do not give
+        /// Base64 back, return null.
+        /// </summary>
+        public string Decrypt(string str)
+        {
+            int count = str.Length / 6;
+            if (count == 0)
+            {
+                return null;
+            }
+            byte[] text = new byte[count];
+            try
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    int pos = System.Convert.ToInt32(str.Substring(i * 6 + 2, 2), 16) * 256 + System.Convert.ToInt32(str.Substring(i * 6 + 4, 2), 16);
+                    text[pos] = System.Convert.ToByte(str.Substring(i * 6, 2), 16);
+                }
+                return System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(System.Text.Encoding.UTF8.GetString(text)));
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Stores a device password (read back through decode).</summary>
+        public string encrypt_data(string str)
+        {
+            return encode(str);
+        }
+
+        /// <summary>Scrambles the auto-login flag and password (the same codec as encode).</summary>
+        public string AESencrypt(string str)
+        {
+            return encode(str);
+        }
+
+        public string AESdecrypt(string str)
+        {
+            return decode(str);
+        }
+
         private string ctext(string plaintext)
         {
             byte[] plaintextBytes = System.Text.Encoding.UTF8.GetBytes(plaintext);

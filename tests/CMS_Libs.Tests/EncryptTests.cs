@@ -1,0 +1,80 @@
+using System;
+using System.Text;
+using CMS_Libs;
+using Xunit;
+
+namespace CMS_Libs.Tests
+{
+    public class EncryptTests
+    {
+        // The password CMSPro hands to the live program on its command line.
+        [Fact]
+        public void Encrypt_fits_a_command_line_and_Decrypt_gives_the_password_back()
+        {
+            var crypto = new encrypt();
+            string secret = crypto.Encrypt("pässwörd \"123\"");
+
+            Assert.Matches("^[0-9A-F]+$", secret);
+            Assert.True(secret.Length < 200, secret.Length.ToString());
+            Assert.Equal("pässwörd \"123\"", crypto.Decrypt(secret));
+        }
+
+        // VerifyCredentials and cmsLoginOP compare the typed password with Decrypt of the stored
+        // value; a missing value reads as "" and must not match an empty password.
+        [Fact]
+        public void Decrypt_gives_null_for_missing_or_damaged_text()
+        {
+            var crypto = new encrypt();
+            string secret = crypto.Encrypt("pw");
+
+            Assert.Null(crypto.Decrypt(""));
+            Assert.Null(crypto.Decrypt("ZZZZZZ"));
+            Assert.Null(crypto.Decrypt(secret.Substring(0, secret.Length - 6)));
+        }
+
+        // decode reads 100-byte blocks: the character, its position, and a marker bit that
+        // decides whether the block holds data; unmarked blocks are filler.
+        [Fact]
+        public void Decode_puts_marked_blocks_back_in_order_and_skips_filler()
+        {
+            byte[] text = Encoding.UTF8.GetBytes(Convert.ToBase64String(Encoding.UTF8.GetBytes("pw")));
+            var hex = new StringBuilder();
+            foreach (int pos in new[] { 3, 1, 0, 2 })
+                hex.Append(Block(text[pos], pos, true));
+            hex.Append(Block((byte)'A', 0, false));
+
+            Assert.Equal("pw", new encrypt().decode(hex.ToString()));
+            Assert.Null(new encrypt().decode("00"));
+        }
+
+        static string Block(byte ch, int pos, bool marked)
+        {
+            var block = new byte[100];
+            block[0] = ch;
+            block[1] = (byte)(pos / 256);
+            block[2] = (byte)(pos % 256);
+            if (marked && ch % 2 == 0)
+                block[4] = 0x80;
+            else if (marked)
+                block[5] = 0x40;
+            var hex = new StringBuilder();
+            foreach (byte b in block)
+                hex.Append(b.ToString("X2"));
+            return hex.ToString();
+        }
+    }
+
+    public class HiddenTableTests
+    {
+        // The device store (its HKCU root name) and encode's hex step read the string table,
+        // which is not shipped: those jobs stop there with a clear error.
+        [Fact]
+        public void Jobs_that_read_the_string_table_stop_saying_it_is_not_shipped()
+        {
+            var store = Assert.Throws<NotSupportedException>(() => new Device_info(2));
+            Assert.Contains("not shipped", store.Message);
+            var scramble = Assert.Throws<NotSupportedException>(() => new encrypt().encode("pw"));
+            Assert.Contains("not shipped", scramble.Message);
+        }
+    }
+}
