@@ -68,7 +68,7 @@ namespace Support {
                     progressBar.Value = (int)((double)(args.BytesReceived / EmbeddedData.ReadInt32(16712) / EmbeddedData.ReadInt32(16716)) / totalSize * EmbeddedData.ReadDouble(16720));
                     WpfApplication1.downloadProgress window = progressWindow;
                     var receivedSize = args.BytesReceived / EmbeddedData.ReadInt32(16728) / EmbeddedData.ReadInt32(16732);
-                    window.setReceivedSize(receivedSize.ToString());
+                    window.progressUpdate(receivedSize.ToString());
                 } else {
                     string format = EmbeddedStrings.ReadString(17600);
                     // Console mode divides raw bytes by totalSize with no unit scaling, unlike the
@@ -120,7 +120,7 @@ namespace Support {
             progressBar.Width = EmbeddedData.ReadDouble(16752);
             progressBar.Height = EmbeddedData.ReadDouble(16760);
             progressBar.Margin = new Thickness(EmbeddedData.ReadDouble(16768));
-            progressWindow.addProgressBar(progressBar, totalSize.ToString());
+            progressWindow.appendItem(progressBar, totalSize.ToString());
         }
     }
 }

@@ -62,7 +62,7 @@ class PortMonitor
                 if (PortChanged != null)
                 {
                     // Camera state
-                    int[] iDvIDs = _devices.returnAllCamEnableState_DvIDArray();    
+                    int[] iDvIDs = _devices.getAllDeviceID();    
 
                     List<Thread> checkThr = new List<Thread>();
 
@@ -74,7 +74,7 @@ class PortMonitor
                         // so it is not reported as changed yet.
                         if (!checkCamDvIDExist(iDvIDs[i])) // Check id exist or not     
                         {
-                            int result = Convert.ToInt32(_devices.isCamEnable(iDvIDs[i], EmbeddedStrings.ReadString(784), EmbeddedData.ReadInt32(17572))); // ask camera service for status
+                            int result = Convert.ToInt32(_devices.get_RegDV(iDvIDs[i], EmbeddedStrings.ReadString(784), EmbeddedData.ReadInt32(17572))); // ask camera service for status
                             tempDv = new PortChangeItem();
                             tempDv.dvID = iDvIDs[i];
                             tempDv.oldRtspPort = result;
@@ -171,7 +171,7 @@ class PortMonitor
             int iDvID = (int)dvID;
 
             // Ask device for RTSP port
-            string[] rtspPort = _devices.getCamRtspPort(iDvID, EmbeddedData.ReadInt32(17596), EmbeddedData.ReadInt32(17600) != 0);
+            string[] rtspPort = _devices.get_device_info(iDvID, EmbeddedData.ReadInt32(17596), EmbeddedData.ReadInt32(17600) != 0);
 
 
             // Compare old and new port

@@ -148,7 +148,7 @@ namespace Support {
         }
         private void LogError(string title, string message) {
             ErrorReporter reporter = new ErrorReporter();
-            reporter.ceac9814f32b1d66815c268c867a84529(title, message);
+            reporter.Report(title, message);
         }
     }
 }

@@ -10,6 +10,10 @@ namespace WpfApplication1
         /// Static, so every converter instance shares it, and clearDict on one clears them all.
         /// </summary>
         private static Dictionary<DateTime, string> dict = new Dictionary<DateTime, string>();
+        /// <summary>
+        /// The converter the archive calendar was last built with (BuildArchiveCalendar).
+        /// </summary>
+        public static ArchiveRedLetterDayConverter Instance { get; set; }
         public void clearDict()
         {
             dict.Clear();

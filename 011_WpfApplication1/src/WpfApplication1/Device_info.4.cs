@@ -87,7 +87,7 @@ namespace WpfApplication1
                         continue;
                     }
 
-                    chNum = Int32.Parse(ReadDeviceName(i5 - 1, Support.EmbeddedStrings.ReadString(750), Support.EmbeddedData.ReadInt32(1740)));
+                    chNum = Int32.Parse(get_RegDV(i5 - 1, Support.EmbeddedStrings.ReadString(750), Support.EmbeddedData.ReadInt32(1740)));
                     for (i2 = 0; i2 < iArr.Length; i2++)
                     {
                         if (iArr[i2] == 0)

@@ -22,11 +22,11 @@ namespace WpfApplication1
 
             int ret = 0;
 
-            ret = API.GetDeviceInfo(deviceInfo);
+            ret = deviceInfo.load();
 
             LoadSettings();
 
-            MAX_DEVICE = API.GetMaxDeviceNum(deviceInfo);
+            MAX_DEVICE = deviceInfo.getDeviceCountInReg();
 
             // All three arrays have length MAX_DEVICE, so an index from one loop addresses the
             // same device in each.
@@ -119,7 +119,7 @@ namespace WpfApplication1
 
             for (int i = EmbeddedData.ReadInt32(9284); i < deviceIpStat.Length; i += EmbeddedData.ReadInt32(9304))
             {
-                string[] tempArr = API.GetDeviceInfo(deviceInfo, i, EmbeddedData.ReadInt32(9288), EmbeddedData.ReadInt32(9292) != 0);
+                string[] tempArr = deviceInfo.get_device_info(i, EmbeddedData.ReadInt32(9288), EmbeddedData.ReadInt32(9292) != 0);
                 // Slots whose entry doesn't match get an empty string, so every slot the loop
                 // visits is non-null.
                 if (tempArr[EmbeddedData.ReadInt32(9296)].CompareTo(EmbeddedStrings.ReadString(106)) == 0)
@@ -251,7 +251,7 @@ namespace WpfApplication1
                 // Clears each screen up to the count from ComputeMaxSize by passing empty strings.
                 for (int i = EmbeddedData.ReadInt32(9400); i < cnt; i += EmbeddedData.ReadInt32(9408))
                 {
-                    int nj = m_view_ocx.SetScreen(i, "", "", EmbeddedData.ReadInt32(9404), "", "");
+                    int nj = m_view_ocx.OpenStream(i, "", "", EmbeddedData.ReadInt32(9404), "", "");
                 }
             }
 

@@ -34,10 +34,10 @@ namespace WpfApplication1
             else
             {
                 // CameraTable rows hold the unit id in [1] and the path row index in [3]; this
-                // form of Spot is read as [0] address, [2] layout, [3] compression, [4] transmit
+                // form of get_device_info is read as [0] address, [2] layout, [3] compression, [4] transmit
                 // mode.
-                string[] info_each_unit = deviceInfo.Spot(int.Parse(CameraTable[activeChannel][1]), 0, false);
-                string[][] info_each_unit_more = deviceInfo.Spot_array(int.Parse(CameraTable[activeChannel][1]));
+                string[] info_each_unit = deviceInfo.get_device_info(int.Parse(CameraTable[activeChannel][1]), 0, false);
+                string[][] info_each_unit_more = deviceInfo.get_device_camera_info(int.Parse(CameraTable[activeChannel][1]));
 
                 device_ip = info_each_unit[0];
                 screen_layout = int.Parse(info_each_unit[2]);
@@ -65,15 +65,15 @@ namespace WpfApplication1
             }
             // Both take the previous RowCounts[0] before it is set to 1 below.
             selectedIndex = currentCount = RowCounts[0];
-            int re = ViewOCX_Enhance.SetPlayerVolume(m_view_ocx, (int)PositionSlider.Value);
+            int re = m_view_ocx.SetAudioVolume((int)PositionSlider.Value);
             string s2 = "";
             int port2 = 4012;
             // Open uses the address and port returned here through ref, not device_ip itself.
-            bool m = ConfigOcxLib.ConfigOcx.checkIPDeviceActive(device_ip, screen_layout, ref s2, ref port2);
-            int open = ViewOCX_Enhance.Open(m_view_ocx, activeChannel, s2, unit_video_path, port2, device_video_compress, device_video_transmit);
-            int play = ViewOCX_Enhance.EnablePlayRealVideo(m_view_ocx, 1, activeChannel);
-            int play1 = ViewOCX_Enhance.EnableAudio(m_view_ocx, 1);
-            int play2 = ViewOCX_Enhance.Play(m_view_ocx, 0);
+            bool m = Global.getDestinationAddressPort(device_ip, screen_layout, ref s2, ref port2);
+            int open = m_view_ocx.OpenStream(activeChannel, s2, unit_video_path, port2, device_video_compress, device_video_transmit);
+            int play = m_view_ocx.SetLayoutInfo(1, activeChannel);
+            int play1 = m_view_ocx.SetAudioCH(1);
+            int play2 = m_view_ocx.PlayStream(0);
             // 1 marks single-channel playback; RenderPages sets 0.
             RowCounts[0] = 1;
         }
@@ -86,10 +86,10 @@ namespace WpfApplication1
             // Every channel takes address and stream settings from the unit of CameraTable[0];
             // only the path row, CameraTable[i][3], differs per channel.
             int unit_id = int.Parse(CameraTable[0][1]);
-            string[][] unit_excel = deviceInfo.Spot_array(unit_id);
-            // This form of Spot is read as [0] address, [1] layout, [2] compression, [3] transmit
+            string[][] unit_excel = deviceInfo.get_device_camera_info(unit_id);
+            // This form of get_device_info is read as [0] address, [1] layout, [2] compression, [3] transmit
             // mode, [4] channel count.
-            string[] unit_do = deviceInfo.Spot(unit_id, 2, true);
+            string[] unit_do = deviceInfo.get_device_info(unit_id, 2, true);
             int line_amount = int.Parse(unit_do[4]);
 
             RowCounts[1] = j;
@@ -131,10 +131,10 @@ namespace WpfApplication1
                 }
                 string play_device_ip = "";
                 int play_port2 = 4012;
-                bool play_m = ConfigOcxLib.ConfigOcx.checkIPDeviceActive(device_ip, screen_layout, ref play_device_ip, ref play_port2);
-                int play_open = ViewOCX_Enhance.Open(m_view_ocx, i, play_device_ip, unit_video_path, play_port2, device_video_compress, device_video_transmit);
+                bool play_m = Global.getDestinationAddressPort(device_ip, screen_layout, ref play_device_ip, ref play_port2);
+                int play_open = m_view_ocx.OpenStream(i, play_device_ip, unit_video_path, play_port2, device_video_compress, device_video_transmit);
             }
-            int speaker_size_2 = ViewOCX_Enhance.SetPlayerVolume(m_view_ocx, (int)PositionSlider.Value);
+            int speaker_size_2 = m_view_ocx.SetAudioVolume((int)PositionSlider.Value);
             RowCounts[0] = 0;
             SetScaleMode(KeyMessage.Done);
         }
@@ -158,8 +158,8 @@ namespace WpfApplication1
                 // Channels at or past deviceCode keep the empty values.
                 if (activeChannel < int.Parse(deviceCode))
                 {
-                    string[] info_each_unit = deviceInfo.Spot(int.Parse(CameraTable[activeChannel][1]), 0, false);
-                    string[][] info_each_unit_more = deviceInfo.Spot_array(int.Parse(CameraTable[activeChannel][1]));
+                    string[] info_each_unit = deviceInfo.get_device_info(int.Parse(CameraTable[activeChannel][1]), 0, false);
+                    string[][] info_each_unit_more = deviceInfo.get_device_camera_info(int.Parse(CameraTable[activeChannel][1]));
 
                     device_ip = info_each_unit[0];
                     screen_layout = int.Parse(info_each_unit[2]);
@@ -176,11 +176,11 @@ namespace WpfApplication1
                 }
             }
             selectedIndex = currentCount = RowCounts[0];
-            int re = ViewOCX_Enhance.SetPlayerVolume(m_view_ocx, (int)PositionSlider.Value);
+            int re = m_view_ocx.SetAudioVolume((int)PositionSlider.Value);
             string s2 = "";
             int port = 4012;
-            bool connect_st = ConfigOcxLib.ConfigOcx.checkIPDeviceActive(device_ip, screen_layout, ref s2, ref port);
-            int pannel = ViewOCX_Enhance.Open(m_view_ocx, activeChannel, s2, unit_video_path, port, device_video_compress, device_video_transmit);
+            bool connect_st = Global.getDestinationAddressPort(device_ip, screen_layout, ref s2, ref port);
+            int pannel = m_view_ocx.OpenStream(activeChannel, s2, unit_video_path, port, device_video_compress, device_video_transmit);
             SetScaleMode(KeyMessage.Done);
             RowCounts[0] = 1;
         }

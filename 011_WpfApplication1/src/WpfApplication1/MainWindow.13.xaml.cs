@@ -267,7 +267,7 @@ namespace WpfApplication1
                 // The panel video is stopped only when is_pannel_video_pos reports false. With no
                 // viewer control, nothing happens.
                 if (!m_view_ocx.is_pannel_video_pos())
-                    m_view_ocx.stop_pannel_video(nWinRowNum);
+                    m_view_ocx.StopStreamByCH(nWinRowNum);
             }
         }
         #endregion

@@ -158,9 +158,9 @@ namespace WpfApplication1
             {
                 ItemCollection dto = PageGrid.Items;
                 MyData _myData = new MyData();
-                _myData.ch_Order = Int32.Parse((rows[i])[EmbeddedData.ReadInt32(12948)]);
-                _myData.ch_Details = (rows[i])[EmbeddedData.ReadInt32(12952)];
-                _myData.ch_BitRate = (rows[i])[EmbeddedData.ReadInt32(12956)];
+                _myData.id = Int32.Parse((rows[i])[EmbeddedData.ReadInt32(12948)]);
+                _myData.strDateTime = (rows[i])[EmbeddedData.ReadInt32(12952)];
+                _myData.strStatus = (rows[i])[EmbeddedData.ReadInt32(12956)];
                 // Adding straight to Items throws InvalidOperationException if PageGrid has an
                 // ItemsSource bound.
                 int dti = dto.Add(_myData);

@@ -23,10 +23,10 @@ namespace WpfApplication1
 
             rows = new string[devlist_size / 5][];
 
-            int mode = deviceInfo.GetCondition(1, 0);
-            int nCmd = deviceInfo.GetCondition(2, 0);//検索対象コマンド
+            int mode = deviceInfo.dateTimeFormatOP(1, 0);
+            int nCmd = deviceInfo.dateTimeFormatOP(2, 0);//検索対象コマンド
             InitializeViewOcx();
-            int ret = m_view_ocx.SetSearchCondition(mode, nCmd);
+            int ret = m_view_ocx.SetDateTimeFormat(mode, nCmd);
             string ipinfo;
             // Each device takes 5 consecutive entries. The loop condition skips an incomplete
             // group at the end, so rows.Length (devlist_size / 5) always matches the number of
@@ -83,7 +83,7 @@ namespace WpfApplication1
             //全データを検索リストに登録する --DataGrad部分
             for (int i = 0; i < rows.Length; i++)
             {
-                PageGrid.Items.Add(new MyData { Id = int.Parse(rows[i][0]), Info = rows[i][1], Condition = rows[i][2] });
+                PageGrid.Items.Add(new MyData { id = int.Parse(rows[i][0]), strDateTime = rows[i][1], strStatus = rows[i][2] });
             }
         }
 
@@ -112,7 +112,7 @@ namespace WpfApplication1
 
         private int GetConfigItem(int index)
         {
-            return mConfigOcx.GetItemData(index, ref configValue, ref dateArray);
+            return mConfigOcx.SearchRecordData(index, ref configValue, ref dateArray);
         }
 
         private int QueryConfigItem(string address, int port, string user, string password)
@@ -126,8 +126,8 @@ namespace WpfApplication1
 
             string resolvedAddress = "";
             int resolvedPort = 0;
-            ResolveAddress(address, port, ref resolvedAddress, ref resolvedPort);
-            int ret = mConfigOcx.Connect(resolvedAddress, resolvedPort, user, password);
+            Global.getDestinationAddressPort(address, port, ref resolvedAddress, ref resolvedPort);
+            int ret = mConfigOcx.SetParameter(resolvedAddress, resolvedPort, user, password);
             // The cache is updated only on success, so after a failed connect the same values are
             // tried again.
             if (ret >= 0)
@@ -174,7 +174,7 @@ namespace WpfApplication1
 
         }
 
-        private void bto_Click(object sender, RoutedEventArgs e)
+        internal void bto_Click(object sender, RoutedEventArgs e)
         {
             for (int i = 0; i < checkBoxes.Length; i++)
             {

@@ -115,7 +115,7 @@ namespace WpfApplication1
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void page_btn_click(object sender, RoutedEventArgs e)
+        internal void page_btn_click(object sender, RoutedEventArgs e)
         {
             DockPanel panel = (DockPanel)sender;
             string tag = Support.TagReader.Run(panel);

@@ -25,9 +25,9 @@ namespace WpfApplication1
         private void img_lPage_MouseUp(object sender, MouseButtonEventArgs e)
         {
             this.LastPageBrush.ImageSource = imageConverter.ConvertFromString(@"/Images/progresstr_tsr.png") as ImageSource;
-            // Releasing this button runs the slider's lost-capture handler with this image as
-            // sender. The picture is reset first, so it changes even if that handler throws.
-            slide_progress_LostMouseCapture(sender, e);
+            // Releasing this button runs the page handler with this panel as sender, as the other
+            // page buttons do. The picture is reset first, so it changes even if that handler throws.
+            page_btn_click(sender, e);
         }
 
         private void img_lPage_MouseMove(object sender, MouseEventArgs e)

@@ -162,7 +162,7 @@ namespace WpfApplication1
             {
                 CloseableTabItem tabitem = (CloseableTabItem)mainTabs.Items[i];
                 if (tabitem.IsSelected)
-                    tabitem.layout = ItemCount;
+                    tabitem.layout = Convert.ToString(ItemCount);
             }
 
             if (channel == EmbeddedData.ReadInt32(9572))
@@ -171,8 +171,8 @@ namespace WpfApplication1
                 {
                     RefreshView();
                 }
-                int err_code = m_view_ocx.VsConnect(EmbeddedData.ReadInt32(9580), activeChannel);
-                int stat = m_view_ocx.GetVideoState(channel);
+                int err_code = m_view_ocx.SetLayoutInfo(EmbeddedData.ReadInt32(9580), activeChannel);
+                int stat = m_view_ocx.GetStreamStatus(channel);
 
                 ItemCount = channel;
 

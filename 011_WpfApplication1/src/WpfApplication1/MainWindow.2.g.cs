@@ -10,18 +10,18 @@ namespace WpfApplication1 {
         }
 
         private void InitializeCalendar() {
-            Microsoft.Windows.Controls.Calendar tmpCalendar = this.Calendar;
+            System.Windows.Controls.Calendar tmpCalendar = this.Calendar;
             System.DateTime dts = System.DateTime.Now;
             int tmpYear = dts.Year;
             System.DateTime dtm = System.DateTime.Now;
             int tmpMonth = dtm.Month;
             System.DateTime dtd = System.DateTime.Now;
-            tmpCalendar.DisplayDate = new System.Nullable<System.DateTime>(new System.DateTime(tmpYear, tmpMonth, dtd.Day));
+            tmpCalendar.DisplayDate = new System.DateTime(tmpYear, tmpMonth, dtd.Day);
             Calendar.IsTodayHighlighted = (1 == 1);
-            Calendar.DisplayDateChanged += new System.EventHandler<Microsoft.Windows.Controls.CalendarDateChangedEventArgs>(calenderSearchDiskMap_DisplayDateChanged);
+            Calendar.DisplayDateChanged += new System.EventHandler<System.Windows.Controls.CalendarDateChangedEventArgs>(calenderSearchDiskMap_DisplayDateChanged);
         }
 
-        private void calenderSearchDiskMap_DisplayDateChanged(object sender, Microsoft.Windows.Controls.CalendarDateChangedEventArgs e) {
+        private void calenderSearchDiskMap_DisplayDateChanged(object sender, System.Windows.Controls.CalendarDateChangedEventArgs e) {
             if (refreshStage == 0) {
                 ShowRedLetterDays();
                 return;

@@ -64,7 +64,13 @@ namespace WpfApplication1
         /// </summary>
         string system_appdata_path = Environment.GetFolderPath((Environment.SpecialFolder)EmbeddedData.ReadInt32(16300));
         int selectedValue = EmbeddedData.ReadInt32(16304);
+        /// <summary>
+        /// 最大设备个数
+        /// </summary>
         int MAX_DEVICE = EmbeddedData.ReadInt32(16308);
+        /// <summary>
+        /// 最大通道数
+        /// </summary>
         int MAX_CHANNEL = EmbeddedData.ReadInt32(16312);
         int runState = EmbeddedData.ReadInt32(16316);
 
@@ -111,10 +117,10 @@ namespace WpfApplication1
             // skipped and the items built below are appended to the old ones.
             try
             {
-                archivePanel.Children.RemoveRange(EmbeddedData.ReadInt32(3504), archivePanel.Children.Count);
-                archiveDateCombo.Items.Clear();
-                archiveStartCombo.Items.Clear();
-                archiveEndCombo.Items.Clear();
+                optionsPanel.Children.RemoveRange(EmbeddedData.ReadInt32(3504), optionsPanel.Children.Count);
+                hourComboBox.Items.Clear();
+                minuteComboBox.Items.Clear();
+                secondComboBox.Items.Clear();
             }
             catch (Exception)
             {
@@ -152,7 +158,7 @@ namespace WpfApplication1
                 {
                     item.IsSelected = EmbeddedData.ReadInt32(3544) != 0;
                 }
-                archiveDateCombo.Items.Add(item);
+                hourComboBox.Items.Add(item);
             }
 
             // Start and end lists come from one loop over the same values, so both hold identical
@@ -173,8 +179,8 @@ namespace WpfApplication1
                 {
                     endItem.IsSelected = EmbeddedData.ReadInt32(3564) != 0;
                 }
-                archiveStartCombo.Items.Add(startItem);
-                archiveEndCombo.Items.Add(endItem);
+                minuteComboBox.Items.Add(startItem);
+                secondComboBox.Items.Add(endItem);
             }
 
             channelCheckBoxes = new CheckBox[Support.SingletonHolder101.Invoke(channelCount)];
@@ -194,7 +200,7 @@ namespace WpfApplication1
                 // state.
                 channelCheckBoxes[channel].Checked += new RoutedEventHandler(archiveCK_checked);
                 channelCheckBoxes[channel].Unchecked += new RoutedEventHandler(archiveCK_checked);
-                archivePanel.Children.Add(channelCheckBoxes[channel]);
+                optionsPanel.Children.Add(channelCheckBoxes[channel]);
                 channel += EmbeddedData.ReadInt32(3596);
             }
 
@@ -204,7 +210,7 @@ namespace WpfApplication1
             openButton.Margin = new Thickness(EmbeddedData.ReadDouble(OneHourInSeconds));
             openButton.Click += new RoutedEventHandler(archive_bto_Click);
             Support.ComboItemsSetter.Apply(openButton, EmbeddedData.ReadDouble(3608));
-            archivePanel.Children.Add(openButton);
+            optionsPanel.Children.Add(openButton);
 
             Button closeButton = new Button();
             closeButton.Name = EmbeddedStrings.ReadString(5238);
@@ -212,7 +218,7 @@ namespace WpfApplication1
             closeButton.Margin = new Thickness(EmbeddedData.ReadDouble(3616));
             Support.ComboItemsSetter.Apply(closeButton, EmbeddedData.ReadDouble(3624));
             closeButton.Click += new RoutedEventHandler(archive_btc_Click);
-            archivePanel.Children.Add(closeButton);
+            optionsPanel.Children.Add(closeButton);
 
             // The search button goes into searchPanel, which the RemoveRange above never touches,
             // so this guard is what keeps repeated rebuilds from stacking extra search buttons; it

@@ -214,8 +214,8 @@ namespace WpfApplication1
         public void RtspPort_Changed(Rtsp_PortChangeEventArgs e)
         {
             int[] allroots;
-            allroots = e.allports;
-            int[] selport = e.iRtspPort;
+            allroots = e.dvID;
+            int[] selport = e.newRtspPort;
             bool find = EmbeddedData.ReadInt32(15768) != 0;
             // Matching only runs when this RowCounts entry has the expected value. Otherwise find
             // keeps its initial value.

@@ -27,8 +27,8 @@ namespace WpfApplication1
                 switch (mode)
                 {
                     case 0: //顯示節點(根目錄)
-                        string[] deviceType = deviceInfo.select_DevKind(paraC.ID, 0, false);
-                        string[][] deviceName = deviceInfo.select_DevName(paraC.ID);
+                        string[] deviceType = deviceInfo.get_device_info(paraC.dvid, 0, false);
+                        string[][] deviceName = deviceInfo.get_device_camera_info(paraC.dvid);
 
                         // The count comes from deviceType[1]. deviceName must have at least that
                         // many rows; otherwise the loop throws, entries already added stay under
@@ -39,7 +39,7 @@ namespace WpfApplication1
                             tvItem_device.Header = deviceName[i][2];
                             // For ID 7 and i 2 this gives the leading part of lastSelectedItemUid
                             // followed by "-7-2".
-                            tvItem_device.Uid = GetSplitPart(lastSelectedItemUid, 0) + "-" + paraC.ID.ToString() + "-" + i.ToString();
+                            tvItem_device.Uid = GetSplitPart(lastSelectedItemUid, 0) + "-" + paraC.dvid.ToString() + "-" + i.ToString();
                             tvItem_device.Tag = deviceName[i][3];
                             tvItem_device.Name = "tvDevice";
                             tvItem_device.PreviewMouseDoubleClick += new MouseButtonEventHandler(tDvCamera_MouseDoubleClick);
@@ -48,34 +48,34 @@ namespace WpfApplication1
                         result[0] = "ok";
                         break;
                     case 1: //顯示設備樹
-                        string[] dtStatus = deviceInfo.select_DevKind(paraC.ID, 1, false);
+                        string[] dtStatus = deviceInfo.get_device_info(paraC.dvid, 1, false);
                         // An empty NAME is filled from dtStatus[2], or from dtStatus[3] when
                         // dtStatus[2] is "fail".
-                        if (paraC.NAME == "")
+                        if (paraC.headName == "")
                         {
                             if (dtStatus[2] == "fail")
                             {
-                                paraC.NAME = dtStatus[3];
+                                paraC.headName = dtStatus[3];
                             }
                             else
                             {
-                                paraC.NAME = dtStatus[2];
+                                paraC.headName = dtStatus[2];
                             }
                         }
 
                         // Mode 1 returns [0] "ok" when the search ran, and [1] "fail" when no
                         // group header matches NAME.
-                        string[] groupStatus = tvOP_read(paraC.TREE, 1, paraC);
+                        string[] groupStatus = tvOP_read(paraC.tRoot, 1, paraC);
                         if (groupStatus[0] == "ok")
                         {
                             if (groupStatus[1] == "fail")
                             {
                                 // The tv argument can be null here because mode 2 only adds to
-                                // paraC.TREE. The group is then looked up again by header below.
+                                // paraC.tRoot. The group is then looked up again by header below.
                                 tvOP_create(null, 2, paraC);
                             }
 
-                            TreeViewItem group = findTvItemByHeaderName(paraC.TREE, paraC.NAME);
+                            TreeViewItem group = findTvItemByHeaderName(paraC.tRoot, paraC.headName);
                             if (group != null)
                             {
                                 TreeViewItem tmp = new TreeViewItem();
@@ -86,9 +86,9 @@ namespace WpfApplication1
                                 {
                                     try
                                     {
-                                        setDeviceStatus(paraC.ID, 0);
-                                        setTvHeader(tmp, dtStatus[2], 0);
-                                        tmp.Uid = group.Uid + "-" + paraC.ID.ToString();
+                                        setDeviceStat(paraC.dvid, 0);
+                                        addIconTreeview(tmp, dtStatus[2], 0);
+                                        tmp.Uid = group.Uid + "-" + paraC.dvid.ToString();
                                         tmp.ToolTip = "offline";
                                         tmp.PreviewMouseDoubleClick += new MouseButtonEventHandler(tDvt_MouseDoubleClick);
                                     }
@@ -98,9 +98,9 @@ namespace WpfApplication1
                                 }
                                 else
                                 {
-                                    setDeviceStatus(paraC.ID, 1);
-                                    setTvHeader(tmp, dtStatus[2], 1);
-                                    tmp.Uid = group.Uid + "-" + paraC.ID.ToString();
+                                    setDeviceStat(paraC.dvid, 1);
+                                    addIconTreeview(tmp, dtStatus[2], 1);
+                                    tmp.Uid = group.Uid + "-" + paraC.dvid.ToString();
                                     tmp.Tag = dtStatus[3];
                                     tmp.Name = "tvDevice";
                                     tmp.ToolTip = dtStatus[4];
@@ -135,13 +135,13 @@ namespace WpfApplication1
                     case 2:
                         {
                             TreeViewItem tmp = new TreeViewItem();
-                            // The Uid counts tRoot's items but the node is added to paraC.TREE.
+                            // The Uid counts tRoot's items but the node is added to paraC.tRoot.
                             // Uids are strings, so the ascending sort puts "10" before "2".
                             tmp.Uid = tRoot.Items.Count.ToString();
-                            tmp.ToolTip = paraC.NAME;
-                            setTvHeader(tmp, paraC.NAME, 2);
-                            paraC.TREE.Items.Add(tmp);
-                            paraC.TREE.Items.SortDescriptions.Add(new SortDescription("Uid", ListSortDirection.Ascending));
+                            tmp.ToolTip = paraC.headName;
+                            addIconTreeview(tmp, paraC.headName, 2);
+                            paraC.tRoot.Items.Add(tmp);
+                            paraC.tRoot.Items.SortDescriptions.Add(new SortDescription("Uid", ListSortDirection.Ascending));
                             result[0] = "ok";
                         }
                         break;
@@ -193,7 +193,7 @@ namespace WpfApplication1
 
                     case 1:
                         Array.Resize(ref result, 2);
-                        TreeViewItem tvItem_rtu = findTvItemByHeaderName(tv, paraC.NAME);
+                        TreeViewItem tvItem_rtu = findTvItemByHeaderName(tv, paraC.headName);
                         if (tvItem_rtu != null)
                         {
                             result[0] = "ok";

@@ -86,6 +86,12 @@ namespace WpfApplication1
             SysKeyDown = 260,
             Value1024 = 1024,
             Value1025 = 1025,
+            /// <summary>
+            /// The marks SetScaleMode gets before and after the panes are opened (RenderPages,
+            /// ShowSelectedPage).
+            /// </summary>
+            Loading,
+            Done,
         }
 
         /// <summary>

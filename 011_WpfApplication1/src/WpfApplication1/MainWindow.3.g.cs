@@ -27,7 +27,7 @@ namespace WpfApplication1 {
 
             Label layoutLabel = SingletonHolder0132.Call();
             Token38.Invoke(layoutLabel, Holder016.Call());
-            ComboItemsSetter.Invoke(layoutLabel, Holder108.Invoke(hostGrid) - EmbeddedData.ReadDouble(13456));
+            ComboItemsSetter.Invoke(layoutLabel, Holder108.Invoke(modePanel) - EmbeddedData.ReadDouble(13456));
             SingletonHolder106.Invoke(Token64.Invoke(firstWrapPanel), layoutLabel);
 
             layoutRadioButtons = new RadioButton[StateMarkerNine.Call(deviceCode)];
@@ -92,7 +92,7 @@ namespace WpfApplication1 {
 
             Label channelLabel = SingletonHolder0132.Call();
             Token38.Invoke(channelLabel, SingletonHolder116.Call());
-            ComboItemsSetter.Invoke(channelLabel, Holder108.Invoke(hostGrid) - EmbeddedData.ReadDouble(13740));
+            ComboItemsSetter.Invoke(channelLabel, Holder108.Invoke(modePanel) - EmbeddedData.ReadDouble(13740));
             SingletonHolder106.Invoke(Token64.Invoke(secondWrapPanel), channelLabel);
 
             checkBoxes = new CheckBox[StateMarkerNine.Call(deviceCode)];
@@ -160,7 +160,7 @@ namespace WpfApplication1 {
                 ComboItemsSetter.Invoke(searchButton, EmbeddedData.ReadDouble(13836));
                 Holder129.Invoke(searchButton, new Thickness(EmbeddedData.ReadDouble(13844)));
                 SingletonHolder004.Invoke(searchButton, new RoutedEventHandler(search_btn_Click));
-                SingletonHolder106.Invoke(Token64.Invoke(hostGrid), searchButton);
+                SingletonHolder106.Invoke(Token64.Invoke(modePanel), searchButton);
                 Holder148.Invoke(detailGrid, (Visibility)EmbeddedData.ReadInt32(13852));
             }
 
@@ -194,9 +194,9 @@ namespace WpfApplication1 {
             SingletonHolder106.Invoke(Token64.Invoke(datePanel), channelComboBox);
             SingletonHolder106.Invoke(Token64.Invoke(controlPanel), datePanel);
             SingletonHolder106.Invoke(Token64.Invoke(controlPanel), playButton);
-            ComboItemsSetter.Invoke(controlPanel, Holder108.Invoke(hostGrid));
+            ComboItemsSetter.Invoke(controlPanel, Holder108.Invoke(modePanel));
             ComboItemsSetter.Invoke(datePanel, Holder108.Invoke(controlPanel));
-            SingletonHolder106.Invoke(Token64.Invoke(hostGrid), controlPanel);
+            SingletonHolder106.Invoke(Token64.Invoke(modePanel), controlPanel);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace WpfApplication1
         {
             // Fills selectedItemTag and pendingItemTag by ref; LoadArchiveItems reads
             // pendingItemTag from this call.
-            int getRN = mConfigOcx.GetRecentDiskMap_V4(base_index, ref selectedItemTag, ref pendingItemTag);
+            int getRN = mConfigOcx.GetRecordData(base_index, ref selectedItemTag, ref pendingItemTag);
             return getRN;
         }
 
@@ -63,7 +63,7 @@ namespace WpfApplication1
             return;
         }
 
-        private void archive_bto_Click(object sender, RoutedEventArgs e)
+        internal void archive_bto_Click(object sender, RoutedEventArgs e)
         {
             for (int i = 0; i < channelCheckBoxes.Length; i++)
             {
@@ -72,7 +72,7 @@ namespace WpfApplication1
             return;
         }
 
-        private void archiveCK_checked(object sender, RoutedEventArgs e)
+        internal void archiveCK_checked(object sender, RoutedEventArgs e)
         {
         }
         private void  SetupGridColumns()
@@ -87,11 +87,9 @@ namespace WpfApplication1
             viewname.CellStyle = (Style)this.Resources["centeralign"];
             logicalnumber.CellStyle = (Style)this.Resources["centeralign"];
             codenumber.CellStyle = (Style)this.Resources["centeralign"];
-            // These indexes only exist if the grid already had at least three columns before the
-            // three added above.
-            EventGrid.Columns[3].Width = new DataGridLength(100);
-            EventGrid.Columns[4].Width = new DataGridLength(1, DataGridLengthUnitType.Star);
-            EventGrid.Columns[5].Width = new DataGridLength(100);
+            EventGrid.Columns[0].Width = new DataGridLength(100);
+            EventGrid.Columns[1].Width = new DataGridLength(1, DataGridLengthUnitType.Star);
+            EventGrid.Columns[2].Width = new DataGridLength(100);
 
             viewname.Binding = new System.Windows.Data.Binding("NAME");
             logicalnumber.Binding = new System.Windows.Data.Binding("UID");
@@ -120,7 +118,7 @@ namespace WpfApplication1
         private int BuildArchiveCalendar()
         {
             
-            string[] disk_map_name_arr = deviceInfo.GetDiskMapInfo(channelNumber, 4, false);
+            string[] disk_map_name_arr = deviceInfo.get_device_info(channelNumber, 4, false);
             string map_name = disk_map_name_arr[0];
             string map_from = disk_map_name_arr[2];
             string map_to = disk_map_name_arr[3];
@@ -128,7 +126,7 @@ namespace WpfApplication1
             string disk_map_name = "";
             int cam_no = 0;
 
-            bool data_pos_res = GetRecentDiskMapPosData(map_name, map_pos, ref disk_map_name, ref cam_no);
+            bool data_pos_res = Global.getDestinationAddressPort(map_name, map_pos, ref disk_map_name, ref cam_no);
             
             if (HandleDeviceCode(QueryConfigItem(disk_map_name, cam_no, map_from, map_to)) == 0)
             {
@@ -157,7 +155,7 @@ namespace WpfApplication1
                     string[] cum = (string[])dateArray;
                     for (int j = 0; j < day_count; j++)
                     {
-                        converter.AddDate(new DateTime(Convert.ToInt32(cum[j * 3]), Convert.ToInt32(cum[j * 3 + 1]), Convert.ToInt32(cum[j * 3 + 2])), "");
+                        converter.setDict(new DateTime(Convert.ToInt32(cum[j * 3]), Convert.ToInt32(cum[j * 3 + 1]), Convert.ToInt32(cum[j * 3 + 2])), "");
                     }
                 }
             }
@@ -165,7 +163,7 @@ namespace WpfApplication1
             // Stops the calendar from being moved past today.
             EndDatePicker.DisplayDateEnd = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-            EndDatePicker.DisplayDateChanged += new EventHandler<Microsoft.Windows.Controls.CalendarDateChangedEventArgs>(archiveCalenderSearchDiskMap_DisplayDateChanged);
+            EndDatePicker.DisplayDateChanged += new EventHandler<System.Windows.Controls.CalendarDateChangedEventArgs>(archiveCalenderSearchDiskMap_DisplayDateChanged);
 
             // Moving a month ahead and back raises DisplayDateChanged twice. The flag makes the
             // handler skip the first change and only reset itself, so ShowRedLetterDays runs once,
@@ -180,7 +178,7 @@ namespace WpfApplication1
         }
         private int ProcessArchiveSearch()
         {
-            string[] disk_map_name_arr = deviceInfo.GetDiskMapInfo(channelNumber, 4, false);
+            string[] disk_map_name_arr = deviceInfo.get_device_info(channelNumber, 4, false);
             string map_name = disk_map_name_arr[0];
             string map_from = disk_map_name_arr[2];
             string map_to = disk_map_name_arr[3];
@@ -205,7 +203,7 @@ namespace WpfApplication1
             {
                 RefreshView3();
                 bannerText = "";
-                DelayInvoke(500, new Action(DispatchPendingCommand));
+                setTimeout(500, new Action(DispatchPendingCommand));
             }
             else
             {
@@ -227,7 +225,7 @@ namespace WpfApplication1
             // The second field is parsed as an int, so a non-numeric value throws here.
             downloader.StartDownload(deviceRows[index][1], Convert.ToInt32(deviceRows[index][2]), deviceRows[index][3]);
         }
-        private void archiveCalenderSearchDiskMap_DisplayDateChanged(object sender, Microsoft.Windows.Controls.CalendarDateChangedEventArgs e)
+        private void archiveCalenderSearchDiskMap_DisplayDateChanged(object sender, System.Windows.Controls.CalendarDateChangedEventArgs e)
         {
             if (min_step_day_d == 0)
             {

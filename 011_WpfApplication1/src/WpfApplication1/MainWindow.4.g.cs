@@ -90,7 +90,7 @@ namespace WpfApplication1 {
         
         private void img_fPage_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             this.FPageBrush.ImageSource = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(Support.EmbeddedStrings.ReadString(11970))));
-            this.FindPage(sender, e);
+            this.page_btn_click(sender, e);
         }
         
         private void img_fPage_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
@@ -107,7 +107,7 @@ namespace WpfApplication1 {
         
         private void img_prevPage_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             this.PrevPageBrush.ImageSource = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(Support.EmbeddedStrings.ReadString(11970))));
-            this.FindPage(sender, e);
+            this.page_btn_click(sender, e);
         }
         
         private void img_prevPage_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
@@ -126,7 +126,7 @@ namespace WpfApplication1 {
         
         private void img_goPage_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             this.GoPageBrush.ImageSource = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(Support.EmbeddedStrings.ReadString(11970))));
-            this.FindPage(sender, e);
+            this.page_btn_click(sender, e);
         }
         
         private void img_goPage_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
@@ -143,7 +143,7 @@ namespace WpfApplication1 {
         
         private void img_nextPage_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             this.NextPageBrush.ImageSource = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(Support.EmbeddedStrings.ReadString(11970))));
-            this.FindPage(sender, e);
+            this.page_btn_click(sender, e);
         }
         
         private void img_nextPage_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
-using CMSPlay;
 using Support;
 
 namespace WpfApplication1
@@ -20,7 +19,7 @@ namespace WpfApplication1
             ViewOptions currCallObj = null;
             foreach (ViewOptions obj in cameraItems)
             {
-                if (obj.Id == callobj.Id)
+                if (obj.playCH == callobj.playCH)
                 {
                     currCallObj = obj;
                     break;
@@ -51,7 +50,7 @@ namespace WpfApplication1
 
             foreach (ViewOptions callobj in cameraItems)
             {
-                SetViewValue(EmbeddedData.ReadInt32(4316), callobj.Id);
+                SetViewValue(EmbeddedData.ReadInt32(4316), callobj.playCH);
             }
 
             SetStatusImage(EmbeddedData.ReadInt32(4320));
@@ -71,7 +70,7 @@ namespace WpfApplication1
             }
 
             ViewOptions callobj = FindOrCreateRecord();
-            channelId = callobj.Mark;
+            channelId = callobj.checkZoom;
 
             // A zero or nonzero channelId picks which of the two zoom branches can run. The same
             // test picks the hover icon in img_zoom_MouseMove.
@@ -97,9 +96,9 @@ namespace WpfApplication1
             }
 
             //更新ViewOptions是否为可启用的状态信息
-            callobj.Mark = channelId;
+            callobj.checkZoom = channelId;
             // This runs on every branch, including the ones that only show a message. In those
-            // cases Mark gets back the value FindOrCreateRecord returned.
+            // cases checkZoom gets back the value FindOrCreateRecord returned.
             UpdateChannel(callobj);
         }
 
@@ -145,15 +144,15 @@ namespace WpfApplication1
         {
             InitializeViewOcx();
 
-            int iDevice = m_view_ocx.PrevCmd(index);
-            // currentPage is set whatever PrevCmd returns.
+            int iDevice = m_view_ocx.SetDisplayControl(index);
+            // currentPage is set whatever SetDisplayControl returns.
             currentPage = index;
 
         }
 
         private void SendViewCommand(int index)
         {
-            int result = m_view_ocx.SetYKCmd(index);   
+            int result = m_view_ocx.SetOsdOverlay(index);   
         }
 
         private void ToggleZoom()
@@ -174,20 +173,20 @@ namespace WpfApplication1
             int iDevice = RowCounts[EmbeddedData.ReadInt32(4376)];
             // The null test must come first. The || stops before CameraTable[iDevice] is indexed
             // when it is null.
-            if (CameraTable[iDevice] == null || Helper.ConvertToInt(CameraTable[iDevice][EmbeddedData.ReadInt32(4380)]) == EmbeddedData.ReadInt32(4384))
+            if (CameraTable[iDevice] == null || System.Convert.ToInt32(CameraTable[iDevice][EmbeddedData.ReadInt32(4380)]) == EmbeddedData.ReadInt32(4384))
             {
                 currentStep2 = EmbeddedData.ReadInt32(4388);
                 helpImage.Source = (ImageSource)imageConverter.ConvertFromString(EmbeddedStrings.ReadString(6379));
-                int iRet = m_view_ocx.ShowFileCtrlDlg(EmbeddedData.ReadInt32(4392), EmbeddedData.ReadInt32(4396),
+                int iRet = m_view_ocx.SetTwoWayAudioByCH(EmbeddedData.ReadInt32(4392), EmbeddedData.ReadInt32(4396),
                     EmbeddedData.ReadInt32(4400), EmbeddedData.ReadInt32(4404));
                 MessageBoxResult result = MessageBox.Show(this, "没有解码到音视频数据");
                 return;
             }
 
-            string[] pszElement = Helper.parsefileName(deviceInfo, Helper.ConvertToInt(CameraTable[iDevice][EmbeddedData.ReadInt32(4408)]),
+            string[] pszElement = deviceInfo.get_device_info(System.Convert.ToInt32(CameraTable[iDevice][EmbeddedData.ReadInt32(4408)]),
                 EmbeddedData.ReadInt32(4412), EmbeddedData.ReadInt32(4416) != 0);
-            int totalrows = Helper.ConvertToInt(pszElement[EmbeddedData.ReadInt32(4420)]);
-            int result2 = m_view_ocx.ShowFileCtrlDlg(iDevice, currentStep2, EmbeddedData.ReadInt32(4424), totalrows);
+            int totalrows = System.Convert.ToInt32(pszElement[EmbeddedData.ReadInt32(4420)]);
+            int result2 = m_view_ocx.SetTwoWayAudioByCH(iDevice, currentStep2, EmbeddedData.ReadInt32(4424), totalrows);
 
         }
 
@@ -199,17 +198,17 @@ namespace WpfApplication1
             int iDevice = EmbeddedData.ReadInt32(4428);
             // TryParse overwrites the starting value. On failure it sets iDevice to 0, so an
             // attribute that can't be parsed takes the iDevice == 0 branch.
-            bool result = int.TryParse(Helper.QueryAttribute(deviceInfo, EmbeddedStrings.ReadString(7533), EmbeddedData.ReadInt32(4432)), out iDevice);
+            bool result = int.TryParse(deviceInfo.get_RegSettings(EmbeddedStrings.ReadString(7533), EmbeddedData.ReadInt32(4432)), out iDevice);
 
             if (iDevice == 0)
             {
-                int iRet = m_view_ocx.CfgCmd(EmbeddedData.ReadInt32(4436));
+                int iRet = m_view_ocx.ViewSnapshot(EmbeddedData.ReadInt32(4436));
                 return;
             }
 
             if (iDevice == EmbeddedData.ReadInt32(4440))
             {
-                int iRet2 = m_view_ocx.CfgCmd(EmbeddedData.ReadInt32(4444));
+                int iRet2 = m_view_ocx.ViewSnapshot(EmbeddedData.ReadInt32(4444));
                 return;
             }
 
@@ -225,7 +224,7 @@ namespace WpfApplication1
 
             if (m_view_ocx != null)
             {
-                int nStat = m_view_ocx.SetSwitchCmd(RowCounts[EmbeddedData.ReadInt32(4448)], index);
+                int nStat = m_view_ocx.SetDigitalZoomIn(RowCounts[EmbeddedData.ReadInt32(4448)], index);
             }
         }
 
@@ -237,7 +236,7 @@ namespace WpfApplication1
         {
             if (m_view_ocx != null)
             {
-                int nStat = m_view_ocx.SetSwitchCmd(wSwitchWindowsIndex, index);
+                int nStat = m_view_ocx.SetDigitalZoomIn(wSwitchWindowsIndex, index);
             }
         }
 
@@ -256,7 +255,7 @@ namespace WpfApplication1
 
         void img_audio_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // The control must exist before SetVoiceCmd is called below.
+            // The control must exist before SetAudioVolume is called below.
             InitializeViewOcx();
 
             // The cast truncates, so 37.9 becomes 37. A zero volume always takes the first branch,
@@ -276,7 +275,7 @@ namespace WpfApplication1
                 // only the icon and audioState change.
                 if (RowCounts[EmbeddedData.ReadInt32(4472)] == EmbeddedData.ReadInt32(4476))
                 {
-                    int nStat = m_view_ocx.SetVoiceCmd(nVol);
+                    int nStat = m_view_ocx.SetAudioVolume(nVol);
                 }
             }
 
@@ -324,7 +323,7 @@ namespace WpfApplication1
                 int nVol = value;
                 if (RowCounts[EmbeddedData.ReadInt32(4508)] == EmbeddedData.ReadInt32(4512))
                 {
-                    int nStat = m_view_ocx.SetVoiceCmd(nVol);
+                    int nStat = m_view_ocx.SetAudioVolume(nVol);
                 }
             }
             else if (value > EmbeddedData.ReadInt32(4516) && value <= EmbeddedData.ReadInt32(4520))
@@ -334,7 +333,7 @@ namespace WpfApplication1
                 int nVol = value;
                 if (RowCounts[EmbeddedData.ReadInt32(4528)] == EmbeddedData.ReadInt32(4532))
                 {
-                    int nStat = m_view_ocx.SetVoiceCmd(nVol);
+                    int nStat = m_view_ocx.SetAudioVolume(nVol);
                 }
             }
 

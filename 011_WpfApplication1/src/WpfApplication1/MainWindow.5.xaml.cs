@@ -84,7 +84,7 @@ namespace WpfApplication1
             }
             img.Source = CreateIcon(layout, path, state);
         }
-        private void img4ch_MouseDown(object sender, MouseButtonEventArgs e)//通道4
+        internal void img4ch_MouseDown(object sender, MouseButtonEventArgs e)//通道4
         {
             // Press sets Channel4Image directly rather than using sender, so the right icon
             // changes whichever element raised the event.
@@ -177,7 +177,7 @@ namespace WpfApplication1
 
         }
 
-        private void img9ch_MouseDown(object sender, MouseButtonEventArgs e)//通道9
+        internal void img9ch_MouseDown(object sender, MouseButtonEventArgs e)//通道9
         {
             // Only the 9-split press calls SingletonHolder0232, and it does so before any icon
             // changes.
@@ -268,7 +268,7 @@ namespace WpfApplication1
 
         }
 
-        private void img16ch_MouseDown(object sender, MouseButtonEventArgs e)//通道16
+        internal void img16ch_MouseDown(object sender, MouseButtonEventArgs e)//通道16
         {
             Image img = Channel16Image;
             int layout = EmbeddedData.ReadInt32(4768);

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using WpfApplication1.de_init;
 
 namespace WpfApplication1
 {
@@ -60,13 +59,13 @@ namespace WpfApplication1
         {
             snapshotToFTP ftp = new snapshotToFTP();
             ftp.parentWindow = this;
-            ftp.ip = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9670), Support.EmbeddedData.ReadInt32(5124));
-            ftp.port = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9695), Support.EmbeddedData.ReadInt32(5128));
-            ftp.user_name = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9716), Support.EmbeddedData.ReadInt32(5132));
-            ftp.password = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9737), Support.EmbeddedData.ReadInt32(5136));
-            ftp.file_name = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9770), Support.EmbeddedData.ReadInt32(5140));
-            ftp.upload_url = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9801), Support.EmbeddedData.ReadInt32(5144));
-            ftp.device_id = Globalization.getUploadFtpInfo(deviceInfo, Support.EmbeddedStrings.ReadString(9836), Support.EmbeddedData.ReadInt32(5148));
+            ftp.ftpServ = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9670), Support.EmbeddedData.ReadInt32(5124));
+            ftp.port = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9695), Support.EmbeddedData.ReadInt32(5128));
+            ftp.account = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9716), Support.EmbeddedData.ReadInt32(5132));
+            ftp.passwd = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9737), Support.EmbeddedData.ReadInt32(5136));
+            ftp.transMode = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9770), Support.EmbeddedData.ReadInt32(5140));
+            ftp.saveDirMode = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9801), Support.EmbeddedData.ReadInt32(5144));
+            ftp.saveDir = deviceInfo.get_RegSettings(Support.EmbeddedStrings.ReadString(9836), Support.EmbeddedData.ReadInt32(5148));
             ftp.filePath = e.filePath;
             System.Threading.Thread thdUpload = new System.Threading.Thread(ftp.do_upload);
             // A background thread is ended when the process exits, which can cut off an upload in
@@ -84,7 +83,7 @@ namespace WpfApplication1
             {
                 if(!m_view_ocx.IsWndLengthZero())
                 {
-                    int ret = m_view_ocx.SetAuxDevice();
+                    int ret = m_view_ocx.StopStream();
                 }              
             }
         }
@@ -95,7 +94,7 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    int ret = m_view_ocx.SetCircleParam(x, y);
+                    int ret = m_view_ocx.SetLayoutInfo(x, y);
                 }
             }
         }
@@ -111,7 +110,7 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    ret = m_view_ocx.CircleCalibration(view_index);
+                    ret = m_view_ocx.GetStreamStatus(view_index);
                 }
             }
             return ret;
@@ -123,7 +122,7 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    int ret = m_view_ocx.SwitchFrame((int)mode);
+                    int ret = m_view_ocx.SetDisplayLayout((int)mode);
                 }
             }
         }
@@ -134,14 +133,14 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    // One command value goes to SetAuxDevice, the same call RefreshView makes,
-                    // instead of SetSwitchType.
+                    // One command value goes to StopStream, the same call RefreshView makes,
+                    // instead of StopStreamByCH.
                     if (command == Support.EmbeddedData.ReadInt32(5160))
                     {
-                        int ret_ = m_view_ocx.SetAuxDevice();
+                        int ret_ = m_view_ocx.StopStream();
                         return;
                     }
-                    int ret = m_view_ocx.SetSwitchType(command);
+                    int ret = m_view_ocx.StopStreamByCH(command);
                 }
             }
         }
@@ -156,8 +155,8 @@ namespace WpfApplication1
             int dot_length = Support.EmbeddedData.ReadInt32(5164);
             // ConvertToDot can overwrite both dot_data and dot_length through ref. The draw call
             // runs whatever it returns.
-            bool converted = ConvertChat.ConvertToDot(text, text_size, ref dot_data, ref dot_length);
-            int ret = m_view_ocx.ViewDrawDotMatrix(view_index, dot_data, option1, dot_length, option2, option3);
+            bool converted = Global.getDestinationAddressPort(text, text_size, ref dot_data, ref dot_length);
+            int ret = m_view_ocx.OpenStream(view_index, dot_data, option1, dot_length, option2, option3);
         }
 
         private void SetScaleMode(KeyMessage key)

@@ -24,7 +24,7 @@ namespace WpfApplication1
         /// Re-lays out the video panels. Returns early when the root width equals the stored width,
         /// so an unchanged width does no work.
         /// </summary>
-        private void Video_grid_SizeChanged(object sender, SizeChangedEventArgs e)
+        internal void Video_grid_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             double vediowidth;//视频播放窗体的宽
             double vediohight;//设备播放窗体的高
@@ -171,7 +171,7 @@ namespace WpfApplication1
         {
             // A new reporter is created for each entry.
             ErrorReporter loginfo = new ErrorReporter();
-            loginfo.logInfo(type, msg);
+            loginfo.Report(type, msg);
             loginfo = null;
         }
         #endregion

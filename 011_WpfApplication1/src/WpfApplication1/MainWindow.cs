@@ -10,35 +10,7 @@ namespace WpfApplication1
 {
     public partial class MainWindow : Window
     {
-        public AxViewOCXLib.AxViewOCX m_view_ocx = null;
-
-        Window[] ChildWindows;
-
-        Rect[] SlotBounds;
-
-        StackPanel[] SlotPanels;
-
-        Rectangle[] SlotBorders;
-
-        TextBlock[] NameLabels;
-        TextBlock[] DetailBlocks;
-
-        Canvas[] SlotCanvases;
-
-        WindowInteropHelper[] SlotInteropHelpers;
-        WindowInteropHelper interopHelper;
-
         int ItemCount = 0;
-        int previousMode = 0;
-
-        string appDataFolder;
-        Device_info deviceInfo;
-        string[] itemUids;
-        int[] RowCounts;
-        public string lastSelectedItemUid;
-
-        internal Grid LayoutGrid;
-        internal Grid VideoAreaGrid;
 
         /// <summary>
         /// 멀티윈도우의 사이즈가 바뀔때
@@ -92,15 +64,15 @@ namespace WpfApplication1
             // previousMode, from any other it goes to a fixed count.
             if (ItemCount == EmbeddedData.ReadInt32(8520))
             {
-                LayoutChange(this, previousMode, winNum);
+                nSwitchDisplayMode(previousMode, winNum);
             }
             else
             {
-                LayoutChange(this, EmbeddedData.ReadInt32(8524), winNum);
+                nSwitchDisplayMode(EmbeddedData.ReadInt32(8524), winNum);
             }
             SwitchLayout(ItemCount);
 
-            bool restore = Single_Restore(this);
+            bool restore = Activate();
         }
 
         void SwitchLayout(int i)
@@ -115,22 +87,22 @@ namespace WpfApplication1
             switch (i - EmbeddedData.ReadInt32(8528))
             {
                 case 0:
-                    SingleMode(this, null, null);
+                    img1ch_MouseDown(null, null);
                     break;
                 case 1:
-                    SingleMode01(this, null, null);
+                    img4ch_MouseDown(null, null);
                     break;
                 case 2:
-                    SingleMode02(this, null, null);
+                    img9ch_MouseDown(null, null);
                     break;
                 case 3:
-                    SingleMode03(this, null, null);
+                    img16ch_MouseDown(null, null);
                     break;
                 case 4:
-                    SingleMode04(this, null, null);
+                    img25ch_MouseDown(null, null);
                     break;
                 case 5:
-                    SingleMode05(this, null, null);
+                    img36ch_MouseDown(null, null);
                     break;
             }
         }
@@ -138,7 +110,7 @@ namespace WpfApplication1
         void SetDisplayMode(int mode)
         {
             int S_mode;
-            // m_view_ocx starts out null, so it is initialized before SetNvrMemWin is called.
+            // m_view_ocx starts out null, so it is initialized before SetDisplayLayout is called.
             InitializeViewOcx();
             // Offsets outside 0 to 14 fall back to the default value.
             switch (mode - EmbeddedData.ReadInt32(8536))
@@ -192,7 +164,7 @@ namespace WpfApplication1
                     S_mode = EmbeddedData.ReadInt32(8600);
                     break;
             }
-            int result = m_view_ocx.SetNvrMemWin(S_mode);
+            int result = m_view_ocx.SetDisplayLayout(S_mode);
         }
         /// <summary>
         /// 멀티윈도우 추가
@@ -302,7 +274,7 @@ namespace WpfApplication1
             if (string.Compare(appDataFolder, "lock") == 0)
             {
                 // If this uid part is not numeric, int.Parse throws outside the try below.
-                itemUids[EmbeddedData.ReadInt32(8792)] = get_Title(deviceInfo, int.Parse(GetSplitPart(lastSelectedItemUid, EmbeddedData.ReadInt32(8796))), EmbeddedData.ReadInt32(8800), "", EmbeddedData.ReadInt32(8804));
+                itemUids[EmbeddedData.ReadInt32(8792)] = deviceInfo.group_device_name_op(int.Parse(GetSplitPart(lastSelectedItemUid, EmbeddedData.ReadInt32(8796))), EmbeddedData.ReadInt32(8800), "", EmbeddedData.ReadInt32(8804));
                 itemUids[EmbeddedData.ReadInt32(8808)] = te.Name;
             }
             // For a root item the cast of Parent fails, and for a second-level item the

@@ -21,6 +21,18 @@ namespace WpfApplication1 {
     /// </summary>
     public partial class MainWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
         
+        /// <summary>
+        /// Loads MainWindow.xaml; the loader hands each connected element to Connect below.
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (isClosing) {
+                return;
+            }
+            isClosing = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/CMSPlay;component/mainwindow.xaml", System.UriKind.Relative));
+        }
+        
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -61,7 +73,7 @@ namespace WpfApplication1 {
                     this.expanderPlayback.Collapsed += new System.Windows.RoutedEventHandler(this.DVR_List_Collapsed);
                     return;
                 case 7:
-                    this.DVR_List_grid = ((System.Windows.Controls.Grid)(target));
+                    this.deviceTreeGrid = ((System.Windows.Controls.Grid)(target));
                     return;
                 case 8:
                     this.DeviceTreeView = ((System.Windows.Controls.TreeView)(target));
@@ -76,16 +88,16 @@ namespace WpfApplication1 {
                     this.detailsExpander.Collapsed += new System.Windows.RoutedEventHandler(this.PTZ_Control_Collapsed);
                     return;
                 case 10:
-                    this.ptz_Control_grid = ((System.Windows.Controls.Grid)(target));
+                    this.detailsGrid = ((System.Windows.Controls.Grid)(target));
                     return;
                 case 11:
-                    this.FileSearch = ((System.Windows.Controls.StackPanel)(target));
+                    this.calendarPanel = ((System.Windows.Controls.StackPanel)(target));
                     return;
                 case 12:
-                    this.Calendar = ((Microsoft.Windows.Controls.Calendar)(target));
+                    this.Calendar = ((System.Windows.Controls.Calendar)(target));
                     return;
                 case 13:
-                    this.timerStart = ((System.Windows.Controls.Label)(target));
+                    this.modeLabel = ((System.Windows.Controls.Label)(target));
                     return;
                 case 14:
                     this.modeComboBox = ((System.Windows.Controls.ComboBox)(target));
@@ -98,7 +110,7 @@ namespace WpfApplication1 {
                     this.secondWrapPanel = ((System.Windows.Controls.WrapPanel)(target));
                     return;
                 case 17:
-                    this.panel = ((System.Windows.Controls.StackPanel)(target));
+                    this.modePanel = ((System.Windows.Controls.StackPanel)(target));
                     return;
                 case 18:
                     this.expanderSettings = ((System.Windows.Controls.Expander)(target));
@@ -106,50 +118,50 @@ namespace WpfApplication1 {
                     this.expanderSettings.Collapsed += new System.Windows.RoutedEventHandler(this.System_item_Collapsed);
                     return;
                 case 19:
-                    this.sys_item = ((System.Windows.Controls.Grid)(target));
+                    this.settingsGrid = ((System.Windows.Controls.Grid)(target));
                     return;
                 case 20:
-                    this.system_icons = ((System.Windows.Controls.StackPanel)(target));
+                    this.settingsPanel = ((System.Windows.Controls.StackPanel)(target));
                     return;
                 case 21:
-                    this.EndDatePicker = ((Microsoft.Windows.Controls.Calendar)(target));
+                    this.EndDatePicker = ((System.Windows.Controls.Calendar)(target));
                     return;
                 case 22:
-                    this.timeStart_adg_bk = ((System.Windows.Controls.Label)(target));
+                    this.endDateLabel = ((System.Windows.Controls.Label)(target));
                     return;
                 case 23:
-                    this.adgroupCondition_Backup = ((System.Windows.Controls.WrapPanel)(target));
+                    this.timePanel = ((System.Windows.Controls.WrapPanel)(target));
                     return;
                 case 24:
-                    this.searchCondition_adg_Copy = ((System.Windows.Controls.ComboBox)(target));
+                    this.hourComboBox = ((System.Windows.Controls.ComboBox)(target));
                     return;
                 case 25:
-                    this.syslogType = ((System.Windows.Controls.ComboBox)(target));
+                    this.minuteComboBox = ((System.Windows.Controls.ComboBox)(target));
                     return;
                 case 26:
-                    this.syslogLevel = ((System.Windows.Controls.ComboBox)(target));
+                    this.secondComboBox = ((System.Windows.Controls.ComboBox)(target));
                     return;
                 case 27:
-                    this.capabilityCondition = ((System.Windows.Controls.WrapPanel)(target));
+                    this.durationPanel = ((System.Windows.Controls.WrapPanel)(target));
                     return;
                 case 28:
-                    this.archiveKeyWord = ((System.Windows.Controls.Label)(target));
+                    this.durationLabel = ((System.Windows.Controls.Label)(target));
                     return;
                 case 29:
-                    this.archeiveSearchDuration = ((System.Windows.Controls.TextBox)(target));
-                    this.archeiveSearchDuration.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.archeiveSearchDuration_TextChanged);
+                    this.durationTextBox = ((System.Windows.Controls.TextBox)(target));
+                    this.durationTextBox.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.archeiveSearchDuration_TextChanged);
                     return;
                 case 30:
-                    this.Label = ((System.Windows.Controls.Label)(target));
+                    this.unitLabel = ((System.Windows.Controls.Label)(target));
                     return;
                 case 31:
-                    this.wrapPanel_searchCondition = ((System.Windows.Controls.WrapPanel)(target));
+                    this.searchPanel = ((System.Windows.Controls.WrapPanel)(target));
                     return;
                 case 32:
-                    this.video_grid_panel = ((System.Windows.Controls.WrapPanel)(target));
+                    this.optionsPanel = ((System.Windows.Controls.WrapPanel)(target));
                     return;
                 case 33:
-                    this.video_btns = ((System.Windows.Controls.WrapPanel)(target));
+                    this.actionPanel = ((System.Windows.Controls.WrapPanel)(target));
                     return;
                 case 34:
                     ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.callArchivePlayer);
@@ -259,7 +271,7 @@ namespace WpfApplication1 {
                     this.configHostGrid = ((System.Windows.Controls.Grid)(target));
                     return;
                 case 56:
-                    this.control_datebegin = ((System.Windows.Controls.TextBlock)(target));
+                    this.titleText = ((System.Windows.Controls.TextBlock)(target));
                     return;
                 case 57:
                     this.durationText = ((System.Windows.Controls.TextBlock)(target));
@@ -388,10 +400,10 @@ namespace WpfApplication1 {
                     this.Channel3Image.MouseMove += new System.Windows.Input.MouseEventHandler(this.img36ch_MouseMove);
                     return;
                 case 85:
-                    this.img_ratio = ((System.Windows.Controls.Image)(target));
-                    this.img_ratio.MouseDown += new System.Windows.Input.MouseButtonEventHandler(this.img_ratio_MouseDown);
-                    this.img_ratio.MouseLeave += new System.Windows.Input.MouseEventHandler(this.img_ratio_MouseLeave);
-                    this.img_ratio.MouseMove += new System.Windows.Input.MouseEventHandler(this.img_ratio_MouseMove);
+                    this.customLayoutImage = ((System.Windows.Controls.Image)(target));
+                    this.customLayoutImage.MouseDown += new System.Windows.Input.MouseButtonEventHandler(this.img_ratio_MouseDown);
+                    this.customLayoutImage.MouseLeave += new System.Windows.Input.MouseEventHandler(this.img_ratio_MouseLeave);
+                    this.customLayoutImage.MouseMove += new System.Windows.Input.MouseEventHandler(this.img_ratio_MouseMove);
                     return;
                 case (86):
                     this.imgAudio = ((System.Windows.Controls.Image)(target));

@@ -122,23 +122,17 @@ namespace WpfApplication1
 
         private CheckBox[] channelCheckBoxes;
         private int currentChannelIndex;
-        private int deviceId;
         private int deviceIndex;
         private int channelIndex;
         private string[][] deviceRows;
         private object selectedItemTag;
         private object pendingItemTag;
         private int playState;
-        private int osdState;
         private int currentStep2;
         private int channelId;
         private int audioState;
         private int selectedIndex;
         private double savedVolume;
-        private int ratioOffState;
-        private int ratioOnState;
-        private int currentPage;
-        private System.Collections.Generic.List<Support.ViewOptions> cameraItems;
         private bool initialized;
         /// <summary>
         /// ActiveX video control wrapper. It is public, so code outside this window can reach the
@@ -147,68 +141,27 @@ namespace WpfApplication1
         public AxViewOCXLib.AxViewOCX m_view_ocx;
         private int lastChannel;
         private int lastSubChannel;
-        private Window[] ChildWindows;
-        private Rect[] SlotBounds;
-        private StackPanel[] SlotPanels;
-        private System.Windows.Shapes.Rectangle[] SlotBorders;
-        private TextBlock[] NameLabels;
-        private TextBlock[] DetailBlocks;
-        private string[] ItemNames;
-        private string[][] CameraTable;
-        private Canvas[] SlotCanvases;
-        private WindowInteropHelper[] SlotInteropHelpers;
         private WindowInteropHelper interopHelper;
-        private int ItemCount;
-        private int previousMode;
         private int channelMode;
         private int lastState;
         private int displayMode2;
-        private double ScaleX;
-        private double ScaleY;
-        private Point offsetPoint;
         private int retryCount;
-        private int pollIntervalMs;
         private bool isClosing2;
         private deviceCameraTitle_Watcher_Play cameraWatcher;
-        private string appDataFolder;
         private string configPath;
 
-        /// <summary>
-        /// APPDATA路径
-        /// </summary>
-        public string system_appdata_path;
-
         private Process childProcess;
-        private int selectedValue;
         private Thread workerThread;
 
-        /// <summary>
-        /// 最大设备个数
-        /// </summary>
-        public int MAX_DEVICE;
-
-        /// <summary>
-        /// 最大通道数
-        /// </summary>
-        public int MAX_CHANNEL;
-
         private int CHL_NUM_BYMODE;
-        /// <summary>
-        /// Kept in a static field so the mutex object stays referenced for the life of the process
-        /// rather than only as long as one window instance.
-        /// </summary>
-        private static Mutex singleInstanceMutex;
 
         /// <summary>
         /// ActiveX configuration control wrapper. It is public, like m_view_ocx.
         /// </summary>
         public AxConfigOcxLib.AxConfigOcx mConfigOcx;
 
-        private Device_info deviceInfo;
         private string[][][] deviceChannelTree;
-        private string[] itemUids;
         public TreeViewItem tRoot;
-        private int[] RowCounts;
 
         /// <summary>
         /// 设备状态
@@ -229,13 +182,10 @@ namespace WpfApplication1
 
         private CheckBox[] checkBoxes;
         private RadioButton[] layoutRadioButtons;
-        private int channel1Active;
         private int currentCount;
         private string bannerText;
-        private ImageSourceConverter imageConverter;
         public WindowState mLastState;
         private int channelNumber;
-        private bool isLoaded;
         private bool isLocked;
         private bool isSwitching;
         private int displayMode;
@@ -243,28 +193,18 @@ namespace WpfApplication1
         private object configValue;
         private object dateArray;
         /// <summary>
-        /// This is System.Windows.Controls.Calendar, while Calendar and EndDatePicker below are the
-        /// WPF Toolkit Microsoft.Windows.Controls.Calendar. The two types are distinct and cannot
-        /// be assigned to each other.
+        /// The same System.Windows.Controls.Calendar type as Calendar and EndDatePicker below.
         /// </summary>
         private System.Windows.Controls.Calendar startCalendar;
-        private int dateCount;
         private int startIndex;
         private int endIndex;
-        private int valueIndex;
         private string[][] rows;
-        private string[] pageNames;
-        private string[] rowStates;
-        private string deviceCode;
         private int pageSize;
         private string[] rowValues;
         private string[] timeParts;
         private string basePath;
         private string currentPath;
-        private int[] columnIndexes;
         private int refreshStage;
-        private int connectionState;
-        private int currentTab;
         private int sessionMode;
         private bool isBusy;
         private int frameDelay;
@@ -280,11 +220,6 @@ namespace WpfApplication1
         private ComboBox timeComboBox;
         private ComboBox layoutComboBox;
         private WrapPanel toolbarPanel;
-        private string[] cachedKey;
-        private int pendingAction;
-        private int stopCommandId;
-        private int pauseCommandId;
-        private int resumeCommandId;
         private long lastTicks;
         private long endTicks;
         private int currentStep;
@@ -292,7 +227,6 @@ namespace WpfApplication1
         private bool isActive;
         private int activeChannel;
         private System.Collections.Generic.List<int> selectedItems;
-        private int rtspPort;
         private Support.PortMonitor rtspClient;
         private Thread playbackThread;
         private string firstColumnHeader;
@@ -351,7 +285,7 @@ namespace WpfApplication1
         /// Toolkit calendar used for the search start date. The end date is picked in
         /// EndDatePicker.
         /// </summary>
-        internal Microsoft.Windows.Controls.Calendar Calendar;
+        internal System.Windows.Controls.Calendar Calendar;
         internal Label modeLabel;
         internal ComboBox modeComboBox;
         internal WrapPanel firstWrapPanel;
@@ -360,7 +294,7 @@ namespace WpfApplication1
         internal Expander expanderSettings;
         internal Grid settingsGrid;
         internal StackPanel settingsPanel;
-        internal Microsoft.Windows.Controls.Calendar EndDatePicker;
+        internal System.Windows.Controls.Calendar EndDatePicker;
         internal Label endDateLabel;
         internal WrapPanel timePanel;
         internal ComboBox hourComboBox;

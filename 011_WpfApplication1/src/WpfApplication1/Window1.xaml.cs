@@ -46,7 +46,7 @@ namespace WpfApplication1
             int pos = StateMarkerNine.Call(Token09.Invoke(SingletonHolder102.Invoke(win)));
             // When the first item field matches the embedded string, one slot is filled per track
             // of the device, starting at pos. Otherwise only the slot at pos is filled.
-            if (Support.StringComparer.Call(itemUids[EmbeddedData.ReadInt32(9748)], EmbeddedStrings.ReadString(10944)) == 0)
+            if (Support.TextComparer.Call(itemUids[EmbeddedData.ReadInt32(9748)], EmbeddedStrings.ReadString(10944)) == 0)
             {
                 string[] info = Holder112.Invoke(deviceInfo, StateMarkerNine.Call(itemUids[EmbeddedData.ReadInt32(9752)]), EmbeddedData.ReadInt32(9756), EmbeddedData.ReadInt32(9760) != 0);
                 string[][] Track = RowGroupReader.Invoke(deviceInfo, StateMarkerNine.Call(itemUids[EmbeddedData.ReadInt32(9764)]));
@@ -71,7 +71,7 @@ namespace WpfApplication1
                     ItemNames[pos + i] = EmbeddedStrings.ReadString(203);
                 }
             }
-            else if (Support.StringComparer.Call(itemUids[EmbeddedData.ReadInt32(9812)], null) != 0)
+            else if (Support.TextComparer.Call(itemUids[EmbeddedData.ReadInt32(9812)], null) != 0)
             {
                 CameraTable[pos] = new string[EmbeddedData.ReadInt32(9816)];
 
@@ -110,7 +110,7 @@ namespace WpfApplication1
         /// Pushes every visible row to the viewer control. Rows with no camera get an empty
         /// connection, and filled rows get the device's address, kind, options and track path.
         /// </summary>
-        private void RebuildView()
+        internal void RebuildView()
         {
             string address, option1, option2, path;
             int kind;

@@ -19,7 +19,7 @@ namespace WpfApplication1
         public deviceCameraTitle_Container get_data(int dvID)
         {
             deviceCameraTitle_Container dvInfo = new deviceCameraTitle_Container(dvID);
-            string[][] camTitle = dv_INFO.get_camtitle_info(dvID);
+            string[][] camTitle = dv_INFO.get_device_camera_title(dvID);
 
             // Only rows 0, 4, 8 and so on are read, each keyed by its row index, and each read row
             // needs at least four entries or the indexing throws.
@@ -40,7 +40,7 @@ namespace WpfApplication1
             if (dvInfo == null)
             {
                 //No device or no camTitle exist
-                Utility.showMessage("No device or no camTitle exists");
+                Console.WriteLine("No device or no camTitle exists");
                 //ST our use number at the end
                 return "Cam_" + (camID + 1);
             }
@@ -49,7 +49,7 @@ namespace WpfApplication1
                 // An unknown camera gets the default name silently; only stored titles go through
                 // validateCameraName.
                 if (dvInfo.camTitle.ContainsKey(camID))
-                    return Utility.validateCameraName(dvInfo.camTitle[camID]);
+                    return dvInfo.camTitle[camID];
                 else
                     return "Cam_" + (camID + 1);
             }

@@ -38,12 +38,12 @@ namespace WpfApplication1
 
             System.Windows.Controls.WrapPanel pan = new System.Windows.Controls.WrapPanel();
             pan.HorizontalAlignment=HorizontalAlignment.Center;
-            int num1 = pan.Children.IndexOf(st);
-            int num2 = pan.Children.IndexOf(tSize);
+            int num1 = pan.Children.Add(st);
+            int num2 = pan.Children.Add(tSize);
             st.Content = "200";
-            int num=ItemsPanel.Children.IndexOf(this.FName);
-            int index=ItemsPanel.Children.IndexOf(pb);
-            int i=ItemsPanel.Children.IndexOf(pan);
+            int num=ItemsPanel.Children.Add(this.FName);
+            int index=ItemsPanel.Children.Add(pb);
+            int i=ItemsPanel.Children.Add(pan);
         }
         /// <summary>
         /// As with any WPF control, call this on the window's dispatcher thread.

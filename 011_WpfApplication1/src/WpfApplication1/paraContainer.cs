@@ -16,6 +16,8 @@ namespace WpfApplication1
         /// </summary>
         private TreeViewItem _tRoot;
         private deviceCameraTitle_Container _camTitle;
+        private System.Collections.IEnumerable _datavies;
+        private int _i;
 
         public paraContainer()
         {
@@ -78,6 +80,36 @@ namespace WpfApplication1
             set
             {
                 _camTitle = value;
+            }
+        }
+
+        /// <summary>
+        /// The list that tvOP_update (mode 1) shows in WindowList; null leaves the list as it is.
+        /// </summary>
+        public System.Collections.IEnumerable datavies
+        {
+            get
+            {
+                return _datavies;
+            }
+            set
+            {
+                _datavies = value;
+            }
+        }
+
+        /// <summary>
+        /// The channel number of the tree item the container was made for.
+        /// </summary>
+        public int i
+        {
+            get
+            {
+                return _i;
+            }
+            set
+            {
+                _i = value;
             }
         }
     }
