@@ -553,9 +553,10 @@ namespace WpfApplication1
 
             int b = Support.EmbeddedData.ReadInt32(468);
 
-            string c = System.Environment.CurrentDirectory;
+            string c = System.Windows.Forms.Application.StartupPath;
 
-            // The settings file is looked up in the current working directory.
+            // The settings file is looked up in the application directory, not the current working
+            // directory.
             resourceText = new Support.IniFile(Support.StringFormatter.Combine(c, Support.EmbeddedStrings.ReadString(208)));
 
             string d = resourceText.ReadValue(Support.EmbeddedStrings.ReadString(231), Support.EmbeddedStrings.ReadString(242));

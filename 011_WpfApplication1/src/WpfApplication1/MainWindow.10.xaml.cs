@@ -133,6 +133,7 @@ namespace WpfApplication1
             }
 
             StartRtspClient();
+            StartWatcher();
 
 
             isLoaded = Convert.ToBoolean(EmbeddedData.ReadInt32(9308));

@@ -18,6 +18,7 @@ namespace WpfApplication1
         public MainWindow()
         {
             InitializeComponent();
+            NamePagePanels();
             // Registered on the window, so a close event bubbling up from any tab item reaches
             // CloseTab.
             AddHandler(CloseableTabItem.CloseTabEvent, new RoutedEventHandler(CloseTab));

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using Support;
@@ -6,10 +8,8 @@ using Support;
 namespace WpfApplication1
 {
     /// <summary>
-    /// The MainWindow members the other parts use and no file declared. The methods whose work
-    /// cannot be derived from their callers (the search and archive requests are built from
-    /// hidden-table values) throw NotSupportedException and say so; they are the open links of
-    /// the search, archive and tab jobs.
+    /// The MainWindow members the other parts use and no file declared, written from their
+    /// callers and from the members beside them that nothing else calls.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -34,7 +34,8 @@ namespace WpfApplication1
         /// </summary>
         private int min_step_day_d;
         /// <summary>
-        /// The external archive player callArchivePlayer starts; nothing in the sources sets it.
+        /// The external archive player callArchivePlayer starts; ApplyPageSettings sets it at
+        /// start-up.
         /// </summary>
         private string archivePlayerPath;
         /// <summary>
@@ -62,9 +63,11 @@ namespace WpfApplication1
             public MainWindow owner;
             public ViewOptions currentItem;
 
+            // The zoom button shows the zoom state recorded for the channel now active, as
+            // RefreshChannels resets it through SetStatusImage.
             public void Execute()
             {
-                throw NotDetermined("ItemClosure.Execute");
+                owner.SetStatusImage(currentItem.checkZoom);
             }
         }
 
@@ -93,58 +96,115 @@ namespace WpfApplication1
             return box.IsChecked == true ? EmbeddedStrings.ReadString(106) : EmbeddedStrings.ReadString(200);
         }
 
-        // Search button, first step (search_btn_Click, Window_Loaded, BuildControls): takes the
-        // channel selection into the search request.
+        // Search button, first step, and once at start-up (Window_Loaded): the channel
+        // checkboxes' markers (ck_checked) become one channel mask, as rb_checked makes one of the
+        // layout buttons, and the time-part checkboxes (ckb_Click) become the offset
+        // GetOffsetString adds up; both go into the rowStates slots BuildControls resets for them.
         internal void DoCheckBoxClick(object sender, RoutedEventArgs e)
         {
-            throw NotDetermined("DoCheckBoxClick");
+            // A start-up that closes the window has built no search controls.
+            if (itemStates == null)
+            {
+                return;
+            }
+            rowStates[EmbeddedData.ReadInt32(13448)] = ComputeWeightedSum(itemStates).ToString();
+            rowStates[EmbeddedData.ReadInt32(13452)] = GetOffsetString();
         }
 
-        // Search button, second step; also the auto-play start (Window_Loaded).
+        // Search button, second step; also the start of an auto-play that names a channel
+        // (Window_Loaded). The recorder gets the search calendar's day (the month zero-based, as
+        // ShowRedLetterDays sends it), the search mode, the selections in rowStates and the
+        // search range the range lists hold while they are enabled; the number of hits it
+        // answers is kept where page_btn_click keeps it, and page_btn_click's path for a panel
+        // it knows no name of (the first page) fetches and lists the first hits.
         internal void ApplyChannelSelection(object sender, RoutedEventArgs e)
         {
-            throw NotDetermined("ApplyChannelSelection");
+            DateTime day = Calendar.SelectedDate ?? Calendar.DisplayDate;
+            List<string> request = new List<string> { day.Year.ToString(), (day.Month - 1).ToString(), day.Day.ToString(), modeComboBox.SelectedIndex.ToString() };
+            request.AddRange(rowStates);
+            foreach (ComboBox range in new ComboBox[] { dayRangeBox, monthRangeBox, timeComboBox, layoutComboBox })
+            {
+                request.Add(range.IsEnabled ? range.SelectedIndex.ToString() : "");
+            }
+            configValue = new VariantWrapper(request.Count);
+            dateArray = new VariantWrapper(request.ToArray());
+            columnIndexes[EmbeddedData.ReadInt32(14680)] = ReadConfigValue(valueIndex);
+            page_btn_click(new DockPanel(), null);
         }
 
-        // Search button, last step.
+        // Search button, last step: the hit list is drawn again from its items, as the expanders'
+        // handlers do after a search.
         private void refresh_combobox()
         {
-            throw NotDetermined("refresh_combobox");
+            PageGrid.Items.Refresh();
         }
 
-        // The archive search button (BuildArchivePanel).
+        // The archive search button (BuildArchivePanel). The archive channel checkboxes become
+        // their markers and one channel mask; with the archive calendar's day, the start time
+        // the three lists hold (their items' Tag is the bare number) and the duration, the
+        // request goes to the recorder through GetConfigValue, and LoadArchiveItems lists the
+        // files it answers.
         private void archiveSearch_btn_Click(object sender, RoutedEventArgs e)
         {
-            throw NotDetermined("archiveSearch_btn_Click");
+            for (int i = 0; i < channelCheckBoxes.Length; i++)
+            {
+                archiveChannels[i] = MarkerOf(channelCheckBoxes[i]);
+            }
+            DateTime day = EndDatePicker.SelectedDate ?? EndDatePicker.DisplayDate;
+            string[] request = { day.Year.ToString(), (day.Month - 1).ToString(), day.Day.ToString(), TagOf(hourComboBox), TagOf(minuteComboBox), TagOf(secondComboBox), durationTextBox.Text, ComputeWeightedSum(archiveChannels).ToString() };
+            selectedItemTag = new VariantWrapper(request.Length);
+            pendingItemTag = new VariantWrapper(request);
+            GetConfigValue(archiveIndex);
+            LoadArchiveItems();
         }
 
-        // ProcessArchiveSearch, before the archive calendar is built.
+        private static string TagOf(ComboBox list)
+        {
+            ComboBoxItem item = list.SelectedItem as ComboBoxItem;
+            return item == null ? "" : (string)item.Tag;
+        }
+
+        // ProcessArchiveSearch, once deviceId holds the selected device and before the archive
+        // calendar is built: its marked days are dropped (setDict refuses a day it holds, and
+        // BuildArchiveCalendar adds every day again), the old file list is cleared, and the
+        // archive search controls are built for that device.
         private void ResetArchiveView()
         {
-            throw NotDetermined("ResetArchiveView");
+            new ArchiveRedLetterDayConverter().clearDict();
+            EventGrid.Items.Clear();
+            BuildArchivePanel();
         }
 
-        // CloseTab, after a tab is removed.
+        // CloseTab, after the tab is removed: the playback it showed is closed as the back
+        // button (and the viewer's matching status, m_view_ocx_ViewerStatus) closes it.
         private void RefreshTabList(object sender, RoutedEventArgs e)
         {
-            throw NotDetermined("RefreshTabList");
+            img_back_MouseDown(sender, null);
         }
 
-        // CloseTab, after a tab is removed.
+        // CloseTab, after the tab is removed: the video windows are placed again for the layout
+        // now shown.
         private void RefreshScreenLayout(object sender, RoutedEventArgs e)
         {
-            throw NotDetermined("RefreshScreenLayout");
+            int placed = UpdateVideoWindowPositions();
         }
 
-        // System_item_Expanded, for one RowCounts state.
+        // System_item_Expanded, in one RowCounts state, before the archive search takes the
+        // screen: a playback still shown is closed as the back button closes it.
         private void sytemConfigReportMenu(object sender, RoutedEventArgs e)
         {
-            throw NotDetermined("sytemConfigReportMenu");
+            img_back_MouseDown(sender, null);
         }
 
-        private static NotSupportedException NotDetermined(string member)
+        // The paging panels are told apart by their Name (page_btn_click; page_value_KeyDown
+        // names its panel the same way); the names are in the string table, so they are set here.
+        private void NamePagePanels()
         {
-            return new NotSupportedException("MainWindow." + member + " is called but not in the sources, and its work cannot be derived from its callers.");
+            FPagePanel.Name = EmbeddedStrings.ReadString(11699);
+            PrevPagePanel.Name = EmbeddedStrings.ReadString(11710);
+            GoPagePanel.Name = EmbeddedStrings.ReadString(11466);
+            NextPagePanel.Name = EmbeddedStrings.ReadString(11727);
+            LastPagePanel.Name = EmbeddedStrings.ReadString(11744);
         }
     }
 }

@@ -21,11 +21,11 @@ namespace WpfApplication1
             deviceCameraTitle_Container dvInfo = new deviceCameraTitle_Container(dvID);
             string[][] camTitle = dv_INFO.get_device_camera_title(dvID);
 
-            // Only rows 0, 4, 8 and so on are read, each keyed by its row index, and each read row
-            // needs at least four entries or the indexing throws.
-            for (int i = 0; i < camTitle.Length; i = i + 4)
+            // One row per camera, keyed by its row index; the title is the row's first entry (the
+            // other two are empty, get_device_camera_title).
+            for (int i = 0; i < camTitle.Length; i = i + 1)
             {
-                dvInfo.camTitle[i] = camTitle[i][3];
+                dvInfo.camTitle[i] = camTitle[i][0];
             }
             return dvInfo;
         }
