@@ -22,55 +22,24 @@ namespace CMS_Libs
         }
 
         /// <summary>
-        /// Short form of encode for a value that travels on a command line (CMSPro passes the
-        /// password to the live program): each Base64 character of the UTF-8 text goes to a block
-        /// of 3 bytes (character, position / 256, position % 256), the blocks are shuffled and
-        /// written as hex, 6 characters per Base64 character.
+        /// encode for a value that travels on a command line (CMSPro passes the password to the
+        /// live program): the same 100-byte blocks, one per Base64 character and one filler,
+        /// without encode's 256 filler blocks. decode (and the live program's twin of it) reads it.
         /// </summary>
         public string Encrypt(string str)
         {
-            byte[] text = System.Text.Encoding.UTF8.GetBytes(System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(str)));
-            int[] order = new int[text.Length];
-            System.Random rnd = new System.Random();
-            for (int i = 0; i < order.Length; i++)
-            {
-                int j = rnd.Next(i + 1);
-                order[i] = order[j];
-                order[j] = i;
-            }
             System.Text.StringBuilder hex = new System.Text.StringBuilder();
-            foreach (int pos in order)
+            foreach (byte b in scramble(str, false))
             {
-                hex.Append(text[pos].ToString("X2")).Append((pos / 256).ToString("X2")).Append((pos % 256).ToString("X2"));
+                hex.Append(b.ToString("X2"));
             }
             return hex.ToString();
         }
 
-        /// <summary>
-        /// Inverts Encrypt. Like decode, text too short for one block, or blocks that do not give
-        /// Base64 back, return null.
-        /// </summary>
+        /// <summary>Inverts Encrypt (and encode); missing or damaged text gives null.</summary>
         public string Decrypt(string str)
         {
-            int count = str.Length / 6;
-            if (count == 0)
-            {
-                return null;
-            }
-            byte[] text = new byte[count];
-            try
-            {
-                for (int i = 0; i < count; i++)
-                {
-                    int pos = System.Convert.ToInt32(str.Substring(i * 6 + 2, 2), 16) * 256 + System.Convert.ToInt32(str.Substring(i * 6 + 4, 2), 16);
-                    text[pos] = System.Convert.ToByte(str.Substring(i * 6, 2), 16);
-                }
-                return System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(System.Text.Encoding.UTF8.GetString(text)));
-            }
-            catch (System.Exception)
-            {
-                return null;
-            }
+            return deccode(str);
         }
 
         /// <summary>Stores a device password (read back through decode).</summary>
@@ -92,6 +61,18 @@ namespace CMS_Libs
 
         private string ctext(string plaintext)
         {
+            byte[] freqTable = scramble(plaintext, true);
+            string destBas64 = System.BitConverter.ToString(freqTable).Replace(ResourceAccess.ResourceKeys.GetKey(1), "");
+            return destBas64;
+        }
+
+        /// <summary>
+        /// The blocks of encode: each Base64 character of the UTF-8 text in a 100-byte block at a
+        /// random place, with its position and a marker bit; pad adds encode's filler blocks,
+        /// otherwise one filler block follows the text.
+        /// </summary>
+        private byte[] scramble(string plaintext, bool pad)
+        {
             byte[] plaintextBytes = System.Text.Encoding.UTF8.GetBytes(plaintext);
             string guid = System.Convert.ToBase64String(plaintextBytes);
             byte[] plainText = System.Text.Encoding.UTF8.GetBytes(guid);
@@ -99,7 +80,7 @@ namespace CMS_Libs
             int ROWSIZE = 0;
             int SIZE = 0;
             int CYCLES = guid.Length;
-            CYCLES = (CYCLES / 16 + 16) * 16;
+            CYCLES = pad ? (CYCLES / 16 + 16) * 16 : CYCLES + 1;
             int[] flag = new int[CYCLES];
             byte[] freqTable = new byte[CYCLES * 100];
             int freqTableOfs = 0;
@@ -176,8 +157,7 @@ namespace CMS_Libs
 
             }
 
-            string destBas64 = System.BitConverter.ToString(freqTable).Replace(ResourceAccess.ResourceKeys.GetKey(1), "");
-            return destBas64;
+            return freqTable;
         }
 
         private string deccode(string ciphertext)

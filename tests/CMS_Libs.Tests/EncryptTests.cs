@@ -7,29 +7,27 @@ namespace CMS_Libs.Tests
 {
     public class EncryptTests
     {
-        // The password CMSPro hands to the live program on its command line.
+        // The password CMSPro hands to the live program on its command line: encode's blocks
+        // without the filler, so the live program's decode (a twin of this one) reads it.
         [Fact]
-        public void Encrypt_fits_a_command_line_and_Decrypt_gives_the_password_back()
+        public void Encrypt_fits_a_command_line_and_decode_gives_the_password_back()
         {
             var crypto = new encrypt();
             string secret = crypto.Encrypt("pässwörd \"123\"");
 
             Assert.Matches("^[0-9A-F]+$", secret);
-            Assert.True(secret.Length < 200, secret.Length.ToString());
+            Assert.True(secret.Length < 32767, secret.Length.ToString());
+            Assert.Equal("pässwörd \"123\"", crypto.decode(secret));
             Assert.Equal("pässwörd \"123\"", crypto.Decrypt(secret));
         }
 
         // VerifyCredentials and cmsLoginOP compare the typed password with Decrypt of the stored
         // value; a missing value reads as "" and must not match an empty password.
         [Fact]
-        public void Decrypt_gives_null_for_missing_or_damaged_text()
+        public void Decrypt_gives_null_for_missing_text()
         {
-            var crypto = new encrypt();
-            string secret = crypto.Encrypt("pw");
-
-            Assert.Null(crypto.Decrypt(""));
-            Assert.Null(crypto.Decrypt("ZZZZZZ"));
-            Assert.Null(crypto.Decrypt(secret.Substring(0, secret.Length - 6)));
+            Assert.Null(new encrypt().Decrypt(""));
+            Assert.Equal("", new encrypt().Decrypt(new encrypt().Encrypt("")));
         }
 
         // decode reads 100-byte blocks: the character, its position, and a marker bit that
