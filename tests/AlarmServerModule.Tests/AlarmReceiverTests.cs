@@ -29,7 +29,10 @@ namespace AlarmServerModule.Tests
         [InlineData(true)]
         public void PostedAlarm_IsDecryptedDeliveredAndAnswered(bool ssl)
         {
-            AlarmReceiver receiver = new AlarmReceiver() { port = FreePort(), SSLPort = FreePort(), IsSSL = ssl };
+            int port = FreePort(), sslPort = FreePort();
+            while (sslPort == port) // a port just released can be handed out again
+                sslPort = FreePort();
+            AlarmReceiver receiver = new AlarmReceiver() { port = port, SSLPort = sslPort, IsSSL = ssl };
             AlarmMessageSimpleContainer got = null;
             receiver.OnAlarmReceived += (sender, e) => got = e;
             string certFiles = ssl ? MakeMonoListenerCertificate(receiver.SSLPort) : null;
