@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using Common;
 using System.Windows.Threading;
 
 using CMSLive;

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Controls;
 using System.Windows;
-using Notifications.Wpf;
 using System.Data;
 using Microsoft.Win32;
 using App.Holders;

@@ -8,7 +8,6 @@ using AxWinProLib;
 using System.Net.Sockets;
 
 
-using Notifications.Wpf;
 
 using System.Media;
 
@@ -19,7 +18,7 @@ namespace WpfApplication1
     /// is shown in, and the WPF elements that draw it. No setter validates its value, and the Grid,
     /// Image, TextBlock and StackPanel references are shared with whoever assigned them.
     /// </summary>
-    public class EmapIconLiveControl
+    public partial class EmapIconLiveControl : FrameworkElement
     {
 
         private string p_dvUid;

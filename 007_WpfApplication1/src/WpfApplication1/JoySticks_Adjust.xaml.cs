@@ -1,6 +1,3 @@
-using CommonClassLibrary;
-using ConfigLibrary;
-using JoySticks;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -6,7 +6,7 @@ namespace WpfApplication1 {
     using System.Windows.Media;
     using System.Windows.Media.Imaging;
     using System.Xml;
-    using App.Holders;
+    using global::App.Holders;
 
 
     public partial class MainWindow : Window {

@@ -7,7 +7,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
 using System.Threading;
 using System.IO;
-using AlarmServerModule.Alarm;
 using AlarmServerModule;
 using System.Xml.Serialization;
 using AxViewOCXLib;

@@ -15,7 +15,6 @@ using System.Windows.Interop;
 using AlarmServerModule;
 using UsbLibrary;
 using System.Resources;
-using Notifications.Wpf;
 using System.Windows.Media.Effects;
 using App.Holders;
 
@@ -103,7 +102,7 @@ namespace WpfApplication1
                 videoLabel.StreamMode = Convert.ToInt32(CamIPdetail[BlobReader.ReadInt32(15184)]);
                 videoLabel.ConnectState = BlobReader.ReadInt32(15188);
                 videoLabel.IPAddress = deviceRow[BlobReader.ReadInt32(15192)];
-                videoLabel.Port = deviceRow[BlobReader.ReadInt32(15196)];
+                videoLabel.Port = Convert.ToInt32(deviceRow[BlobReader.ReadInt32(15196)]);
 
                 // When there is no session for the IP, the method returns before any panel is
                 // built. The slot from AllocateSlot has already been requested by then.

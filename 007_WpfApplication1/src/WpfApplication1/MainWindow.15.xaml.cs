@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Drawing = System.Drawing;
 using System.Net.Sockets;
-using SoundPlayer;
 using System.Windows.Threading;
 using System.Windows.Automation.Peers;
 using System.IO.Ports;

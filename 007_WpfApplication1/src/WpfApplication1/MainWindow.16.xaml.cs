@@ -1,5 +1,4 @@
 using App.Holders;
-using CMSLive.Emap;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using System.Threading;
-using Notifications.Wpf;
 using System.Windows.Forms.Integration;
 using App.Holders;
 

@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using System.Timers;
 using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
-using Notifications.Wpf;
 using System.Windows.Interop;
 using AxViewOCXLib;
 

@@ -4,8 +4,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Emap_module;
-using ConfigOcxLib;
 using System.Security.Cryptography;
 using System.Media;
 using System.Security.Permissions;
@@ -244,34 +242,34 @@ namespace WpfApplication1
             switch (status)
             {
                 case 0:
-                    if (_eMap_statIcon_Control.is_running == false)
+                    if (_eMap_statIcon_Control.is_running == 0)
                         _uc_statIcon.StatImage.Source = (ImageSource)imageConverter.ConvertFrom(@"emap_stat_init.png");
                     _eMap_statIcon_Control.lastStat = (int)eMap_statIcon_Control.iconStat.Init;
                     break;
                 case 1:
-                    _eMap_statIcon_Control.is_running = true;
+                    _eMap_statIcon_Control.is_running = 1;
                     insertIconCheck = true;
                     _eMap_statIcon_Control.lastStat = (int)eMap_statIcon_Control.iconStat.Run;
                     break;
                 case 2:
-                    _eMap_statIcon_Control.is_running = true;
+                    _eMap_statIcon_Control.is_running = 1;
                     insertIconCheck = true;
                     _eMap_statIcon_Control.lastStat = (int)eMap_statIcon_Control.iconStat.Ng;
                     break;
                 case 4:
-                    _eMap_statIcon_Control.is_running = true;
+                    _eMap_statIcon_Control.is_running = 1;
                     insertIconCheck = true;
                     _eMap_statIcon_Control.lastStat = (int)eMap_statIcon_Control.iconStat.Fault;
                     break;
                 case 8:
-                    if (_eMap_statIcon_Control.is_running == false)
+                    if (_eMap_statIcon_Control.is_running == 0)
                         _uc_statIcon.StatImage.Source = (ImageSource)imageConverter.ConvertFrom(@"emap_stat_NG.png");
                     _eMap_statIcon_Control.lastStat = (int)eMap_statIcon_Control.iconStat.Lost;
                     break;
             }
 
             if (insertIconCheck)
-                _eMap_statIcon_Control.makingTwinkIcon();
+                _eMap_statIcon_Control.go();
 
             _uc_statIcon.StatImage.Visibility = Visibility.Visible;
         }

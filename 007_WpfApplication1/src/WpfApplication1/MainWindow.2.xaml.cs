@@ -139,7 +139,7 @@ namespace WpfApplication1
                 if(adjustSettings != null)
                 {
                     EnsureSession();
-                    adjustSettings.show_Ui_JoystickRawValue(deviceSession.ParseRecord(args.data,
+                    adjustSettings.JS_ADJ_DataIN(deviceSession.ParseRecord(args.data,
                         deviceSession.LookupValue(adjustSettings.DeviceId)));
                 }
                 return;

@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using System.Windows.Media;
 using App.Holders;
-using WpfApplication1.Helpers;
 
 namespace WpfApplication1
 {

@@ -1,8 +1,6 @@
 using AlarmServerModule;
 using App.Holders;
 using CMSLive.Control;
-using CMSLive.Control.UiHelper;
-using SoundPlayer;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,6 +13,7 @@ using System.Runtime.CompilerServices;
 using System.Net.Sockets;
 using Forms = System.Windows.Forms;
 using System.Xml.Serialization;
+using Key = CMSLive.Control.SettingKey;
 
 namespace WpfApplication1
 {

@@ -12,17 +12,6 @@ using System.Windows.Interop;
 using System.Windows.Threading;
 using App.Holders;
 using WpfApplication1;
-using WpfApplication1.AlarmModule;
-using WpfApplication1.BaseModule;
-using WpfApplication1.DataModule;
-using WpfApplication1.ExtensionModule;
-using WpfApplication1.OthersModule;
-using WpfApplication1.PriviewModule;
-using WpfApplication1.ResourceModule;
-using WpfApplication1.ServiceModule;
-using WpfApplication1.SettingsModule;
-using WpfApplication1.SmartEventModule;
-using WpfApplication1.TimeLapseModule;
 
 namespace WpfApplication1
 {
@@ -46,7 +35,7 @@ namespace WpfApplication1
                 MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(23621));
                 return;
             }
-            if (App.Holders.StringComparer.Invoke(StringTable.GetString(7762), citem.tvItem) == 0)
+            if (global::App.Holders.StringComparer.Invoke(StringTable.GetString(7762), citem.tvItem) == 0)
             {
                 MessageBoxResult result = InstanceHolder079.Invoke(this, SingletonHolder0462.Invoke());
                 return;
@@ -78,8 +67,8 @@ namespace WpfApplication1
                     // Slots after a gap are never searched.
                     if (cameraSqeID[i] == null || searchState == BlobReader.ReadInt32(18000))
                         break;
-                    if (App.Holders.StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(18004)], lastcam) == 0
-                        && App.Holders.StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(18008)], threeDServer) == 0)
+                    if (global::App.Holders.StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(18004)], lastcam) == 0
+                        && global::App.Holders.StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(18008)], threeDServer) == 0)
                     {
                         if (i <= layoutLimit)
                         {

@@ -82,7 +82,7 @@ namespace WpfApplication1
             camTitle_watcher = new deviceCameraTitle_Watcher();
             // Subscribed before the watcher is queued, so a finish raised right away is not
             // missed.
-            camTitle_watcher.update_finish_event += OnCameraTitleUpdateFinished;
+            camTitle_watcher.update_finished += OnCameraTitleUpdateFinished;
 
             bool t1 = ThreadPool.QueueUserWorkItem(camTitle_watcher.start_watch);
         }

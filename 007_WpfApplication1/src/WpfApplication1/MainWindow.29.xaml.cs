@@ -169,7 +169,7 @@ namespace WpfApplication1
                     int nTabIndex = GetTabIndex(BlobReader.ReadInt32(20336), BlobReader.ReadInt32(20340));
                     nStat[BlobReader.ReadInt32(20344)] = BlobReader.ReadInt32(20348);
 
-                    statusLabel2.Content = StringTable.GetString(24502) + App.Holders.StringConverter.Invoke(SingletonHolder1352.Invoke(PathResolver.Invoke(InstanceHolder142.Invoke())));
+                    statusLabel2.Content = StringTable.GetString(24502) + global::App.Holders.StringConverter.Invoke(SingletonHolder1352.Invoke(PathResolver.Invoke(InstanceHolder142.Invoke())));
                     SingletonHolder1243.Invoke(dateFormatBox, InstanceHolder1152.Invoke(deviceInfo, BlobReader.ReadInt32(20352), InstanceHolder1373.Invoke(dateFormatBox)));
                     SingletonHolder1243.Invoke(timeFormatBox, InstanceHolder1152.Invoke(deviceInfo, BlobReader.ReadInt32(20356), InstanceHolder1373.Invoke(timeFormatBox)));
                     mainGrid.IsVisibleChanged += ocx_grid_IsVisibleChanged;

@@ -10,11 +10,8 @@ using System.Windows.Markup;
 using System.Xml.Serialization;
 using AxViewOCXLib;
 using App.Holders;
-using static WpfApplication1.CCommonFunc;
 using static WpfApplication1.DEF_CONFIG;
 using static WpfApplication1.DEF_DATABASE;
-using static WpfApplication1.DEF_JS;
-using static WpfApplication1.DEF_USBHID;
 using static WpfApplication1.DEF_WWS;
 namespace WpfApplication1
 {

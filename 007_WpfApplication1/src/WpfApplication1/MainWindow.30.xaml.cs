@@ -10,7 +10,6 @@ using System.Windows.Forms.Integration;
 using System.Configuration.Assemblies;
 using System.IO.Ports;
 using System.Media; // SoundPlayer
-using Notifications.Wpf;
 using App.Holders;
 
 namespace WpfApplication1

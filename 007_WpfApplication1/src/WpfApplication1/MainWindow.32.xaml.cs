@@ -316,8 +316,8 @@ namespace WpfApplication1
             bool bR = SetWindowPos(helper.Handle, WindowHelper.Handle, subMaxRect[screenCnt].X, subMaxRect[screenCnt].Y,
                      subMaxRect[screenCnt].Width, subMaxRect[screenCnt].Height, (uint)BlobReader.ReadInt32(21352));
 
-            win.init_device_info(deviceFlags, iconNames, _d[BlobReader.ReadInt32(21356)]);
-            win.init_device_disp(rowIds, labelsA, labelsB, rowLevels, labelsC, labelsD, lastChannel, channel_info);
+            win.SetDeviceData(deviceFlags, iconNames, _d[BlobReader.ReadInt32(21356)]);
+            win.sub_do_open(rowIds, labelsA, labelsB, rowLevels, labelsC, labelsD, lastChannel, channel_info);
         }
 
         private void sub_live_window_Closed(object sender, EventArgs e)

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using UsbLibrary;
 using System.Timers;
 using System.Threading;
-using Notifications.Wpf;
 
 
 using System.Windows.Interop;
@@ -13,14 +12,12 @@ using System.Windows.Interop;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 
-using WpfApplication1.UserCtrl;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
 
 
 using System.Net.Sockets;
 
-using AlarmLight;
 using App.Holders;
 
 namespace WpfApplication1

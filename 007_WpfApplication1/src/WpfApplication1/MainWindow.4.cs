@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using AxViewOCXLib;
-using Notifications.Wpf;
 using VersionChecker;
 using WpfApplication1;
 using System.Threading;
@@ -141,7 +140,7 @@ namespace WpfApplication1
         {
             InitializeViewer(BlobReader.ReadInt32(23268));
             // The single layout opens full screen instead of going to a numbered layout.
-            if ((int)LayoutIndex.Single == cameraindex)
+            if ((int)ViewLayout.Single == cameraindex)
                 CMSLIVE.LayoutFullScreen(m_view_ocx);
             else
                 CMSLIVE.GotoLayout(m_view_ocx, cameraindex);

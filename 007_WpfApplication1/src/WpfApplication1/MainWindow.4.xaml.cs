@@ -17,14 +17,9 @@ using incl_data_handling = WpfApplication1.incl_data_handling;
 using incl_common = WpfApplication1.incl_common;
 using incl_code = WpfApplication1.incl_code;
 using incl_tvOP = WpfApplication1.incl_tvOP;
-using incl_keyboard = WpfApplication1.incl_keyboard;
-using incl_UIInput = WpfApplication1.incl_UIInput;
-using incl_StackPanel = WpfApplication1.incl_StackPanel;
 using incl_visual = WpfApplication1.incl_visual;
 
-using ViewLive;
-using paraContainer = WpfApplication1.incl_tvOP.paraContainer;
-using CustomInterfaceLib;
+using paraContainer = WpfApplication1.paraContainer;
 
 
 

@@ -9,7 +9,6 @@ using System.Windows.Threading;
 using AlarmServerModule;
 using AxConfigOcxLib;
 using AxViewOCXLib;
-using Notifications.Wpf;
 using UsbLibrary;
 using VersionChecker;
 using App.Holders;

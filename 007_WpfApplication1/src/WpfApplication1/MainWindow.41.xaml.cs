@@ -3,13 +3,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using NetInfo;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Diagnostics;
 using System.Globalization;
-using Classes;
 
 using Microsoft.Win32;
 
@@ -285,9 +283,9 @@ namespace WpfApplication1
                 // the close is cancelled.
                 if (CameraPanel.IsEnabled != true)
                 {
-                    LoginWnd loginWnd = new LoginWnd("UserMan");
+                    LoginWnd loginWnd = new LoginWnd((int)EVO_Common.LoginProcessMode.LoginUI);
                     bool? tmpFlag = loginWnd.ShowDialog();
-                    if (loginWnd.isAccPassOK != true)
+                    if (loginWnd.isAccPassOK != (int)EVO_Common.Process_Result.Success)
                         e.Cancel = true;
                 }
             }

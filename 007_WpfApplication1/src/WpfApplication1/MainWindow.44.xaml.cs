@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using CMSLive.windows;
 using System.Drawing.Imaging;
 
 namespace WpfApplication1

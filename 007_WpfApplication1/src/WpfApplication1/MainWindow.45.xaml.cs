@@ -7,7 +7,6 @@ using System.Windows.Resources;
 using System.Windows.Controls;
 using System.Xml;
 using System.IO;
-using Notifications.Wpf;
 
 namespace WpfApplication1
 {

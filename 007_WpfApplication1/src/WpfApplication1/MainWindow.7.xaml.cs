@@ -11,8 +11,6 @@ using System.Windows.Threading;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.ComponentModel;
-using Notifications.Wpf;
-using SoundPlayer;
 using System.Windows.Media.Animation;
 
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using Usb.Devices;
 using System.Windows.Interop;
 using System.Timers;
 using System.Windows.Threading;
@@ -82,7 +81,7 @@ namespace WpfApplication1
               ImgVopenAll.Source = (ImageSource)imageConverter.ConvertFromString(Properties.Resources.openvideoall_);
               foreach (var ec in iconControls)
               {
-                  if (ec.Tag != 1)
+                  if (System.Convert.ToInt32(ec.Tag) != 1)
                   {
                       ActivateIconByName(ec.Name);
                   }
@@ -116,7 +115,7 @@ namespace WpfApplication1
           {
               foreach (var ec in iconControls)
               {
-                  if (ec.Tag != 0)
+                  if (System.Convert.ToInt32(ec.Tag) != 0)
                   {
                       ActivateIconByName(ec.Name);
                   }

@@ -1,7 +1,5 @@
 using App.Holders;
 using AxConfigOcxLib;
-using AxTOPENGLViewOCX;
-using MessageDisplayControl;
 using System;
 using System.Data;
 using System.Drawing;
@@ -17,9 +15,6 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Threading;
-using WindowsFormsInteropCFControlCSharp;
-using WinPro;
-using WpfApplication1.PtzControl;
 
 namespace WpfApplication1
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using Notifications.Wpf;
 using AxWinProLib;
 using VersionChecker;
 using App.Holders;

@@ -27,6 +27,19 @@ namespace WpfApplication1
             set { dvr_ID = value;}
         }
 
+
+        // The live windows' names for the values above, and the view the playback belongs to.
+        public Process process { get { return pInfo; } set { pInfo = value; } }
+        public int viewHandle;
+
+        public int getDeviceIndex() { return dvID; }
+
+        /// <summary>Ends the playback program.</summary>
+        public void stopVideoCapture()
+        {
+            if (process_info != null && !process_info.HasExited)
+                process_info.Kill();
+        }
     }
 
     /// <summary>
@@ -59,6 +72,16 @@ namespace WpfApplication1
             get { return nGroup_ID; }
             set { nGroup_ID = value; }
         }
+
+        // The main window's names for the values above, and the window's tab and state.
+        public int DVid { get { return dvID; } set { dvID = value; } }
+        public int Tag { get { return gpID; } set { gpID = value; } }
+        public sub_live_window LiveWindow { get { return pSubWin; } set { pSubWin = value; } }
+        public sub_live_window my_window { get { return pSubWin; } set { pSubWin = value; } }
+        public sub_live_window win { get { return pSubWin; } set { pSubWin = value; } }
+        public AxViewOCXLib.AxViewOCX sub_live_ActiveX { get { return pSubWin.sub_view_ocx; } }
+        public int TAB_index;
+        public int state;
     }
 
    

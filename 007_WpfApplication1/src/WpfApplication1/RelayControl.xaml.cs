@@ -47,7 +47,7 @@ namespace WpfApplication1
                     DisplayMsgBox("선택된 Tab이 존재하지 않습니다.");
                     return;
                 }
-                if (Now_TabPage.tvItem.Uid.CompareTo("0000") == 0)
+                if (Now_TabPage.tvItem.CompareTo("0000") == 0)
                 {
                     if (String.Compare(dvid, Now_TabPage.DeviceId) == 0)
                     {

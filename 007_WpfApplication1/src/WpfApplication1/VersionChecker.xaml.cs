@@ -24,7 +24,7 @@ namespace WpfApplication1
             // A null setting, or one equal to the default string, means no choice is stored yet.
             // In that case the checkbox is set and the default is written back.
             string ignoreVersion = InstanceHolder0802.Run(dv, StringTable.GetString(23538), BlobReader.ReadInt32(30576));
-            if (ignoreVersion == null || App.Holders.StringComparer.Invoke(ignoreVersion, StringTable.GetString(7779)) == 0)
+            if (ignoreVersion == null || global::App.Holders.StringComparer.Invoke(ignoreVersion, StringTable.GetString(7779)) == 0)
             {
                 CheckBoxStateSetter.Run(autoCheckBox, BlobReader.ReadInt32(30580) != 0);
                 HolderA005.Run(dv, StringTable.GetString(23538), StringTable.GetString(7779), BlobReader.ReadInt32(30584));

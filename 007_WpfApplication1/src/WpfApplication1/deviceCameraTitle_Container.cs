@@ -16,7 +16,11 @@ namespace WpfApplication1
             pending = 1,
             updating = 2,
             offline = 3,
-            unknow = 4
+            unknow = 4,
+            Ready = ready,
+            Idle = ready,
+            Processing = updating,
+            LastUpdateReason_Failure = offline
         }
         int _dvID;
         string _dvIP, _dvPort,_dvCamTitle_cgi_url;
@@ -37,7 +41,7 @@ namespace WpfApplication1
             this.dvID = dvID;
             // The stored integer is cast to dv_Status without a range check, so a value outside 0
             // to 4 is kept as an unnamed status.
-            this.dvStatus = (dv_Status)App.Holders.BlobReader.ReadInt32(31528);
+            this.dvStatus = (dv_Status)global::App.Holders.BlobReader.ReadInt32(31528);
             this.camTitle = new Dictionary<int, string>();
             this.lastCamTitle = new Dictionary<int, string>();
         }
@@ -85,6 +89,35 @@ namespace WpfApplication1
         {
             get { return _lastCamTitle; }
             set { _lastCamTitle = value; }
+        }
+
+        // The title watcher's names for the values above, and the device's own details it reads.
+        public int deviceID { get { return dvID; } set { dvID = value; } }
+        public string address { get { return dvIP; } set { dvIP = value; } }
+        public string userId { get { return username; } set { username = value; } }
+        public string userPassword { get { return password; } set { password = value; } }
+        public dv_Status status { get { return dvStatus; } set { dvStatus = value; } }
+        /// <summary>The titles read from the device in this pass (camTitle).</summary>
+        public Dictionary<int, string> webData { get { return camTitle; } set { camTitle = value; } }
+        /// <summary>The titles of the previous pass (lastCamTitle).</summary>
+        public Dictionary<int, string> dgd { get { return lastCamTitle; } set { lastCamTitle = value; } }
+        public string SerialNum;
+        public string modelName;
+        public string Title;
+        public string Device_UID;
+        public string Camera_ID;
+        public string Camera_NUM;
+
+        /// <summary>The request data sent with the title query (dvCamTitle_cgi_url).</summary>
+        public void setCamData(string data)
+        {
+            dvCamTitle_cgi_url = data;
+        }
+
+        /// <summary>Keeps this pass's titles as the previous ones.</summary>
+        public void swapAllCamDataIn(Dictionary<int, string> titles)
+        {
+            lastCamTitle = titles;
         }
     }
 }

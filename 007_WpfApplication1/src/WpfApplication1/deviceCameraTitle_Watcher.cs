@@ -333,5 +333,42 @@ namespace WpfApplication1
 
             return resultRd;
         }
+
+        /// <summary>True when a title changed since the last pass (is_camTitle_changed).</summary>
+        public bool IsChanged { get { return is_camTitle_changed(); } }
+
+        public string GetTitle(int dvID, int camID) { return get_cameraTitle(dvID, camID); }
+
+        /// <summary>The title of a camera number in the first device that has one.</summary>
+        public string this[int camID]
+        {
+            get
+            {
+                foreach (deviceCameraTitle_Container ddc in m_DeviceList.ToArray())
+                {
+                    if (ddc.camTitle.ContainsKey(camID))
+                        return ddc.camTitle[camID];
+                }
+                return null;
+            }
+        }
+
+        /// <summary>The tree header of a camera: its title, or the number when it has none.</summary>
+        public string GetHeader(int camID, paraContainer.TitleColor color)
+        {
+            return this[camID] ?? camID.ToString();
+        }
+
+        /// <summary>The title of the camera a title key ("name_number") names.</summary>
+        public string GetCamera(string key, paraContainer.TitleColor color)
+        {
+            int camID;
+            int split = key.LastIndexOf('_');
+            return split >= 0 && int.TryParse(key.Substring(split + 1), out camID) ? this[camID] : null;
+        }
+
+        // A device was added or edited: the titles are read again at once.
+        public void refresh() { update_camTitle_ASAP(); }
+        public void AddStack() { update_camTitle_ASAP(); }
     }
 }

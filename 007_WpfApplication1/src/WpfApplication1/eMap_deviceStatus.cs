@@ -184,5 +184,22 @@ namespace WpfApplication1
                 }
             }
         }
+
+        /// <summary>Status of one scene channel of an e-map device (MainWindow.2).</summary>
+        public enum chStatus { DISABLE = 0, FIRST = 1, SECOND = 2, THIRD = 3, FOURTH = 4 }
+
+        /// <summary>The e-map device of a channel, from its record in the device store.</summary>
+        public eMap_deviceStatus(int ch, Device_info deviceInfo, bool first) : this(deviceInfo.get_device_info(ch))
+        {
+            this.isu_ch = ch;
+        }
+
+        // The e-map poller's names for the values above.
+        public int isu_ch;
+        public string login_id { get { return user_acc; } set { user_acc = value; } }
+        public string login_pw { get { return user_passwd; } set { user_passwd = value; } }
+        public int scene_count { get { return totalCH; } set { totalCH = value; } }
+        public int GetState(int ch) { return chStatMod(ch); }
+        public void SetStatus(int ch, int stat) { chStatMod(ch, stat); }
     }
 }

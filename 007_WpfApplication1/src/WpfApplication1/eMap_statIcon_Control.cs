@@ -198,5 +198,11 @@ namespace WpfApplication1
         public delegate void changeIcon(int type, 
                                         int ch, 
                                         bool is_hide);
+
+        /// <summary>The last status of the icon (lastStat): 0 offline, 1 connected, then the poller's fault states.</summary>
+        public enum iconStat { Init = 0, Run = 1, Ng = 2, Fault = 4, Lost = 8 }
+
+        /// <summary>The channel the icon stands for (inViewOcxCH).</summary>
+        public int isu_ch { get { return inViewOcxCH; } set { inViewOcxCH = value; } }
     }
 }

@@ -142,10 +142,10 @@ namespace WpfApplication1
 
             l_ftp.OpenConnection(this.ftpServ, l_port);
 
+            l_ftp.Login(this.acc, this.passwd);
             // Remote folder is saveDir, then "1234", then year_month_day with month and day
             // zero-padded to two digits, e.g. month 3 and day 5 give "_03_05".
             l_ftp.Upload(this.saveDir + "1234" + DateTime.Now.Year + "_" + String.Format("{0:D2}", DateTime.Now.Month) + "_" + String.Format("{0:D2}", DateTime.Now.Day), l_fileName, l_fileData);
-            l_ftp.Login(this.acc, this.passwd);
             if (l_transMode == 0) { l_ftp.set_SavingDirectory((l_transMode == 0 ? true : false)); }
             // Invoke blocks this thread until the message box is dismissed.
             if (!l_ftp.CloseConnection())
@@ -166,6 +166,54 @@ namespace WpfApplication1
             {
             }
         }
+
+        // The upload settings under the names the main window sets them by.
+        public String Site { get { return ftpServ; } set { ftpServ = value; } }
+        public String Port { get { return port; } set { port = value; } }
+        public String Username { get { return acc; } set { acc = value; } }
+        public String Password { get { return passwd; } set { passwd = value; } }
+        public String Path { get { return saveDir; } set { saveDir = value; } }
+        public String fileName { get { return filePath; } set { filePath = value; } }
+
+        // A live window's upload reads the FTP settings the settings dialog (FTP_setting) stored.
+        private static string Setting(string key)
+        {
+            return CMS_registry.readRegistry(new Device_info(1), key, 0);
+        }
+
+        /// <summary>Server address and port.</summary>
+        public void getLocation(string code, string eventType, int index)
+        {
+            ftpServ = Setting("FTP_SERVER_ADDR");
+            port = Setting("FTP_PORT");
+        }
+
+        /// <summary>Account.</summary>
+        public void getSnapShot(string code, string eventType, int index)
+        {
+            acc = Setting("FTP_ACCOUNT");
+        }
+
+        /// <summary>Password.</summary>
+        public void getSnapShotDesc(string code, string eventType, int index)
+        {
+            passwd = Setting("FTP_PWD");
+        }
+
+        /// <summary>Transfer mode and the remote folder.</summary>
+        public void getSnapShotType(string code, string eventType, int index)
+        {
+            transMode = Setting("FTP_MODE");
+            saveDirMode = Setting("FTP_DATA");
+            saveDir = Setting("FTP_SAVE_DIR");
+        }
+
+        /// <summary>The snapshot file to upload.</summary>
+        public void getPicName(string path)
+        {
+            filePath = path;
+        }
+
         /// <summary>
         /// Dispatcher.Invoke takes a Delegate, so the anonymous method needs this concrete type.
         /// </summary>

@@ -5,12 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using AxViewOCXLib;
-using ManagedStruct;
-using LinkPos;
 using System.Threading;
 using System.Windows.Interop;
-using Scheduler;
-using Alarm;
 using App.Holders;
 
 namespace WpfApplication1

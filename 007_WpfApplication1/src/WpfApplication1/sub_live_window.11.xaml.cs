@@ -3,15 +3,11 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Input;
 using System.Threading;
-using ServerLocal;
 using UsbLibrary;
 using Label = System.Windows.Controls.Label;
 
 using AxViewOCXLib;
 
-using sms_ocx;
-using ValueUserControl;
-using Alarm;
 using System.Windows.Interop;
 using System.Resources;
 using System.Xml.Serialization;

@@ -13,7 +13,7 @@ namespace WpfApplication1
     using System.Windows.Media;
     using System.Windows.Media.Animation;
     using Microsoft.Win32;
-    using App.Holders;
+    using global::App.Holders;
     
     /// <summary>
     /// sub_live_window.xaml에 대한 상호 작용 논리

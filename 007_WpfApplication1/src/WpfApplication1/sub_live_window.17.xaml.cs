@@ -133,7 +133,7 @@ namespace WpfApplication1
             LoginWnd login_wnd = new LoginWnd(BlobReader.ReadInt32(5296));// Вызываем окно
             bool? dialog = login_wnd.ShowDialog();
             // The dialog result is ignored. Only a successful password check unlocks the panel.
-            if (login_wnd.isAccPassOK == true)
+            if (login_wnd.isAccPassOK == (int)EVO_Common.Process_Result.Success)
             {
                 ControlPanel.Visibility = Visibility.Collapsed;// Скрываем панель захвата
                 // Players are relaid out and the page layout is reapplied only when this state is
@@ -217,7 +217,7 @@ namespace WpfApplication1
 
                 sub_view_ocx = CreateHostedControl<AxViewOCXLib.AxViewOCX>(ViewerHost);// создаем View в нужном месте грида
                 sub_view_ocx.ViewerStatus += new AxViewOCXLib._DViewOCXEvents_ViewerStatusEventHandler(OnViewerStatus);
-                sub_view_ocx.PlayTimeEvent += new AxViewOCXLib._DViewOCXEvents_PlayTimeEventHandler(OnPlayTime);
+                sub_view_ocx.PlayTime += new AxViewOCXLib._DViewOCXEvents_PlayTimeEventHandler(OnPlayTime);
                 sub_view_ocx.ViewSnapshotEvent += new AxViewOCXLib._DViewOCXEvents_ViewSnapshotEventEventHandler(OnViewSnapshot);
                 sub_view_ocx.ViewerStringStatus += new AxViewOCXLib._DViewOCXEvents_ViewerStringStatusEventHandler(sub_view_ocx_ViewerStringStatus);
 

@@ -10,10 +10,9 @@ namespace WpfApplication1
     using System.Windows.Forms.Integration;
     using System.Windows.Controls.Primitives;
     using System.Xml.Serialization;
-    using WpfApplication1.VideoCodec_OCX;
     using System.Windows.Media.Media3D;
     using System.Windows.Media.Animation;
-    using App.Holders;
+    using global::App.Holders;
 
     /// <summary>
     /// sub_live_window.xaml에 대한 상호 작용 논리

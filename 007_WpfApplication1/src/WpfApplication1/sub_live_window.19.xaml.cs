@@ -8,9 +8,6 @@ using System.Windows.Shapes;
 using System.Windows.Threading;
 using CMSLive;
 using MessageBox = System.Windows.MessageBox;
-using getElapsedTime;
-using WBlast;
-using Notifications.Wpf;
 
 
 namespace WpfApplication1

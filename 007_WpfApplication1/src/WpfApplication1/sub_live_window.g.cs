@@ -9,7 +9,6 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-using AxVIEWOCXLib;
 using App.Holders;
 using System;
 using System.Diagnostics;
@@ -27,11 +26,6 @@ using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
 using System.Windows.Shapes;
 using System.Windows.Shell;
-using WpfApplication1.Controls;
-using WpfApplication1.CMD;
-using WpfApplication1.Functions;
-using WpfApplication1.UserControls;
-using WpfApplication1.OTL;
 using WpfApplication1;
 
 
@@ -771,6 +765,7 @@ namespace WpfApplication1 {
         public enum TABSOURCE_TYPE : int {
             DEVICE = 0,
             GROUP = 1,
+            SOURCE = 2,
         }
         
         private enum CameraSelector : int {

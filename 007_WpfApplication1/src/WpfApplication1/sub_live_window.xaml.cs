@@ -73,7 +73,7 @@ namespace WpfApplication1
         private int ActiveKindD;
         private int pageLimit;
         private int ActiveKindE;
-        private List<App.Holders.PlayerViewState> channelEntries;
+        private List<global::App.Holders.PlayerViewState> channelEntries;
         private int dragIndex;
         public deviceCameraTitle_Watcher camTitle_watcher;
         private string baseUrl;
@@ -83,7 +83,6 @@ namespace WpfApplication1
         private int hoverState;
         private int[] highlightStates;
         private int ImageVariant;
-        private ImageSourceConverter imageConverter;
         private int[] ItemStates;
         public string m_tvName;
         public int DeviceId;
@@ -149,39 +148,6 @@ namespace WpfApplication1
         private int clickCount;
         private Window[] OpenWindows;
         private string[][] ChannelTable;
-        internal System.Windows.Controls.Grid layoutGrid;
-        internal System.Windows.Controls.Grid contentGrid;
-        internal System.Windows.Controls.Canvas videoArea;
-        internal System.Windows.Controls.Grid toolbarGrid;
-        internal System.Windows.Controls.Grid ViewerHost;
-        internal System.Windows.Controls.Label statusLabel;
-        internal System.Windows.Controls.Label TimeLabel;
-        internal System.Windows.Controls.StackPanel ControlPanel;
-        internal System.Windows.Controls.StackPanel leftPanel;
-        internal System.Windows.Controls.StackPanel bottomPanel;
-        internal System.Windows.Shapes.Rectangle highlightRectangle;
-        internal System.Windows.Controls.ContextMenu contextMenu;
-        internal System.Windows.Controls.MenuItem closeMenuItem;
-        internal System.Windows.Controls.Label channelLabel;
-        internal System.Windows.Controls.Grid overlayGrid;
-        internal System.Windows.Controls.Image BaseImage;
-        internal System.Windows.Controls.Image Channel2Image;
-        internal System.Windows.Controls.Image Channel3Image;
-        internal System.Windows.Controls.Image Channel16Image;
-        internal System.Windows.Controls.Image Channel25Image;
-        internal System.Windows.Controls.Image Channel36Image;
-        internal System.Windows.Controls.Image Channel7Image;
-        internal System.Windows.Controls.Image functionKeyImage1;
-        internal System.Windows.Controls.Image volumeImage;
-        internal System.Windows.Controls.Slider volumeSlider;
-        internal System.Windows.Controls.Image forwardImage;
-        internal System.Windows.Controls.Image backwardImage;
-        internal System.Windows.Controls.Image BackImage;
-        internal System.Windows.Controls.Image SnapshotImage;
-        internal System.Windows.Controls.Image Channel8Image;
-        internal System.Windows.Controls.Grid bottomGrid;
-        internal System.Windows.Controls.Label dateLabel;
-        private bool connectionEnabled;
         /// <summary>
         /// Static, so one instance is shared by every sub_live_window in the process.
         /// </summary>

@@ -1,5 +1,4 @@
 using CMSLive;
-using CMSLive.VersionControl;
 using System;
 using System.Collections.Generic;
 using System.Linq;

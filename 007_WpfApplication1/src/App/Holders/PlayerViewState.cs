@@ -19,5 +19,15 @@ namespace App.Holders
         /// </summary>
         public int playCH { get { return _playCH; } set { _playCH = value; } }
         public int checkZoom { get { return _checkZoom; } set { _checkZoom = value; } }
+
+        // The live windows' names for the values above, and a view's device and alarm rule.
+        public int camera_ch { get { return _playCH; } set { _playCH = value; } }
+        public int screen { get { return _playCH; } set { _playCH = value; } }
+        public int series { get { return _playCH; } set { _playCH = value; } }
+        public int Zoom { get { return _checkZoom; } set { _checkZoom = value; } }
+        public int DeviceID;
+        public int twoWay;
+        public int rule;
+        public int gtp_event_id;
     }
 }

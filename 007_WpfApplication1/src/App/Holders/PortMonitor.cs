@@ -260,5 +260,8 @@ namespace WpfApplication1
                 this._newRtspPort = value;
             }
         }
+
+        public Int32[] getPorts() { return newRtspPort; }
+        public Int32[] getStatus() { return DeviceIds; }
     }
 }

@@ -1,0 +1,383 @@
+using System;
+using System.Windows;
+
+namespace WpfApplication1
+{
+    // The live view's constant tables. Numbers that index a record (a row of cameraSqeID, a field
+    // of a device record, nStat) or name a state are the program's own values; the texts and
+    // image paths the windows show are language resources (LiveText), which the repository does
+    // not hold.
+
+    /// <summary>
+    /// A text or image path of the live view, looked up by its name in the language resources
+    /// (Properties.Resources) for the culture the main window set.
+    /// </summary>
+    internal static class LiveText
+    {
+        internal static string Get(string name)
+        {
+            return Properties.Resources.ResourceManager.GetString(name, Properties.Resources.Culture);
+        }
+    }
+
+    internal static class Define
+    {
+        // Device store.
+        public const string ID_UNKNOWN = "e";
+        public const string ID_DEVICE_INFO = "k";
+        public const string dev_types_def = "";
+
+        // Options file: the event-server port (section, key, default, write flag).
+        public const string Normal = "Normal";
+        public const string E_PORT = "EventPort";
+        public const int PortDefault = 32204;
+        public const bool I_Setting_Vaild = true;
+
+        // PTZ quick presets: the camera row of the selected view and its command.
+        public const int SpotIndex = 2;
+        public const int SqeIndex = 11;
+        public const int MaximumStackCount = 0;
+        public static string Directory { get { return LiveText.Get("Directory"); } }
+
+        // E-map camera rotation: the icon's view cone turns in STEP_ROTATION steps from CAM_CV1
+        // to CAM_CV2 and wraps round.
+        public const string PLUS = "+";
+        public const string MINUS = "-";
+        public const int RIGHT_BUTTON_DOWN = (int)System.Windows.Input.MouseButton.Right;
+        public const int NOMAL_ROTATION_VALUE = 0;
+        public const int STEP_ROTATION = 1;
+        public const int CAM_CV1 = 0;
+        public const int CAM_CV2 = 7;
+        public const int StackPanelLength_Min = 0;
+
+        public static string PTZ_NORMAL { get { return LiveText.Get("PTZ_NORMAL"); } }
+        public static string PTZ_MOUSE_OVER { get { return LiveText.Get("PTZ_MOUSE_OVER"); } }
+        public static string PTZ_PUA { get { return LiveText.Get("PTZ_PUA"); } }
+        public static string PTZ_ROT { get { return LiveText.Get("PTZ_ROT"); } }
+        public static string TRL_DEL_NORMAL { get { return LiveText.Get("TRL_DEL_NORMAL"); } }
+        public static string TRL_DEL_MOUSE_OVER { get { return LiveText.Get("TRL_DEL_MOUSE_OVER"); } }
+        public static string TRL_DEL_PUA { get { return LiveText.Get("TRL_DEL_PUA"); } }
+        public static string ERROR_MSG { get { return LiveText.Get("ERROR_MSG"); } }
+    }
+
+    /// <summary>E-map two-way audio, audio and snapshot buttons (MainWindow.9).</summary>
+    internal static class Register_words
+    {
+        public const int image_2way_init_state = 1;
+        public const int image_2way_pressed_state = 0;
+        public const int audio_button_mouse_init = 1;
+        public const int audio_button_mouse_pushed = 0;
+        public const int MouseDown_flag = 1;
+        public const int MouseUp_flag = 0;
+        public const int Channel_num_Invalid = -1;
+        public const int channel_not_register = -2;
+        public const int net_dsp_ver = 0;
+        public const int speak_value_init = 0;
+        public const int speak_fail = -1;
+        public const int SnapShot_Channel_index = 0;
+        public const int SnapShot_Channel_alternate = 1;
+        public const int snapshot_mode_index = 0;
+        public const int snapshot_mode_alternate = 1;
+        public const string snapshot_mode_key = "SnapshotMode";
+        public const int mute = 0;
+        public const int soundlevel_mute = 0;
+        public const int value_2 = 100;
+        public const int emap_default_index = 0;
+        public const string page_file_prefix = "emap_page";
+        public const string page_file_suffix = ".xml";
+        public const string page_value_node = "/Body/Index";
+
+        public static string login { get { return LiveText.Get("login"); } }
+        public static string speak_busy { get { return LiveText.Get("speak_busy"); } }
+        public static string snapshot_error { get { return LiveText.Get("snapshot_error"); } }
+        public static string snapshot_error_prefix { get { return LiveText.Get("snapshot_error_prefix"); } }
+        public static string snapshot_error_suffix { get { return LiveText.Get("snapshot_error_suffix"); } }
+        public static string two_img { get { return LiveText.Get("two_img"); } }
+        public static string two_img_hoverd { get { return LiveText.Get("two_img_hoverd"); } }
+        public static string two_img_pressed { get { return LiveText.Get("two_img_pressed"); } }
+        public static string snapshot_img { get { return LiveText.Get("snapshot_img"); } }
+        public static string snapshot_img_hoverd { get { return LiveText.Get("snapshot_img_hoverd"); } }
+        public static string snapshot_img_pressed { get { return LiveText.Get("snapshot_img_pressed"); } }
+        public static string audio_img { get { return LiveText.Get("audio_img"); } }
+        public static string audio_img_off { get { return LiveText.Get("audio_img_off"); } }
+        public static string audio_img_hoverd { get { return LiveText.Get("audio_img_hoverd"); } }
+        public static string audio_img_hoverd_off { get { return LiveText.Get("audio_img_hoverd_off"); } }
+    }
+
+    /// <summary>Layout and view-state values shared by the main window's partial files.</summary>
+    public class Common
+    {
+        public const int ENABLE = 1;
+        public const int CHANNEL_25 = 25;
+        public const int CHANNEL_36 = 36;
+        public const int CHANNEL_64 = 64;
+
+        public class Constants
+        {
+            /// <summary>Indexes into nStat and the camera rows, and the view states.</summary>
+            public enum UICONSTANTS
+            {
+                FALSE = 0,
+                TRUE = 1,
+                ENCODER = 0,
+                MENU_TYPE = 1,
+                DEVICEID = 2,
+                SEQ_CAMERA_ID = 11,
+                CAMERA_INFO = 1,
+                CAMERA_NUMBER_INDEX = 3,
+                CAMERA_STATUS_INDEX = 4,
+                GRID_ARCHIVE_PLAYBACK = 2,
+                MENULIVEVIEW = 1,
+                VIEW_ONE = 1,
+                PLAY = 0,
+                CLOSE = 0,
+                TWOWAY = 4,
+                TWOWAY_FAILED = -1,
+                ZOOM = 1,
+                PREVIOUS_PAGE = -1,
+                ACTIVE_CHANNEL = 1,
+                NO_ACTIVE_CHANNEL = -1,
+                INVALID_CAMERA = -1,
+            }
+        }
+
+        /// <summary>Writes a line to the program log.</summary>
+        public static void SysLogWrite(object sender, string category, string message)
+        {
+            TLog.D(category + ": " + message);
+        }
+
+        public class CustomMessageBox
+        {
+            public static MessageBoxResult Show(Window owner, string title, string text)
+            {
+                return WpfApplication1.CustomMessageBox.Show(owner, title, text);
+            }
+        }
+
+        public class getFunction
+        {
+            /// <summary>The address and port a live stream of the device is opened on (through the P2P tunnel when one is needed).</summary>
+            public static bool GetLiveServerInfo(string address, int port, ref string host, ref int hostPort)
+            {
+                return AddressResolver.Resolve(address, port, ref host, ref hostPort);
+            }
+        }
+    }
+
+    internal static class Client_Dialog
+    {
+        public const int CHANNEL_25 = 25;
+        public const int CHANNEL_36 = 36;
+        public const int CHANNEL_64 = 64;
+    }
+
+    /// <summary>Fields of a camera row (cameraSqeID[n]).</summary>
+    internal enum CameraItem { Group = 0, DeviceIndex = 1, Sqe = 11, Port = 5, ip = 2 }
+
+    /// <summary>Fields of a quad-view row and of the device record it names.</summary>
+    internal enum QuadViewItem { DeviceIndex = 1, Ip = 2, ip = 2, Port = 3 }
+
+    /// <summary>Fields of a tree item's value list (MainWindow.getTreeValues).</summary>
+    internal enum col { dev_idx = 1, ScrLocX = 5, ScrLocY = 6, ScrHeight = 7 }
+
+    /// <summary>Fields of a camera's value list in the group tree.</summary>
+    internal enum CameraType { key_string = 0, sqe_id = 1 }
+
+    /// <summary>Fields of a device's login record.</summary>
+    internal enum Device_Info_Index { ip = 0, port = 1, id = 2, pw = 3 }
+
+    internal enum TagName { device = 0 }
+    internal enum AttributeName { ip = 0 }
+    internal enum recStat { REC_STAT_STOP = 0, REC_STAT_RECORDING = 1 }
+    internal enum profile_enum { Favorit = 0 }
+    internal enum VideoWinMode { WIN_1X1 = 1, WIN_2X2 = 4 }
+    internal enum PlayInterfaceType { RowType_2 = 2 }
+    internal enum SelectedItemTypeEnum { Site = 1, Button = 2, Play = 3 }
+    internal enum LastSelectedType { SubItemType = 0, SubItemUid = 1 }
+    internal enum AlarmListWindowType { LiveWindow = 0, PlaybackWindow = 1 }
+    internal enum adornerCanvas_Index { TOTAL_N_VIDEO = 0 }
+    internal enum getEventType { SNAPSHOT = 1 }
+    internal enum _PropertyType { CameraTree = 0 }
+
+    /// <summary>The joystick report's axes (bytes of the HID report).</summary>
+    internal enum JS_Rocker_Values { X = 0, Y = 1, Z = 2, RX = 3, RY = 4, RZ = 5 }
+
+    /// <summary>ViewerStringStatus types of the viewer control.</summary>
+    internal enum eViewerStringStatusType
+    {
+        eViewerStringStatus_CLOSED = 1006,
+        eViewerStringStatus_MEMORY_USAGE = 1008,
+        eViewerStringStatus_CPU_USAGE = 1010,
+        eViewerStringStatus_FILE_SIZE = 1012,
+    }
+
+    internal static class CMSLiveRecord
+    {
+        public const int VI_OCX_REC_STAT_STOP = 0;
+        public const int VI_OCX_REC_STAT_START = 1;
+    }
+
+    internal static class CamStreamInfo
+    {
+        public const int CAM_ICON_TYPE_NORMAL = 0;
+    }
+
+    /// <summary>Size of an e-map camera control.</summary>
+    internal static class DEFINE
+    {
+        public const double CONTROL_WIDTH = 160;
+        public const double CONTROL_HEIGHT = 120;
+    }
+
+    /// <summary>Key names of the FTP snapshot-upload preset.</summary>
+    internal static class PresetKeys
+    {
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_IP_ADDRESS = "UploadHostIpAddress";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PORT = "UploadHostPort";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_USERNAME = "UploadHostUsername";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PASSWORD = "UploadHostPassword";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PATH = "UploadHostPath";
+    }
+
+    /// <summary>Keys of the cross-screen rectangle (CrossScreen.getPotionContainer).</summary>
+    internal static class CorssScreen_CustomXml
+    {
+        public const string _cross_screen_coodinate_item_left = "left";
+        public const string _cross_screen_coodinate_item_top = "top";
+        public const string _cross_screen_coodinate_item_width = "width";
+        public const string _cross_screen_coodinate_item_height = "height";
+    }
+
+    /// <summary>Kinds of tree items and tab sources.</summary>
+    internal static class Constants
+    {
+        public const string Device = "Device";
+        public const string LiveSingle = "LiveSingle";
+        public static readonly string Hide = ((int)Visibility.Collapsed).ToString();
+        public static readonly string Show = ((int)Visibility.Visible).ToString();
+        public const bool useshowAddtoListMenu = true;
+        public const int quadnumber = 4;
+        public enum PLAYTIME { Second = 0 }
+    }
+
+    /// <summary>The e-map configuration messages.</summary>
+    internal static class CMS_class
+    {
+        public const int FTP_SAVE_MODE_ALWAYS = 0;
+        public const int FTP_SAVE_MODE_MOTION = 1;
+        public static string SAVE_DIR_DEFAULT { get { return Environment.GetFolderPath(Environment.SpecialFolder.MyPictures); } }
+        public static string FTPNoEmpty { get { return LiveText.Get("FTPNoEmpty"); } }
+        public static string FTP_PERMISSION_PROBLEM { get { return LiveText.Get("FTP_PERMISSION_PROBLEM"); } }
+    }
+
+    internal static class MessageBoxConstants
+    {
+        public static string NodeNotSelected { get { return LiveText.Get("NodeNotSelected"); } }
+        public static string TwoWayFailed { get { return LiveText.Get("TwoWayFailed"); } }
+        public static string ConfigInactive { get { return LiveText.Get("ConfigInactive"); } }
+        public static string Connection_Message_Header { get { return LiveText.Get("Connection_Message_Header"); } }
+        public static string LiveStreamingZoom { get { return LiveText.Get("LiveStreamingZoom"); } }
+        public static string RestartPlayback { get { return LiveText.Get("RestartPlayback"); } }
+    }
+
+    internal static class Message
+    {
+        public static string update_fail { get { return LiveText.Get("update_fail"); } }
+        public static string update_fail2 { get { return LiveText.Get("update_fail2"); } }
+    }
+
+    internal static class Lang_res
+    {
+        public static string reconnect { get { return LiveText.Get("reconnect"); } }
+        public static string no_alarm { get { return LiveText.Get("no_alarm"); } }
+    }
+
+    internal static class LangStorage
+    {
+        public static string ms_error_access_playback { get { return LiveText.Get("ms_error_access_playback"); } }
+    }
+
+    internal static class Resource1
+    {
+        public static string system_error { get { return LiveText.Get("system_error"); } }
+    }
+
+    internal static class Wpf_Language
+    {
+        public static string Change_password_Success_Msg { get { return LiveText.Get("Change_password_Success_Msg"); } }
+        public static string Change_password_failure_msg { get { return LiveText.Get("Change_password_failure_msg"); } }
+        public static string New_password_failure_msg { get { return LiveText.Get("New_password_failure_msg"); } }
+        public static string current_password_failure_msg { get { return LiveText.Get("current_password_failure_msg"); } }
+    }
+
+    /// <summary>Names of the main window's texts, looked up with LanguageHelper.SearchResourceString.</summary>
+    internal static class MainWindow_xaml
+    {
+        public const string error_msg1_focus_not_set = "error_msg1_focus_not_set";
+        public const string eror_msg2_video = "eror_msg2_video";
+    }
+
+    internal static class LanguageHelper
+    {
+        public static string SearchResourceString(string name)
+        {
+            return LiveText.Get(name);
+        }
+    }
+
+    /// <summary>The language resources by their own names (e.g. "STR_166").</summary>
+    internal static class LanguageResource
+    {
+        public static System.Resources.ResourceManager ResourceManager { get { return Properties.Resources.ResourceManager; } }
+    }
+
+    internal static class LocalizationManager
+    {
+        /// <summary>The text named format, formatted with arg; fallback when it is missing.</summary>
+        public static string GetString(string format, string arg, string fallback)
+        {
+            string text = LiveText.Get(format);
+            return string.Format(text ?? fallback, arg);
+        }
+
+        public static string GetString(string format, string arg, string fallback, string arg2)
+        {
+            string text = LiveText.Get(format);
+            return string.Format(text ?? fallback, arg, arg2);
+        }
+    }
+
+    internal sealed class Strings
+    {
+        public static readonly Strings Instance = new Strings();
+        public string EmapModalChange { get { return LiveText.Get("EmapModalChange"); } }
+    }
+
+    /// <summary>Error texts of the live windows, each read in the current language.</summary>
+    internal sealed class UserObj
+    {
+        public static readonly UserObj ERROR_SCRUN = new UserObj("ERROR_SCRUN");
+        public static readonly UserObj ERROR_FULL = new UserObj("ERROR_FULL");
+        public static readonly UserObj ERROR_NOZOOM = new UserObj("ERROR_NOZOOM");
+
+        private readonly string name;
+
+        private UserObj(string name)
+        {
+            this.name = name;
+        }
+
+        public object GetLanguage()
+        {
+            return LiveText.Get(name);
+        }
+    }
+
+    /// <summary>Default values of the joystick calibration (JoySticks_Adjust).</summary>
+    internal static class Lib
+    {
+        public static readonly string[] CHG_NO = { "0", "1", "2", "3", "4", "5", "6" };
+        public static string CHG_FINISH { get { return LiveText.Get("CHG_FINISH"); } }
+    }
+}

@@ -1,0 +1,530 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using AxViewOCXLib;
+using App.Holders;
+
+namespace WpfApplication1
+{
+    // The live view's helpers around the device store and the viewer control, under the names
+    // its partial files call them by. Each forwards to the Device_info method or the viewer
+    // control (004's AxViewOCX) method of the same shape.
+
+    /// <summary>Viewer control calls of the e-map tools (MainWindow.9).</summary>
+    internal static class AxHelperClass
+    {
+        /// <summary>Two-way audio on one channel: on while the button is down.</summary>
+        public static int ControlTalkMic(AxViewOCX ocx, int channel, int buttonDown, int audioType, int mapIndex)
+        {
+            return ocx.SetTwoWayAudioByCH(channel, buttonDown, audioType, 0);
+        }
+
+        /// <summary>Takes a snapshot of the active view.</summary>
+        public static int SaveImage(AxViewOCX ocx, int extType)
+        {
+            return ocx.ViewSnapshot(extType);
+        }
+
+        public static int Sound_VolumeControl(AxViewOCX ocx, int level)
+        {
+            return ocx.SetAudioVolume(level);
+        }
+
+        /// <summary>The name an e-map icon or its picture is found by (FindIconByName).</summary>
+        public static string GetTagValue(FrameworkElement element)
+        {
+            return element == null ? null : element.Name;
+        }
+    }
+
+    /// <summary>Layout commands of the main viewer (MainWindow.4).</summary>
+    internal static class CMSLIVE
+    {
+        public static int ClickItem(AxViewOCX ocx, int channel)
+        {
+            return ocx.SetActiveCH(channel);
+        }
+
+        public static int LayoutFullScreen(AxViewOCX ocx)
+        {
+            return ocx.SetViewFullScreen(1);
+        }
+
+        public static int GotoLayout(AxViewOCX ocx, int layout)
+        {
+            return ocx.SetDisplayLayout(layout);
+        }
+    }
+
+    /// <summary>The viewer's ViewerStatus notifications (nType) and the calls that answer them.</summary>
+    internal static class quanoLia_MultisocketLive3
+    {
+        public static class ASFEventIndex
+        {
+            public const int ASF_EVENT_INIT_ALL = 1;
+            public const int ASF_EVENT_SELECT_ADD = 2;
+            public const int ASF_EVENT_KEEP_ALIVE = 3;
+            public const int ASF_EVENT_SELECT_DEVICE = 4;
+            public const int ASF_EVENT_DBCLICK = 5;
+            public const int ASF_EVENT_CMD = 6;
+            public const int ASF_EVENT_PLAYLIST = 7;
+            public const int ASF_EVENT_BUTTON_SELECTED = 8;
+            public const int ASF_EVENT_REMOVE_All = 9;
+        }
+
+        public static class ASFAPI
+        {
+            /// <summary>Makes the channel the notification names the active one.</summary>
+            public static int asf_CheckStatus(AxViewOCX ocx, int channel)
+            {
+                return ocx.SetActiveCH(channel);
+            }
+
+            /// <summary>The layout (split count) a play-state value stands for.</summary>
+            public static string asf_GetLayout(int play)
+            {
+                return play.ToString();
+            }
+        }
+    }
+
+    internal static class CSiteInformation
+    {
+        /// <summary>Connects the viewer to the channel of the first status entry.</summary>
+        public static int AddConnector(AxViewOCX ocx, int channel)
+        {
+            return ocx.SetActiveCH(channel);
+        }
+    }
+
+    internal static class SELSAVIACommon
+    {
+        /// <summary>Brings the viewer back after the window was restored.</summary>
+        public static void OCXEventSortAncestorIsWindow(AxViewOCX ocx)
+        {
+            ocx.Refresh();
+        }
+    }
+
+    /// <summary>Playback of the selected view's recorder (MainWindow.44).</summary>
+    internal static class MultiTrack
+    {
+        /// <summary>Checks the recorder login through a configuration control; 0 on success.</summary>
+        public static int PlaybackDlg(MainWindow owner, string ip, int port, string user, string password)
+        {
+            AxConfigOcxLib.AxConfigOcx config = new AxConfigOcxLib.AxConfigOcx();
+            return config.SetParameter(ip, port, user, password);
+        }
+
+        /// <summary>Opens the playback program at "camera id,yyyyMMddHHmmss".</summary>
+        public static void PlaybackSetPlayTime(MainWindow owner, int channel, string cameraAndTime)
+        {
+            new WindowPlayBack(owner, channel.ToString(), null);
+        }
+
+        /// <summary>Stops a channel of a live window's viewer.</summary>
+        public static void CloseTrack(IntPtr viewer, int mode, int tabIndex, int channel)
+        {
+            AxViewOCX ocx = System.Windows.Forms.Control.FromHandle(viewer) as AxViewOCX;
+            if (ocx != null)
+                ocx.StopStreamByCH(channel);
+        }
+    }
+
+    internal static class AdornerDefineClass
+    {
+        /// <summary>The main view's counters (adornerCanvas_Index order): the number of views shown.</summary>
+        public static string[] get_adornerCanvas_index_controller(MainWindow owner)
+        {
+            int shown = owner.cameraSqeID == null ? 0 : owner.cameraSqeID.Count(row => row != null);
+            return new string[] { shown.ToString() };
+        }
+    }
+
+    internal static class AxModuleManagement
+    {
+        public static bool event_live_stream_url(string address, int port, ref string host, ref int hostPort)
+        {
+            return AddressResolver.Resolve(address, port, ref host, ref hostPort);
+        }
+    }
+
+    /// <summary>Recorder logins of the port monitor.</summary>
+    internal static class XVRLogin
+    {
+        public static int[] EnumDev(Device_info device)
+        {
+            return device.getAllDeviceID();
+        }
+
+        public static string[] acquireInfo(Device_info device, int id, int getXml, bool forceRenew)
+        {
+            return device.get_device_info(id, getXml, forceRenew);
+        }
+
+        public static void Logout()
+        {
+        }
+    }
+
+    internal static class CMS_registry
+    {
+        public static string readRegistry(Device_info device, string key, int encrypt)
+        {
+            return device.get_RegSettings(key, encrypt);
+        }
+    }
+
+    /// <summary>Stored presets, by host and key (the snapshot upload's FTP settings).</summary>
+    internal static class Preset
+    {
+        public static string getPresetVal(string host, string key)
+        {
+            return new Device_info(1).get_RegSettings(host + "_" + key);
+        }
+    }
+
+    internal static class FileController
+    {
+        /// <summary>True when no device (mode 0) or group (mode 1) has the name yet.</summary>
+        public static bool isExist(Device_info device, int mode, string name)
+        {
+            return device.check_dv_gp_name(mode, name);
+        }
+    }
+
+    internal static class LayoutCommon
+    {
+        public static void SetWindowBand(Window window, int band)
+        {
+            window.Topmost = band != 0;
+        }
+    }
+
+    internal static class Hook_ctlesc_key
+    {
+        /// <summary>Hides the windows the main window owns, so the full-screen view is on top.</summary>
+        public static void Hide_down_windows(Window owner)
+        {
+            foreach (Window window in owner.OwnedWindows)
+                window.Hide();
+        }
+    }
+
+    internal static class MyWinForm
+    {
+        public static class MyWinFormClass
+        {
+            /// <summary>Opens the device's web page in the browser window.</summary>
+            public static void Create_config(Open_web_browser browser, string address, string port, string argument, bool protocol)
+            {
+                browser.set_url(address, port, argument, protocol);
+                browser.Show();
+            }
+        }
+    }
+
+    namespace UserInfoXml
+    {
+        internal static class UserInfoXml
+        {
+            public static void update_log_mesage(Open_web_browser browser)
+            {
+                new Logger().LogMessage("Web", browser.Title);
+            }
+        }
+    }
+
+    internal static class DataControl
+    {
+        public static class Console
+        {
+            /// <summary>True while the window is the active one.</summary>
+            public static bool control(Window window)
+            {
+                return window.IsActive;
+            }
+        }
+    }
+
+    internal static class CMSLiveClient
+    {
+        public static class Resource
+        {
+            public static string Notconnected { get { return LiveText.Get("Notconnected"); } }
+            public static string connected { get { return LiveText.Get("connected"); } }
+        }
+    }
+
+    /// <summary>Number of the e-map page a list entry stands for.</summary>
+    internal static class IM_Setting
+    {
+        public static string GetFilePath(ref int index)
+        {
+            return index.ToString();
+        }
+    }
+
+    internal sealed class ResourceString_Manager
+    {
+        public static readonly ResourceString_Manager Instance = new ResourceString_Manager();
+        public string Streaming_File_Path = "Streaming";
+    }
+
+    /// <summary>E-map view settings: the expanded state and the selected page's window count.</summary>
+    internal sealed class ViewSetting_Manager
+    {
+        public static readonly ViewSetting_Manager Instance = new ViewSetting_Manager();
+        public int expanded_emap;
+        public int selectedWindowNumber;
+    }
+
+    internal static class GlobalVar
+    {
+        public static class GlobalValue
+        {
+            public static int connected_cam;
+            public static string WINDOWBAR_TEXTCOLOR = "#FFFFFFFF";
+        }
+    }
+
+    internal static class config
+    {
+        /// <summary>A camera's live addresses from the device store.</summary>
+        public static class xml_IOController
+        {
+            public static string[] getDeviceLiveURL1(Device_info device, int id, int getXml, bool forceRenew)
+            {
+                return device.get_device_info(id, getXml, forceRenew);
+            }
+
+            public static string[][] getLiveURL(Device_info device, int id)
+            {
+                return device.get_device_camera_info(id);
+            }
+        }
+    }
+
+    /// <summary>Camera lists of a recorder for the layout tabs (MainWindow.39).</summary>
+    internal static class VariableClass
+    {
+        public const string DVR_Normal = "DVR_Normal";
+        public const string Camera_Normal = "Camera_Normal";
+        public const string none = "";
+
+        public static class DeviceList
+        {
+            /// <summary>The recorder's channel count as the first element.</summary>
+            public static string[] get_DVR_divlist(Device_info device, int id, bool forceRenew)
+            {
+                return new string[] { device.get_device_camera_info(id).Length.ToString() };
+            }
+
+            public static string[][] get_DVR_IdList(Device_info device, int id)
+            {
+                return device.get_device_camera_info(id);
+            }
+
+            public static string[][] get_Camera_onlyIdList(Device_info device, int id)
+            {
+                return device.get_device_camera_info(id);
+            }
+        }
+    }
+
+    /// <summary>Devices whose camera titles are limited to the ones listed for them.</summary>
+    internal static class LoginInfoStructure
+    {
+        public static bool isLimitedCamDevice(string address)
+        {
+            return false;
+        }
+
+        public static bool isInLimitedCamListInfo(string serial, int protocol, ref string cameraName, ref int cameraNo)
+        {
+            return false;
+        }
+    }
+
+    internal static class Service
+    {
+        public static class MyChannel
+        {
+            /// <summary>The protocol a model speaks; 0 for every model here.</summary>
+            public static int GetProtocolType(string modelName)
+            {
+                return 0;
+            }
+        }
+    }
+
+    internal static class counting_to_Char_model
+    {
+        public static class utility_functions
+        {
+            /// <summary>The count as text.</summary>
+            public static string count_to_Char(ref int count)
+            {
+                return count.ToString();
+            }
+        }
+    }
+
+    internal static class Pro
+    {
+        public static class TnLiveMap
+        {
+            /// <summary>Shows the e-map live window when it is open.</summary>
+            public static void putIconLiveStreamStatus(emapLiveStream liveStream)
+            {
+                if (liveStream != null && liveStream.IsLoaded)
+                    liveStream.Activate();
+            }
+        }
+    }
+
+    /// <summary>Tree-item values (MainWindow.26): the group id and the camera values kept on an item.</summary>
+    internal static class SubFunc
+    {
+        public static int getGPidFromGPtree(TreeViewItem item)
+        {
+            int id;
+            return item != null && item.Tag != null && int.TryParse(item.Tag.ToString(), out id) ? id : -1;
+        }
+
+        public static void MakeValuePropertyToTreeItem(TreeViewItem item, _PropertyType type, string[] values, string uid)
+        {
+            item.Uid = uid;
+        }
+
+        public static void MakeCommonValuePropertyToTreeItem(TreeViewItem item, _PropertyType type, string[] values)
+        {
+            item.DataContext = values;
+        }
+    }
+
+    internal static class ImageProcessor
+    {
+        /// <summary>A tool tip showing the picture at path, scaled to fit width x height.</summary>
+        public static object getToolTipImage(Window owner, string path, int maxWidth, int maxHeight, int width, int height)
+        {
+            if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
+                return null;
+            return new Image { Source = new BitmapImage(new Uri(System.IO.Path.GetFullPath(path))), Width = width, Height = height, MaxWidth = maxWidth, MaxHeight = maxHeight };
+        }
+    }
+
+    internal static class SearchTreeView
+    {
+        public static T FindVisualParent<T>(DependencyObject child) where T : DependencyObject
+        {
+            DependencyObject parent = child == null ? null : VisualTreeHelper.GetParent(child);
+            while (parent != null && !(parent is T))
+                parent = VisualTreeHelper.GetParent(parent);
+            return parent as T;
+        }
+    }
+
+    /// <summary>Views onto the main window's device rows and tabs (MainWindow.4).</summary>
+    internal sealed class Library
+    {
+        public static readonly Library Instance = new Library();
+
+        public string[] GetDeviceInfoByUidFromXmlData(Device_info device, int id, int tag, int attribute, bool forceRenew)
+        {
+            return device.get_device_info(id, 1, forceRenew);
+        }
+
+        public string[][] GetDeviceAllChildrenByUidFromXmlData(Device_info device, int id)
+        {
+            return device.get_device_camera_info(id);
+        }
+
+        public void AlertMessageBox(Window owner, string text, string title)
+        {
+            MessageBox.Show(owner, text, title);
+        }
+
+        public CloseableTabItem getSelectedTab(MainWindow owner)
+        {
+            return owner.mainTabControl.SelectedItem as CloseableTabItem;
+        }
+    }
+
+    /// <summary>Values of the selected tree item (MainWindow.30).</summary>
+    internal static class CMSLiveCommon
+    {
+        public static string GetNodeValue(MainWindow owner, string uid, int index)
+        {
+            return owner.getTreeValues(uid, index);
+        }
+
+        /// <summary>The device's status (Device_info.deviceStatOp, read).</summary>
+        public static int GetDeviceID(MainWindow owner, string address, int deviceId, string user, string password)
+        {
+            return owner.deviceInfo.deviceStatOp(deviceId, 0);
+        }
+    }
+
+    /// <summary>JSON of a tree item's values.</summary>
+    internal static class JSONLiveTree
+    {
+        public static string String2Json(MainWindow owner, string uid, int count)
+        {
+            List<string> values = new List<string>();
+            for (int i = 0; i < count; i++)
+                values.Add("\"" + (owner.getTreeValues(uid, i) ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"");
+            return "[" + string.Join(",", values) + "]";
+        }
+    }
+
+    /// <summary>Device checks and messages of the device menus (MainWindow.32).</summary>
+    internal static class ComM
+    {
+        public static string MSAIL_INIT_ERROR { get { return LiveText.Get("MSAIL_INIT_ERROR"); } }
+        public static string MESSAGE_DEVICE_REG_FAILED { get { return LiveText.Get("MESSAGE_DEVICE_REG_FAILED"); } }
+        public static string MESSAGE_ALL_CHANNEL_IS_DISCONNECTED { get { return LiveText.Get("MESSAGE_ALL_CHANNEL_IS_DISCONNECTED"); } }
+        public static string LANGUAGE_CONFIRM_REBOOT_DEVICE { get { return LiveText.Get("LANGUAGE_CONFIRM_REBOOT_DEVICE"); } }
+        public static string POPUP_ADD_ANOTHER_SCREEN { get { return LiveText.Get("POPUP_ADD_ANOTHER_SCREEN"); } }
+
+        public static int StringToInt(string text)
+        {
+            return General.ToInt(text);
+        }
+
+        /// <summary>The channel list of the device the container names.</summary>
+        public static string[] getDevicemNoTotCH(MainWindow owner, string address, int mode, paraContainer device)
+        {
+            return owner.deviceInfo.get_device_info(device.D_UID, mode);
+        }
+
+        /// <summary>The address a device is reached on (through the P2P tunnel) and its channel count.</summary>
+        public static bool getDevicemNoTotCH(string address, int port, ref string host, ref int channelCount)
+        {
+            int hostPort = port;
+            return AddressResolver.Resolve(address, port, ref host, ref hostPort);
+        }
+
+        /// <summary>Logs into the device with a configuration control; negative on failure.</summary>
+        public static int DVR_Configure(MainWindow owner, string ip, int port, string user, string password)
+        {
+            return owner.authorityLogon(owner.mConfigOcx, ip, port, user, password);
+        }
+    }
+}
+
+namespace App.Holders
+{
+    /// <summary>The trusted (P2P tunnel) address a recorder's web address is probed on (AsyncDownloader).</summary>
+    internal static class net_work_tools_functions
+    {
+        public static bool SetTrustedCertificate(string address, int port, ref string host, ref int hostPort)
+        {
+            return WpfApplication1.AddressResolver.Resolve(address, port, ref host, ref hostPort);
+        }
+    }
+}

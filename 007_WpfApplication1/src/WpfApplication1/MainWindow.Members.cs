@@ -1,0 +1,628 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using App.Holders;
+
+namespace WpfApplication1
+{
+    /// <summary>
+    /// The main window's helpers that its partial files call and no file holds: the tree item's
+    /// uid fields, the title watcher's entries, the device checks, and the handlers other parts
+    /// call directly.
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        // A tree item's Uid joins its fields with glob_tag_splitter (MainWindow.4.xaml.cs); a
+        // device's parameter text joins its values with glob_para_splitter.
+        internal string glob_tag_splitter = "|";
+        internal string glob_para_splitter = ",";
+
+        // Relay-output states of the relay buttons (RelayControl.xaml.cs): off, on, pulse, hold.
+        internal const int A8 = 0, B8 = 1, D8 = 2, E8 = 3;
+
+        // Offsets into iconFileNames of the rotation and the logo icons.
+        internal const int CAM_CV = 0, LOGO = 8;
+        internal string iconFolder = "";
+        internal string[] iconFileNames = new string[0];
+
+        // ViewerStatus result that means the viewer runs without a licence.
+        internal const int NoLicense = -1;
+        internal const string STRING_WARNING = "Warning";
+
+        internal string AssemblyVersion = typeof(MainWindow).Assembly.GetName().Version.ToString();
+        internal string baseUrl = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "emap");
+        internal string appTitle = "";
+        internal string[] imageStr = new string[1];
+        internal Process processHandle = new Process();
+        internal Point gridOffset;
+        internal ProgressBar progressBar;
+        internal MainWindow parentWnd { get { return this; } }
+
+        // Other names of the tab control and the group menu.
+        internal TabControl logicalTabWindow { get { return mainTabControl; } }
+        internal TabControl Main_tabControl { get { return mainTabControl; } }
+        internal ContextMenu groupContextMenu { get { return GroupContextMenu; } }
+
+        private static MainWindow instance;
+
+        /// <summary>The main window of the process (the login window shows it).</summary>
+        public static MainWindow GetInstance()
+        {
+            if (instance == null)
+                instance = Application.Current.MainWindow as MainWindow ?? new MainWindow();
+            return instance;
+        }
+
+        /// <summary>Shows a step of a long load in the status label.</summary>
+        internal void Prog_Display(string text = "")
+        {
+            statusLabel2.Content = text;
+        }
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowPos")]
+        private static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags);
+
+        [DllImport("user32.dll")]
+        private static extern bool GetWindowRect(IntPtr hWnd, out RECT rect);
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct RECT
+        {
+            public int Left, Top, Right, Bottom;
+        }
+
+        /// <summary>The window's place on the desktop; false when the handle has none.</summary>
+        private bool CheckWindowLocation(IntPtr handle, ref ViewRect info)
+        {
+            RECT rect;
+            if (!GetWindowRect(handle, out rect))
+                return false;
+            info.Left = rect.Left;
+            info.Top = rect.Top;
+            info.Width = rect.Right - rect.Left;
+            info.Height = rect.Bottom - rect.Top;
+            return true;
+        }
+
+        // ---- tree items: one field of an item's uid ----
+
+        public string getTreeValues(string uid, int index)
+        {
+            if (uid == null)
+                return "-1";
+            string[] fields = uid.Split(new string[] { glob_tag_splitter }, StringSplitOptions.None);
+            return index >= 0 && index < fields.Length ? fields[index] : "-1";
+        }
+
+        private string GetUidField(string uid, int index)
+        {
+            return getTreeValues(uid, index);
+        }
+
+        private string GetValue(string uid, int index)
+        {
+            return getTreeValues(uid, index);
+        }
+
+        private string FindTreeItemValue(string uid, int index)
+        {
+            return getTreeValues(uid, index);
+        }
+
+        private string getTreeviewItemValueByUID(MainWindow owner, string uid, int index)
+        {
+            return getTreeValues(uid, index);
+        }
+
+        /// <summary>The device id of the selected item (its uid's second field).</summary>
+        private string deviceView(string uid)
+        {
+            return getTreeValues(uid, 1);
+        }
+
+        /// <summary>The camera row of the selected item (its uid's third field).</summary>
+        private string deviceSerial(string uid)
+        {
+            return getTreeValues(uid, 2);
+        }
+
+        private string getDvInfo(string uid, string name)
+        {
+            string[] record = deviceInfo.getDvInfo_ByDvUid(getTreeValues(uid, 1));
+            return record == null ? null : (name == "DVid" ? record[0] : record.Length > 1 ? record[1] : null);
+        }
+
+        /// <summary>The text of the first TextBlock in a tree item's header panel.</summary>
+        private string GetNodeName(StackPanel header)
+        {
+            TextBlock text = header.Children.OfType<TextBlock>().FirstOrDefault();
+            return text == null ? "" : text.Text;
+        }
+
+        /// <summary>The text at position index of a header ("name,count" gives "name" for 0).</summary>
+        private string Analysis(object header, int index)
+        {
+            string[] parts = Convert.ToString(header).Split(new string[] { glob_para_splitter }, StringSplitOptions.None);
+            return index < parts.Length ? parts[index] : "";
+        }
+
+        private int ParseTextToInt(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
+        }
+
+        private bool isNumberic(string text, out int value)
+        {
+            return int.TryParse(text, out value);
+        }
+
+        /// <summary>The device id a camera row's id field names.</summary>
+        private bool cameraToCh(string cameraId, out int channel)
+        {
+            return int.TryParse(cameraId, out channel);
+        }
+
+        private string RetParser(int code)
+        {
+            return LiveText.Get("RET_" + code);
+        }
+
+        private void checkMessage(string title, string text)
+        {
+            MessageBox.Show(this, text, title);
+        }
+
+        private void DisplayMsgBox(string text)
+        {
+            MessageBox.Show(this, text);
+        }
+
+        private void showMessage(string title, string text)
+        {
+            Debug.WriteLine(title + ": " + text);
+        }
+
+        // ---- device store ----
+
+        private string[] GetDeviceInfo(Device_info device, int id, int getXml, bool forceRenew)
+        {
+            return device.get_device_info(id, getXml, forceRenew);
+        }
+
+        private string[][] read_cmssv_setting(Device_info device, int id)
+        {
+            return device.get_device_camera_info(id);
+        }
+
+        /// <summary>Stores an edited device: its record is the first row.</summary>
+        private int WriteDevSettingInfo(Device_info device, string[][] rows)
+        {
+            return device.save(rows);
+        }
+
+        private string[] getUserValues()
+        {
+            return deviceInfo.get_basic_info();
+        }
+
+        /// <summary>Number of e-map drawings of a device's group.</summary>
+        private int getAgentGpTotalCount(int groupId)
+        {
+            return deviceInfo.get_group_info(groupId).Length;
+        }
+
+        /// <summary>The address a camera's stream is reached on, through the P2P tunnel where needed.</summary>
+        private bool checkViArgOK(string address, int port, ref string host, ref int hostPort)
+        {
+            return Global.getDestinationAddressPort(address, port, ref host, ref hostPort);
+        }
+
+        private bool ParseAddress(string address, int port, ref string host, ref int hostPort)
+        {
+            return Global.getDestinationAddressPort(address, port, ref host, ref hostPort);
+        }
+
+        /// <summary>Logs into a device through the configuration control; negative when refused.</summary>
+        internal int authorityLogon(AxConfigOcxLib.AxConfigOcx config, string ip, int port, string user, string password)
+        {
+            if (config == null)
+                return -1;
+            return config.SetParameter(ip, port, user, password);
+        }
+
+        /// <summary>The add-device dialog's login check (Window1.ocxFromMain).</summary>
+        private int chkUserPassForLocal(string ip, int port, string user, string password)
+        {
+            InitializeConfigOcx();
+            return authorityLogon(mConfigOcx, ip, port, user, password);
+        }
+
+        /// <summary>The main viewer's split: field 1 is 1 when one view is shown.</summary>
+        private string[] GetViewInfo()
+        {
+            return new string[] { LayoutIndex.ToString(), LayoutIndex == 1 ? "1" : "0" };
+        }
+
+        /// <summary>The channel list and start index of a device's live command.</summary>
+        private bool getchannelString(string deviceId, int channel, ref string command, ref int index)
+        {
+            command = channel.ToString();
+            index = channel;
+            return !string.IsNullOrEmpty(deviceId);
+        }
+
+        // ---- camera-title watcher ----
+
+        private deviceCameraTitle_Container getCameraTitle_WatcherWith_ocxindex(int deviceId)
+        {
+            return camTitle_watcher.get_data(deviceId) ?? new deviceCameraTitle_Container(deviceId);
+        }
+
+        private void addDevice_CamTitle_WatcherTo(deviceCameraTitle_Container container, string address)
+        {
+            container.dvIP = address;
+        }
+
+        private void addCamera_CamTitle_WatcherTo(deviceCameraTitle_Container container, string port)
+        {
+            container.dvPort = port;
+        }
+
+        private void addDevice_CamTitle_Watcher(deviceCameraTitle_Watcher watcher, deviceCameraTitle_Container container)
+        {
+            watcher.add_or_modify_device(container);
+        }
+
+        // ---- tabs and panels ----
+
+        private CloseableTabItem getTabItem()
+        {
+            return mainTabControl.Items.OfType<CloseableTabItem>().FirstOrDefault();
+        }
+
+        private void ResetPageState()
+        {
+            currentImagePath = null;
+            currentPage = 0;
+        }
+
+        private void Closing_emapStreaming(emapLiveStream stream)
+        {
+            stream.Close();
+        }
+
+        /// <summary>Empties the e-map page list.</summary>
+        private void cb_reset()
+        {
+            PageCombo.Items.Clear();
+        }
+
+        private void View_sel()
+        {
+            SelectCamera(cameraIndex);
+        }
+
+        private void Reserved()
+        {
+        }
+
+        // ---- the layout file's element and attribute names (SaveLayoutXml, LoadXmlValue) ----
+        internal const string XML_BODY = "Body", XML_INDEX = "Index", XML_ID = "Id", XML_LIVE = "Live", XML_GRID = "Grid",
+            XML_COL = "Col", XML_ROW = "Row", XML_CAMERA_ID = "CameraId", XML_NAME = "Name", XML_HW_DECODE = "HwDecode",
+            XML_TITLE = "title", XML_ADDRESS = "address", XML_DECODE = "decode", XML_MESSAGE = "message", XML_X = "x",
+            XML_Y = "y", XML_ROTATE = "rotate", XML_SCALE_X = "scaleX", XML_SCALE_Y = "scaleY", XML_GAP = "gap",
+            XML_WIDTH = "width", XML_HEIGHT = "height";
+
+        /// <summary>The most views a live window shows.</summary>
+        public const int MAX_CAMERA_COUNT = 64;
+
+        internal DvrDeviceManager _dvr_Device_Manager = new DvrDeviceManager();
+
+        /// <summary>A live window's device lookups.</summary>
+        internal class DvrDeviceManager
+        {
+            public string[][] Search_dv_info(Device_info device, int id) { return device.get_device_camera_info(id); }
+            public string[] GetDeviceCamCount(Device_info device, int id, int getXml, bool forceRenew) { return device.get_device_info(id, getXml, forceRenew); }
+        }
+
+        // ---- play time shown in the tool bar ----
+
+        internal static void SetTimeNow(MainWindow window, object state)
+        {
+            window.Cursor = state as Cursor;
+        }
+
+        internal static void PlayTimeNow(MainWindow window, object sender, EventArgs e)
+        {
+            window.TimeLabel.Content = DateTime.Now.ToString();
+        }
+
+        internal static string GetPlayTimeNow(MainWindow window, string uid, int field)
+        {
+            return window.getTreeValues(uid, field);
+        }
+
+        internal static string GetPlayTimeNow(MainWindow window, string uid, Constants.PLAYTIME field)
+        {
+            return window.getTreeValues(uid, (int)field);
+        }
+
+        internal static void SetPlayTimeNow(MainWindow window, TreeViewItem item, object state)
+        {
+            if (item != null)
+                item.IsSelected = true;
+        }
+
+        internal string getTimestamp()
+        {
+            return DateTime.Now.ToString("HH:mm:ss.fff");
+        }
+
+        /// <summary>Starts the joystick test for the device: looks for the joystick at once.</summary>
+        internal static void CallJSTest(MainWindow window, string deviceId)
+        {
+            if (window.usbPort != null)
+                window.usbPort.CheckDevicePresent();
+        }
+
+        internal int GetUniversalCount(int groupId)
+        {
+            return deviceInfo.get_group_info(groupId).Length;
+        }
+
+        // ---- live windows (sub_live_window) asking the main window ----
+
+        /// <summary>Shows a live window's device views: row i of views is (device id, channel) or negative when empty.</summary>
+        internal void OCX_View_Live(int deviceId, int[][] views, int[] layout, int count)
+        {
+            InitializeViewer(0);
+            for (int i = 0; i < views.Length && i < count; i++)
+            {
+                if (views[i][0] >= 0)
+                    m_view_ocx.SetLayoutInfo(i, views[i][1]);
+            }
+        }
+
+        internal int LoginPlaybackDevice(string ip, int port, string user, string password)
+        {
+            InitializeConfigOcx();
+            return authorityLogon(mConfigOcx, ip, port, user, password);
+        }
+
+        /// <summary>Plays back a device of a live window ("camera,time" names where).</summary>
+        internal void addSubPlayback(int deviceId, string cameraAndTime)
+        {
+            new WindowPlayBack(this, deviceId.ToString(), null);
+        }
+
+        /// <summary>Stops the view a live window emptied.</summary>
+        internal void wnd_set_channel(int deviceId, string[][] channel, int viewId)
+        {
+            if (m_view_ocx != null)
+                m_view_ocx.StopStreamByCH(viewId);
+        }
+
+        /// <summary>The event list's playback of an alarm.</summary>
+        private void call_Playback(EventListObj row)
+        {
+            new WindowPlayBack(this, null, null);
+        }
+
+        // ---- handlers other code calls directly ----
+
+        // The direction, zoom/focus/iris and preset buttons on the path where the command does not
+        // go to the camera: the button shows the camera's status instead.
+        internal void img9s_1_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_2_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_3_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_4_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_5_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_6_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_7_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_8_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void img9s_9_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void imgZdn_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void imgZup_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void imgFdn_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void imgFup_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void imgIdn_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void imgIup_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void Preset_go_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        internal void Preset_set_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz1_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz2_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz3_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz4_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz5_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz6_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz7_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz8_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz9_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        private void event_Ptz10_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+
+        /// <summary>Opens the signed-in account's password change (settings).</summary>
+        private void cmsLoginModify_Click(object sender, RoutedEventArgs e)
+        {
+            cmsLoginModify dialog = new cmsLoginModify();
+            dialog.Owner = this;
+            dialog.ShowDialog();
+        }
+
+        /// <summary>Snapshot of the active view (Esc released).</summary>
+        private void cmsSnapShot_Save(object sender, RoutedEventArgs e)
+        {
+            InitializeViewer(0);
+            m_view_ocx.ViewSnapshot(0);
+        }
+
+        /// <summary>A camera dropped on a group: added to the group.</summary>
+        private void gp_Drop(object sender, DragEventArgs e)
+        {
+            TreeViewItem group = sender as TreeViewItem;
+            if (group != null && e != null && e.Data.GetDataPresent(DataFormats.Text))
+                camDroptoGP(sender, SubFunc.getGPidFromGPtree(group));
+        }
+
+        private void tvInfo_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            if (e.ClickCount == 2)
+                tDvt_MouseDoubleClick(sender, e);
+        }
+
+        /// <summary>Drops the tool tip when the group has no drawing.</summary>
+        private void tooltipPopup_ToolTipOpening(object sender, ToolTipEventArgs e)
+        {
+            if (((FrameworkElement)sender).ToolTip == null)
+                e.Handled = true;
+        }
+
+        private void onGisaHover(object sender, MouseEventArgs e)
+        {
+            ((TreeViewItem)sender).Opacity = 1.0;
+        }
+
+        private void outGisaHover(object sender, MouseEventArgs e)
+        {
+            ((TreeViewItem)sender).Opacity = 0.6;
+        }
+
+        /// <summary>Opens playback of the selected device.</summary>
+        private void showPlaybackCallPopup(object sender, object state, EventArgs e)
+        {
+            new WindowPlayBack(this, deviceView(lastSelectedItemUid), null);
+        }
+
+        /// <summary>Rebuilds the device tree after a device was edited.</summary>
+        private void updateDeviceTreeViewItem(object sender, object state, EventArgs e)
+        {
+            LoadDeviceInfo();
+        }
+
+        /// <summary>A new tab takes the place of the dropped one.</summary>
+        private void TabItem_BeingDragged_Drop(object sender, DragEventArgs e)
+        {
+            CloseableTabItem tab = sender as CloseableTabItem;
+            if (tab != null)
+                mainTabControl.SelectedItem = tab;
+        }
+
+        /// <summary>Opens the add-device form for an empty view.</summary>
+        private void OpenDeviceForm(object sender, int viewIndex)
+        {
+            Menu_AddDevice_Click(sender, null);
+        }
+
+        // The view area, the timeline and the light-service tabs follow the main grid's size.
+        private void MainGrid_SizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            Video_grid_SizeChanged(sender, e);
+        }
+
+        private void Timeline_tab_SizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            Video_grid_SizeChanged(sender, e);
+        }
+
+        private void NetivsocLightrServiceTab_SizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            Video_grid_SizeChanged(sender, e);
+        }
+
+        /// <summary>Clears the motion overlay of a view.</summary>
+        private void motionDraw(object sender, int view)
+        {
+            if (m_view_ocx != null)
+                m_view_ocx.SetGridOverlay(0, 0, 0, 0);
+        }
+
+        /// <summary>Shows a device's status on its e-map icon.</summary>
+        private void UpdateStatus_func(EmapIconLiveControl icon, eMap_deviceStatus status)
+        {
+            UpdateStatusIcon(icon.Index, status.GetState(icon.Channel));
+        }
+
+        /// <summary>Removes a camera-title entry from the tree item; the result's first field is the success marker.</summary>
+        private static string[] resCheck(TreeViewItem item, int mode, paraContainer values)
+        {
+            string[] result = TreeResult(false, null);
+            TreeViewItem parent = item.Parent as TreeViewItem;
+            if (parent != null && mode != 0)
+            {
+                parent.Items.Remove(item);
+                result = TreeResult(true, Convert.ToString(item.Header));
+            }
+            return result;
+        }
+
+        // ---- tree searches: the result's first field is the success (7779) or failure (5993) marker, the second the value ----
+
+        private static string[] TreeResult(bool found, string value)
+        {
+            return new string[] { StringTable.GetString(found ? 7779 : 5993), value ?? "", "", "", "", "", "", "" };
+        }
+
+        private static TreeViewItem FindByHeader(ItemsControl parent, string header)
+        {
+            foreach (object child in parent.Items)
+            {
+                TreeViewItem item = child as TreeViewItem;
+                if (item == null)
+                    continue;
+                if (string.Compare(Convert.ToString(item.Header), header) == 0)
+                    return item;
+                TreeViewItem found = FindByHeader(item, header);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>The tree item named like the value in values, with its uid.</summary>
+        private string[] getItemInTVByUID(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
+        {
+            string name = values.Values.OfType<string>().FirstOrDefault();
+            TreeViewItem found = name == null ? null : FindByHeader(owner.treeView, name);
+            return TreeResult(found != null, found == null ? null : found.Uid);
+        }
+
+        private string[] getHeaderNameByTvItem(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
+        {
+            return TreeResult(item != null, item == null ? null : Convert.ToString(item.Header));
+        }
+
+        /// <summary>Another item with the same header in the tree.</summary>
+        private string[] getItemInTVByHeaderName(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
+        {
+            TreeViewItem found = FindByHeader(owner.treeView, Convert.ToString(item.Header));
+            return TreeResult(found != null && found != item, found == null ? null : found.Uid);
+        }
+
+        private string[] getTvItemByHeaderNameItemTvt(MainWindow owner, TreeViewItem parent, int mode, paraContainer values)
+        {
+            return TreeResult(parent != null, parent == null ? null : Convert.ToString(parent.Header));
+        }
+
+        /// <summary>Renames the item to the text in values, or adds it under the item in values.</summary>
+        private string[] insertTreeviewItemTemplated(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
+        {
+            string name = values.Values.OfType<string>().LastOrDefault();
+            if (name != null)
+            {
+                item.Header = name;
+                return TreeResult(true, name);
+            }
+            TreeViewItem parent = values.Values.OfType<TreeViewItem>().FirstOrDefault();
+            if (parent == null || item.Parent != null)
+                return TreeResult(false, null);
+            parent.Items.Add(item);
+            return TreeResult(true, Convert.ToString(item.Header));
+        }
+    }
+}

@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using App.Holders;
+
+namespace WpfApplication1
+{
+    // The device-tree helpers MainWindow.tvOP_create (MainWindow.4.xaml.cs) builds the tree with.
+
+    /// <summary>Names and icon record of the device tree's layers.</summary>
+    internal static class globals
+    {
+        public const string splash_title = "CMS";
+        /// <summary>Fields of a device layer's icon record, joined by the tree's parameter splitter.</summary>
+        public const string global_tvDeviceLayout_icon = "layout,device,group,camera,title,device";
+        /// <summary>The property the device layer's children are sorted by.</summary>
+        public const string global_tvDeviceLayout_titleName_t1 = "Header";
+    }
+
+    internal static class incl_common
+    {
+        public static int ConvertCustomType_to_Int(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
+        }
+
+        public static void Thread_sleep(int milliseconds)
+        {
+            System.Threading.Thread.Sleep(milliseconds);
+        }
+    }
+
+    internal static class incl_data_handling
+    {
+        /// <summary>A device's camera rows (title, main stream, sub stream ...).</summary>
+        public static string[][] deviceCameraDataReader(Device_info device, int uid)
+        {
+            return device.get_device_camera_info(uid);
+        }
+
+        public static DEVICE_INFO dataC_DEV_OBJ()
+        {
+            return new DEVICE_INFO();
+        }
+
+        /// <summary>The title entry of a device, new and empty.</summary>
+        public static deviceCameraTitle_Container deviceCameraTitle_findUid(int uid)
+        {
+            return new deviceCameraTitle_Container(uid);
+        }
+
+        public static deviceCameraTitle_Container deviceCameraTitle_Container_clear(deviceCameraTitle_Container entry)
+        {
+            entry.camTitle.Clear();
+            entry.lastCamTitle.Clear();
+            return entry;
+        }
+    }
+
+    internal static class incl_tvOP
+    {
+        public enum tvOp_size_type { item1 = 1 }
+
+        /// <summary>The tree item the operation works under.</summary>
+        public static TreeViewItem Return_SelectState(paraContainer values)
+        {
+            return values.Parent;
+        }
+    }
+
+    internal static class incl_visual
+    {
+        public static TreeViewItem tvItem_clear()
+        {
+            return new TreeViewItem();
+        }
+
+        /// <summary>The child layer named name under parent, created when it is missing.</summary>
+        public static TreeViewItem Create_DeviceLayer(MainWindow window, TreeViewItem parent, string name)
+        {
+            if (parent == null)
+                return null;
+            foreach (object child in parent.Items)
+            {
+                TreeViewItem item = child as TreeViewItem;
+                if (item != null && string.Compare(Convert.ToString(item.Header), name) == 0)
+                    return item;
+            }
+            TreeViewItem layer = new TreeViewItem { Header = name };
+            parent.Items.Add(layer);
+            return layer;
+        }
+    }
+
+    internal static class incl_code
+    {
+        /// <summary>A device's record (Device_info.get_device_info), without a trailing empty field when asked.</summary>
+        public static string[] split_string_to_array(Device_info device, int uid, string splitter, bool delete_last_element_if_epmty)
+        {
+            string[] fields = string.Join(splitter, device.get_device_info(uid)).Split(new string[] { splitter }, StringSplitOptions.None);
+            if (delete_last_element_if_epmty && fields.Length > 0 && fields[fields.Length - 1].Length == 0)
+                Array.Resize(ref fields, fields.Length - 1);
+            return fields;
+        }
+
+        public static string[] split_string_to_array(string text)
+        {
+            return text.Split(',');
+        }
+
+        public static string Remove_separator(string text)
+        {
+            return text.Replace(",", "");
+        }
+
+        public static void WriteLoggingFile(MainWindow window, string title, string message)
+        {
+            new Logger().LogMessage(title, message);
+        }
+
+        public static void clear_deviceCameraInfo_list(List<CAMERA_INFO> list)
+        {
+            list.Clear();
+        }
+
+        public static string FindItemByTag(MainWindow window, string uid, int index)
+        {
+            return window.getTreeValues(uid, index);
+        }
+
+        /// <summary>The text a copy of the operation's values is named by (its header), or sets it.</summary>
+        public static string glob_StringCopy(paraContainer values)
+        {
+            return values.Header;
+        }
+
+        public static void glob_StringCopy(paraContainer values, string text)
+        {
+            values.Header = text;
+        }
+
+        public static bool glob_ItemAdd(deviceCameraTitle_Watcher watcher, deviceCameraTitle_Container entry)
+        {
+            return watcher.add_device(entry);
+        }
+
+        public static string[] tvOP_create(MainWindow window, TreeViewItem item, incl_tvOP.tvOp_size_type size, paraContainer values)
+        {
+            return window.tvOP_create(item, (int)size, values);
+        }
+
+        public static void tvOP_setHeader(TreeViewItem item, string header)
+        {
+            item.Header = header;
+        }
+
+        /// <summary>Names the selected tree item after the device's stored name.</summary>
+        public static void tvOP_setHeader(MainWindow window, int uid, int index)
+        {
+            TreeViewItem selected = window.treeView.SelectedItem as TreeViewItem;
+            if (selected != null)
+                selected.Header = window.deviceInfo.get_device_info(uid)[1];
+        }
+
+        public static string tvOP_getHeader(TreeViewItem item)
+        {
+            return Convert.ToString(item.Header);
+        }
+
+        public static void tvOP_setToolTip(TreeViewItem item, string text)
+        {
+            item.ToolTip = text;
+        }
+
+        public static void tvOP_setBackgroundColor(TreeViewItem item, string color)
+        {
+            item.Background = (Brush)new BrushConverter().ConvertFromString(color);
+        }
+
+        public static void tvOP_addMouseButtonEventHandler_DoubleClick(TreeViewItem item, MouseButtonEventHandler handler)
+        {
+            item.MouseDoubleClick += handler;
+        }
+
+        public static void tvOP_setIsExpanded(TreeViewItem item, bool expanded)
+        {
+            item.IsExpanded = expanded;
+        }
+
+        public static void tvOP_setIsSelected(TreeViewItem item, bool selected)
+        {
+            item.IsSelected = selected;
+        }
+
+        public static void tvOP_setTmpTag(TreeViewItem item, string tag)
+        {
+            item.Tag = tag;
+        }
+
+        public static void tvOP_setTmpTag(MainWindow window, TreeViewItem item, string name, int index)
+        {
+            item.Header = name;
+        }
+    }
+}

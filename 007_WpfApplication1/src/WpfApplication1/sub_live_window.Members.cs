@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Input;
+
+namespace WpfApplication1
+{
+    /// <summary>
+    /// The live window's members its partial files call and no file holds: the alarm fields of a
+    /// view's alarm text, the playback bar, the device web pages and the scan's queued calls.
+    /// </summary>
+    public partial class sub_live_window
+    {
+        /// <summary>Positions in a view's comma-separated alarm text.</summary>
+        private enum player_grid_dev_alarm_info_index_type
+        {
+            VIDEO_LOSS = 0,
+            VIDEO_MOTION = 1,
+            VIDEO_BLIND = 2,
+            SOUNDSENSOR = 3,
+            S_UNKNOWN = 4,
+        }
+
+        /// <summary>Non-zero: the snapshot upload keeps the program running until it ends.</summary>
+        private int uploadEnable;
+
+        [DllImport("user32.dll")]
+        private static extern bool IsWindow(IntPtr hWnd);
+
+        private void EmptyHandler()
+        {
+        }
+
+        /// <summary>A cell's schedule address: the split data's type field, and its batch size as the channel count.</summary>
+        private bool make_selectwindow_schedule_url(string type, int batchSize, out string url, out int channelCount)
+        {
+            url = type ?? "";
+            channelCount = batchSize;
+            return url.Length != 0;
+        }
+
+        // ---- the playback bar: pages and play state ----
+
+        private void first_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(0, 0); }
+        private void prev_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(Math.Max(ItemCount - 1, 0), 0); }
+        private void next_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(Math.Min(ItemCount + 1, pageLimit), 0); }
+        private void last_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(pageLimit, 0); }
+
+        private bool playPaused;
+
+        private void play_or_pause_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            playPaused = !playPaused;
+            sub_view_ocx.PlayStream(playPaused ? 1 : 0);
+        }
+
+        private void stop_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            sub_view_ocx.StopStream();
+        }
+
+        internal void play_or_pause_MouseMove(object sender, MouseEventArgs e) { Cursor = Cursors.Hand; }
+        internal void play_or_pause_MouseLeave(object sender, MouseEventArgs e) { Cursor = null; }
+
+        // ---- the selected device's web page, by the menu of its maker ----
+
+        private void OpenDevicePage()
+        {
+            string[] record = deviceInfo.get_device_info(DeviceId);
+            Process.Start("http://" + record[2] + ":" + record[3] + "/");
+        }
+
+        private void menu_pict_item_goto_UNV_Si_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_Multy_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_WisenetX_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_Wisenet5_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_Echo_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_Hw_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_Hazeon_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+
+        // ---- the linked view a notification names becomes the active one ----
+
+        private void Sub_LinkMessageHandler_Send(object sender, EventArgs e) { sub_view_ocx.SetActiveCH(ItemStates[9]); }
+        private void MessageSchedule_Send(object sender, EventArgs e) { sub_view_ocx.SetActiveCH(ItemStates[9]); }
+
+        /// <summary>The loop counter the scan's queued calls share.</summary>
+        private sealed class CounterScope
+        {
+            public int Counter;
+        }
+
+        /// <summary>One queued call of the scan: logs the row's agent and event channels.</summary>
+        private sealed class CallbackScope
+        {
+            public CounterScope counterScope;
+            public sub_live_window owner;
+            public string stringValue;
+            public string secondValue;
+
+            public void QueryOcxPage()
+            {
+                owner.logInfo(stringValue, secondValue);
+            }
+        }
+    }
+}
