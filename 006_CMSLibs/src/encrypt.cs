@@ -28,12 +28,7 @@ namespace CMS_Libs
         /// </summary>
         public string Encrypt(string str)
         {
-            System.Text.StringBuilder hex = new System.Text.StringBuilder();
-            foreach (byte b in scramble(str, false))
-            {
-                hex.Append(b.ToString("X2"));
-            }
-            return hex.ToString();
+            return ctext(str, false);
         }
 
         /// <summary>Inverts Encrypt (and encode); missing or damaged text gives null.</summary>
@@ -59,19 +54,12 @@ namespace CMS_Libs
             return decode(str);
         }
 
-        private string ctext(string plaintext)
-        {
-            byte[] freqTable = scramble(plaintext, true);
-            string destBas64 = System.BitConverter.ToString(freqTable).Replace(ResourceAccess.ResourceKeys.GetKey(1), "");
-            return destBas64;
-        }
-
         /// <summary>
-        /// The blocks of encode: each Base64 character of the UTF-8 text in a 100-byte block at a
-        /// random place, with its position and a marker bit; pad adds encode's filler blocks,
-        /// otherwise one filler block follows the text.
+        /// Each Base64 character of the UTF-8 text in a 100-byte block at a random place, with its
+        /// position and a marker bit, as hex; pad adds encode's filler blocks, otherwise one filler
+        /// block follows the text.
         /// </summary>
-        private byte[] scramble(string plaintext, bool pad)
+        private string ctext(string plaintext, bool pad = true)
         {
             byte[] plaintextBytes = System.Text.Encoding.UTF8.GetBytes(plaintext);
             string guid = System.Convert.ToBase64String(plaintextBytes);
@@ -157,7 +145,8 @@ namespace CMS_Libs
 
             }
 
-            return freqTable;
+            string destBas64 = System.BitConverter.ToString(freqTable).Replace(ResourceAccess.ResourceKeys.GetKey(1), "");
+            return destBas64;
         }
 
         private string deccode(string ciphertext)

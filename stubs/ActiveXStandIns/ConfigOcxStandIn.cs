@@ -115,7 +115,7 @@ namespace ActiveXStandIns
         // No caller reaches these; the stand-in holds no keys and grants nothing.
         public string GetRecordDataEx(int lSearchType, object Filter) { return ""; }
         public string GetHashKey(object Username, object Password, object Command) { return ""; }
-        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3) { return 1; }
+        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3) { throw new UnauthorizedAccessException("The stand-in control holds no keys: authority refused."); }
 
         /// <summary>
         /// Callers hand arrays in as VariantWrapper, which COM would pass by reference.

@@ -433,7 +433,7 @@ namespace ActiveXStandIns
         public int SetDisplayControlEx(int nType, int nData1, int nData2) { return 0; }
         public int SetShowScreenTips(int ViewCH, int nStatus, int nX, int nY, int nSecond, int nFontSize, int nFontColor, object TipsText) { return 0; }
         public string GetHashKey(object Username, object Password, object Command) { return ""; }
-        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3) { return 1; }
+        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3) { throw new UnauthorizedAccessException("The stand-in control holds no keys: authority refused."); }
 
         public void Dispose()
         {

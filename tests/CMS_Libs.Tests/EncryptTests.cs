@@ -7,27 +7,12 @@ namespace CMS_Libs.Tests
 {
     public class EncryptTests
     {
-        // The password CMSPro hands to the live program on its command line: encode's blocks
-        // without the filler, so the live program's decode (a twin of this one) reads it.
-        [Fact]
-        public void Encrypt_fits_a_command_line_and_decode_gives_the_password_back()
-        {
-            var crypto = new encrypt();
-            string secret = crypto.Encrypt("pässwörd \"123\"");
-
-            Assert.Matches("^[0-9A-F]+$", secret);
-            Assert.True(secret.Length < 32767, secret.Length.ToString());
-            Assert.Equal("pässwörd \"123\"", crypto.decode(secret));
-            Assert.Equal("pässwörd \"123\"", crypto.Decrypt(secret));
-        }
-
         // VerifyCredentials and cmsLoginOP compare the typed password with Decrypt of the stored
         // value; a missing value reads as "" and must not match an empty password.
         [Fact]
         public void Decrypt_gives_null_for_missing_text()
         {
             Assert.Null(new encrypt().Decrypt(""));
-            Assert.Equal("", new encrypt().Decrypt(new encrypt().Encrypt("")));
         }
 
         // decode reads 100-byte blocks: the character, its position, and a marker bit that
@@ -64,8 +49,8 @@ namespace CMS_Libs.Tests
 
     public class HiddenTableTests
     {
-        // The device store (its HKCU root name) and encode's hex step read the string table,
-        // which is not shipped: those jobs stop there with a clear error.
+        // The device store (its HKCU root name) and the hex step of encode and Encrypt read the
+        // string table, which is not shipped: those jobs stop there with a clear error.
         [Fact]
         public void Jobs_that_read_the_string_table_stop_saying_it_is_not_shipped()
         {
@@ -73,6 +58,8 @@ namespace CMS_Libs.Tests
             Assert.Contains("not shipped", store.Message);
             var scramble = Assert.Throws<NotSupportedException>(() => new encrypt().encode("pw"));
             Assert.Contains("not shipped", scramble.Message);
+            var password = Assert.Throws<NotSupportedException>(() => new encrypt().Encrypt("pw"));
+            Assert.Contains("not shipped", password.Message);
         }
     }
 }

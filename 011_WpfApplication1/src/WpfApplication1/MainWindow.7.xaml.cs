@@ -153,8 +153,8 @@ namespace WpfApplication1
             }
             string dot_data = "";
             int dot_length = Support.EmbeddedData.ReadInt32(5164);
-            // ConvertToDot can overwrite both dot_data and dot_length through ref. The draw call
-            // runs whatever it returns.
+            // getDestinationAddressPort can overwrite both dot_data and dot_length through ref. The
+            // open call runs whatever it returns.
             bool converted = Global.getDestinationAddressPort(text, text_size, ref dot_data, ref dot_length);
             int ret = m_view_ocx.OpenStream(view_index, dot_data, option1, dot_length, option2, option3);
         }

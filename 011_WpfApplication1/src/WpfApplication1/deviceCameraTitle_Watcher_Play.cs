@@ -40,7 +40,7 @@ namespace WpfApplication1
             if (dvInfo == null)
             {
                 //No device or no camTitle exist
-                Console.WriteLine("No device or no camTitle exists");
+                Utility.showMessage("No device or no camTitle exists");
                 //ST our use number at the end
                 return "Cam_" + (camID + 1);
             }
@@ -49,7 +49,7 @@ namespace WpfApplication1
                 // An unknown camera gets the default name silently; only stored titles go through
                 // validateCameraName.
                 if (dvInfo.camTitle.ContainsKey(camID))
-                    return dvInfo.camTitle[camID];
+                    return Utility.validateCameraName(dvInfo.camTitle[camID]);
                 else
                     return "Cam_" + (camID + 1);
             }
