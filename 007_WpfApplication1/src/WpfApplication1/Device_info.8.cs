@@ -80,7 +80,7 @@ namespace WpfApplication1
         }
 
         // ---- names ----
-        public bool IsNameAvailable(int mode, string name) { return check_dv_gp_name(mode, name); }
+        public bool IsNameAvailable(int mode, string name) { return !check_dv_gp_name(mode, name); }
 
         // ---- a device's and a group's registry values ----
         private string get_DvSetting(int id, string key, bool encrypt) { return get_RegDV(id, key, encrypt ? 1 : 0); }

@@ -33,11 +33,13 @@ namespace WpfApplication1
         public const int PortDefault = 32204;
         public const bool I_Setting_Vaild = true;
 
-        // PTZ quick presets: the camera row of the selected view and its command.
+        // PTZ quick presets: the camera row of the selected view, the check result that means no
+        // camera can take the command (-1, as ShowCameraStatus compares it) and the command, the
+        // preset call the preset-go button sends (PTZ_PST) with the preset number after it.
         public const int SpotIndex = 2;
         public const int SqeIndex = 11;
-        public const int MaximumStackCount = 0;
-        public static string Directory { get { return LiveText.Get("Directory"); } }
+        public const int MaximumStackCount = -1;
+        public static string Directory { get { return global::App.Holders.StringTable.GetString(18269); } }
 
         // E-map camera rotation: the icon's view cone turns in STEP_ROTATION steps from CAM_CV1
         // to CAM_CV2 and wraps round.

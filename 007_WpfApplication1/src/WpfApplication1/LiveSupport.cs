@@ -193,7 +193,7 @@ namespace WpfApplication1
         /// <summary>True when no device (mode 0) or group (mode 1) has the name yet.</summary>
         public static bool isExist(Device_info device, int mode, string name)
         {
-            return device.check_dv_gp_name(mode, name);
+            return !device.check_dv_gp_name(mode, name);
         }
     }
 

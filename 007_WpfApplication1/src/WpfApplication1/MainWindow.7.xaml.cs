@@ -33,8 +33,8 @@ namespace WpfApplication1
         private void PTZ_QPST(object sender, MouseButtonEventArgs e)
         {
             // 현재 상태 구하기.
-            int row = Convert.ToInt32((sender as DockPanel).Name);
-            // Only names 0 to 9 reset a quick panel. InitializeConfigOcx runs afterwards for every
+            int row = Convert.ToInt32((sender as DockPanel).Tag);
+            // Only Tags 0 to 9 reset a quick panel. InitializeConfigOcx runs afterwards for every
             // value.
             switch (row)
             {
@@ -56,17 +56,17 @@ namespace WpfApplication1
             // here.
             if(EnsureCameraConnected() != Define.MaximumStackCount)
             {
-                cameraClient.DownloadPage(cameraSqeID[nStat[Define.SpotIndex]][Define.SqeIndex], Define.Directory, "", "", (sender as DockPanel).Name, "");
+                cameraClient.DownloadPage(cameraSqeID[nStat[Define.SpotIndex]][Define.SqeIndex], Define.Directory, "", "", Convert.ToString((sender as DockPanel).Tag), "");
                 return; // 끝내기.
             }
 
-            // This parses the same name again, so ctr always equals row.
-            int ctr = Convert.ToInt32((sender as DockPanel).Name);
+            // This parses the same Tag again, so ctr always equals row.
+            int ctr = Convert.ToInt32((sender as DockPanel).Tag);
 
             // 버튼에 따른 분기
             switch (ctr)
             {
-                // Names outside 0 to 9 reach no handler.
+                // Tags outside 0 to 9 reach no handler.
                 default:
                     return;
                 case 0:

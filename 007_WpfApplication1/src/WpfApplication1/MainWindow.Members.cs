@@ -409,43 +409,72 @@ namespace WpfApplication1
                 m_view_ocx.StopStreamByCH(viewId);
         }
 
-        /// <summary>The event list's playback of an alarm.</summary>
+        /// <summary>
+        /// The event list's playback of an alarm: the playback program for the device the alarm
+        /// came from, as the device menu's playback opens it; the main view (0) when no device in
+        /// the tree has the sender's address.
+        /// </summary>
         private void call_Playback(EventListObj row)
         {
-            new WindowPlayBack(this, null, null);
+            int deviceId = EventList.FindDeviceId(deviceInfo, row);
+            new WindowPlayBack(this, deviceId < 0 ? null : deviceId.ToString(), null);
         }
 
         // ---- handlers other code calls directly ----
 
-        // The direction, zoom/focus/iris and preset buttons on the path where the command does not
-        // go to the camera: the button shows the camera's status instead.
-        internal void img9s_1_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_2_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_3_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_4_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_5_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_6_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_7_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_8_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void img9s_9_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void imgZdn_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void imgZup_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void imgFdn_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void imgFup_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void imgIdn_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void imgIup_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void Preset_go_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        internal void Preset_set_MouseDown(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz1_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz2_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz3_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz4_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz5_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz6_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz7_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz8_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz9_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
-        private void event_Ptz10_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ShowCameraStatus(sender); }
+        // The direction, zoom/focus/iris, preset and quick-preset buttons' press on the path where
+        // EnsureCameraConnected found no camera to command (PTZ_LMD, PTZ_HOME, PTZ_ZFI, PTZ_PST,
+        // PTZ_QPST): no client is configured there, so nothing is sent; the button shows its
+        // pressed picture, the one its PTZ_ handler sets before the check.
+        internal void img9s_1_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage1(); }
+        internal void img9s_2_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage2(); }
+        internal void img9s_3_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage3(); }
+        internal void img9s_4_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage4(); }
+        internal void img9s_5_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage5(); }
+        internal void img9s_6_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s6Image(); }
+        internal void img9s_7_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s7Image(); }
+        internal void img9s_8_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s8Image(); }
+        internal void img9s_9_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s9Image(); }
+        internal void imgZdn_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgZdnImage(); }
+        internal void imgZup_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgZupImage(); }
+        internal void imgFdn_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgFdnImage(); }
+        internal void imgFup_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgFupImage(); }
+        internal void imgIdn_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgIdnImage(); }
+        internal void imgIup_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgIupImage(); }
+        internal void Preset_go_MouseDown(object sender, MouseButtonEventArgs e) { ResetPresetGoBrush(); }
+        internal void Preset_set_MouseDown(object sender, MouseButtonEventArgs e) { InitPresetSet(); }
+        private void event_Ptz1_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick1(); }
+        private void event_Ptz2_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick2(); }
+        private void event_Ptz3_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick3(); }
+        private void event_Ptz4_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick4(); }
+        private void event_Ptz5_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick5(); }
+        private void event_Ptz6_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick6(); }
+        private void event_Ptz7_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick7(); }
+        private void event_Ptz8_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick8(); }
+        private void event_Ptz9_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick9(); }
+        private void event_Ptz10_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick10(); }
+
+        /// <summary>
+        /// Renames the selected group (group menu): the edit dialog checks the new name against the
+        /// stored ones, the group store writes it (the write mode Device_info.AccessValue tests for,
+        /// section 0 = group name, as the group reads use) and the group's tree item is rebuilt.
+        /// </summary>
+        private void MenuRenameGroup_rClick(object sender, RoutedEventArgs e)
+        {
+            int gpID = SubFunc.getGPidFromGPtree(treeView.SelectedItem as TreeViewItem);
+            if (gpID < 0)
+                return;
+            edit dialog = new edit(deviceInfo);
+            dialog.Owner = this;
+            dialog.oName = deviceInfo.getgpIndex_info_single(gpID, "", true, false);
+            dialog.nameTextBox.Text = dialog.oName;
+            dialog.ShowDialog();
+            if (dialog.is_edit == 1)
+            {
+                deviceInfo.group_device_name_op(gpID, BlobReader.ReadInt32(11980), dialog.nameTextBox.Text, 0);
+                regenPartialGP(gpID);
+            }
+        }
 
         /// <summary>Opens the signed-in account's password change (settings).</summary>
         private void cmsLoginModify_Click(object sender, RoutedEventArgs e)

@@ -117,6 +117,7 @@ namespace WpfApplication1
             connectionEnabled = true;
             System.Uri resourceLocater = new System.Uri("/River_CMS_Live_DX;component/sub_live_window.xaml", System.UriKind.Relative);
             System.Windows.Application.LoadComponent(this, resourceLocater);
+            AttachToolHandlers();
         }
     }
 }

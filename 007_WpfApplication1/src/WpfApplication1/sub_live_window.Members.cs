@@ -32,6 +32,30 @@ namespace WpfApplication1
         {
         }
 
+        /// <summary>
+        /// The tool bar's handlers the generated code leaves unattached: the snapshot, zoom, audio
+        /// and two-way audio buttons' own press, hover and leave handlers (each body draws on its
+        /// button), and the release of the function keys that have no handler set of their own.
+        /// </summary>
+        private void AttachToolHandlers()
+        {
+            SnapshotImage.MouseDown += sub_img_snapshot_MouseDown;
+            SnapshotImage.MouseMove += sub_img_snapshot_MouseMove;
+            SnapshotImage.MouseLeave += sub_img_snapshot_MouseLeave;
+            Channel8Image.MouseDown += sub_img_zoom_MouseDown;
+            Channel8Image.MouseMove += sub_img_zoom_MouseMove;
+            Channel8Image.MouseLeave += sub_img_zoom_MouseLeave;
+            volumeImage.MouseDown += sub_img_audio_MouseDown;
+            volumeImage.MouseMove += sub_img_audio_MouseMove;
+            volumeImage.MouseLeave += sub_img_audio_MouseLeave;
+            BackImage.MouseDown += sub_img_2way_MouseDown;
+            BackImage.MouseMove += sub_img_2way_MouseMove;
+            BackImage.MouseLeave += sub_img_2way_MouseLeave;
+            functionKeyImage1.MouseUp += func_key_MouseUp;
+            forwardImage.MouseUp += func_key_MouseUp;
+            backwardImage.MouseUp += func_key_MouseUp;
+        }
+
         /// <summary>A cell's schedule address: the split data's type field, and its batch size as the channel count.</summary>
         private bool make_selectwindow_schedule_url(string type, int batchSize, out string url, out int channelCount)
         {
