@@ -61,6 +61,7 @@ namespace ActiveXStandIns
             {
                 return 1;
             }
+
             vlElementSize = data[0];
             vpElementAry = data[1];
             return 0;
@@ -90,11 +91,13 @@ namespace ActiveXStandIns
                     days.Add(record.Start.Date);
                 }
             }
+
             List<string> triples = new List<string>();
             foreach (DateTime day in days)
             {
                 triples.AddRange(new[] { day.Year.ToString(), day.Month.ToString(), day.Day.ToString() });
             }
+
             vlElementSize = 3;
             vpElementAry = triples.ToArray();
             return days.Count;
@@ -107,15 +110,27 @@ namespace ActiveXStandIns
             {
                 fields.AddRange(new[] { record.Channel.ToString(), record.Kind, record.Start.ToString("yyyy-MM-dd HH:mm:ss"), record.End.ToString("yyyy-MM-dd HH:mm:ss") });
             }
+
             vlElementSize = 4;
             vpElementAry = fields.ToArray();
             return Records.Count;
         }
 
         // No caller reaches these; the stand-in holds no keys and grants nothing.
-        public string GetRecordDataEx(int lSearchType, object Filter) { return ""; }
-        public string GetHashKey(object Username, object Password, object Command) { return ""; }
-        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3) { throw new UnauthorizedAccessException("The stand-in control holds no keys: authority refused."); }
+        public string GetRecordDataEx(int lSearchType, object Filter)
+        {
+            return "";
+        }
+
+        public string GetHashKey(object Username, object Password, object Command)
+        {
+            return "";
+        }
+
+        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3)
+        {
+            throw new UnauthorizedAccessException("The stand-in control holds no keys: authority refused.");
+        }
 
         /// <summary>
         /// Callers hand arrays in as VariantWrapper, which COM would pass by reference.

@@ -90,6 +90,7 @@ namespace ActiveXStandIns
             {
                 PlayUtcTime = UtcTime;
             }
+
             return result;
         }
 
@@ -103,10 +104,12 @@ namespace ActiveXStandIns
             {
                 return 1;
             }
+
             if (string.IsNullOrEmpty(Convert.ToString(ip)) && string.IsNullOrEmpty(Convert.ToString(url)))
             {
                 return 3;
             }
+
             channels[ch] = new Channel
             {
                 IP = Convert.ToString(ip), StreamURL = Convert.ToString(url), Port = port,
@@ -127,10 +130,12 @@ namespace ActiveXStandIns
             {
                 return 4;
             }
+
             if (nPlayType != 0 && Playing)
             {
                 return 1;
             }
+
             PlayType = nPlayType;
             Playing = nPlayType != 0;
             clock.Enabled = Playing;
@@ -144,6 +149,7 @@ namespace ActiveXStandIns
             {
                 StopStreamByCH(ch);
             }
+
             return 0;
         }
 
@@ -153,11 +159,13 @@ namespace ActiveXStandIns
             {
                 Raise(s => s.ChannelStatus(CH, 0));
             }
+
             if (channels.Count == 0)
             {
                 Playing = false;
                 clock.Enabled = false;
             }
+
             return 0;
         }
 
@@ -171,6 +179,7 @@ namespace ActiveXStandIns
             {
                 return;
             }
+
             int utc = IsPlayback() ? PlayUtcTime + 1 : (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             int local = utc + (int)TimeZoneInfo.Local.GetUtcOffset(DateTimeOffset.FromUnixTimeSeconds(utc).UtcDateTime).TotalSeconds;
             PlayUtcTime = utc;
@@ -186,6 +195,7 @@ namespace ActiveXStandIns
                     return true;
                 }
             }
+
             return false;
         }
 
@@ -198,6 +208,7 @@ namespace ActiveXStandIns
             {
                 return 1;
             }
+
             PlayUtcTime = time;
             return 0;
         }
@@ -222,6 +233,7 @@ namespace ActiveXStandIns
             {
                 return 4;
             }
+
             layout[LayoutIndex] = CH;
             return 0;
         }
@@ -244,6 +256,7 @@ namespace ActiveXStandIns
             {
                 return 4;
             }
+
             channel.WindowHandle = WindowHandle;
             return 0;
         }
@@ -291,6 +304,7 @@ namespace ActiveXStandIns
             {
                 return 0;
             }
+
             channel.TwoWayAudio = nStatus;
             return 1;
         }
@@ -318,11 +332,13 @@ namespace ActiveXStandIns
             {
                 return null;
             }
+
             string path = Path.Combine(directory, string.Format("CH{0}_{1:yyyyMMdd_HHmmss_fff}.bmp", ActiveCH, DateTime.Now));
             using (Bitmap image = new Bitmap(352, 288))
             {
                 image.Save(path, ImageFormat.Bmp);
             }
+
             Raise(s => s.ViewSnapshotEvent(path));
             return path;
         }
@@ -334,6 +350,7 @@ namespace ActiveXStandIns
             {
                 return 0;
             }
+
             channel.Recording = nStatus;
             return 1;
         }
@@ -345,6 +362,7 @@ namespace ActiveXStandIns
             {
                 return 0;
             }
+
             channel.ZoomIn = nZoomIn;
             return 1;
         }
@@ -409,6 +427,7 @@ namespace ActiveXStandIns
             {
                 return 4;
             }
+
             vElementSize = data[0];
             vpElementAry = data[1];
             return 0;
@@ -427,13 +446,40 @@ namespace ActiveXStandIns
         }
 
         // No caller reaches these; the stand-in draws nothing, holds no keys and grants nothing.
-        public int SetGridOverlay(int nType, int nStatus, int nBlockX, int nBlockY) { return 0; }
-        public int SetVaParameter(int nType, int nWidth, int nScale, int nMinNeighbor) { return 0; }
-        public int SetDisplayControl(int nType) { return 0; }
-        public int SetDisplayControlEx(int nType, int nData1, int nData2) { return 0; }
-        public int SetShowScreenTips(int ViewCH, int nStatus, int nX, int nY, int nSecond, int nFontSize, int nFontColor, object TipsText) { return 0; }
-        public string GetHashKey(object Username, object Password, object Command) { return ""; }
-        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3) { throw new UnauthorizedAccessException("The stand-in control holds no keys: authority refused."); }
+        public int SetGridOverlay(int nType, int nStatus, int nBlockX, int nBlockY)
+        {
+            return 0;
+        }
+
+        public int SetVaParameter(int nType, int nWidth, int nScale, int nMinNeighbor)
+        {
+            return 0;
+        }
+
+        public int SetDisplayControl(int nType)
+        {
+            return 0;
+        }
+
+        public int SetDisplayControlEx(int nType, int nData1, int nData2)
+        {
+            return 0;
+        }
+
+        public int SetShowScreenTips(int ViewCH, int nStatus, int nX, int nY, int nSecond, int nFontSize, int nFontColor, object TipsText)
+        {
+            return 0;
+        }
+
+        public string GetHashKey(object Username, object Password, object Command)
+        {
+            return "";
+        }
+
+        public int CheckAuthority(int nType, object strKey1, object strKey2, object strKey3)
+        {
+            throw new UnauthorizedAccessException("The stand-in control holds no keys: authority refused.");
+        }
 
         public void Dispose()
         {

@@ -25,7 +25,7 @@ namespace CMSLive.Tests
             return client.CloseConnection();
         }
 
-        // Job 24: after logging in, the snapshot is stored in the day's folder, which is created.
+        // After logging in, the snapshot is stored in the day's folder, which is created.
         [Fact]
         public void Snapshot_is_stored_in_the_days_folder()
         {

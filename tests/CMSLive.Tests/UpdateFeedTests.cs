@@ -50,7 +50,7 @@ namespace CMSLive.Tests
             http.Close();
         }
 
-        // Job 25: a newer version of this program in the feed is found, and its package downloads.
+        // A newer version of this program in the feed is found, and its package downloads.
         [Fact]
         public void Newer_version_is_found_and_its_package_downloaded()
         {

@@ -29,7 +29,7 @@ namespace CMSPlay.Tests
             Registry.CurrentUser.DeleteSubKeyTree(keyName);
         }
 
-        // Job 9: the title watcher gives each camera of a device the label stored for it, and the
+        // The title watcher gives each camera of a device the label stored for it, and the
         // numbered default to a camera with none.
         [Fact]
         public void Watcher_gives_each_camera_its_stored_title()
@@ -46,7 +46,7 @@ namespace CMSPlay.Tests
             Assert.Equal("Cam_4", watcher.get_cameraTitle(3, titles));
         }
 
-        // Job 5: a device setting written in plain text is read back from the same device's key,
+        // A device setting written in plain text is read back from the same device's key,
         // and a device with no key reads as null.
         [Fact]
         public void Device_setting_is_read_back_from_its_own_key()

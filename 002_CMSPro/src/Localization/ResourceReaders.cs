@@ -18,11 +18,17 @@ namespace Localization
 
     internal static class SharedHolder143
     {
-        public static string GetText(ResourceManager manager, string name, CultureInfo culture) { return manager.GetString(name, culture); }
+        public static string GetText(ResourceManager manager, string name, CultureInfo culture)
+        {
+            return manager.GetString(name, culture);
+        }
     }
 
     internal static class SingletonHolder073
     {
-        public static ResourceManager GetResourceManager() { return CMSPro.Properties.Resources.ResourceManager; }
+        public static ResourceManager GetResourceManager()
+        {
+            return CMSPro.Properties.Resources.ResourceManager;
+        }
     }
 }

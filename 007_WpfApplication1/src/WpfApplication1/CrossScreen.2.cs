@@ -11,10 +11,25 @@ namespace WpfApplication1
     /// </summary>
     public partial class CrossScreen
     {
-        public static double getWorkingCanvas_X(Window window) { return window.Left; }
-        public static double getWorkingCanvas_Y(Window window) { return window.Top; }
-        public static double getWorkingCanvasRow2_X(Window window) { return window.Left + window.ActualWidth; }
-        public static double getWorkingCanvasRow2_Y(Window window) { return window.Top + window.ActualHeight; }
+        public static double getWorkingCanvas_X(Window window)
+        {
+            return window.Left;
+        }
+
+        public static double getWorkingCanvas_Y(Window window)
+        {
+            return window.Top;
+        }
+
+        public static double getWorkingCanvasRow2_X(Window window)
+        {
+            return window.Left + window.ActualWidth;
+        }
+
+        public static double getWorkingCanvasRow2_Y(Window window)
+        {
+            return window.Top + window.ActualHeight;
+        }
 
         /// <summary>
         /// The rectangle (left, top, width, height) of the monitors the area from (x1, y1) to

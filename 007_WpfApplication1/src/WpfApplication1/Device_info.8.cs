@@ -22,7 +22,10 @@ namespace WpfApplication1
         {
         }
 
-        public int loadInfo() { return load(); }
+        public int loadInfo()
+        {
+            return load();
+        }
 
         /// <summary>The app key (the encrypted password CMSPro hands on) checked against the account: "1" when it passes.</summary>
         public string loadCustomerXml(string appKey)
@@ -31,46 +34,182 @@ namespace WpfApplication1
         }
 
         // ---- one device's record ----
-        public string[] GetCameraInfo(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] GetDeviceInfo_fromUid(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] GetDeviceRecord(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] GetOneDevice(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] Get_Nvr_Legacy_info(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] get_dvr_connection(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] getCameratypeIndex(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] getGTPInfo(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] getSelectWinSplitUrl(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] search_tree_item_info(int id, int getXml, bool forceRenew) { return get_device_info(id, getXml, forceRenew); }
-        public string[] getCameraListFromWithWhere(int id) { return get_device_info(id); }
-        public string[] getDeviceInformation(int id, int httpPort, string user, string password, bool main) { return get_device_info(id); }
+        public string[] GetCameraInfo(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
 
-        public string GetDeviceName(int id) { return get_device_info(id)[1]; }
-        public string cfDevName(int id) { return get_device_info(id)[1]; }
-        public string GetCamDevType(int id) { return get_basic_info()[3]; }
-        public string getCameraPartialUid(int id) { return getDvUidByDid(id); }
+        public string[] GetDeviceInfo_fromUid(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] GetDeviceRecord(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] GetOneDevice(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] Get_Nvr_Legacy_info(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] get_dvr_connection(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] getCameratypeIndex(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] getGTPInfo(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] getSelectWinSplitUrl(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] search_tree_item_info(int id, int getXml, bool forceRenew)
+        {
+            return get_device_info(id, getXml, forceRenew);
+        }
+
+        public string[] getCameraListFromWithWhere(int id)
+        {
+            return get_device_info(id);
+        }
+
+        public string[] getDeviceInformation(int id, int httpPort, string user, string password, bool main)
+        {
+            return get_device_info(id);
+        }
+
+        public string GetDeviceName(int id)
+        {
+            return get_device_info(id)[1];
+        }
+
+        public string cfDevName(int id)
+        {
+            return get_device_info(id)[1];
+        }
+
+        public string GetCamDevType(int id)
+        {
+            return get_basic_info()[3];
+        }
+
+        public string getCameraPartialUid(int id)
+        {
+            return getDvUidByDid(id);
+        }
 
         // ---- a device's camera rows ----
-        public string[][] FindSqeIndex_fromId(int id) { return get_device_camera_info(id); }
-        public string[][] GetCamList(int id) { return get_device_camera_info(id); }
-        public string[][] GetCameraRows(int id) { return get_device_camera_info(id); }
-        public string[][] GetChannelRows(int id) { return get_device_camera_info(id); }
-        public string[][] GetDevIpIDSimple(int id) { return get_device_camera_info(id); }
-        public string[][] Get_DevCallInfo(int id) { return get_device_camera_info(id); }
-        public string[][] cacuCarmeType(int id) { return get_device_camera_info(id); }
-        public string[][] dev_info(int id) { return get_device_camera_info(id); }
-        public string[][] getSurveillanceInfoFromCam(int id) { return get_device_camera_info(id); }
-        public string[][] getSelectWinChannelUrls(int id) { return get_device_camera_info(id); }
-        public string[][] getDVR_divInfo(int id) { return get_device_camera_info(id); }
-        public string[][] getChResponseName_stat(int id) { return get_device_camera_info(id); }
-        public string[][] GetDevice(int id) { return get_device_camera_info(id); }
-        public string[][] getCameraRtspInformationFast(int id, int httpPort, string user, string password, int rtspPort, bool main) { return get_device_camera_info(id); }
+        public string[][] FindSqeIndex_fromId(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] GetCamList(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] GetCameraRows(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] GetChannelRows(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] GetDevIpIDSimple(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] Get_DevCallInfo(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] cacuCarmeType(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] dev_info(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] getSurveillanceInfoFromCam(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] getSelectWinChannelUrls(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] getDVR_divInfo(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] getChResponseName_stat(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] GetDevice(int id)
+        {
+            return get_device_camera_info(id);
+        }
+
+        public string[][] getCameraRtspInformationFast(int id, int httpPort, string user, string password, int rtspPort, bool main)
+        {
+            return get_device_camera_info(id);
+        }
 
         // ---- groups ----
-        public string[][] getCameraListFromGP(int gid) { return get_group_info(gid); }
-        public string GetDeviceId(int gid, int mode, string name, int type) { return group_device_name_op(gid, mode, name, type); }
-        public string getgpIndex_info_single(int gid, string name, bool header, bool picture) { return group_device_name_op(gid, picture ? 1 : 0, name, 0); }
-        public int addGpIndex(int gid, int[][] cameras, int mode) { return directDoGpOp(gid, cameras, mode); }
-        public int GetDevGroup_IpID_Cnt(int gid, int[][] cameras, int mode) { return directDoGpOp(gid, cameras, mode); }
+        public string[][] getCameraListFromGP(int gid)
+        {
+            return get_group_info(gid);
+        }
+
+        public string GetDeviceId(int gid, int mode, string name, int type)
+        {
+            return group_device_name_op(gid, mode, name, type);
+        }
+
+        public string getgpIndex_info_single(int gid, string name, bool header, bool picture)
+        {
+            return group_device_name_op(gid, picture ? 1 : 0, name, 0);
+        }
+
+        public int addGpIndex(int gid, int[][] cameras, int mode)
+        {
+            return directDoGpOp(gid, cameras, mode);
+        }
+
+        public int GetDevGroup_IpID_Cnt(int gid, int[][] cameras, int mode)
+        {
+            return directDoGpOp(gid, cameras, mode);
+        }
 
         /// <summary>Removes the given cameras (rows of device id, channel) from their group.</summary>
         public int GetDevGroup_IpID(string[][] cameras)
@@ -80,14 +219,32 @@ namespace WpfApplication1
         }
 
         // ---- names ----
-        public bool IsNameAvailable(int mode, string name) { return !check_dv_gp_name(mode, name); }
+        public bool IsNameAvailable(int mode, string name)
+        {
+            return !check_dv_gp_name(mode, name);
+        }
 
         // ---- a device's and a group's registry values ----
-        private string get_DvSetting(int id, string key, bool encrypt) { return get_RegDV(id, key, encrypt ? 1 : 0); }
-        private string get_SmGroupSetting(int id, string key, bool encrypt) { return get_RegGP(id, key, encrypt ? 1 : 0); }
+        private string get_DvSetting(int id, string key, bool encrypt)
+        {
+            return get_RegDV(id, key, encrypt ? 1 : 0);
+        }
+
+        private string get_SmGroupSetting(int id, string key, bool encrypt)
+        {
+            return get_RegGP(id, key, encrypt ? 1 : 0);
+        }
+
         /// <summary>A group's stored value (the group-channel check reads the group's channel limit).</summary>
-        private string get_Sec_for_given_month_and_year_from_chk_Hours_per_Day_SP_Act(int gid, string key, int encrypt) { return get_RegGP(gid, key, encrypt); }
-        public bool cmdSvr_set_DevArg(int id, string key, string value, bool encrypt) { return set_DvSettings(id, key, value, encrypt); }
+        private string get_Sec_for_given_month_and_year_from_chk_Hours_per_Day_SP_Act(int gid, string key, int encrypt)
+        {
+            return get_RegGP(gid, key, encrypt);
+        }
+
+        public bool cmdSvr_set_DevArg(int id, string key, string value, bool encrypt)
+        {
+            return set_DvSettings(id, key, value, encrypt);
+        }
 
         /// <summary>
         /// Writes device records (as get_device_info gives them: flag, name, address, port, user,
@@ -111,6 +268,7 @@ namespace WpfApplication1
                         return -1;
                 }
             }
+
             return 1;
         }
 
@@ -121,14 +279,36 @@ namespace WpfApplication1
             return WriteDeviceRegistry(records, id) == 1 ? id : -1;
         }
 
-        public int cfInsertDevice(string[][] records) { return AddDevice(records); }
+        public int cfInsertDevice(string[][] records)
+        {
+            return AddDevice(records);
+        }
 
         // ---- program settings ----
-        public string GetIni(string key, string section) { return get_RegSettings(section + "_" + key); }
-        public bool UpdateIni(string key, string value, bool valid) { return valid && set_RegSettings(Define.Normal + "_" + key, value); }
-        public string GetValue(string key, int encrypt) { return get_RegSettings(key, encrypt); }
-        public string search(string key, int encrypt) { return get_RegSettings(key, encrypt); }
-        public string CheckModel(string key, int encrypt) { return get_RegSettings(key, encrypt); }
+        public string GetIni(string key, string section)
+        {
+            return get_RegSettings(section + "_" + key);
+        }
+
+        public bool UpdateIni(string key, string value, bool valid)
+        {
+            return valid && set_RegSettings(Define.Normal + "_" + key, value);
+        }
+
+        public string GetValue(string key, int encrypt)
+        {
+            return get_RegSettings(key, encrypt);
+        }
+
+        public string search(string key, int encrypt)
+        {
+            return get_RegSettings(key, encrypt);
+        }
+
+        public string CheckModel(string key, int encrypt)
+        {
+            return get_RegSettings(key, encrypt);
+        }
 
         /// <summary>The preset name the snapshot upload's FTP settings are stored under.</summary>
         public string takeSnapshot_HostName { get { return get_RegSettings("takeSnapshot_HostName"); } }
@@ -137,7 +317,10 @@ namespace WpfApplication1
         public string iCode { get { return get_RegSettings("iCode"); } }
 
         // ---- status ----
-        public int cmdSvr_setDeviceStat(int id, int type, int stat) { return deviceStatOp(id, type, stat); }
+        public int cmdSvr_setDeviceStat(int id, int type, int stat)
+        {
+            return deviceStatOp(id, type, stat);
+        }
 
         /// <summary>The uid of the device at this address; null when no device has it.</summary>
         public string GetSession(string address)
@@ -147,6 +330,7 @@ namespace WpfApplication1
                 if (string.Compare(getDvIPFromReg(id), address) == 0)
                     return getDvUidByDid(id);
             }
+
             return null;
         }
 
@@ -187,7 +371,14 @@ namespace WpfApplication1
         }
 
         // ---- camera titles ----
-        public string createStruct(int camera, string name, int mode) { return name + "_" + camera; }
-        public bool checkCamera(int camera, string name, string title, int mode) { return !string.IsNullOrEmpty(title); }
+        public string createStruct(int camera, string name, int mode)
+        {
+            return name + "_" + camera;
+        }
+
+        public bool checkCamera(int camera, string name, string title, int mode)
+        {
+            return !string.IsNullOrEmpty(title);
+        }
     }
 }

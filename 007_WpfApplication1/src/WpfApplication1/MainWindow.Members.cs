@@ -328,8 +328,15 @@ namespace WpfApplication1
         /// <summary>A live window's device lookups.</summary>
         internal class DvrDeviceManager
         {
-            public string[][] Search_dv_info(Device_info device, int id) { return device.get_device_camera_info(id); }
-            public string[] GetDeviceCamCount(Device_info device, int id, int getXml, bool forceRenew) { return device.get_device_info(id, getXml, forceRenew); }
+            public string[][] Search_dv_info(Device_info device, int id)
+            {
+                return device.get_device_camera_info(id);
+            }
+
+            public string[] GetDeviceCamCount(Device_info device, int id, int getXml, bool forceRenew)
+            {
+                return device.get_device_info(id, getXml, forceRenew);
+            }
         }
 
         // ---- play time shown in the tool bar ----
@@ -426,33 +433,140 @@ namespace WpfApplication1
         // EnsureCameraConnected found no camera to command (PTZ_LMD, PTZ_HOME, PTZ_ZFI, PTZ_PST,
         // PTZ_QPST): no client is configured there, so nothing is sent; the button shows its
         // pressed picture, the one its PTZ_ handler sets before the check.
-        internal void img9s_1_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage1(); }
-        internal void img9s_2_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage2(); }
-        internal void img9s_3_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage3(); }
-        internal void img9s_4_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage4(); }
-        internal void img9s_5_MouseDown(object sender, MouseButtonEventArgs e) { ResetCameraImage5(); }
-        internal void img9s_6_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s6Image(); }
-        internal void img9s_7_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s7Image(); }
-        internal void img9s_8_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s8Image(); }
-        internal void img9s_9_MouseDown(object sender, MouseButtonEventArgs e) { ResetImg9s9Image(); }
-        internal void imgZdn_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgZdnImage(); }
-        internal void imgZup_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgZupImage(); }
-        internal void imgFdn_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgFdnImage(); }
-        internal void imgFup_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgFupImage(); }
-        internal void imgIdn_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgIdnImage(); }
-        internal void imgIup_MouseDown(object sender, MouseButtonEventArgs e) { ResetImgIupImage(); }
-        internal void Preset_go_MouseDown(object sender, MouseButtonEventArgs e) { ResetPresetGoBrush(); }
-        internal void Preset_set_MouseDown(object sender, MouseButtonEventArgs e) { InitPresetSet(); }
-        private void event_Ptz1_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick1(); }
-        private void event_Ptz2_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick2(); }
-        private void event_Ptz3_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick3(); }
-        private void event_Ptz4_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick4(); }
-        private void event_Ptz5_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick5(); }
-        private void event_Ptz6_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick6(); }
-        private void event_Ptz7_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick7(); }
-        private void event_Ptz8_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick8(); }
-        private void event_Ptz9_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick9(); }
-        private void event_Ptz10_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e) { ResetQuick10(); }
+        internal void img9s_1_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetCameraImage1();
+        }
+
+        internal void img9s_2_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetCameraImage2();
+        }
+
+        internal void img9s_3_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetCameraImage3();
+        }
+
+        internal void img9s_4_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetCameraImage4();
+        }
+
+        internal void img9s_5_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetCameraImage5();
+        }
+
+        internal void img9s_6_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImg9s6Image();
+        }
+
+        internal void img9s_7_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImg9s7Image();
+        }
+
+        internal void img9s_8_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImg9s8Image();
+        }
+
+        internal void img9s_9_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImg9s9Image();
+        }
+
+        internal void imgZdn_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImgZdnImage();
+        }
+
+        internal void imgZup_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImgZupImage();
+        }
+
+        internal void imgFdn_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImgFdnImage();
+        }
+
+        internal void imgFup_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImgFupImage();
+        }
+
+        internal void imgIdn_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImgIdnImage();
+        }
+
+        internal void imgIup_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetImgIupImage();
+        }
+
+        internal void Preset_go_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ResetPresetGoBrush();
+        }
+
+        internal void Preset_set_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            InitPresetSet();
+        }
+
+        private void event_Ptz1_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick1();
+        }
+
+        private void event_Ptz2_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick2();
+        }
+
+        private void event_Ptz3_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick3();
+        }
+
+        private void event_Ptz4_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick4();
+        }
+
+        private void event_Ptz5_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick5();
+        }
+
+        private void event_Ptz6_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick6();
+        }
+
+        private void event_Ptz7_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick7();
+        }
+
+        private void event_Ptz8_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick8();
+        }
+
+        private void event_Ptz9_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick9();
+        }
+
+        private void event_Ptz10_QPST_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ResetQuick10();
+        }
 
         /// <summary>
         /// Renames the selected group (group menu): the edit dialog checks the new name against the
@@ -587,6 +701,7 @@ namespace WpfApplication1
                 parent.Items.Remove(item);
                 result = TreeResult(true, Convert.ToString(item.Header));
             }
+
             return result;
         }
 
@@ -610,6 +725,7 @@ namespace WpfApplication1
                 if (found != null)
                     return found;
             }
+
             return null;
         }
 
@@ -647,6 +763,7 @@ namespace WpfApplication1
                 item.Header = name;
                 return TreeResult(true, name);
             }
+
             TreeViewItem parent = values.Values.OfType<TreeViewItem>().FirstOrDefault();
             if (parent == null || item.Parent != null)
                 return TreeResult(false, null);

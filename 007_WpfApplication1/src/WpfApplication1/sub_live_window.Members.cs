@@ -66,10 +66,25 @@ namespace WpfApplication1
 
         // ---- the playback bar: pages and play state ----
 
-        private void first_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(0, 0); }
-        private void prev_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(Math.Max(ItemCount - 1, 0), 0); }
-        private void next_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(Math.Min(ItemCount + 1, pageLimit), 0); }
-        private void last_MouseDown(object sender, MouseButtonEventArgs e) { NavigatePage(pageLimit, 0); }
+        private void first_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            NavigatePage(0, 0);
+        }
+
+        private void prev_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            NavigatePage(Math.Max(ItemCount - 1, 0), 0);
+        }
+
+        private void next_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            NavigatePage(Math.Min(ItemCount + 1, pageLimit), 0);
+        }
+
+        private void last_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            NavigatePage(pageLimit, 0);
+        }
 
         private bool playPaused;
 
@@ -84,8 +99,15 @@ namespace WpfApplication1
             sub_view_ocx.StopStream();
         }
 
-        internal void play_or_pause_MouseMove(object sender, MouseEventArgs e) { Cursor = Cursors.Hand; }
-        internal void play_or_pause_MouseLeave(object sender, MouseEventArgs e) { Cursor = null; }
+        internal void play_or_pause_MouseMove(object sender, MouseEventArgs e)
+        {
+            Cursor = Cursors.Hand;
+        }
+
+        internal void play_or_pause_MouseLeave(object sender, MouseEventArgs e)
+        {
+            Cursor = null;
+        }
 
         // ---- the selected device's web page, by the menu of its maker ----
 
@@ -95,18 +117,52 @@ namespace WpfApplication1
             Process.Start("http://" + record[2] + ":" + record[3] + "/");
         }
 
-        private void menu_pict_item_goto_UNV_Si_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
-        private void menu_pict_item_goto_UNV_Multy_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
-        private void menu_pict_item_goto_UNV_WisenetX_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
-        private void menu_pict_item_goto_UNV_Wisenet5_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
-        private void menu_pict_item_goto_UNV_Echo_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
-        private void menu_pict_item_goto_UNV_Hw_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
-        private void menu_pict_item_goto_UNV_Hazeon_right_Click(object sender, RoutedEventArgs e) { OpenDevicePage(); }
+        private void menu_pict_item_goto_UNV_Si_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
+
+        private void menu_pict_item_goto_UNV_Multy_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
+
+        private void menu_pict_item_goto_UNV_WisenetX_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
+
+        private void menu_pict_item_goto_UNV_Wisenet5_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
+
+        private void menu_pict_item_goto_UNV_Echo_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
+
+        private void menu_pict_item_goto_UNV_Hw_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
+
+        private void menu_pict_item_goto_UNV_Hazeon_right_Click(object sender, RoutedEventArgs e)
+        {
+            OpenDevicePage();
+        }
 
         // ---- the linked view a notification names becomes the active one ----
 
-        private void Sub_LinkMessageHandler_Send(object sender, EventArgs e) { sub_view_ocx.SetActiveCH(ItemStates[9]); }
-        private void MessageSchedule_Send(object sender, EventArgs e) { sub_view_ocx.SetActiveCH(ItemStates[9]); }
+        private void Sub_LinkMessageHandler_Send(object sender, EventArgs e)
+        {
+            sub_view_ocx.SetActiveCH(ItemStates[9]);
+        }
+
+        private void MessageSchedule_Send(object sender, EventArgs e)
+        {
+            sub_view_ocx.SetActiveCH(ItemStates[9]);
+        }
 
         /// <summary>The loop counter the scan's queued calls share.</summary>
         private sealed class CounterScope

@@ -13,33 +13,55 @@ namespace Support
     // BlobReader and StringTable make.
     internal static class Base64Bytes
     {
-        internal static byte[] Call(string text) => Convert.FromBase64String(text);
-        internal static byte[] c4b4115dd4790e53f534b5dc9b0835ef0(string text) => Convert.FromBase64String(text);
+        internal static byte[] Call(string text)
+        {
+            return Convert.FromBase64String(text);
+        }
+
+        internal static byte[] c4b4115dd4790e53f534b5dc9b0835ef0(string text)
+        {
+            return Convert.FromBase64String(text);
+        }
     }
 
     internal static class SingletonHolder0892
     {
-        internal static Encoding Call() => Encoding.UTF8;
+        internal static Encoding Call()
+        {
+            return Encoding.UTF8;
+        }
     }
 
     internal static class SingletonHolder1242
     {
-        internal static Encoding Call() => Encoding.UTF8;
+        internal static Encoding Call()
+        {
+            return Encoding.UTF8;
+        }
     }
 
     internal static class SingletonHolder031
     {
-        internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count) => encoding.GetString(bytes, index, count);
+        internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count)
+        {
+            return encoding.GetString(bytes, index, count);
+        }
     }
 
     internal static class AssemblyProvider
     {
-        internal static Assembly Call() => Assembly.GetExecutingAssembly();
+        internal static Assembly Call()
+        {
+            return Assembly.GetExecutingAssembly();
+        }
     }
 
     internal static class ResourceStreamOpener
     {
-        internal static Stream Invoke(Assembly assembly, string name) => assembly.GetManifestResourceStream(name);
+        internal static Stream Invoke(Assembly assembly, string name)
+        {
+            return assembly.GetManifestResourceStream(name);
+        }
     }
 
     internal static class ByteArrayReader
@@ -57,172 +79,317 @@ namespace Support
 
     internal static class Holder060
     {
-        internal static int Call(byte[] bytes, int offset) => BitConverter.ToInt32(bytes, offset);
+        internal static int Call(byte[] bytes, int offset)
+        {
+            return BitConverter.ToInt32(bytes, offset);
+        }
     }
 
     internal static class Int64Reader
     {
-        internal static long Call(byte[] bytes, int offset) => BitConverter.ToInt64(bytes, offset);
+        internal static long Call(byte[] bytes, int offset)
+        {
+            return BitConverter.ToInt64(bytes, offset);
+        }
     }
 
     internal static class SingleReader
     {
-        internal static float Call(byte[] bytes, int offset) => BitConverter.ToSingle(bytes, offset);
+        internal static float Call(byte[] bytes, int offset)
+        {
+            return BitConverter.ToSingle(bytes, offset);
+        }
     }
 
     internal static class Token67
     {
-        internal static double Call(byte[] bytes, int offset) => BitConverter.ToDouble(bytes, offset);
+        internal static double Call(byte[] bytes, int offset)
+        {
+            return BitConverter.ToDouble(bytes, offset);
+        }
     }
 
     internal static class SingletonHolder0382
     {
-        internal static void Call(Array source, int sourceIndex, Array target, int targetIndex, int length) => Array.Copy(source, sourceIndex, target, targetIndex, length);
+        internal static void Call(Array source, int sourceIndex, Array target, int targetIndex, int length)
+        {
+            Array.Copy(source, sourceIndex, target, targetIndex, length);
+        }
     }
 
     internal static class SingletonHolder0562
     {
-        internal static string Call(string text) => string.Intern(text);
+        internal static string Call(string text)
+        {
+            return string.Intern(text);
+        }
     }
 
     // StringCodec and the machine id (the calls of 006 encrypt.cs and 007 TextCodec).
     internal static class Holder146
     {
-        internal static Encoding Invoke() => Encoding.UTF8;
-        internal static Encoding c4b4115dd4790e53f534b5dc9b0835ef0() => Encoding.UTF8;
+        internal static Encoding Invoke()
+        {
+            return Encoding.UTF8;
+        }
+
+        internal static Encoding c4b4115dd4790e53f534b5dc9b0835ef0()
+        {
+            return Encoding.UTF8;
+        }
     }
 
     internal static class Holder033
     {
-        internal static byte[] Call(Encoding encoding, string text) => encoding.GetBytes(text);
-        internal static byte[] c84388c5b6a6fa17a9a37c6153b8efcc9(Encoding encoding, string text) => encoding.GetBytes(text);
+        internal static byte[] Call(Encoding encoding, string text)
+        {
+            return encoding.GetBytes(text);
+        }
+
+        internal static byte[] c84388c5b6a6fa17a9a37c6153b8efcc9(Encoding encoding, string text)
+        {
+            return encoding.GetBytes(text);
+        }
     }
 
     internal static class Holder104
     {
-        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(Encoding encoding, byte[] bytes) => encoding.GetString(bytes);
+        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(Encoding encoding, byte[] bytes)
+        {
+            return encoding.GetString(bytes);
+        }
     }
 
     internal static class SingletonHolder099
     {
-        internal static string Invoke(byte[] bytes) => Convert.ToBase64String(bytes);
-        internal static string c4b4115dd4790e53f534b5dc9b0835ef0(byte[] bytes) => Convert.ToBase64String(bytes);
+        internal static string Invoke(byte[] bytes)
+        {
+            return Convert.ToBase64String(bytes);
+        }
+
+        internal static string c4b4115dd4790e53f534b5dc9b0835ef0(byte[] bytes)
+        {
+            return Convert.ToBase64String(bytes);
+        }
     }
 
     internal static class SingletonHolder015
     {
-        internal static int c84388c5b6a6fa17a9a37c6153b8efcc9(string text) => text.Length;
+        internal static int c84388c5b6a6fa17a9a37c6153b8efcc9(string text)
+        {
+            return text.Length;
+        }
     }
 
     internal static class SingletonHolder038
     {
-        internal static Random c4b4115dd4790e53f534b5dc9b0835ef0() => new Random();
+        internal static Random c4b4115dd4790e53f534b5dc9b0835ef0()
+        {
+            return new Random();
+        }
     }
 
     internal static class RandomInt
     {
-        internal static int c84388c5b6a6fa17a9a37c6153b8efcc9(Random random, int minValue, int maxValue) => random.Next(minValue, maxValue);
+        internal static int c84388c5b6a6fa17a9a37c6153b8efcc9(Random random, int minValue, int maxValue)
+        {
+            return random.Next(minValue, maxValue);
+        }
     }
 
     internal static class Holder019
     {
-        internal static byte c4b4115dd4790e53f534b5dc9b0835ef0(int value) => Convert.ToByte(value);
+        internal static byte c4b4115dd4790e53f534b5dc9b0835ef0(int value)
+        {
+            return Convert.ToByte(value);
+        }
     }
 
     internal static class SingletonHolder137
     {
-        internal static string c4b4115dd4790e53f534b5dc9b0835ef0(byte[] bytes) => BitConverter.ToString(bytes);
+        internal static string c4b4115dd4790e53f534b5dc9b0835ef0(byte[] bytes)
+        {
+            return BitConverter.ToString(bytes);
+        }
     }
 
     internal static class SingletonHolder0312
     {
-        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
+        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(string text, string oldValue, string newValue)
+        {
+            return text.Replace(oldValue, newValue);
+        }
     }
 
     internal static class Holder032
     {
-        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(string text, int startIndex, int length) => text.Substring(startIndex, length);
+        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(string text, int startIndex, int length)
+        {
+            return text.Substring(startIndex, length);
+        }
     }
 
     internal static class SingletonHolder0762
     {
-        internal static int c4b4115dd4790e53f534b5dc9b0835ef0(string text, NumberStyles style) => int.Parse(text, style);
+        internal static int c4b4115dd4790e53f534b5dc9b0835ef0(string text, NumberStyles style)
+        {
+            return int.Parse(text, style);
+        }
     }
 
     internal static class SingletonHolder0792
     {
-        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(string text, char[] trimChars) => text.Trim(trimChars);
+        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(string text, char[] trimChars)
+        {
+            return text.Trim(trimChars);
+        }
     }
 
     internal static class SingletonHolder051
     {
-        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(Exception ex) => ex.ToString();
+        internal static string c84388c5b6a6fa17a9a37c6153b8efcc9(Exception ex)
+        {
+            return ex.ToString();
+        }
     }
 
     internal static class StringEncoder
     {
-        internal static string Call(string value) => value.ToString();
+        internal static string Call(string value)
+        {
+            return value.ToString();
+        }
     }
 
     internal static class SingletonHolder0412
     {
-        internal static StringBuilder Invoke(int capacity) => new StringBuilder(capacity);
+        internal static StringBuilder Invoke(int capacity)
+        {
+            return new StringBuilder(capacity);
+        }
     }
 
     // Text.
     internal static class Token09
     {
-        internal static string Call(object value) => value.ToString();
-        internal static string Invoke(object value) => value.ToString();
-        internal static string Run(object value) => value.ToString();
+        internal static string Call(object value)
+        {
+            return value.ToString();
+        }
+
+        internal static string Invoke(object value)
+        {
+            return value.ToString();
+        }
+
+        internal static string Run(object value)
+        {
+            return value.ToString();
+        }
     }
 
     internal static class StringFormatter
     {
-        internal static string Call(string first, string second) => string.Concat(first, second);
-        internal static string Combine(string first, string second) => string.Concat(first, second);
-        internal static string Invoke(string first, string second) => string.Concat(first, second);
-        internal static string c4b4115dd4790e53f534b5dc9b0835ef0(string first, string second) => string.Concat(first, second);
+        internal static string Call(string first, string second)
+        {
+            return string.Concat(first, second);
+        }
+
+        internal static string Combine(string first, string second)
+        {
+            return string.Concat(first, second);
+        }
+
+        internal static string Invoke(string first, string second)
+        {
+            return string.Concat(first, second);
+        }
+
+        internal static string c4b4115dd4790e53f534b5dc9b0835ef0(string first, string second)
+        {
+            return string.Concat(first, second);
+        }
     }
 
     internal static class SingletonHolder0622
     {
-        internal static string Invoke(string first, string second, string third) => string.Concat(first, second, third);
+        internal static string Invoke(string first, string second, string third)
+        {
+            return string.Concat(first, second, third);
+        }
     }
 
     internal static class SingletonHolder067
     {
-        internal static string Call(string first, string second, string third, string fourth) => string.Concat(first, second, third, fourth);
+        internal static string Call(string first, string second, string third, string fourth)
+        {
+            return string.Concat(first, second, third, fourth);
+        }
     }
 
     internal static class SingletonHolder089
     {
-        internal static string Call(string[] parts) => string.Concat(parts);
+        internal static string Call(string[] parts)
+        {
+            return string.Concat(parts);
+        }
     }
 
     internal static class ArgsPacker
     {
-        internal static string Invoke(object[] args) => string.Concat(args);
+        internal static string Invoke(object[] args)
+        {
+            return string.Concat(args);
+        }
     }
 
     internal static class SingletonHolder0812
     {
-        internal static string Call(string format, object arg) => string.Format(format, arg);
-        internal static string Format(string format, object arg) => string.Format(format, arg);
-        internal static string Invoke(string format, object arg) => string.Format(format, arg);
+        internal static string Call(string format, object arg)
+        {
+            return string.Format(format, arg);
+        }
+
+        internal static string Format(string format, object arg)
+        {
+            return string.Format(format, arg);
+        }
+
+        internal static string Invoke(string format, object arg)
+        {
+            return string.Format(format, arg);
+        }
     }
 
     internal static class StringEquality
     {
-        internal static bool AreEqual(string a, string b) => a == b;
-        internal static bool Call(string a, string b) => a == b;
-        internal static bool Execute(string a, string b) => a == b;
-        internal static bool Invoke(string a, string b) => a == b;
+        internal static bool AreEqual(string a, string b)
+        {
+            return a == b;
+        }
+
+        internal static bool Call(string a, string b)
+        {
+            return a == b;
+        }
+
+        internal static bool Execute(string a, string b)
+        {
+            return a == b;
+        }
+
+        internal static bool Invoke(string a, string b)
+        {
+            return a == b;
+        }
     }
 
     internal static class Holder128
     {
-        internal static bool Invoke(string a, string b) => a != b;
+        internal static bool Invoke(string a, string b)
+        {
+            return a != b;
+        }
     }
 
     /// <summary>
@@ -230,152 +397,268 @@ namespace Support
     /// </summary>
     internal static class TextComparer
     {
-        internal static int Call(string a, string b) => string.Compare(a, b);
-        internal static int Invoke(string a, string b) => string.Compare(a, b);
+        internal static int Call(string a, string b)
+        {
+            return string.Compare(a, b);
+        }
+
+        internal static int Invoke(string a, string b)
+        {
+            return string.Compare(a, b);
+        }
     }
 
     internal static class SingletonHolder132
     {
-        internal static bool Invoke(string text) => string.IsNullOrEmpty(text);
+        internal static bool Invoke(string text)
+        {
+            return string.IsNullOrEmpty(text);
+        }
     }
 
     internal static class SingletonHolder0822
     {
-        internal static int Invoke(string text, string value) => text.IndexOf(value);
+        internal static int Invoke(string text, string value)
+        {
+            return text.IndexOf(value);
+        }
     }
 
     internal static class StringSplitter
     {
-        internal static string[] Call(string text, char[] separators) => text.Split(separators);
-        internal static string[] Invoke(string text, char[] separators) => text.Split(separators);
+        internal static string[] Call(string text, char[] separators)
+        {
+            return text.Split(separators);
+        }
+
+        internal static string[] Invoke(string text, char[] separators)
+        {
+            return text.Split(separators);
+        }
     }
 
     internal static class SingletonHolder047
     {
-        internal static char[] Call(string text) => text.ToCharArray();
+        internal static char[] Call(string text)
+        {
+            return text.ToCharArray();
+        }
     }
 
     internal static class TextAdjuster
     {
-        internal static string Invoke(string text) => text.Trim();
+        internal static string Invoke(string text)
+        {
+            return text.Trim();
+        }
     }
 
     internal static class SingletonHolder1202
     {
-        internal static string Invoke(char value) => char.ToString(value);
+        internal static string Invoke(char value)
+        {
+            return char.ToString(value);
+        }
     }
 
     // Numbers.
     internal static class StateMarkerNine
     {
-        internal static int Call(string text) => Convert.ToInt32(text);
-        internal static int GetValue(string text) => Convert.ToInt32(text);
-        internal static int Invoke(string text) => Convert.ToInt32(text);
-        internal static int ToInt(string text) => Convert.ToInt32(text);
+        internal static int Call(string text)
+        {
+            return Convert.ToInt32(text);
+        }
+
+        internal static int GetValue(string text)
+        {
+            return Convert.ToInt32(text);
+        }
+
+        internal static int Invoke(string text)
+        {
+            return Convert.ToInt32(text);
+        }
+
+        internal static int ToInt(string text)
+        {
+            return Convert.ToInt32(text);
+        }
     }
 
     internal static class StateMarkerTwelve
     {
-        internal static int Invoke(string text) => Convert.ToInt32(text);
+        internal static int Invoke(string text)
+        {
+            return Convert.ToInt32(text);
+        }
     }
 
     internal static class IntParser
     {
-        internal static bool Invoke(string text, ref int value) => int.TryParse(text, out value);
+        internal static bool Invoke(string text, ref int value)
+        {
+            return int.TryParse(text, out value);
+        }
     }
 
     internal static class IntParser2
     {
-        internal static int Invoke(string text) => int.Parse(text);
+        internal static int Invoke(string text)
+        {
+            return int.Parse(text);
+        }
     }
 
     internal static class IntFormatter
     {
-        internal static string Call(ref int value) => value.ToString();
-        internal static string Invoke(ref int value) => value.ToString();
+        internal static string Call(ref int value)
+        {
+            return value.ToString();
+        }
+
+        internal static string Invoke(ref int value)
+        {
+            return value.ToString();
+        }
     }
 
     internal static class SingletonHolder072
     {
-        internal static string Invoke(int value) => Convert.ToString(value);
+        internal static string Invoke(int value)
+        {
+            return Convert.ToString(value);
+        }
     }
 
     internal static class SingletonHolder076
     {
-        internal static string Invoke(ref long value) => value.ToString();
+        internal static string Invoke(ref long value)
+        {
+            return value.ToString();
+        }
     }
 
     internal static class Holder080
     {
-        internal static string Invoke(int value, int toBase) => Convert.ToString(value, toBase);
+        internal static string Invoke(int value, int toBase)
+        {
+            return Convert.ToString(value, toBase);
+        }
     }
 
     internal static class Holder030
     {
-        internal static int Call(double value) => Convert.ToInt32(value);
+        internal static int Call(double value)
+        {
+            return Convert.ToInt32(value);
+        }
     }
 
     internal static class Holder124
     {
-        internal static double Call(double value) => Math.Round(value);
+        internal static double Call(double value)
+        {
+            return Math.Round(value);
+        }
     }
 
     internal static class SingletonHolder0012
     {
-        internal static double Invoke(double value) => Math.Sqrt(value);
+        internal static double Invoke(double value)
+        {
+            return Math.Sqrt(value);
+        }
     }
 
     internal static class SingletonHolder101
     {
-        internal static int Invoke(int value) => Math.Abs(value);
+        internal static int Invoke(int value)
+        {
+            return Math.Abs(value);
+        }
     }
 
     internal static class WeightCalculator
     {
-        internal static double Invoke(double x, double y) => Math.Pow(x, y);
+        internal static double Invoke(double x, double y)
+        {
+            return Math.Pow(x, y);
+        }
     }
 
     // Date and time.
     internal static class Holder047
     {
-        internal static DateTime Call() => DateTime.Now;
-        internal static DateTime Invoke() => DateTime.Now;
+        internal static DateTime Call()
+        {
+            return DateTime.Now;
+        }
+
+        internal static DateTime Invoke()
+        {
+            return DateTime.Now;
+        }
     }
 
     internal static class Holder053
     {
-        internal static DateTime Invoke() => DateTime.Now;
+        internal static DateTime Invoke()
+        {
+            return DateTime.Now;
+        }
     }
 
     internal static class SingletonHolder070
     {
-        internal static DateTime Invoke(ref DateTime time) => time.ToLocalTime();
+        internal static DateTime Invoke(ref DateTime time)
+        {
+            return time.ToLocalTime();
+        }
     }
 
     internal static class Holder036
     {
-        internal static DateTime Call(ref DateTime time, double seconds) => time.AddSeconds(seconds);
-        internal static DateTime Invoke(ref DateTime time, double seconds) => time.AddSeconds(seconds);
+        internal static DateTime Call(ref DateTime time, double seconds)
+        {
+            return time.AddSeconds(seconds);
+        }
+
+        internal static DateTime Invoke(ref DateTime time, double seconds)
+        {
+            return time.AddSeconds(seconds);
+        }
     }
 
     internal static class SingletonHolder021
     {
-        internal static DateTime Invoke(ref DateTime time, TimeSpan span) => time.Add(span);
+        internal static DateTime Invoke(ref DateTime time, TimeSpan span)
+        {
+            return time.Add(span);
+        }
     }
 
     internal static class SingletonHolder1372
     {
-        internal static DateTime c4b4115dd4790e53f534b5dc9b0835ef0(ref DateTime time, int months) => time.AddMonths(months);
+        internal static DateTime c4b4115dd4790e53f534b5dc9b0835ef0(ref DateTime time, int months)
+        {
+            return time.AddMonths(months);
+        }
     }
 
     internal static class SingletonHolder054
     {
-        internal static long Invoke(ref DateTime time) => time.ToFileTimeUtc();
+        internal static long Invoke(ref DateTime time)
+        {
+            return time.ToFileTimeUtc();
+        }
     }
 
     internal static class SingletonHolder1282
     {
-        internal static int Invoke(ref DateTime time) => time.Year;
+        internal static int Invoke(ref DateTime time)
+        {
+            return time.Year;
+        }
     }
 
     /// <summary>
@@ -383,7 +666,10 @@ namespace Support
     /// </summary>
     internal static class DayNumberConverter
     {
-        internal static int Invoke(ref DateTime time) => time.Month;
+        internal static int Invoke(ref DateTime time)
+        {
+            return time.Month;
+        }
     }
 
     /// <summary>
@@ -391,24 +677,48 @@ namespace Support
     /// </summary>
     internal static class MonthNumberConverter
     {
-        internal static int Invoke(ref DateTime time) => time.Day;
+        internal static int Invoke(ref DateTime time)
+        {
+            return time.Day;
+        }
     }
 
     internal static class Token17
     {
-        internal static int Call(ref DateTime time) => time.Hour;
-        internal static int Invoke(ref DateTime time) => time.Hour;
+        internal static int Call(ref DateTime time)
+        {
+            return time.Hour;
+        }
+
+        internal static int Invoke(ref DateTime time)
+        {
+            return time.Hour;
+        }
     }
 
     internal static class SingletonHolder091
     {
-        internal static int Call(ref DateTime time) => time.Minute;
-        internal static int Invoke(ref DateTime time) => time.Minute;
+        internal static int Call(ref DateTime time)
+        {
+            return time.Minute;
+        }
+
+        internal static int Invoke(ref DateTime time)
+        {
+            return time.Minute;
+        }
     }
 
     internal static class SingletonHolder0192
     {
-        internal static int Call(ref DateTime time) => time.Second;
-        internal static int Invoke(ref DateTime time) => time.Second;
+        internal static int Call(ref DateTime time)
+        {
+            return time.Second;
+        }
+
+        internal static int Invoke(ref DateTime time)
+        {
+            return time.Second;
+        }
     }
 }
