@@ -11,8 +11,17 @@ namespace CMS_Libs
         const string RESULT_SUCCESS_STR = "0";
         const string RESULT_FAILED_STR = "3";
         const string METHOD_NAME_DIRECT_DO_GP_OP = "directDoGpOp";
-        /// <summary>Parent of the per-device NOn keys that hold IP_UI and IP_CTRL.</summary>
-        const string REGEDIT_MAIN_DV_SETTING_PATH = @"DVSetting\";
+        /// <summary>
+        /// Parent of the per-device NOn keys that hold IP_UI and IP_CTRL. Its name is in the
+        /// hidden string table, which is not shipped (CMS_Libs knows no index of it).
+        /// </summary>
+        static string REGEDIT_MAIN_DV_SETTING_PATH
+        {
+            get
+            {
+                throw new NotSupportedException("The CMS_Libs string table is not shipped (the name of the device settings key).");
+            }
+        }
         /// <summary>getDvIPFromReg mode that returns the display address.</summary>
         const int GET_TO_UI_VAL = 0;
 

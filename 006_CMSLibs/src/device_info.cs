@@ -22,8 +22,8 @@ namespace CMS_Libs
         int loadState = 0;
         string subKeyPath = ResourceKeys.GetKey(41605);
 
-        // Channels per group list, and the most devices the store takes (007's deviceLimit).
-        int gpCount = 16;
+        int gpCount = 0;
+        // The most devices the store takes (007's deviceLimit).
         int minimumFreeSpace = 12;
         public string appkey = "";
         /// <summary>

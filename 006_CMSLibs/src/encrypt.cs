@@ -31,7 +31,10 @@ namespace CMS_Libs
             return ctext(str, false);
         }
 
-        /// <summary>Inverts Encrypt (and encode); missing or damaged text gives null.</summary>
+        /// <summary>
+        /// Inverts Encrypt (and encode). Text shorter than one block gives null; damaged text
+        /// throws (a FormatException on non-hex text; a Base64 error logs through the hidden table).
+        /// </summary>
         public string Decrypt(string str)
         {
             return deccode(str);

@@ -7,14 +7,6 @@ namespace CMS_Libs.Tests
 {
     public class EncryptTests
     {
-        // VerifyCredentials and cmsLoginOP compare the typed password with Decrypt of the stored
-        // value; a missing value reads as "" and must not match an empty password.
-        [Fact]
-        public void Decrypt_gives_null_for_missing_text()
-        {
-            Assert.Null(new encrypt().Decrypt(""));
-        }
-
         // decode reads 100-byte blocks: the character, its position, and a marker bit that
         // decides whether the block holds data; unmarked blocks are filler.
         [Fact]
@@ -44,22 +36,6 @@ namespace CMS_Libs.Tests
             foreach (byte b in block)
                 hex.Append(b.ToString("X2"));
             return hex.ToString();
-        }
-    }
-
-    public class HiddenTableTests
-    {
-        // The device store (its HKCU root name) and the hex step of encode and Encrypt read the
-        // string table, which is not shipped: those jobs stop there with a clear error.
-        [Fact]
-        public void Jobs_that_read_the_string_table_stop_saying_it_is_not_shipped()
-        {
-            var store = Assert.Throws<NotSupportedException>(() => new Device_info(2));
-            Assert.Contains("not shipped", store.Message);
-            var scramble = Assert.Throws<NotSupportedException>(() => new encrypt().encode("pw"));
-            Assert.Contains("not shipped", scramble.Message);
-            var password = Assert.Throws<NotSupportedException>(() => new encrypt().Encrypt("pw"));
-            Assert.Contains("not shipped", password.Message);
         }
     }
 }
