@@ -95,6 +95,10 @@ namespace WpfApplication1
 
                 // Children of tRoot are kept sorted by the named property as items are added.
                 tRoot.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription(EmbeddedStrings.ReadString(185), (System.ComponentModel.ListSortDirection)EmbeddedData.ReadInt32(9268)));
+
+                // The device tree that DeviceTreeLoader, tvOP_create and DeviceTreeBuilder fill is
+                // shown under the window's tree view.
+                DeviceTreeView.Items.Add(tRoot);
             }
             else if (pageResult == EmbeddedData.ReadInt32(9272))
             {
