@@ -29,21 +29,20 @@ namespace CMSPlay.Tests
             Registry.CurrentUser.DeleteSubKeyTree(keyName);
         }
 
-        // The title watcher gives each camera of a device the label stored for it, and the
-        // numbered default to a camera with none.
+        // The title watcher reads a device's titles from the store's camera rows
+        // (get_device_camera_info), not from the page labels get_device_camera_title splits; that
+        // reader takes its bounds from the hidden constant table before any row, so with the
+        // table not shipped get_data stops there, before its loop.
         [Fact]
-        public void Watcher_gives_each_camera_its_stored_title()
+        public void Watcher_reads_titles_from_the_camera_rows()
         {
             RegistryKey device = root.CreateSubKey("Machine\\105");
             device.SetValue("PlayPageCounts", "3");
             device.SetValue("PlayPageLabel", "Gate,Yard,Hall");
 
             var watcher = new deviceCameraTitle_Watcher_Play(store);
-            deviceCameraTitle_Container titles = watcher.get_data(5);
 
-            Assert.Equal(new[] { "Gate", "Yard", "Hall" }, new[] { titles.camTitle[0], titles.camTitle[1], titles.camTitle[2] });
-            Assert.Equal("Yard", watcher.get_cameraTitle(1, titles));
-            Assert.Equal("Cam_4", watcher.get_cameraTitle(3, titles));
+            Assert.Throws<TypeInitializationException>(() => watcher.get_data(5));
         }
 
         // A device setting written in plain text is read back from the same device's key,

@@ -62,6 +62,15 @@ namespace WpfApplication1
                         break;
                     case 1:
                         {
+                            // The camera items under tv are in row order, so each takes the title
+                            // the watcher keyed by the same row index, or the numbered default.
+                            if (paraC != null && paraC.camTitle != null)
+                            {
+                                for (int k = 0; k < tv.Items.Count; k++)
+                                {
+                                    ((TreeViewItem)tv.Items[k]).Header = cameraWatcher.get_cameraTitle(k, paraC.camTitle);
+                                }
+                            }
                             // A null container or view leaves the current list untouched.
                             if (paraC != null&&paraC.datavies!=null)
                             {

@@ -19,13 +19,13 @@ namespace WpfApplication1
         public deviceCameraTitle_Container get_data(int dvID)
         {
             deviceCameraTitle_Container dvInfo = new deviceCameraTitle_Container(dvID);
-            string[][] camTitle = dv_INFO.get_device_camera_title(dvID);
+            string[][] camTitle = dv_INFO.get_device_camera_info(dvID);
 
-            // One row per camera, keyed by its row index; the title is the row's first entry (the
-            // other two are empty, get_device_camera_title).
-            for (int i = 0; i < camTitle.Length; i = i + 1)
+            // Only rows 0, 4, 8 and so on are read, each keyed by its row index, and each read row
+            // needs at least four entries or the indexing throws.
+            for (int i = 0; i < camTitle.Length; i = i + 4)
             {
-                dvInfo.camTitle[i] = camTitle[i][0];
+                dvInfo.camTitle[i] = camTitle[i][3];
             }
             return dvInfo;
         }
