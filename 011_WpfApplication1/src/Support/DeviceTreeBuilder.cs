@@ -74,7 +74,7 @@ namespace Support
 
 			string[] result = SingletonHolder0932.InvokeOn(this.mainWindow, null, EmbeddedData.ReadInt32(17360), request);
 			// Only one element of the reply is read; a shorter reply array throws here.
-			if (TextComparer.Invoke(result[EmbeddedData.ReadInt32(17364)], EmbeddedStrings.ReadString(200)) == EmbeddedData.ReadInt32(17368))
+			if (StringComparer.Invoke(result[EmbeddedData.ReadInt32(17364)], EmbeddedStrings.ReadString(200)) == EmbeddedData.ReadInt32(17368))
 			{
 				// This extra message goes out only when the comparison matches; the closing
 				// notification is sent either way.

@@ -11,7 +11,8 @@ namespace WpfApplication1
         /// </summary>
         private static Dictionary<DateTime, string> dict = new Dictionary<DateTime, string>();
         /// <summary>
-        /// The converter the archive calendar was last built with (BuildArchiveCalendar).
+        /// The converter the archive calendar was last built with (BuildArchiveCalendar). Nothing
+        /// reads it: the days it marks are in the shared dict, which every instance reads.
         /// </summary>
         public static ArchiveRedLetterDayConverter Instance { get; set; }
         public void clearDict()

@@ -111,7 +111,7 @@ namespace WpfApplication1
                     }
                     // Empty text and the one marker string share a code, so StateMarkerNine never
                     // has to parse them.
-                    if (Support.TextComparer.Invoke(s, "") == 0 || Support.TextComparer.Invoke(s, EmbeddedStrings.ReadString(0xCB)) == 0)
+                    if (Support.StringComparer.Invoke(s, "") == 0 || Support.StringComparer.Invoke(s, EmbeddedStrings.ReadString(0xCB)) == 0)
                     {
                         return EmbeddedData.ReadInt32(0xBB4);
                     }
@@ -151,7 +151,7 @@ namespace WpfApplication1
             for (int i = EmbeddedData.ReadInt32(0xBD8); i < array.Length; i += EmbeddedData.ReadInt32(0xBE0))
             {
                 string text = array[i];
-                if (Support.TextComparer.Invoke(text, EmbeddedStrings.ReadString(0x549)) == 0)
+                if (Support.StringComparer.Invoke(text, EmbeddedStrings.ReadString(0x549)) == 0)
                 {
                     num = EmbeddedData.ReadInt32(0xBDC);
                     break;
@@ -180,7 +180,7 @@ namespace WpfApplication1
                 {
                     break;
                 }
-                if (Support.TextComparer.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x549))), dvuid) == 0)
+                if (Support.StringComparer.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x549))), dvuid) == 0)
                 {
                     // The index is shifted back to the caller-side numbering before the values are
                     // read.
@@ -282,7 +282,7 @@ namespace WpfApplication1
                     {
                         break;
                     }
-                    if (Support.TextComparer.Invoke(text, name) == 0)
+                    if (Support.StringComparer.Invoke(text, name) == 0)
                     {
                         result = (EmbeddedData.ReadInt32(0xC30) != 0);
                     }
@@ -300,7 +300,7 @@ namespace WpfApplication1
                     {
                         break;
                     }
-                    if (Support.TextComparer.Invoke(text2, name) == 0)
+                    if (Support.StringComparer.Invoke(text2, name) == 0)
                     {
                         result = (EmbeddedData.ReadInt32(0xC44) != 0);
                     }

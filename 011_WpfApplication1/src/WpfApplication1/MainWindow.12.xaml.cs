@@ -215,7 +215,7 @@ namespace WpfApplication1
         /// </summary>
         private string GetSplitPart(string intInput, int position)
         {
-            if (intInput == null || Support.TextComparer.Invoke(intInput, "") == 0)
+            if (intInput == null || Support.StringComparer.Invoke(intInput, "") == 0)
             {
                 return EmbeddedStrings.ReadString(11125);
             }

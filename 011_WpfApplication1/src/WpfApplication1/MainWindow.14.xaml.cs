@@ -31,7 +31,7 @@ namespace WpfApplication1
 				return EmbeddedData.ReadInt32(11472);
 			if (StateMarkerNine.Invoke(Holder041.Call(deviceInfo, mDownLoadDir)) != EmbeddedData.ReadInt32(11476))
 				return EmbeddedData.ReadInt32(11480);
-			if (Support.TextComparer.Invoke((string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11192)), EmbeddedStrings.ReadString(203)) == 0)
+			if (Support.StringComparer.Invoke((string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11192)), EmbeddedStrings.ReadString(203)) == 0)
 				return EmbeddedData.ReadInt32(11484);
 			if (!IntParser.Invoke((string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11192)), ref channelNumber))
 				return EmbeddedData.ReadInt32(11488);

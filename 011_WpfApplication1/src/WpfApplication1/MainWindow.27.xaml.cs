@@ -39,9 +39,17 @@ namespace WpfApplication1
         /// </summary>
         private string archivePlayerPath;
         /// <summary>
-        /// The list tvOP_update (mode 1) rebinds to a container's view.
+        /// The list tvOP_update (mode 1) rebinds to a container's view. The window's elements
+        /// (MainWindow.g.i.cs) hold no such list, and nothing fills a container's view, so
+        /// tvOP_update answers "nulldata" before it gets here.
         /// </summary>
-        private ItemsControl WindowList;
+        private ItemsControl WindowList
+        {
+            get
+            {
+                throw new NotSupportedException("MainWindow has no WindowList element: MainWindow.g.i.cs connects no list for tvOP_update (mode 1) to show paraContainer.datavies in.");
+            }
+        }
 
         /// <summary>
         /// One row of the archive list; EventGrid's columns bind NAME, UID and VTAG

@@ -87,9 +87,11 @@ namespace WpfApplication1
             viewname.CellStyle = (Style)this.Resources["centeralign"];
             logicalnumber.CellStyle = (Style)this.Resources["centeralign"];
             codenumber.CellStyle = (Style)this.Resources["centeralign"];
-            EventGrid.Columns[0].Width = new DataGridLength(100);
-            EventGrid.Columns[1].Width = new DataGridLength(1, DataGridLengthUnitType.Star);
-            EventGrid.Columns[2].Width = new DataGridLength(100);
+            // These indexes only exist if the grid already had at least three columns before the
+            // three added above.
+            EventGrid.Columns[3].Width = new DataGridLength(100);
+            EventGrid.Columns[4].Width = new DataGridLength(1, DataGridLengthUnitType.Star);
+            EventGrid.Columns[5].Width = new DataGridLength(100);
 
             viewname.Binding = new System.Windows.Data.Binding("NAME");
             logicalnumber.Binding = new System.Windows.Data.Binding("UID");

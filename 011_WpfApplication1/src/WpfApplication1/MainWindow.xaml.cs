@@ -282,8 +282,8 @@ namespace WpfApplication1
         internal Grid detailsGrid;
         internal StackPanel calendarPanel;
         /// <summary>
-        /// Toolkit calendar used for the search start date. The end date is picked in
-        /// EndDatePicker.
+        /// WPF calendar (System.Windows.Controls) used for the search date. The archive search's
+        /// day is picked in EndDatePicker.
         /// </summary>
         internal System.Windows.Controls.Calendar Calendar;
         internal Label modeLabel;

@@ -46,7 +46,7 @@ namespace WpfApplication1
             int pos = StateMarkerNine.Call(Token09.Invoke(SingletonHolder102.Invoke(win)));
             // When the first item field matches the embedded string, one slot is filled per track
             // of the device, starting at pos. Otherwise only the slot at pos is filled.
-            if (Support.TextComparer.Call(itemUids[EmbeddedData.ReadInt32(9748)], EmbeddedStrings.ReadString(10944)) == 0)
+            if (Support.StringComparer.Call(itemUids[EmbeddedData.ReadInt32(9748)], EmbeddedStrings.ReadString(10944)) == 0)
             {
                 string[] info = Holder112.Invoke(deviceInfo, StateMarkerNine.Call(itemUids[EmbeddedData.ReadInt32(9752)]), EmbeddedData.ReadInt32(9756), EmbeddedData.ReadInt32(9760) != 0);
                 string[][] Track = RowGroupReader.Invoke(deviceInfo, StateMarkerNine.Call(itemUids[EmbeddedData.ReadInt32(9764)]));
@@ -71,7 +71,7 @@ namespace WpfApplication1
                     ItemNames[pos + i] = EmbeddedStrings.ReadString(203);
                 }
             }
-            else if (Support.TextComparer.Call(itemUids[EmbeddedData.ReadInt32(9812)], null) != 0)
+            else if (Support.StringComparer.Call(itemUids[EmbeddedData.ReadInt32(9812)], null) != 0)
             {
                 CameraTable[pos] = new string[EmbeddedData.ReadInt32(9816)];
 

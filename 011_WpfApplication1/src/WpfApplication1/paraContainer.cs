@@ -85,6 +85,7 @@ namespace WpfApplication1
 
         /// <summary>
         /// The list that tvOP_update (mode 1) shows in WindowList; null leaves the list as it is.
+        /// No caller sets it (ScanTreeItems fills camTitle and i only), so it stays null.
         /// </summary>
         public System.Collections.IEnumerable datavies
         {

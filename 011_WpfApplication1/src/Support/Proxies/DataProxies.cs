@@ -393,9 +393,10 @@ namespace Support
     }
 
     /// <summary>
-    /// string.Compare; named TextComparer because the name StringComparer belongs to System.
+    /// string.Compare. Callers outside namespace Support name it Support.StringComparer, which
+    /// keeps it apart from System.StringComparer.
     /// </summary>
-    internal static class TextComparer
+    internal static class StringComparer
     {
         internal static int Call(string a, string b)
         {
