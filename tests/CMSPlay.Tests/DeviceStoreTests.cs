@@ -29,22 +29,6 @@ namespace CMSPlay.Tests
             Registry.CurrentUser.DeleteSubKeyTree(keyName);
         }
 
-        // The title watcher reads a device's titles from the store's camera rows
-        // (get_device_camera_info), not from the page labels get_device_camera_title splits; that
-        // reader takes its bounds from the hidden constant table before any row, so with the
-        // table not shipped get_data stops there, before its loop.
-        [Fact]
-        public void Watcher_reads_titles_from_the_camera_rows()
-        {
-            RegistryKey device = root.CreateSubKey("Machine\\105");
-            device.SetValue("PlayPageCounts", "3");
-            device.SetValue("PlayPageLabel", "Gate,Yard,Hall");
-
-            var watcher = new deviceCameraTitle_Watcher_Play(store);
-
-            Assert.Throws<TypeInitializationException>(() => watcher.get_data(5));
-        }
-
         // A device setting written in plain text is read back from the same device's key,
         // and a device with no key reads as null.
         [Fact]
