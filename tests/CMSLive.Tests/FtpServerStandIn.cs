@@ -1,6 +1,7 @@
 // Stand-in for the FTP server the snapshot upload sends to: a loopback server that knows the
 // commands an FTP client sends for a login, a folder and a stored file (USER, PASS, PWD, CWD,
-// TYPE, PASV, EPSV, NLST, MKD, STOR, QUIT). Folders and files are kept in memory, by path.
+// TYPE, PASV, EPSV, NLST, MKD, STOR, QUIT). Folders and files are kept in memory, by path; CWD
+// into a folder that was not made is refused.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -71,7 +72,17 @@ namespace CMSLive.Tests
                             writer.WriteLine(loggedIn ? "230 logged in" : "530 login incorrect");
                             break;
                         case "PWD": writer.WriteLine("257 \"" + cwd + "\""); break;
-                        case "CWD": cwd = path; writer.WriteLine("250 ok"); break;
+                        case "CWD":
+                            if (path == "/" || Folders.ContainsKey(path.TrimEnd('/')))
+                            {
+                                cwd = path;
+                                writer.WriteLine("250 ok");
+                            }
+                            else
+                            {
+                                writer.WriteLine("550 no such folder");
+                            }
+                            break;
                         case "TYPE": writer.WriteLine("200 ok"); break;
                         case "OPTS": writer.WriteLine("200 ok"); break;
                         case "PASV":

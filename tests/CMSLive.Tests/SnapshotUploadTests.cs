@@ -1,47 +1,64 @@
+using System;
+using System.IO;
 using System.Text;
 using WpfApplication1;
 using Xunit;
 
 namespace CMSLive.Tests
 {
-    // The snapshot upload (snapshotToFTP.do_upload) is not loadable off Windows (it holds the WPF
-    // main window), so its FTP client is driven here in the order do_upload drives it.
-    public sealed class SnapshotUploadTests : System.IDisposable
+    // The snapshot upload as the main window runs it (OnViewSnapshot): the settings set on
+    // snapshotToFTP, then do_upload sends the snapshot file to the FTP server.
+    public sealed class SnapshotUploadTests : IDisposable
     {
         readonly FtpServerStandIn server = new FtpServerStandIn("cam", "secret");
+        readonly string file = "cam1_" + Guid.NewGuid().ToString("N") + ".jpg";
 
         public void Dispose()
         {
             server.Dispose();
+            File.Delete(file);
         }
 
-        bool Upload(string password)
+        snapshotToFTP Upload(MainWindow owner, string password)
         {
-            FtpClient client = new FtpClient();
-            client.OpenConnection("127.0.0.1", server.Port);
-            client.Login("cam", password);
-            client.Upload("snap2026_01_02", "cam1.jpg", Encoding.ASCII.GetBytes("JPEG-bytes"));
-            client.set_SavingDirectory(true);
-            return client.CloseConnection();
+            File.WriteAllBytes(file, Encoding.ASCII.GetBytes("JPEG-bytes"));
+            snapshotToFTP upload = new snapshotToFTP();
+            upload.owner = owner;
+            upload.Site = "127.0.0.1";
+            upload.Port = server.Port.ToString();
+            upload.Username = "cam";
+            upload.Password = password;
+            upload.Path = "snap";
+            upload.fileName = file;
+            return upload;
         }
 
-        // After logging in, the snapshot is stored in the day's folder, which is created.
+        // The snapshot is stored in the day's folder under the save folder, which is created, and
+        // the local file is deleted afterwards.
         [Fact]
-        public void Snapshot_is_stored_in_the_days_folder()
+        public void Snapshot_is_stored_in_the_days_folder_and_the_local_file_deleted()
         {
-            Assert.True(Upload("secret"));
+            MainWindow owner = new MainWindow();
+            Upload(owner, "secret").do_upload();
 
-            Assert.True(server.Folders.ContainsKey("/snap2026_01_02"));
-            Assert.Equal("JPEG-bytes", Encoding.ASCII.GetString(server.Files["/snap2026_01_02/cam1.jpg"]));
+            DateTime now = DateTime.Now;
+            string folder = "/snap1234" + now.Year + "_" + now.Month.ToString("D2") + "_" + now.Day.ToString("D2");
+            Assert.True(server.Folders.ContainsKey(folder));
+            Assert.Equal("JPEG-bytes", Encoding.ASCII.GetString(server.Files[folder + "/" + file]));
+            Assert.False(File.Exists(file));
         }
 
-        // A refused login stores nothing and the upload reports failure.
+        // A refused login stores nothing; the failure is shown to the user through the main
+        // window, and the local file is deleted all the same.
         [Fact]
-        public void Refused_login_stores_nothing()
+        public void Refused_login_is_shown_and_stores_nothing()
         {
-            Assert.False(Upload("wrong"));
+            int shownBefore = MessageBox.Shown.Count;
+            Upload(new MainWindow(), "wrong").do_upload();
 
             Assert.Empty(server.Files);
+            Assert.Equal(shownBefore + 1, MessageBox.Shown.Count);
+            Assert.False(File.Exists(file));
         }
     }
 }

@@ -310,8 +310,14 @@ namespace WpfApplication1
             return get_RegSettings(key, encrypt);
         }
 
-        /// <summary>The preset name the snapshot upload's FTP settings are stored under.</summary>
-        public string takeSnapshot_HostName { get { return get_RegSettings("takeSnapshot_HostName"); } }
+        /// <summary>The store that holds the snapshot upload's FTP settings: this one, where the settings dialog (FTP_setting) writes them.</summary>
+        public Device_info takeSnapshot_HostName
+        {
+            get
+            {
+                return this;
+            }
+        }
 
         /// <summary>The device code the snapshot files are named by.</summary>
         public string iCode { get { return get_RegSettings("iCode"); } }

@@ -232,14 +232,14 @@ namespace WpfApplication1
         public const double CONTROL_HEIGHT = 120;
     }
 
-    /// <summary>Key names of the FTP snapshot-upload preset.</summary>
+    /// <summary>Key names of the FTP snapshot-upload preset: the names the settings dialog (FTP_setting) stores them under.</summary>
     internal static class PresetKeys
     {
-        public const string PK_PRESET_IMAGE_UPLOAD_HOST_IP_ADDRESS = "UploadHostIpAddress";
-        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PORT = "UploadHostPort";
-        public const string PK_PRESET_IMAGE_UPLOAD_HOST_USERNAME = "UploadHostUsername";
-        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PASSWORD = "UploadHostPassword";
-        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PATH = "UploadHostPath";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_IP_ADDRESS = "FTP_SERVER_ADDR";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PORT = "FTP_PORT";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_USERNAME = "FTP_ACCOUNT";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PASSWORD = "FTP_PWD";
+        public const string PK_PRESET_IMAGE_UPLOAD_HOST_PATH = "FTP_SAVE_DIR";
     }
 
     /// <summary>Keys of the cross-screen rectangle (CrossScreen.getPotionContainer).</summary>

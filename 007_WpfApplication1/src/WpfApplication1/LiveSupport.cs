@@ -179,12 +179,13 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Stored presets, by host and key (the snapshot upload's FTP settings).</summary>
+    /// <summary>Stored presets, by the store that holds them and key (the snapshot upload's FTP settings).</summary>
     internal static class Preset
     {
-        public static string getPresetVal(string host, string key)
+        /// <summary>Reads the value as the settings dialog (FTP_setting) reads it.</summary>
+        public static string getPresetVal(Device_info host, string key)
         {
-            return new Device_info(1).get_RegSettings(host + "_" + key);
+            return CMS_registry.readRegistry(host, key, 0);
         }
     }
 

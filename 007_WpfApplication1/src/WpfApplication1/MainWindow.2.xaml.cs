@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Interop;
+using System.Windows.Threading;
 //5ch joy stick
 using UsbLibrary;
 using App.Holders;
@@ -41,6 +42,9 @@ namespace WpfApplication1
         {
             IntPtr handle = (new WindowInteropHelper(this)).Handle;
             HwndSource.FromHwnd(handle).AddHook(new HwndSourceHook(HandleWindowMessage));
+            // The update check reads the device store, which Window_Loaded loads after
+            // SourceInitialized, so it runs once the window is idle after loading.
+            Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle, new Action(check_update));
         }
         /// <summary>
         /// Returns zero and never sets handled, so WPF still processes every message after the

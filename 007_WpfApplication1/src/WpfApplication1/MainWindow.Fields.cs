@@ -153,8 +153,22 @@ namespace WpfApplication1
         internal Thread rtspThread;
         internal Thread workerThread;
         internal Thread staThread;
-        internal int portSetting;
+        // The port monitor's delay: the value PortMonitor's constructor reads for PollDelay.
+        internal int portSetting
+        {
+            get
+            {
+                return BlobReader.ReadInt32(28376);
+            }
+        }
         internal int refreshInterval;
-        internal int maxRetries;
+        // RefreshCameraLoop's sleep per pass: no file sets it or reads it from the table.
+        internal int maxRetries
+        {
+            get
+            {
+                throw new NotSupportedException("The camera refresh loop's interval (maxRetries) is not in the files: nothing sets it, and the constant table (CMSLive%) is not shipped.");
+            }
+        }
     }
 }

@@ -250,12 +250,13 @@ namespace WpfApplication1
             return new string[] { LayoutIndex.ToString(), LayoutIndex == 1 ? "1" : "0" };
         }
 
-        /// <summary>The channel list and start index of a device's live command.</summary>
+        /// <summary>
+        /// The address and port a device's live stream is reached on (GoLiveAll's ip and port),
+        /// through the P2P tunnel where the device needs one.
+        /// </summary>
         private bool getchannelString(string deviceId, int channel, ref string command, ref int index)
         {
-            command = channel.ToString();
-            index = channel;
-            return !string.IsNullOrEmpty(deviceId);
+            return Global.getDestinationAddressPort(deviceId, channel, ref command, ref index);
         }
 
         // ---- camera-title watcher ----

@@ -142,10 +142,10 @@ namespace WpfApplication1
 
             l_ftp.OpenConnection(this.ftpServ, l_port);
 
-            l_ftp.Login(this.acc, this.passwd);
             // Remote folder is saveDir, then "1234", then year_month_day with month and day
             // zero-padded to two digits, e.g. month 3 and day 5 give "_03_05".
             l_ftp.Upload(this.saveDir + "1234" + DateTime.Now.Year + "_" + String.Format("{0:D2}", DateTime.Now.Month) + "_" + String.Format("{0:D2}", DateTime.Now.Day), l_fileName, l_fileData);
+            l_ftp.Login(this.acc, this.passwd);
             if (l_transMode == 0) { l_ftp.set_SavingDirectory((l_transMode == 0 ? true : false)); }
             // Invoke blocks this thread until the message box is dismissed.
             if (!l_ftp.CloseConnection())
@@ -175,10 +175,11 @@ namespace WpfApplication1
         public String Path { get { return saveDir; } set { saveDir = value; } }
         public String fileName { get { return filePath; } set { filePath = value; } }
 
-        // A live window's upload reads the FTP settings the settings dialog (FTP_setting) stored.
+        // A live window's upload reads the FTP settings where the settings dialog (FTP_setting)
+        // stored them: the main window's loaded store.
         private static string Setting(string key)
         {
-            return CMS_registry.readRegistry(new Device_info(1), key, 0);
+            return CMS_registry.readRegistry(MainWindow.GetInstance().deviceInfo, key, 0);
         }
 
         /// <summary>Server address and port.</summary>

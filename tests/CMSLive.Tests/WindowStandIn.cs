@@ -1,0 +1,61 @@
+// The main window snapshotToFTP.do_upload reports a failed transfer to, and the message box it
+// shows it in: do_upload shows the message through the window's Dispatcher, which runs it at once
+// here, and the message box keeps what was shown. The store members exist for the settings readers
+// in the same file, which the tests do not call.
+using System;
+using System.Collections.Concurrent;
+
+namespace App.Holders
+{
+}
+
+namespace WpfApplication1
+{
+    public class MainWindow
+    {
+        public Dispatcher Dispatcher = new Dispatcher();
+        public Device_info deviceInfo;
+
+        public static MainWindow GetInstance()
+        {
+            throw new NotSupportedException("The tests read no stored settings.");
+        }
+    }
+
+    public class Dispatcher
+    {
+        public object Invoke(Delegate method, object[] args)
+        {
+            return method.DynamicInvoke(args);
+        }
+    }
+
+    public enum MessageBoxResult
+    {
+        None = 0,
+        OK = 1
+    }
+
+    public static class MessageBox
+    {
+        public static readonly ConcurrentQueue<string> Shown = new ConcurrentQueue<string>();
+
+        public static MessageBoxResult Show(MainWindow owner, string text)
+        {
+            Shown.Enqueue(text);
+            return MessageBoxResult.OK;
+        }
+    }
+
+    public class Device_info
+    {
+    }
+
+    static class CMS_registry
+    {
+        public static string readRegistry(Device_info device, string key, int encrypt)
+        {
+            throw new NotSupportedException("The tests read no stored settings.");
+        }
+    }
+}
