@@ -18,6 +18,24 @@ namespace WpfApplication1
                 MessageBox.Show(StringTable.GetString(36139));
                 Close();
             }
+            // The status flags, the camera rows, the per-row values of a device's cameras, the
+            // two aspect modes and the refresh loop's wait are read as sub_live_window() reads its
+            // own (ItemStates, ChannelTable, Indexes/Levels/Labels/Uids/Codes/Notes/Sources,
+            // ActiveKindD/pageLimit, dragIndex); each device type belongs to a camera row.
+            nStat = new int[BlobReader.ReadInt32(9232)];
+            cameraSqeID = new string[BlobReader.ReadInt32(9344)][];
+            deviceTypeList = new string[cameraSqeID.Length];
+            rowIds = new int[BlobReader.ReadInt32(9236)];
+            rowLevels = new int[BlobReader.ReadInt32(9240)];
+            labelsA = new string[BlobReader.ReadInt32(9244)];
+            labelsB = new string[BlobReader.ReadInt32(9248)];
+            labelsC = new string[BlobReader.ReadInt32(9252)];
+            labelsD = new string[BlobReader.ReadInt32(9256)];
+            iconNames = new string[BlobReader.ReadInt32(9280)];
+            gridColumns = BlobReader.ReadInt32(9208);
+            ratioAlternate = BlobReader.ReadInt32(9212);
+            maxRetries = BlobReader.ReadInt32(9220);
+            last_selected = new string[MAX_CAMERA_COUNT];
             InitializeComponent();
 
             this.DataContext = this;
