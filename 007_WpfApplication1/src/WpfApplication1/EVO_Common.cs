@@ -11,12 +11,18 @@ namespace EVO_Common
             LAN_TH = 15, LAN_HI = 16, LAN_AR = 17, LAN_KO = 18, LAN_MN = 19, LAN_UZ = 20;
     }
 
+    /// <summary>
+    /// The culture names stand as the main window names them (ApplyLanguage, MainWindow.41): the
+    /// language at list position N is "CULTURE_N".
+    /// </summary>
     public static class LangDicID
     {
-        public const string DIC_EN = "en-US", DIC_JA = "ja-JP", DIC_ZH = "zh-CN", DIC_RU = "ru-RU", DIC_ES = "es-ES",
-            DIC_PT = "pt-PT", DIC_FR = "fr-FR", DIC_DE = "de-DE", DIC_IT = "it-IT", DIC_NL = "nl-NL", DIC_ID = "id-ID",
-            DIC_TR = "tr-TR", DIC_SV = "sv-SE", DIC_NO = "nb-NO", DIC_VI = "vi-VN", DIC_TH = "th-TH", DIC_HI = "hi-IN",
-            DIC_AR = "ar-SA", DIC_KO = "ko-KR", DIC_MN = "mn-MN", DIC_UZ = "uz-Latn-UZ";
+        public const string DIC_EN = "CULTURE_0", DIC_JA = "CULTURE_1", DIC_ZH = "CULTURE_2",
+            DIC_RU = "CULTURE_3", DIC_ES = "CULTURE_4", DIC_PT = "CULTURE_5", DIC_FR = "CULTURE_6",
+            DIC_DE = "CULTURE_7", DIC_IT = "CULTURE_8", DIC_NL = "CULTURE_9", DIC_ID = "CULTURE_10",
+            DIC_TR = "CULTURE_11", DIC_SV = "CULTURE_12", DIC_NO = "CULTURE_13", DIC_VI = "CULTURE_14",
+            DIC_TH = "CULTURE_15", DIC_HI = "CULTURE_16", DIC_AR = "CULTURE_17", DIC_KO = "CULTURE_18",
+            DIC_MN = "CULTURE_19", DIC_UZ = "CULTURE_20";
     }
 
     /// <summary>Main: the login window opens the main window; LoginUI: it only confirms the user to its caller.</summary>
@@ -31,13 +37,20 @@ namespace EVO_Common.DAO
 {
     using WpfApplication1;
 
-    /// <summary>Sign-in and language setting of the login window, kept in the device store.</summary>
+    /// <summary>
+    /// Sign-in and language setting of the login window, kept in the device store. The login
+    /// window's own store (Device_info(2)) opens no registry root (load gives -1 for that mode),
+    /// so the account is checked in the store the program loaded: the main window's
+    /// (MainWindow.LoadDeviceInfo). The login window opens over the main window (the camera
+    /// panel lock, closing while locked, the live window's lock).
+    /// </summary>
     public static class DAO_Login
     {
-        /// <summary>Checks the account against the stored one (Device_info.cmsLoginOP).</summary>
+        /// <summary>Checks the account against the stored one (Device_info.cmsLoginOP, mode 0).</summary>
         public static int LogInUser(Device_info device, string user, string password)
         {
-            return device.cmsLoginOP(0, user, password) == "ok_login" ? (int)LoginParts.LoginSuccess : (int)LoginParts.LoginFail;
+            Device_info store = MainWindow.GetInstance().deviceInfo;
+            return store.cmsLoginOP(0, user, password) == "ok_login" ? (int)LoginParts.LoginSuccess : (int)LoginParts.LoginFail;
         }
 
         /// <summary>Stores the chosen language's list position (Device_info.langIDop, mode 1 writes).</summary>
