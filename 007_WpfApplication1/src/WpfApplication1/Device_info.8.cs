@@ -211,11 +211,13 @@ namespace WpfApplication1
             return directDoGpOp(gid, cameras, mode);
         }
 
-        /// <summary>Removes the given cameras (rows of device id, channel) from their group.</summary>
-        public int GetDevGroup_IpID(string[][] cameras)
+        /// <summary>
+        /// Saves a change of a group's cameras, given as the mode-tagged table the group writer
+        /// takes (save_group, WriteDeviceRegistryEntry; mode 3 empties one position).
+        /// </summary>
+        public int GetDevGroup_IpID(string[][] toSave)
         {
-            int[][] rows = cameras.Where(row => row != null).Select(row => row.Select(v => int.Parse(v)).ToArray()).ToArray();
-            return rows.Length == 0 ? 0 : directDoGpOp(rows[0][0], rows, 2);
+            return save_group(toSave);
         }
 
         // ---- names ----
@@ -247,52 +249,32 @@ namespace WpfApplication1
         }
 
         /// <summary>
-        /// Writes device records (as get_device_info gives them: flag, name, address, port, user,
-        /// password, camera count), one device per row, row i to device i.
+        /// Adds a device (save) or a group (save_group); both write through the store's
+        /// mode-tagged writer, WriteDeviceRegistryEntry: the new entry's id, or its error code.
         /// </summary>
-        private int WriteDeviceRegistry(string[][] rows)
-        {
-            return WriteDeviceRegistry(rows, 0);
-        }
-
-        private int WriteDeviceRegistry(string[][] rows, int firstId)
-        {
-            string[] keys = { null, "dv_name", "dv_ip", "dv_port", "dv_user", "dv_passwd", "dv_cam_count" };
-            for (int row = 0; row < rows.Length; row++)
-            {
-                if (rows[row] == null)
-                    continue;
-                for (int k = 1; k < keys.Length && k < rows[row].Length; k++)
-                {
-                    if (!set_RegDV(firstId + row, keys[k], rows[row][k] ?? "", k == 5 ? 1 : 0))
-                        return -1;
-                }
-            }
-
-            return 1;
-        }
-
-        /// <summary>Adds device records after the stored ones; the first new id, or -1.</summary>
         public int AddDevice(string[][] records)
         {
-            int id = getDeviceCountInReg();
-            return WriteDeviceRegistry(records, id) == 1 ? id : -1;
+            return save(records);
         }
 
         public int cfInsertDevice(string[][] records)
         {
-            return AddDevice(records);
+            return save_group(records);
         }
 
         // ---- program settings ----
+        /// <summary>
+        /// A value of the options file (the event-server port, MainWindow.ReadPort). The store
+        /// holds no reader or writer of that file, and its names are in the string table.
+        /// </summary>
         public string GetIni(string key, string section)
         {
-            return get_RegSettings(section + "_" + key);
+            throw new NotSupportedException("Device_info.GetIni: the options file has no reader in the device store; its names are in the string table, which is not shipped.");
         }
 
         public bool UpdateIni(string key, string value, bool valid)
         {
-            return valid && set_RegSettings(Define.Normal + "_" + key, value);
+            throw new NotSupportedException("Device_info.UpdateIni: the options file has no writer in the device store; its names are in the string table, which is not shipped.");
         }
 
         public string GetValue(string key, int encrypt)
@@ -311,10 +293,22 @@ namespace WpfApplication1
         }
 
         /// <summary>The preset name the snapshot upload's FTP settings are stored under.</summary>
-        public string takeSnapshot_HostName { get { return get_RegSettings("takeSnapshot_HostName"); } }
+        public string takeSnapshot_HostName
+        {
+            get
+            {
+                throw new NotSupportedException("Device_info.takeSnapshot_HostName: the setting's name is in the string table, which is not shipped.");
+            }
+        }
 
         /// <summary>The device code the snapshot files are named by.</summary>
-        public string iCode { get { return get_RegSettings("iCode"); } }
+        public string iCode
+        {
+            get
+            {
+                throw new NotSupportedException("Device_info.iCode: the setting's name is in the string table, which is not shipped.");
+            }
+        }
 
         // ---- status ----
         public int cmdSvr_setDeviceStat(int id, int type, int stat)
@@ -358,9 +352,7 @@ namespace WpfApplication1
         // ---- e-map scenes ----
         public RecursiveDictionary getChSceneHomeId(int channel)
         {
-            RecursiveDictionary home = new RecursiveDictionary();
-            home.Value = get_RegSettings("scene_home_" + channel);
-            return home;
+            throw new NotSupportedException("Device_info.getChSceneHomeId: the name of a channel's home scene setting is in the string table, which is not shipped.");
         }
 
         public RecursiveDictionary getScene(int channel, object home)
@@ -373,12 +365,12 @@ namespace WpfApplication1
         // ---- camera titles ----
         public string createStruct(int camera, string name, int mode)
         {
-            return name + "_" + camera;
+            throw new NotSupportedException("The camera-title key (Device_info.createStruct) has no member or data in the device store.");
         }
 
         public bool checkCamera(int camera, string name, string title, int mode)
         {
-            return !string.IsNullOrEmpty(title);
+            throw new NotSupportedException("The camera-title check (Device_info.checkCamera) has no member or data in the device store.");
         }
     }
 }

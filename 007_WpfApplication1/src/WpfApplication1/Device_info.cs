@@ -77,7 +77,7 @@ namespace WpfApplication1
             {
                 if (deviceMode == 1)
                 {
-                    ret = WriteDeviceRegistry(dvInfo);
+                    ret = WriteDeviceRegistryEntry(dvInfo);
                 }
                 else
                 {
