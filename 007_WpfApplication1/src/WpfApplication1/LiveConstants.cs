@@ -22,14 +22,51 @@ namespace WpfApplication1
 
     internal static class Define
     {
-        // Device store.
-        public const string ID_UNKNOWN = "e";
-        public const string ID_DEVICE_INFO = "k";
-        public const string dev_types_def = "";
+        // Device store: the answer of a store that is not loaded, the first field of a found
+        // device record (as the registry reader marks it, ReadRegistryValue) and the default
+        // device type (as the live view fills deviceTypeList).
+        public static string ID_UNKNOWN
+        {
+            get
+            {
+                throw new NotSupportedException("Define.ID_UNKNOWN (the device store's answer when not loaded): the string table is not shipped.");
+            }
+        }
 
-        // Options file: the event-server port (section, key, default, write flag).
-        public const string Normal = "Normal";
-        public const string E_PORT = "EventPort";
+        public static string ID_DEVICE_INFO
+        {
+            get
+            {
+                return global::App.Holders.StringTable.GetString(7779);
+            }
+        }
+
+        public static string dev_types_def
+        {
+            get
+            {
+                return global::App.Holders.StringTable.GetString(6953);
+            }
+        }
+
+        // Options file: the event-server port (section, key, default, write flag). The default
+        // is the one event_server_setting shows for an unset port.
+        public static string Normal
+        {
+            get
+            {
+                throw new NotSupportedException("Define.Normal (the options file's section of the event-server port): the string table is not shipped.");
+            }
+        }
+
+        public static string E_PORT
+        {
+            get
+            {
+                throw new NotSupportedException("Define.E_PORT (the options file's key of the event-server port): the string table is not shipped.");
+            }
+        }
+
         public const int PortDefault = 32204;
         public const bool I_Setting_Vaild = true;
 

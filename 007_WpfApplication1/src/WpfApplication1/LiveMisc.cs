@@ -33,7 +33,13 @@ namespace CMSLive.Model
     internal static class Config
     {
         public const int eMap_iconType = 0;
-        public const string eMap_deviceType = WpfApplication1.Define.ID_DEVICE_INFO;
+        public static string eMap_deviceType
+        {
+            get
+            {
+                return WpfApplication1.Define.ID_DEVICE_INFO;
+            }
+        }
         public const int eMap_devIP = 2;
         public const int eMap_web = 3;
         public const int eMap_rtsp = 3;

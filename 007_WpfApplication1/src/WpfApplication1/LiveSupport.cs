@@ -390,10 +390,11 @@ namespace WpfApplication1
     /// <summary>Tree-item values (MainWindow.26): the group id and the camera values kept on an item.</summary>
     internal static class SubFunc
     {
+        /// <summary>The group id a group item carries in its Uid (RebuildTree, MenuAddGroup_rClick).</summary>
         public static int getGPidFromGPtree(TreeViewItem item)
         {
             int id;
-            return item != null && item.Tag != null && int.TryParse(item.Tag.ToString(), out id) ? id : -1;
+            return item != null && int.TryParse(item.Uid, out id) ? id : -1;
         }
 
         public static void MakeValuePropertyToTreeItem(TreeViewItem item, _PropertyType type, string[] values, string uid)

@@ -18,9 +18,10 @@ namespace WpfApplication1
     /// </summary>
     public partial class MainWindow : Window
     {
-        // A tree item's Uid joins its fields with glob_tag_splitter (MainWindow.4.xaml.cs); a
-        // device's parameter text joins its values with glob_para_splitter.
-        internal string glob_tag_splitter = "|";
+        // A tree item's Uid joins its fields with glob_tag_splitter (MainWindow.4.xaml.cs), the
+        // string RebuildTree joins them with; a device's parameter text joins its values with
+        // glob_para_splitter.
+        internal string glob_tag_splitter = StringTable.GetString(8589);
         internal string glob_para_splitter = ",";
 
         // Relay-output states of the relay buttons (RelayControl.xaml.cs): off, on, pulse, hold.
@@ -92,12 +93,18 @@ namespace WpfApplication1
 
         // ---- tree items: one field of an item's uid ----
 
+        /// <summary>
+        /// Field index of a tree item's uid. The value a missing field stands for is in the string
+        /// table, which is not shipped.
+        /// </summary>
         public string getTreeValues(string uid, int index)
         {
-            if (uid == null)
-                return "-1";
-            string[] fields = uid.Split(new string[] { glob_tag_splitter }, StringSplitOptions.None);
-            return index >= 0 && index < fields.Length ? fields[index] : "-1";
+            string[] fields = uid == null ? new string[0] : uid.Split(new string[] { glob_tag_splitter }, StringSplitOptions.None);
+            if (index < 0 || index >= fields.Length)
+            {
+                throw new NotSupportedException("MainWindow.getTreeValues: the value of a missing tree-item field is in the string table, which is not shipped.");
+            }
+            return fields[index];
         }
 
         private string GetUidField(string uid, int index)
@@ -595,7 +602,19 @@ namespace WpfApplication1
         {
             cmsLoginModify dialog = new cmsLoginModify();
             dialog.Owner = this;
+            dialog.ccli = new cmsLoginModify.chkCMSLoginInfo(ChangePasswordStep);
             dialog.ShowDialog();
+        }
+
+        /// <summary>
+        /// The password change's steps through the store's login operation (cmsLoginOP): mode 2
+        /// checks the old password (cmsLoginOP mode 0), mode 3 stores the new one (mode 1). Null
+        /// when the step passed, otherwise cmsLoginOP's answer.
+        /// </summary>
+        private string ChangePasswordStep(int mode, string acc, string passwd)
+        {
+            string result = deviceInfo.cmsLoginOP(mode == 3 ? 1 : 0, acc, passwd);
+            return result == "ok_login" ? null : result;
         }
 
         /// <summary>Snapshot of the active view (Esc released).</summary>
@@ -609,7 +628,7 @@ namespace WpfApplication1
         private void gp_Drop(object sender, DragEventArgs e)
         {
             TreeViewItem group = sender as TreeViewItem;
-            if (group != null && e != null && e.Data.GetDataPresent(DataFormats.Text))
+            if (group != null && e != null && e.Data.GetDataPresent(typeof(TreeViewItem)))
                 camDroptoGP(sender, SubFunc.getGPidFromGPtree(group));
         }
 

@@ -46,10 +46,18 @@ namespace WpfApplication1
             return new DEVICE_INFO();
         }
 
-        /// <summary>The title entry of a device, new and empty.</summary>
+        /// <summary>
+        /// The camera-title watcher's entry of a device (deviceCameraTitle_Watcher.get_data), or a
+        /// new entry for it when the watcher has none yet.
+        /// </summary>
         public static deviceCameraTitle_Container deviceCameraTitle_findUid(int uid)
         {
-            return new deviceCameraTitle_Container(uid);
+            deviceCameraTitle_Container entry = MainWindow.GetInstance().camTitle_watcher.get_data(uid);
+            if (entry == null)
+            {
+                entry = new deviceCameraTitle_Container(uid);
+            }
+            return entry;
         }
 
         public static deviceCameraTitle_Container deviceCameraTitle_Container_clear(deviceCameraTitle_Container entry)
@@ -97,13 +105,15 @@ namespace WpfApplication1
 
     internal static class incl_code
     {
-        /// <summary>A device's record (Device_info.get_device_info), without a trailing empty field when asked.</summary>
+        /// <summary>
+        /// A device's tree parameter record, split at splitter. tvOP_create reads fields 0 to 19 of
+        /// it (active flag, address, user, password, RTSP port, camera count, HTTP port, name,
+        /// model ... the end of the camera rows at 19; for a title request the title entry). No
+        /// reader of the device store gives such a record (get_device_info gives 10 fields).
+        /// </summary>
         public static string[] split_string_to_array(Device_info device, int uid, string splitter, bool delete_last_element_if_epmty)
         {
-            string[] fields = string.Join(splitter, device.get_device_info(uid)).Split(new string[] { splitter }, StringSplitOptions.None);
-            if (delete_last_element_if_epmty && fields.Length > 0 && fields[fields.Length - 1].Length == 0)
-                Array.Resize(ref fields, fields.Length - 1);
-            return fields;
+            throw new NotSupportedException("The device tree's parameter record (tvOP_create's full_para, 20 fields) has no reader in the device store.");
         }
 
         public static string[] split_string_to_array(string text)
