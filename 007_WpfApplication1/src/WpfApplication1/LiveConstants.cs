@@ -22,14 +22,15 @@ namespace WpfApplication1
 
     internal static class Define
     {
-        // Device store: the answer of a store that is not loaded, the first field of a found
-        // device record (as the registry reader marks it, ReadRegistryValue) and the default
-        // device type (as the live view fills deviceTypeList).
+        // Device store: the answer when nothing is known (as AccessValue answers an unknown
+        // request, and as Window_Loaded compares chk_cms_auto_login's answer), the first field
+        // of a found device record (as the registry reader marks it, ReadRegistryValue) and the
+        // default device type (as the live view fills deviceTypeList).
         public static string ID_UNKNOWN
         {
             get
             {
-                throw new NotSupportedException("Define.ID_UNKNOWN (the device store's answer when not loaded): the string table is not shipped.");
+                return global::App.Holders.StringTable.GetString(6953);
             }
         }
 
