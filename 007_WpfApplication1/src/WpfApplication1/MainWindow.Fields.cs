@@ -162,13 +162,6 @@ namespace WpfApplication1
             }
         }
         internal int refreshInterval;
-        // RefreshCameraLoop's sleep per pass: no file sets it or reads it from the table.
-        internal int maxRetries
-        {
-            get
-            {
-                throw new NotSupportedException("The camera refresh loop's interval (maxRetries) is not in the files: nothing sets it, and the constant table (CMSLive%) is not shipped.");
-            }
-        }
+        internal int maxRetries;
     }
 }
