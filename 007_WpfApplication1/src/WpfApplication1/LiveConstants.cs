@@ -27,18 +27,34 @@ namespace WpfApplication1
         public const string ID_DEVICE_INFO = "k";
         public const string dev_types_def = "";
 
-        // Options file: the event-server port (section, key, default, write flag).
-        public const string Normal = "Normal";
-        public const string E_PORT = "EventPort";
+        // Options file: the event-server port (section, key, default, write flag). The section
+        // and key names are in the string table, which is not shipped.
+        public static string Normal
+        {
+            get
+            {
+                throw new NotSupportedException("The options file's section name of the event-server port (Define.Normal) is in the string table, which is not shipped.");
+            }
+        }
+
+        public static string E_PORT
+        {
+            get
+            {
+                throw new NotSupportedException("The options file's key name of the event-server port (Define.E_PORT) is in the string table, which is not shipped.");
+            }
+        }
+
         public const int PortDefault = 32204;
         public const bool I_Setting_Vaild = true;
 
-        // PTZ quick presets: the camera row of the selected view, the check result that means no
-        // camera can take the command (-1, as ShowCameraStatus compares it) and the command, the
-        // preset call the preset-go button sends (PTZ_PST) with the preset number after it.
-        public const int SpotIndex = 2;
-        public const int SqeIndex = 11;
-        public const int MaximumStackCount = -1;
+        // PTZ quick presets: the nStat index of the selected view and the camera row's field the
+        // command goes to, the check result that means no camera can take the command, and the
+        // command, the preset call the preset-go button sends (PTZ_PST) with the preset number
+        // after it. PTZ_LMD and PTZ_HOME read the same values from the table.
+        public static int SpotIndex { get { return global::App.Holders.BlobReader.ReadInt32(14196); } }
+        public static int SqeIndex { get { return global::App.Holders.BlobReader.ReadInt32(14200); } }
+        public static int MaximumStackCount { get { return global::App.Holders.BlobReader.ReadInt32(14180); } }
         public static string Directory { get { return global::App.Holders.StringTable.GetString(18269); } }
 
         // E-map camera rotation: the icon's view cone turns in STEP_ROTATION steps from CAM_CV1
@@ -85,9 +101,26 @@ namespace WpfApplication1
         public const int soundlevel_mute = 0;
         public const int value_2 = 100;
         public const int emap_default_index = 0;
-        public const string page_file_prefix = "emap_page";
-        public const string page_file_suffix = ".xml";
-        public const string page_value_node = "/Body/Index";
+
+        // The e-map page file's name around the page number is in the string table, which is not
+        // shipped; the page's map picture is the node LoadIcons reads it from.
+        public static string page_file_prefix
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map page file's name before the page number (Register_words.page_file_prefix) is in the string table, which is not shipped.");
+            }
+        }
+
+        public static string page_file_suffix
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map page file's name after the page number (Register_words.page_file_suffix) is in the string table, which is not shipped.");
+            }
+        }
+
+        public static string page_value_node { get { return global::App.Holders.StringTable.GetString(20951); } }
 
         public static string login { get { return LiveText.Get("login"); } }
         public static string speak_busy { get { return LiveText.Get("speak_busy"); } }
@@ -205,7 +238,7 @@ namespace WpfApplication1
     /// <summary>The joystick report's axes (bytes of the HID report).</summary>
     internal enum JS_Rocker_Values { X = 0, Y = 1, Z = 2, RX = 3, RY = 4, RZ = 5 }
 
-    /// <summary>ViewerStringStatus types of the viewer control.</summary>
+    /// <summary>ViewerStringStatus types of the viewer control, the values sub_live_window's handler of the same event tests (LiveViewWindow.xaml.cs).</summary>
     internal enum eViewerStringStatusType
     {
         eViewerStringStatus_CLOSED = 1006,

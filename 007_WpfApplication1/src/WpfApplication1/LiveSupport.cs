@@ -63,17 +63,29 @@ namespace WpfApplication1
     /// <summary>The viewer's ViewerStatus notifications (nType) and the calls that answer them.</summary>
     internal static class quanoLia_MultisocketLive3
     {
+        /// <summary>
+        /// The notification codes. sub_live_window's handler of the same event (OnViewerStatus)
+        /// answers 2 with the channel status of nData, 7 with the layout change under the wait
+        /// cursor, 9 by keeping nData and sending it on, 10 with the context menu of the view
+        /// nData; the other codes are in the table, which is not shipped.
+        /// </summary>
         public static class ASFEventIndex
         {
-            public const int ASF_EVENT_INIT_ALL = 1;
-            public const int ASF_EVENT_SELECT_ADD = 2;
-            public const int ASF_EVENT_KEEP_ALIVE = 3;
-            public const int ASF_EVENT_SELECT_DEVICE = 4;
-            public const int ASF_EVENT_DBCLICK = 5;
-            public const int ASF_EVENT_CMD = 6;
-            public const int ASF_EVENT_PLAYLIST = 7;
-            public const int ASF_EVENT_BUTTON_SELECTED = 8;
-            public const int ASF_EVENT_REMOVE_All = 9;
+            public const int ASF_EVENT_INIT_ALL = 0x02;
+            public const int ASF_EVENT_SELECT_ADD = 0x0a;
+            public const int ASF_EVENT_PLAYLIST = 0x07;
+            public const int ASF_EVENT_BUTTON_SELECTED = 0x09;
+
+            public static int ASF_EVENT_KEEP_ALIVE { get { return NotShipped("ASF_EVENT_KEEP_ALIVE"); } }
+            public static int ASF_EVENT_SELECT_DEVICE { get { return NotShipped("ASF_EVENT_SELECT_DEVICE"); } }
+            public static int ASF_EVENT_DBCLICK { get { return NotShipped("ASF_EVENT_DBCLICK"); } }
+            public static int ASF_EVENT_CMD { get { return NotShipped("ASF_EVENT_CMD"); } }
+            public static int ASF_EVENT_REMOVE_All { get { return NotShipped("ASF_EVENT_REMOVE_All"); } }
+
+            private static int NotShipped(string name)
+            {
+                throw new NotSupportedException("The viewer notification code " + name + " is in the table, which is not shipped.");
+            }
         }
 
         public static class ASFAPI
@@ -113,17 +125,16 @@ namespace WpfApplication1
     /// <summary>Playback of the selected view's recorder (MainWindow.44).</summary>
     internal static class MultiTrack
     {
-        /// <summary>Checks the recorder login through a configuration control; 0 on success.</summary>
+        /// <summary>Logs into the recorder through the main window's configuration control (as a live window's playback does); negative on failure.</summary>
         public static int PlaybackDlg(MainWindow owner, string ip, int port, string user, string password)
         {
-            AxConfigOcxLib.AxConfigOcx config = new AxConfigOcxLib.AxConfigOcx();
-            return config.SetParameter(ip, port, user, password);
+            return owner.LoginPlaybackDevice(ip, port, user, password);
         }
 
-        /// <summary>Opens the playback program at "camera id,yyyyMMddHHmmss".</summary>
+        /// <summary>Plays back the recorder channel from "camera id,yyyyMMddHHmmss".</summary>
         public static void PlaybackSetPlayTime(MainWindow owner, int channel, string cameraAndTime)
         {
-            new WindowPlayBack(owner, channel.ToString(), null);
+            throw new NotSupportedException("The playback of a camera from a given time (MultiTrack.PlaybackSetPlayTime) is not in the files: the playback program takes no camera or start time.");
         }
 
         /// <summary>Stops a channel of a live window's viewer.</summary>
@@ -166,8 +177,10 @@ namespace WpfApplication1
             return device.get_device_info(id, getXml, forceRenew);
         }
 
+        /// <summary>Ends the recorder logins of a monitoring cycle; the files hold no such login.</summary>
         public static void Logout()
         {
+            throw new NotSupportedException("The recorder logout of the port monitor's cycle (XVRLogin.Logout) is not in the files.");
         }
     }
 
@@ -336,17 +349,17 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Devices whose camera titles are limited to the ones listed for them.</summary>
+    /// <summary>Devices whose camera titles are limited to the ones listed for them; the files hold no such list.</summary>
     internal static class LoginInfoStructure
     {
         public static bool isLimitedCamDevice(string address)
         {
-            return false;
+            throw new NotSupportedException("The list of devices with limited camera titles (LoginInfoStructure.isLimitedCamDevice) is not in the files.");
         }
 
         public static bool isInLimitedCamListInfo(string serial, int protocol, ref string cameraName, ref int cameraNo)
         {
-            return false;
+            throw new NotSupportedException("The limited camera list of a device (LoginInfoStructure.isInLimitedCamListInfo) is not in the files.");
         }
     }
 
@@ -354,10 +367,10 @@ namespace WpfApplication1
     {
         public static class MyChannel
         {
-            /// <summary>The protocol a model speaks; 0 for every model here.</summary>
+            /// <summary>The protocol a model speaks; the files hold no model-to-protocol table.</summary>
             public static int GetProtocolType(string modelName)
             {
-                return 0;
+                throw new NotSupportedException("The protocol of a device model (Service.MyChannel.GetProtocolType) is not in the files.");
             }
         }
     }
@@ -502,10 +515,9 @@ namespace WpfApplication1
             return owner.deviceInfo.get_device_info(device.D_UID, mode);
         }
 
-        /// <summary>The address a device is reached on (through the P2P tunnel) and its channel count.</summary>
-        public static bool getDevicemNoTotCH(string address, int port, ref string host, ref int channelCount)
+        /// <summary>The address and port a device's web page is reached on (through the P2P tunnel where needed).</summary>
+        public static bool getDevicemNoTotCH(string address, int port, ref string host, ref int hostPort)
         {
-            int hostPort = port;
             return AddressResolver.Resolve(address, port, ref host, ref hostPort);
         }
 

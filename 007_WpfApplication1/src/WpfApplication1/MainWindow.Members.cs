@@ -33,13 +33,30 @@ namespace WpfApplication1
 
         // ViewerStatus result that means the viewer runs without a licence.
         internal const int NoLicense = -1;
-        internal const string STRING_WARNING = "Warning";
+
+        /// <summary>The caption of the recorder connection warning; its text is in the string table, which is not shipped.</summary>
+        internal static string STRING_WARNING
+        {
+            get
+            {
+                throw new NotSupportedException("The caption of the recorder connection warning (MainWindow.STRING_WARNING) is in the string table, which is not shipped.");
+            }
+        }
 
         internal string AssemblyVersion = typeof(MainWindow).Assembly.GetName().Version.ToString();
         internal string baseUrl = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "emap");
         internal string appTitle = "";
         internal string[] imageStr = new string[1];
-        internal Process processHandle = new Process();
+
+        /// <summary>The program the logout starts; the files name no such program.</summary>
+        internal Process processHandle
+        {
+            get
+            {
+                throw new NotSupportedException("The program the logout starts (MainWindow.processHandle) is not in the files: no file gives its path or arguments.");
+            }
+        }
+
         internal Point gridOffset;
         internal ProgressBar progressBar;
         internal MainWindow parentWnd { get { return this; } }
@@ -184,9 +201,10 @@ namespace WpfApplication1
             MessageBox.Show(this, text);
         }
 
+        /// <summary>A step of the device load as a (type, message) line of the program log, as RtspPort_toLog writes it.</summary>
         private void showMessage(string title, string text)
         {
-            Debug.WriteLine(title + ": " + text);
+            RtspPort_toLog(title, text);
         }
 
         // ---- device store ----
@@ -244,10 +262,10 @@ namespace WpfApplication1
             return authorityLogon(mConfigOcx, ip, port, user, password);
         }
 
-        /// <summary>The main viewer's split: field 1 is 1 when one view is shown.</summary>
+        /// <summary>The view information a cleared slot is checked against (field 1); the files hold no such record.</summary>
         private string[] GetViewInfo()
         {
-            return new string[] { LayoutIndex.ToString(), LayoutIndex == 1 ? "1" : "0" };
+            throw new NotSupportedException("The view information MainWindow.GetViewInfo returns (field 1 decides whether the add-device form opens for a cleared slot) is not in the files.");
         }
 
         /// <summary>The channel list and start index of a device's live command.</summary>
@@ -309,16 +327,43 @@ namespace WpfApplication1
             SelectCamera(cameraIndex);
         }
 
+        // Runs after the e-map layout is saved; like DeviceDescriptor.Reserved it is a reserved
+        // step that does nothing.
         private void Reserved()
         {
         }
 
-        // ---- the layout file's element and attribute names (SaveLayoutXml, LoadXmlValue) ----
-        internal const string XML_BODY = "Body", XML_INDEX = "Index", XML_ID = "Id", XML_LIVE = "Live", XML_GRID = "Grid",
-            XML_COL = "Col", XML_ROW = "Row", XML_CAMERA_ID = "CameraId", XML_NAME = "Name", XML_HW_DECODE = "HwDecode",
-            XML_TITLE = "title", XML_ADDRESS = "address", XML_DECODE = "decode", XML_MESSAGE = "message", XML_X = "x",
-            XML_Y = "y", XML_ROTATE = "rotate", XML_SCALE_X = "scaleX", XML_SCALE_Y = "scaleY", XML_GAP = "gap",
-            XML_WIDTH = "width", XML_HEIGHT = "height";
+        // ---- the layout file's element and attribute names (SaveLayoutXml) ----
+        // LoadIcons reads an icon's size element (width, height) and its position element (x, y,
+        // rotation, scale, stacking order) through the string table; SaveLayoutXml writes the
+        // same names. The other names are read nowhere in the files.
+        internal static string XML_HW_DECODE { get { return StringTable.GetString(21181); } }
+        internal static string XML_WIDTH { get { return StringTable.GetString(21204); } }
+        internal static string XML_HEIGHT { get { return StringTable.GetString(21217); } }
+        internal static string XML_NAME { get { return StringTable.GetString(21228); } }
+        internal static string XML_ROTATE { get { return StringTable.GetString(21245); } }
+        internal static string XML_SCALE_X { get { return StringTable.GetString(21262); } }
+        internal static string XML_SCALE_Y { get { return StringTable.GetString(21285); } }
+        internal static string XML_GAP { get { return StringTable.GetString(21310); } }
+        internal static string XML_X { get { return StringTable.GetString(21339); } }
+        internal static string XML_Y { get { return StringTable.GetString(21342); } }
+        internal static string XML_BODY { get { return LayoutNameNotShipped("XML_BODY"); } }
+        internal static string XML_INDEX { get { return LayoutNameNotShipped("XML_INDEX"); } }
+        internal static string XML_ID { get { return LayoutNameNotShipped("XML_ID"); } }
+        internal static string XML_LIVE { get { return LayoutNameNotShipped("XML_LIVE"); } }
+        internal static string XML_GRID { get { return LayoutNameNotShipped("XML_GRID"); } }
+        internal static string XML_COL { get { return LayoutNameNotShipped("XML_COL"); } }
+        internal static string XML_ROW { get { return LayoutNameNotShipped("XML_ROW"); } }
+        internal static string XML_CAMERA_ID { get { return LayoutNameNotShipped("XML_CAMERA_ID"); } }
+        internal static string XML_TITLE { get { return LayoutNameNotShipped("XML_TITLE"); } }
+        internal static string XML_ADDRESS { get { return LayoutNameNotShipped("XML_ADDRESS"); } }
+        internal static string XML_DECODE { get { return LayoutNameNotShipped("XML_DECODE"); } }
+        internal static string XML_MESSAGE { get { return LayoutNameNotShipped("XML_MESSAGE"); } }
+
+        private static string LayoutNameNotShipped(string name)
+        {
+            throw new NotSupportedException("The e-map layout file's name " + name + " is in the string table, which is not shipped.");
+        }
 
         /// <summary>The most views a live window shows.</summary>
         public const int MAX_CAMERA_COUNT = 64;
@@ -341,6 +386,7 @@ namespace WpfApplication1
 
         // ---- play time shown in the tool bar ----
 
+        /// <summary>The window's cursor over a layout change: the wait cursor, then null (as sub_live_window's ViewerStatus handler sets it).</summary>
         internal static void SetTimeNow(MainWindow window, object state)
         {
             window.Cursor = state as Cursor;
@@ -386,15 +432,10 @@ namespace WpfApplication1
 
         // ---- live windows (sub_live_window) asking the main window ----
 
-        /// <summary>Shows a live window's device views: row i of views is (device id, channel) or negative when empty.</summary>
+        /// <summary>A live window's views handed to the main window: row i of views is (device id, camera uid) or negative when empty, layout the slots filled.</summary>
         internal void OCX_View_Live(int deviceId, int[][] views, int[] layout, int count)
         {
-            InitializeViewer(0);
-            for (int i = 0; i < views.Length && i < count; i++)
-            {
-                if (views[i][0] >= 0)
-                    m_view_ocx.SetLayoutInfo(i, views[i][1]);
-            }
+            throw new NotSupportedException("What the main window does with a live window's views (MainWindow.OCX_View_Live) is not in the files.");
         }
 
         internal int LoginPlaybackDevice(string ip, int port, string user, string password)
@@ -403,10 +444,10 @@ namespace WpfApplication1
             return authorityLogon(mConfigOcx, ip, port, user, password);
         }
 
-        /// <summary>Plays back a device of a live window ("camera,time" names where).</summary>
+        /// <summary>Plays back a device of a live window from a time (the title is "channel, separator, time").</summary>
         internal void addSubPlayback(int deviceId, string cameraAndTime)
         {
-            new WindowPlayBack(this, deviceId.ToString(), null);
+            throw new NotSupportedException("The playback window of a live window's device at a given time (MainWindow.addSubPlayback) is not in the files: the playback program takes no camera or start time.");
         }
 
         /// <summary>Stops the view a live window emptied.</summary>

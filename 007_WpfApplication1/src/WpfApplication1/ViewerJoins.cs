@@ -6,7 +6,8 @@ namespace WpfApplication1
     /// <summary>
     /// The live view calls the viewer control (004's AxViewOCX) under other names than the
     /// wrapper's. Each name here points at the wrapper member that does the same work; the names
-    /// with no counterpart use the nearest member, as noted at each.
+    /// whose work no wrapper member does, or whose codes are not in the files, throw
+    /// NotSupportedException naming what is missing.
     /// </summary>
     internal static class ViewerJoins
     {
@@ -49,10 +50,15 @@ namespace WpfApplication1
             return ocx.OpenStreamEx(ch, ip, url, port, user, password, window.ToInt32());
         }
 
-        /// <summary>No counterpart: a device's view by its text opens as a stream of that address.</summary>
+        /// <summary>A device's view by its text; the wrapper has no such member.</summary>
         public static int ConnectChannel(this AxViewOCX ocx, int ch, string device)
         {
-            return ocx.OpenStream(ch, device, "", 0, "", "");
+            return NotInFiles("ConnectChannel (a view connected by a device's text)");
+        }
+
+        private static int NotInFiles(string what)
+        {
+            throw new NotSupportedException("The viewer control call " + what + " has no counterpart in the viewer control (004's AxViewOCX), and its codes are not in the files.");
         }
 
         // ---- layout: SetLayoutInfo(layout index, channel) and SetDisplayLayout(mode) ----
@@ -77,15 +83,16 @@ namespace WpfApplication1
             return ocx.SetLayoutInfo(layoutIndex, ch);
         }
 
-        public static int m_nStop(this AxViewOCX ocx, int layoutIndex, int ch)
+        /// <summary>Stops a cell before it gets new stream settings; the callers pass the cell as both pane and channel.</summary>
+        public static int m_nStop(this AxViewOCX ocx, int pane, int ch)
         {
-            return ocx.SetLayoutInfo(layoutIndex, ch);
+            return ocx.StopStreamByCH(ch);
         }
 
-        /// <summary>No counterpart: one channel alone in the first pane.</summary>
+        /// <summary>One channel alone in the view; the wrapper has no such member.</summary>
         public static int SingleResolution(this AxViewOCX ocx, int ch)
         {
-            return ocx.SetLayoutInfo(0, ch);
+            return NotInFiles("SingleResolution (one channel alone in the view)");
         }
 
         public static int AutoMode_SetLiveQuadMode(this AxViewOCX ocx, int mode)
@@ -108,9 +115,10 @@ namespace WpfApplication1
             return ocx.SetDisplayLayout(mode);
         }
 
+        /// <summary>Reads the pane count of a split; the wrapper has no getter for it.</summary>
         public static int m_nGetScreenSplitAll(this AxViewOCX ocx, int mode)
         {
-            return ocx.SetDisplayLayout(mode);
+            return NotInFiles("m_nGetScreenSplitAll (the pane count of a split)");
         }
 
         // ---- play and stop ----
@@ -140,10 +148,10 @@ namespace WpfApplication1
             return ocx.PlayStream(playType);
         }
 
-        /// <summary>No counterpart: the media type is the play type.</summary>
-        public static int SetMediaEx(this AxViewOCX ocx, int playType)
+        /// <summary>The media type of the stream; the wrapper has no such member.</summary>
+        public static int SetMediaEx(this AxViewOCX ocx, int mediaType)
         {
-            return ocx.PlayStream(playType);
+            return NotInFiles("SetMediaEx (the media type of a stream)");
         }
 
         public static int Stop(this AxViewOCX ocx)
@@ -171,10 +179,10 @@ namespace WpfApplication1
             return ocx.StopStream();
         }
 
-        /// <summary>No counterpart: stops every stream.</summary>
-        public static int Destroy(this AxViewOCX ocx)
+        /// <summary>Destroys the control (its streams are deleted before).</summary>
+        public static void Destroy(this AxViewOCX ocx)
         {
-            return ocx.StopStream();
+            ocx.Dispose();
         }
 
         public static int DisconnectAt(this AxViewOCX ocx, int ch)
@@ -219,13 +227,13 @@ namespace WpfApplication1
             return ocx.SetAudioVolume(volume);
         }
 
-        /// <summary>No counterpart: the speaker level is the audio volume.</summary>
-        public static int set_2way_speaker_high(this AxViewOCX ocx, int volume)
+        /// <summary>The two-way audio speaker level; the wrapper has no such member.</summary>
+        public static int set_2way_speaker_high(this AxViewOCX ocx, int level)
         {
-            return ocx.SetAudioVolume(volume);
+            return NotInFiles("set_2way_speaker_high (the two-way audio speaker level)");
         }
 
-        /// <summary>No counterpart: the channel whose audio is heard.</summary>
+        /// <summary>The channel whose audio is heard.</summary>
         public static int SetAudio(this AxViewOCX ocx, int ch)
         {
             return ocx.SetAudioCH(ch);
@@ -236,15 +244,16 @@ namespace WpfApplication1
             return ocx.SetTwoWayAudioByCH(ch, status, audioType, httpPort);
         }
 
-        /// <summary>No counterpart: two-way audio on or off (SetTwoWayAudio).</summary>
+        /// <summary>Two-way audio on or off; the audio type SetTwoWayAudio needs is not in the files.</summary>
         public static int set_2way_crossbar_ctrl(this AxViewOCX ocx, int status)
         {
-            return ocx.SetTwoWayAudio(status, 0);
+            return NotInFiles("set_2way_crossbar_ctrl (the audio type of two-way audio)");
         }
 
+        /// <summary>Two-way audio on or off; the audio type and HTTP port SetTwoWayAudioEx needs are not in the files.</summary>
         public static int set_2way_crossbar_ctrl_onoff(this AxViewOCX ocx, int status)
         {
-            return ocx.SetTwoWayAudioEx(status, 0, 0);
+            return NotInFiles("set_2way_crossbar_ctrl_onoff (the audio type and HTTP port of two-way audio)");
         }
 
         // ---- view ----
@@ -269,7 +278,7 @@ namespace WpfApplication1
             return ocx.SetActiveCH(ch);
         }
 
-        /// <summary>No counterpart: the pane to work on is the active channel.</summary>
+        /// <summary>The pane to work on becomes the active channel.</summary>
         public static int SelectSubView(this AxViewOCX ocx, int ch)
         {
             return ocx.SetActiveCH(ch);
@@ -285,10 +294,10 @@ namespace WpfApplication1
             return ocx.ViewSnapshot(0);
         }
 
-        /// <summary>No counterpart: digital zoom of the active channel.</summary>
+        /// <summary>Digital zoom of the view; the zoom value SetDigitalZoomIn needs is not in the files.</summary>
         public static int View_Ocx_Zoom(this AxViewOCX ocx)
         {
-            return ocx.SetDigitalZoomIn(ocx.GetActiveCH(), 1);
+            return NotInFiles("View_Ocx_Zoom (the zoom value of the view)");
         }
 
         public static int set_vidw_jpeg_zoom(this AxViewOCX ocx, int zoomIn)
@@ -296,27 +305,28 @@ namespace WpfApplication1
             return ocx.SetDigitalZoomIn(ocx.GetActiveCH(), zoomIn);
         }
 
-        /// <summary>No counterpart: image enhancement on or off as a display control.</summary>
+        /// <summary>Image enhancement on or off; its display-control code is not in the files.</summary>
         public static int RunImgEnhance(this AxViewOCX ocx, bool on)
         {
-            return ocx.SetDisplayControl(on ? 1 : 0);
+            return NotInFiles("RunImgEnhance (the display-control code of image enhancement)");
         }
 
-        /// <summary>No counterpart: decoder filter and main-stream type as display controls.</summary>
+        /// <summary>The decoder filter; its display-control code is not in the files.</summary>
         public static int SetVideoDecodeFilter(this AxViewOCX ocx, int filter)
         {
-            return ocx.SetDisplayControlEx(1, filter, 0);
+            return NotInFiles("SetVideoDecodeFilter (the display-control code of the decoder filter)");
         }
 
+        /// <summary>The main-stream type; its display-control code is not in the files.</summary>
         public static int SetMainStreamType(this AxViewOCX ocx, int type)
         {
-            return ocx.SetDisplayControlEx(2, type, 0);
+            return NotInFiles("SetMainStreamType (the display-control code of the main-stream type)");
         }
 
-        /// <summary>No counterpart: the active channel's stream state; 0 when it is stopped.</summary>
+        /// <summary>The control's last error code; the wrapper has no such member.</summary>
         public static int GetLastErrorCode(this AxViewOCX ocx)
         {
-            return ocx.GetStreamStatus(ocx.GetActiveCH());
+            return NotInFiles("GetLastErrorCode (the last error code)");
         }
 
         public static int GetPlayInterfaceType(this AxViewOCX ocx, int ch)
@@ -334,13 +344,13 @@ namespace WpfApplication1
             return ocx.GetStreamStatus(ocx.GetActiveCH()) != 0;
         }
 
-        /// <summary>No counterpart: the active channel is shown in the control's own window.</summary>
+        /// <summary>Binds the client view window; the wrapper has no such member.</summary>
         public static int SetClientViewWindow(this AxViewOCX ocx)
         {
-            return ocx.ChangeWindowHandle(ocx.GetActiveCH(), ocx.Handle.ToInt32());
+            return NotInFiles("SetClientViewWindow (the client view window)");
         }
 
-        /// <summary>No counterpart: repaints the control.</summary>
+        /// <summary>Repaints the control.</summary>
         public static void m_nRefresh(this AxViewOCX ocx)
         {
             ocx.Refresh();

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
@@ -36,6 +35,8 @@ namespace WpfApplication1
         /// The tool bar's handlers the generated code leaves unattached: the snapshot, zoom, audio
         /// and two-way audio buttons' own press, hover and leave handlers (each body draws on its
         /// button), and the release of the function keys that have no handler set of their own.
+        /// The audio button's hover and leave pictures are drawn by the generated func_key
+        /// handlers (by ActiveKindC), so only its press is attached here.
         /// </summary>
         private void AttachToolHandlers()
         {
@@ -46,8 +47,6 @@ namespace WpfApplication1
             Channel8Image.MouseMove += sub_img_zoom_MouseMove;
             Channel8Image.MouseLeave += sub_img_zoom_MouseLeave;
             volumeImage.MouseDown += sub_img_audio_MouseDown;
-            volumeImage.MouseMove += sub_img_audio_MouseMove;
-            volumeImage.MouseLeave += sub_img_audio_MouseLeave;
             BackImage.MouseDown += sub_img_2way_MouseDown;
             BackImage.MouseMove += sub_img_2way_MouseMove;
             BackImage.MouseLeave += sub_img_2way_MouseLeave;
@@ -56,12 +55,10 @@ namespace WpfApplication1
             backwardImage.MouseUp += func_key_MouseUp;
         }
 
-        /// <summary>A cell's schedule address: the split data's type field, and its batch size as the channel count.</summary>
+        /// <summary>A cell's schedule address and channel count from its type and batch size; the files hold no such address form.</summary>
         private bool make_selectwindow_schedule_url(string type, int batchSize, out string url, out int channelCount)
         {
-            url = type ?? "";
-            channelCount = batchSize;
-            return url.Length != 0;
+            throw new NotSupportedException("The schedule address of a live window's cell (sub_live_window.make_selectwindow_schedule_url) is not in the files.");
         }
 
         // ---- the playback bar: pages and play state ----
@@ -109,47 +106,48 @@ namespace WpfApplication1
             Cursor = null;
         }
 
-        // ---- the selected device's web page, by the menu of its maker ----
+        // ---- the selected device's page, by the menu of its maker ----
+        // Each maker's menu opens that maker's page of the device; the files hold none of these
+        // pages.
 
-        private void OpenDevicePage()
+        private void OpenMakerPage(string menu)
         {
-            string[] record = deviceInfo.get_device_info(DeviceId);
-            Process.Start("http://" + record[2] + ":" + record[3] + "/");
+            throw new NotSupportedException("The device page the live window's " + menu + " menu opens is not in the files.");
         }
 
         private void menu_pict_item_goto_UNV_Si_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_Si");
         }
 
         private void menu_pict_item_goto_UNV_Multy_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_Multy");
         }
 
         private void menu_pict_item_goto_UNV_WisenetX_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_WisenetX");
         }
 
         private void menu_pict_item_goto_UNV_Wisenet5_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_Wisenet5");
         }
 
         private void menu_pict_item_goto_UNV_Echo_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_Echo");
         }
 
         private void menu_pict_item_goto_UNV_Hw_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_Hw");
         }
 
         private void menu_pict_item_goto_UNV_Hazeon_right_Click(object sender, RoutedEventArgs e)
         {
-            OpenDevicePage();
+            OpenMakerPage("UNV_Hazeon");
         }
 
         // ---- the linked view a notification names becomes the active one ----

@@ -6,7 +6,8 @@ namespace App.Holders
     /// Sends PTZ and device commands through the device-configuration control (003's AxConfigOcx):
     /// Configure logs the control into the device, DownloadPage hands it one command with its
     /// arguments for a camera, DownloadDefault the command without arguments (the reboot of the
-    /// device menu). Each returns the control's result code.
+    /// device menu). The control's command and camera type codes for these commands are not in
+    /// the files, so the two sends throw.
     /// </summary>
     internal class ConfigDownloader
     {
@@ -26,15 +27,12 @@ namespace App.Holders
 
         public int DownloadPage(string camera, string command, string arg1, string arg2, string arg3, string arg4)
         {
-            int channel;
-            int.TryParse(camera, out channel);
-            object[] values = { command, arg1, arg2, arg3, arg4 };
-            return configOcx.SetConfigDataEx(0, 0, channel, (short)values.Length, values);
+            throw new NotSupportedException("The configuration control's command and camera type codes of a PTZ command (ConfigDownloader.DownloadPage) are not in the files.");
         }
 
         public int DownloadDefault()
         {
-            return configOcx.SetConfigDataEx(0, 0, 0, 0, new object[0]);
+            throw new NotSupportedException("The configuration control's command and camera type codes of a device reboot (ConfigDownloader.DownloadDefault) are not in the files.");
         }
     }
 }
