@@ -34,14 +34,9 @@ namespace WpfApplication1
         // ViewerStatus result that means the viewer runs without a licence.
         internal const int NoLicense = -1;
 
-        /// <summary>The caption of the recorder connection warning; its text is in the string table, which is not shipped.</summary>
-        internal static string STRING_WARNING
-        {
-            get
-            {
-                throw new NotSupportedException("The caption of the recorder connection warning (MainWindow.STRING_WARNING) is in the string table, which is not shipped.");
-            }
-        }
+        // The caption of the program's warnings, as the missing-response warning gives it
+        // (MainWindow.2.cs, GetDeviceRow).
+        internal const string STRING_WARNING = "Warning";
 
         internal string AssemblyVersion = typeof(MainWindow).Assembly.GetName().Version.ToString();
         internal string baseUrl = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "emap");
