@@ -134,7 +134,7 @@ namespace WpfApplication1
         /// <summary>Plays back the recorder channel from "camera id,yyyyMMddHHmmss".</summary>
         public static void PlaybackSetPlayTime(MainWindow owner, int channel, string cameraAndTime)
         {
-            throw new NotSupportedException("The playback of a camera from a given time (MultiTrack.PlaybackSetPlayTime) is not in the files: the playback program takes no camera or start time.");
+            throw new NotSupportedException("The playback of a camera from a given time (MultiTrack.PlaybackSetPlayTime) is not in the files: the playback program is started with a language, app key, view id and CSV path only.");
         }
 
         /// <summary>Stops a channel of a live window's viewer.</summary>

@@ -442,7 +442,7 @@ namespace WpfApplication1
         /// <summary>Plays back a device of a live window from a time (the title is "channel, separator, time").</summary>
         internal void addSubPlayback(int deviceId, string cameraAndTime)
         {
-            throw new NotSupportedException("The playback window of a live window's device at a given time (MainWindow.addSubPlayback) is not in the files: the playback program takes no camera or start time.");
+            throw new NotSupportedException("The playback window of a live window's device at a given time (MainWindow.addSubPlayback) is not in the files: the playback program is started with a language, app key, view id and CSV path only.");
         }
 
         /// <summary>Stops the view a live window emptied.</summary>
