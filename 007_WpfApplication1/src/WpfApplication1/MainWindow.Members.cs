@@ -227,9 +227,14 @@ namespace WpfApplication1
             return device.save(rows);
         }
 
+        /// <summary>
+        /// The values camDroptoGP reads the dropped camera's device index from (field 4); the
+        /// device store has no reader of such a record (get_basic_info gives the store's name,
+        /// version and device types).
+        /// </summary>
         private string[] getUserValues()
         {
-            return deviceInfo.get_basic_info();
+            throw new NotSupportedException("The record camDroptoGP reads a device index from (MainWindow.getUserValues, field 4) has no reader in the device store.");
         }
 
         /// <summary>Number of e-map drawings of a device's group.</summary>
