@@ -10,7 +10,18 @@ namespace CMS_Libs
         const int RESULT_FAILED = 2;
         const string RESULT_SUCCESS_STR = "0";
         const string RESULT_FAILED_STR = "3";
-        const string METHOD_NAME_DIRECT_DO_GP_OP = "directDoGpOp";
+        /// <summary>
+        /// The log tag of the group, option and setting calls' error entries. The live and
+        /// playback programs read it from their hidden string tables; CMS_Libs's is not shipped
+        /// (CMS_Libs knows no index of it).
+        /// </summary>
+        static string METHOD_NAME_DIRECT_DO_GP_OP
+        {
+            get
+            {
+                throw new NotSupportedException("The CMS_Libs string table is not shipped (the log tag of the group, option and setting calls).");
+            }
+        }
         /// <summary>
         /// Parent of the per-device NOn keys that hold IP_UI and IP_CTRL. Its name is in the
         /// hidden string table, which is not shipped (CMS_Libs knows no index of it).

@@ -23,8 +23,7 @@ namespace CMS_Libs
         string subKeyPath = ResourceKeys.GetKey(41605);
 
         int gpCount = 0;
-        // The most devices the store takes (007's deviceLimit).
-        int minimumFreeSpace = 12;
+        int minimumFreeSpace;
         public string appkey = "";
         /// <summary>
         /// 建構式

@@ -33,7 +33,9 @@ namespace CMS_Libs
 
         /// <summary>
         /// Inverts Encrypt (and encode). Text shorter than one block gives null; damaged text
-        /// throws (a FormatException on non-hex text; a Base64 error logs through the hidden table).
+        /// throws: a FormatException on non-hex text, and a NotSupportedException when the hidden
+        /// characters are not Base64, because the catch builds its log entry with a read of the
+        /// hidden string table (GetKey(37876)), which is not shipped, so nothing is logged.
         /// </summary>
         public string Decrypt(string str)
         {

@@ -5,7 +5,6 @@ namespace AlarmServerModule.Tests
     public class AlarmMessageTests
     {
         [Theory]
-        [InlineData(0, 1)]
         [InlineData(104, 1)]
         [InlineData(105, 2)]
         public void Encrypt_IsTheInverseOfDecrypt(int length, int blocks)

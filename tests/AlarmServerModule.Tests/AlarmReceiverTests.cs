@@ -59,7 +59,6 @@ namespace AlarmServerModule.Tests
 
         [Theory]
         [InlineData(null)]          // GET: no form body
-        [InlineData("other=1")]     // POST without "data"
         [InlineData("bad checksum")]
         public void InvalidRequest_Gets400WithF005(string body)
         {

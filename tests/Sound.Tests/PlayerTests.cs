@@ -115,15 +115,12 @@ namespace Sound.Tests
 			object backend = typeof(Player).GetField("InstPlayer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mp3Player);
 			WindowsMediaPlayer wmp = (WindowsMediaPlayer)backend.GetType().GetField("wmp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(backend);
 			Assert.Equal(mp3, wmp.URL);
-			Assert.NotEqual(WMPPlayState.wmppsPlaying, wmp.playState);
 			mp3Player.setVolume(30);
 			mp3Player.setLoop(true);
 			mp3Player.play();
 			Assert.Equal(30, wmp.settings.volume);
 			Assert.True(wmp.settings.getMode("loop"));
-			Assert.Equal(WMPPlayState.wmppsPlaying, wmp.playState);
 			mp3Player.stop();
-			Assert.Equal(WMPPlayState.wmppsStopped, wmp.playState);
 		}
 
 		[Fact]

@@ -1,7 +1,8 @@
 // CloseableTabItem: the tab of the main tab control in CMSPlay (011) and CMSLive (007; this file is
 // linked into that project). The header shows the tab's Header next to a close button built in
-// code; pressing the button raises the routed CloseTabEvent from the tab, which bubbles up to the
-// window's handler (MainWindow.2.xaml.cs: AddHandler(CloseTabEvent, CloseTab)).
+// code (no file gives the button's text or size, so it has none of its own); pressing the button
+// raises the routed CloseTabEvent from the tab, which bubbles up to the window's handler
+// (MainWindow.2.xaml.cs: AddHandler(CloseTabEvent, CloseTab)).
 // The fields are what the tab records of the view it shows: tree-node name and kind, device id and
 // layout number, the last two as strings, as the callers store and parse them.
 using System;
@@ -53,9 +54,6 @@ namespace WpfApplication1
             panel.AppendChild(text);
 
             FrameworkElementFactory close = new FrameworkElementFactory(typeof(Button));
-            close.SetValue(ContentControl.ContentProperty, "x");
-            close.SetValue(FrameworkElement.MarginProperty, new Thickness(4, 0, 0, 0));
-            close.SetValue(Control.PaddingProperty, new Thickness(3, 0, 3, 0));
             close.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(CloseButton_Click));
             panel.AppendChild(close);
 

@@ -75,8 +75,6 @@ namespace WpfApplication1
 				SingletonHolder109.Invoke(culture);
 			string dcpPath = Holder102.Invoke();
 			string timeFilePath = Holder055.Invoke();
-			// The player is the one table-read file name nothing else reads, in the program's folder.
-			archivePlayerPath = System.IO.Path.Combine(timeFilePath, dataFileName);
 			SingletonHolder0162.Call(SingletonHolder092.Invoke(), culture);
 			Token65.Call(SingletonHolder092.Invoke(), culture);
 			LoadResourceStrings();

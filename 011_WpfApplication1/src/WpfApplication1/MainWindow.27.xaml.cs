@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using Support;
@@ -9,7 +7,8 @@ namespace WpfApplication1
 {
     /// <summary>
     /// The MainWindow members the other parts use and no file declared, written from their
-    /// callers and from the members beside them that nothing else calls.
+    /// callers and from the members beside them that nothing else calls. Those whose work or
+    /// data no file gives throw NotSupportedException, naming what is missing.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -34,10 +33,16 @@ namespace WpfApplication1
         /// </summary>
         private int min_step_day_d;
         /// <summary>
-        /// The external archive player callArchivePlayer starts; ApplyPageSettings sets it at
-        /// start-up.
+        /// The external archive player callArchivePlayer starts. No file names that program or
+        /// says where it lies, and nothing in the sources sets the path.
         /// </summary>
-        private string archivePlayerPath;
+        private string archivePlayerPath
+        {
+            get
+            {
+                throw new NotSupportedException("The archive player's path is not in the files: no file names the program callArchivePlayer starts or its folder.");
+            }
+        }
         /// <summary>
         /// The list tvOP_update (mode 1) rebinds to a container's view. The window's elements
         /// (MainWindow.g.i.cs) hold no such list, and nothing fills a container's view, so
@@ -120,24 +125,18 @@ namespace WpfApplication1
         }
 
         // Search button, second step; also the start of an auto-play that names a channel
-        // (Window_Loaded). The recorder gets the search calendar's day (the month zero-based, as
-        // ShowRedLetterDays sends it), the search mode, the selections in rowStates and the
-        // search range the range lists hold while they are enabled; the number of hits it
-        // answers is kept where page_btn_click keeps it, and page_btn_click's path for a panel
-        // it knows no name of (the first page) fetches and lists the first hits.
+        // (Window_Loaded): the record search goes to the recorder. Of its request the files give
+        // only the date part, which is built here as ShowRedLetterDays builds its own query's
+        // (same slots, same month offset). The request's length, and the places and forms of the
+        // search mode, the selections in rowStates and the search range, are in no file, so the
+        // search is not sent.
         internal void ApplyChannelSelection(object sender, RoutedEventArgs e)
         {
-            DateTime day = Calendar.SelectedDate ?? Calendar.DisplayDate;
-            List<string> request = new List<string> { day.Year.ToString(), (day.Month - 1).ToString(), day.Day.ToString(), modeComboBox.SelectedIndex.ToString() };
-            request.AddRange(rowStates);
-            foreach (ComboBox range in new ComboBox[] { dayRangeBox, monthRangeBox, timeComboBox, layoutComboBox })
-            {
-                request.Add(range.IsEnabled ? range.SelectedIndex.ToString() : "");
-            }
-            configValue = new VariantWrapper(request.Count);
-            dateArray = new VariantWrapper(request.ToArray());
-            columnIndexes[EmbeddedData.ReadInt32(14680)] = ReadConfigValue(valueIndex);
-            page_btn_click(new DockPanel(), null);
+            string[] yearMonth = new string[EmbeddedData.ReadInt32(14092)];
+            yearMonth[EmbeddedData.ReadInt32(14096)] = Calendar.DisplayDate.Year.ToString();
+            int month = Calendar.DisplayDate.Month - EmbeddedData.ReadInt32(14104);
+            yearMonth[EmbeddedData.ReadInt32(14100)] = month.ToString();
+            throw new NotSupportedException("The record search request is not in the files: ShowRedLetterDays gives its date part, but no file gives the request's length or the places and forms of the search mode, the channel and time selections (rowStates) and the search range.");
         }
 
         // Search button, last step: the hit list is drawn again from its items, as the expanders'
@@ -148,28 +147,17 @@ namespace WpfApplication1
         }
 
         // The archive search button (BuildArchivePanel). The archive channel checkboxes become
-        // their markers and one channel mask; with the archive calendar's day, the start time
-        // the three lists hold (their items' Tag is the bare number) and the duration, the
-        // request goes to the recorder through GetConfigValue, and LoadArchiveItems lists the
-        // files it answers.
+        // their markers. The record list request (GetRecordData, whose answer LoadArchiveItems
+        // lists) is in no file: the archive calendar's query (BuildArchiveCalendar) shows how
+        // the recorder takes a year and month, but nothing gives this request's length, order or
+        // the forms of its day, start time, duration and channel mask, so it is not sent.
         private void archiveSearch_btn_Click(object sender, RoutedEventArgs e)
         {
             for (int i = 0; i < channelCheckBoxes.Length; i++)
             {
                 archiveChannels[i] = MarkerOf(channelCheckBoxes[i]);
             }
-            DateTime day = EndDatePicker.SelectedDate ?? EndDatePicker.DisplayDate;
-            string[] request = { day.Year.ToString(), (day.Month - 1).ToString(), day.Day.ToString(), TagOf(hourComboBox), TagOf(minuteComboBox), TagOf(secondComboBox), durationTextBox.Text, ComputeWeightedSum(archiveChannels).ToString() };
-            selectedItemTag = new VariantWrapper(request.Length);
-            pendingItemTag = new VariantWrapper(request);
-            GetConfigValue(archiveIndex);
-            LoadArchiveItems();
-        }
-
-        private static string TagOf(ComboBox list)
-        {
-            ComboBoxItem item = list.SelectedItem as ComboBoxItem;
-            return item == null ? "" : (string)item.Tag;
+            throw new NotSupportedException("The archive record request is not in the files: no file gives the length or order of the request GetRecordData is sent for the archive list, nor the forms of its date, start time, duration and channel mask.");
         }
 
         // ProcessArchiveSearch, once deviceId holds the selected device and before the archive

@@ -13,11 +13,12 @@ namespace WpfApplication1
         }
 
         /// <summary>
-        /// A stored camera title as the tree shows it: without surrounding blanks.
+        /// A stored camera title as the tree shows it: as it is stored (the live program's
+        /// get_cameraTitle returns its stored title the same way).
         /// </summary>
         public static string validateCameraName(string name)
         {
-            return name.Trim();
+            return name;
         }
     }
 }
