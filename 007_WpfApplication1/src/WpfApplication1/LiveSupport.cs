@@ -289,19 +289,40 @@ namespace WpfApplication1
         public string Streaming_File_Path = "Streaming";
     }
 
-    /// <summary>E-map view settings: the expanded state and the selected page's window count.</summary>
+    /// <summary>
+    /// E-map view settings: the expanded state and the selected page's window count. No file
+    /// sets them, so a reader stops here.
+    /// </summary>
     internal sealed class ViewSetting_Manager
     {
         public static readonly ViewSetting_Manager Instance = new ViewSetting_Manager();
-        public int expanded_emap;
-        public int selectedWindowNumber;
+        public int expanded_emap
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map panel's expanded state (ViewSetting_Manager.expanded_emap) is set by no file.");
+            }
+        }
+        public int selectedWindowNumber
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map page's window count (ViewSetting_Manager.selectedWindowNumber) is set by no file.");
+            }
+        }
     }
 
     internal static class GlobalVar
     {
         public static class GlobalValue
         {
-            public static int connected_cam;
+            public static int connected_cam
+            {
+                get
+                {
+                    throw new NotSupportedException("The live window's count of connected cameras (GlobalVar.GlobalValue.connected_cam) is set by no file.");
+                }
+            }
             public static string WINDOWBAR_TEXTCOLOR = "#FFFFFFFF";
         }
     }

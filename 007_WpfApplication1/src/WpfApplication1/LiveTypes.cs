@@ -202,8 +202,26 @@ namespace CMSLive.Modules.EmapXml
     /// <summary>Node names of an e-map scene file: the scene, its response count and its response names.</summary>
     public class SceneModuleSyncParent
     {
-        public class SceneName { public override string ToString() { return "SceneName"; } }
-        public class SceneReponseCount { public override string ToString() { return "SceneReponseCount"; } }
-        public class ReponseName { public override string ToString() { return "ReponseName"; } }
+        public class SceneName
+        {
+            public override string ToString()
+            {
+                return "SceneName";
+            }
+        }
+        public class SceneReponseCount
+        {
+            public override string ToString()
+            {
+                return "SceneReponseCount";
+            }
+        }
+        public class ReponseName
+        {
+            public override string ToString()
+            {
+                return "ReponseName";
+            }
+        }
     }
 }

@@ -68,7 +68,13 @@ namespace WpfApplication1
         internal int gridRows;
         internal int gridColumns;
         internal int ratioAlternate;
-        internal int nFullscreen;
+        internal int nFullscreen
+        {
+            get
+            {
+                throw new NotSupportedException("The full-screen status the viewer is given with the cross-screen rectangle (MainWindow.nFullscreen) is set by no file.");
+            }
+        }
         internal int currentState;
         internal int lastState;
         internal int lastMode;
@@ -84,8 +90,22 @@ namespace WpfApplication1
         internal int emap2wayState;
         internal int lastLevel;
         internal int cameraCountSetting;
-        internal int present_tabIndex;
-        internal int present_webcastIndex;
+        // The right-clicked view's slot and camera field, read as the live window's twin menu
+        // (sub_live_window.video_right_menu_instant_playback) reads its own.
+        internal int present_tabIndex
+        {
+            get
+            {
+                return BlobReader.ReadInt32(5160);
+            }
+        }
+        internal int present_webcastIndex
+        {
+            get
+            {
+                return BlobReader.ReadInt32(5164);
+            }
+        }
         internal int reconnectDelay;
         internal int retryCount;
         internal int baudSetting;
@@ -106,7 +126,13 @@ namespace WpfApplication1
         internal bool jsTestStarted;
         internal bool camNamesShown;
         internal bool dvrListSuppressed;
-        internal bool isTabSwitchSuppressed;
+        internal bool isTabSwitchSuppressed
+        {
+            get
+            {
+                throw new NotSupportedException("The flag that lets a tab change skip the channel reload (MainWindow.isTabSwitchSuppressed) is set by no file.");
+            }
+        }
         internal bool isDragging;
         public int selectedLangID;
         public string AppKey;
@@ -116,10 +142,22 @@ namespace WpfApplication1
         internal bool emapExpanded;
         internal int columnCount;
         internal int currentPage;
-        internal int rowCount;
+        internal int rowCount
+        {
+            get
+            {
+                throw new NotSupportedException("The number of icons an e-map page takes (MainWindow.rowCount) is set by no file.");
+            }
+        }
         internal double scaleX;
         internal double scaleY;
-        internal double scaleFactor;
+        internal double scaleFactor
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map zoom factor (MainWindow.scaleFactor) is set by no file.");
+            }
+        }
         internal double baseWidth;
         internal double baseHeight;
         internal Point lastMousePosition;
@@ -161,7 +199,13 @@ namespace WpfApplication1
                 return BlobReader.ReadInt32(28376);
             }
         }
-        internal int refreshInterval;
+        internal int refreshInterval
+        {
+            get
+            {
+                throw new NotSupportedException("The interval of the e-map layout save (MainWindow.refreshInterval) is set by no file.");
+            }
+        }
         internal int maxRetries;
     }
 }

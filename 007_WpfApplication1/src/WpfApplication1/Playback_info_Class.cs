@@ -32,7 +32,10 @@ namespace WpfApplication1
         public Process process { get { return pInfo; } set { pInfo = value; } }
         public int viewHandle;
 
-        public int getDeviceIndex() { return dvID; }
+        public int getDeviceIndex()
+        {
+            return dvID;
+        }
 
         /// <summary>Ends the playback program.</summary>
         public void stopVideoCapture()

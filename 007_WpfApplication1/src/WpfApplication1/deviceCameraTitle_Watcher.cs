@@ -337,7 +337,10 @@ namespace WpfApplication1
         /// <summary>True when a title changed since the last pass (is_camTitle_changed).</summary>
         public bool IsChanged { get { return is_camTitle_changed(); } }
 
-        public string GetTitle(int dvID, int camID) { return get_cameraTitle(dvID, camID); }
+        public string GetTitle(int dvID, int camID)
+        {
+            return get_cameraTitle(dvID, camID);
+        }
 
         /// <summary>The title of a camera number in the first device that has one.</summary>
         public string this[int camID]
@@ -368,7 +371,13 @@ namespace WpfApplication1
         }
 
         // A device was added or edited: the titles are read again at once.
-        public void refresh() { update_camTitle_ASAP(); }
-        public void AddStack() { update_camTitle_ASAP(); }
+        public void refresh()
+        {
+            update_camTitle_ASAP();
+        }
+        public void AddStack()
+        {
+            update_camTitle_ASAP();
+        }
     }
 }

@@ -199,7 +199,13 @@ namespace WpfApplication1
         public string login_id { get { return user_acc; } set { user_acc = value; } }
         public string login_pw { get { return user_passwd; } set { user_passwd = value; } }
         public int scene_count { get { return totalCH; } set { totalCH = value; } }
-        public int GetState(int ch) { return chStatMod(ch); }
-        public void SetStatus(int ch, int stat) { chStatMod(ch, stat); }
+        public int GetState(int ch)
+        {
+            return chStatMod(ch);
+        }
+        public void SetStatus(int ch, int stat)
+        {
+            chStatMod(ch, stat);
+        }
     }
 }

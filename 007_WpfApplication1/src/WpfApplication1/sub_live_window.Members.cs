@@ -21,8 +21,11 @@ namespace WpfApplication1
             S_UNKNOWN = 4,
         }
 
-        /// <summary>Non-zero: the snapshot upload keeps the program running until it ends.</summary>
-        private int uploadEnable;
+        /// <summary>
+        /// Non-zero: the snapshot upload keeps the program running until it ends, as the main
+        /// window's twin upload does (MainWindow.OnViewSnapshot sets IsBackground from 1 == 1).
+        /// </summary>
+        private int uploadEnable = 1;
 
         [DllImport("user32.dll")]
         private static extern bool IsWindow(IntPtr hWnd);

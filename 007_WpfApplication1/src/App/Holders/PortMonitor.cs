@@ -261,7 +261,13 @@ namespace WpfApplication1
             }
         }
 
-        public Int32[] getPorts() { return newRtspPort; }
-        public Int32[] getStatus() { return DeviceIds; }
+        public Int32[] getPorts()
+        {
+            return newRtspPort;
+        }
+        public Int32[] getStatus()
+        {
+            return DeviceIds;
+        }
     }
 }
