@@ -3,7 +3,8 @@
 // reports through Windows' HID API and learns of plugged devices from WM_DEVICECHANGE. This
 // stand-in has only the members CMSLive calls and finds the device through Linux's hidraw
 // interface: /sys/class/hidraw/*/device/uevent names each device's vendor and product id, and
-// /dev/hidrawN delivers its input reports.
+// /dev/hidrawN delivers its input reports. Where there is no hidraw interface, Windows included, it
+// finds no device.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
