@@ -3,10 +3,8 @@ using System.Windows;
 
 namespace WpfApplication1
 {
-    // The live view's constant tables. Numbers that index a record (a row of cameraSqeID, a field
-    // of a device record, nStat) or name a state are the program's own values; the texts and
-    // image paths the windows show are language resources (LiveText), which the repository does
-    // not hold.
+    // The live view's constant tables. The texts and image paths the windows show are language
+    // resources (LiveText), which the repository does not hold.
 
     /// <summary>
     /// A text or image path of the live view, looked up by its name in the language resources
@@ -80,15 +78,60 @@ namespace WpfApplication1
         public static int MaximumStackCount { get { return global::App.Holders.BlobReader.ReadInt32(14180); } }
         public static string Directory { get { return global::App.Holders.StringTable.GetString(18269); } }
 
-        // E-map camera rotation: the icon's view cone turns in STEP_ROTATION steps from CAM_CV1
-        // to CAM_CV2 and wraps round.
-        public const string PLUS = "+";
-        public const string MINUS = "-";
+        // E-map camera rotation (ApplyCameraRotation): the keys the rotate button passes, the
+        // angle before a turn, the step and the angles it wraps at. No file gives them.
+        public static string PLUS
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map camera rotation's key for the right button (Define.PLUS) is not in the files.");
+            }
+        }
+
+        public static string MINUS
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map camera rotation's key for the left button (Define.MINUS) is not in the files.");
+            }
+        }
+
         public const int RIGHT_BUTTON_DOWN = (int)System.Windows.Input.MouseButton.Right;
-        public const int NOMAL_ROTATION_VALUE = 0;
-        public const int STEP_ROTATION = 1;
-        public const int CAM_CV1 = 0;
-        public const int CAM_CV2 = 7;
+
+        public static int NOMAL_ROTATION_VALUE
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map camera icon's angle before a turn (Define.NOMAL_ROTATION_VALUE) is not in the files.");
+            }
+        }
+
+        public static int STEP_ROTATION
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map camera icon's rotation step (Define.STEP_ROTATION) is not in the files.");
+            }
+        }
+
+        public static int CAM_CV1
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map camera icon's angle the right-button turn wraps to (Define.CAM_CV1) is not in the files.");
+            }
+        }
+
+        public static int CAM_CV2
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map camera icon's angle the left-button turn wraps to (Define.CAM_CV2) is not in the files.");
+            }
+        }
+
+        // The panel count a delete needs to exceed, as imgDelete_all_MouseUp tests it
+        // (MainWindow.8.xaml.cs).
         public const int StackPanelLength_Min = 0;
 
         public static string PTZ_NORMAL { get { return LiveText.Get("PTZ_NORMAL"); } }
@@ -173,29 +216,37 @@ namespace WpfApplication1
         public class Constants
         {
             /// <summary>Indexes into nStat and the camera rows, and the view states.</summary>
-            public enum UICONSTANTS
+            public static class UICONSTANTS
             {
-                FALSE = 0,
-                TRUE = 1,
-                ENCODER = 0,
-                MENU_TYPE = 1,
-                DEVICEID = 2,
-                SEQ_CAMERA_ID = 11,
-                CAMERA_INFO = 1,
-                CAMERA_NUMBER_INDEX = 3,
-                CAMERA_STATUS_INDEX = 4,
-                GRID_ARCHIVE_PLAYBACK = 2,
-                MENULIVEVIEW = 1,
-                VIEW_ONE = 1,
-                PLAY = 0,
-                CLOSE = 0,
-                TWOWAY = 4,
-                TWOWAY_FAILED = -1,
-                ZOOM = 1,
-                PREVIOUS_PAGE = -1,
-                ACTIVE_CHANNEL = 1,
-                NO_ACTIVE_CHANNEL = -1,
-                INVALID_CAMERA = -1,
+                public const int FALSE = 0;
+                public const int TRUE = 1;
+                public const int ENCODER = 0;
+                public const int MENU_TYPE = 1;
+                public const int DEVICEID = 2;
+                public const int CAMERA_INFO = 1;
+                public const int CAMERA_NUMBER_INDEX = 3;
+                public const int CAMERA_STATUS_INDEX = 4;
+                public const int GRID_ARCHIVE_PLAYBACK = 2;
+                public const int MENULIVEVIEW = 1;
+                public const int VIEW_ONE = 1;
+                public const int PLAY = 0;
+                public const int CLOSE = 0;
+                public const int TWOWAY = 4;
+                public const int TWOWAY_FAILED = -1;
+                public const int ZOOM = 1;
+                public const int PREVIOUS_PAGE = -1;
+                public const int ACTIVE_CHANNEL = 1;
+                public const int NO_ACTIVE_CHANNEL = -1;
+                public const int INVALID_CAMERA = -1;
+
+                // The camera row's field the PTZ commands read as Define.SqeIndex.
+                public static int SEQ_CAMERA_ID
+                {
+                    get
+                    {
+                        return Define.SqeIndex;
+                    }
+                }
             }
         }
 
@@ -231,7 +282,19 @@ namespace WpfApplication1
     }
 
     /// <summary>Fields of a camera row (cameraSqeID[n]).</summary>
-    internal enum CameraItem { Group = 0, DeviceIndex = 1, Sqe = 11, Port = 5, ip = 2 }
+    internal static class CameraItem
+    {
+        public const int Group = 0, DeviceIndex = 1, Port = 5, ip = 2;
+
+        // The field the PTZ commands read as Define.SqeIndex.
+        public static int Sqe
+        {
+            get
+            {
+                return Define.SqeIndex;
+            }
+        }
+    }
 
     /// <summary>Fields of a quad-view row and of the device record it names.</summary>
     internal enum QuadViewItem { DeviceIndex = 1, Ip = 2, ip = 2, Port = 3 }
@@ -281,11 +344,24 @@ namespace WpfApplication1
         public const int CAM_ICON_TYPE_NORMAL = 0;
     }
 
-    /// <summary>Size of an e-map camera control.</summary>
+    /// <summary>Size of the picture of a page in the e-map page list (MainWindow.BuildPageList).</summary>
     internal static class DEFINE
     {
-        public const double CONTROL_WIDTH = 160;
-        public const double CONTROL_HEIGHT = 120;
+        public static double CONTROL_WIDTH
+        {
+            get
+            {
+                throw new NotSupportedException("The width of an e-map page's picture in the page list (DEFINE.CONTROL_WIDTH) is not in the files.");
+            }
+        }
+
+        public static double CONTROL_HEIGHT
+        {
+            get
+            {
+                throw new NotSupportedException("The height of an e-map page's picture in the page list (DEFINE.CONTROL_HEIGHT) is not in the files.");
+            }
+        }
     }
 
     /// <summary>Key names of the FTP snapshot-upload preset: the names the settings dialog (FTP_setting) stores them under.</summary>

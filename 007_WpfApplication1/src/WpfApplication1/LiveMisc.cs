@@ -19,8 +19,21 @@ namespace CMSLive.Control
     /// <summary>Names of the version-check settings (MainWindow.22).</summary>
     internal static class SettingKey
     {
-        public const string version = "version";
-        public const string checkupdate = "checkupdate";
+        public static string version
+        {
+            get
+            {
+                throw new System.NotSupportedException("The setting name of the stored program version (SettingKey.version) is not in the files.");
+            }
+        }
+
+        public static string checkupdate
+        {
+            get
+            {
+                throw new System.NotSupportedException("The setting name of the next update-check date (SettingKey.checkupdate) is not in the files.");
+            }
+        }
     }
 }
 

@@ -302,7 +302,15 @@ namespace WpfApplication1
         public static class GlobalValue
         {
             public static int connected_cam;
-            public static string WINDOWBAR_TEXTCOLOR = "#FFFFFFFF";
+
+            /// <summary>The colour of a live window's view titles and numbers.</summary>
+            public static string WINDOWBAR_TEXTCOLOR
+            {
+                get
+                {
+                    throw new NotSupportedException("The colour of a live window's view titles and numbers (GlobalVar.GlobalValue.WINDOWBAR_TEXTCOLOR) is not in the files.");
+                }
+            }
         }
     }
 

@@ -22,13 +22,70 @@ namespace WpfApplication1
         // string RebuildTree joins them with; a device's parameter text joins its values with
         // glob_para_splitter.
         internal string glob_tag_splitter = StringTable.GetString(8589);
-        internal string glob_para_splitter = ",";
 
-        // Relay-output states of the relay buttons (RelayControl.xaml.cs): off, on, pulse, hold.
-        internal const int A8 = 0, B8 = 1, D8 = 2, E8 = 3;
+        internal string glob_para_splitter
+        {
+            get
+            {
+                throw new NotSupportedException("The separator of a device's tree parameter text (MainWindow.glob_para_splitter) is not in the files.");
+            }
+        }
+
+        // The requests tDvCamera_MouseDoubleClick (RelayControl.xaml.cs) passes ApplyCameraState
+        // before and after it swaps two views; no file gives their values.
+        internal static int A8
+        {
+            get
+            {
+                return ViewRequestNotInFiles("A8");
+            }
+        }
+
+        internal static int B8
+        {
+            get
+            {
+                return ViewRequestNotInFiles("B8");
+            }
+        }
+
+        internal static int D8
+        {
+            get
+            {
+                return ViewRequestNotInFiles("D8");
+            }
+        }
+
+        internal static int E8
+        {
+            get
+            {
+                return ViewRequestNotInFiles("E8");
+            }
+        }
+
+        private static int ViewRequestNotInFiles(string name)
+        {
+            throw new NotSupportedException("The view request " + name + " that tDvCamera_MouseDoubleClick passes ApplyCameraState is not in the files.");
+        }
 
         // Offsets into iconFileNames of the rotation and the logo icons.
-        internal const int CAM_CV = 0, LOGO = 8;
+        internal static int CAM_CV
+        {
+            get
+            {
+                throw new NotSupportedException("The offset of the rotation icons in iconFileNames (MainWindow.CAM_CV) is not in the files.");
+            }
+        }
+
+        internal static int LOGO
+        {
+            get
+            {
+                throw new NotSupportedException("The offset of the logo icons in iconFileNames (MainWindow.LOGO) is not in the files.");
+            }
+        }
         internal string iconFolder = "";
         internal string[] iconFileNames = new string[0];
 
@@ -40,7 +97,16 @@ namespace WpfApplication1
         internal const string STRING_WARNING = "Warning";
 
         internal string AssemblyVersion = typeof(MainWindow).Assembly.GetName().Version.ToString();
-        internal string baseUrl = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "emap");
+
+        /// <summary>The folder the e-map layout files are kept in.</summary>
+        internal string baseUrl
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map layout folder (MainWindow.baseUrl) is not in the files.");
+            }
+        }
+
         internal string appTitle = "";
         internal string[] imageStr = new string[1];
 
@@ -373,7 +439,7 @@ namespace WpfApplication1
             throw new NotSupportedException("The e-map layout file's name " + name + " is in the string table, which is not shipped.");
         }
 
-        /// <summary>The most views a live window shows.</summary>
+        /// <summary>The most views a live window shows, the live window's own MaxWindowCount (sub_live_window.xaml.cs).</summary>
         public const int MAX_CAMERA_COUNT = 64;
 
         internal DvrDeviceManager _dvr_Device_Manager = new DvrDeviceManager();
@@ -689,12 +755,12 @@ namespace WpfApplication1
 
         private void onGisaHover(object sender, MouseEventArgs e)
         {
-            ((TreeViewItem)sender).Opacity = 1.0;
+            throw new NotSupportedException("What a bottom camera item does when the pointer enters it (onGisaHover) is not in the files.");
         }
 
         private void outGisaHover(object sender, MouseEventArgs e)
         {
-            ((TreeViewItem)sender).Opacity = 0.6;
+            throw new NotSupportedException("What a bottom camera item does when the pointer leaves it (outGisaHover) is not in the files.");
         }
 
         /// <summary>Opens playback of the selected device.</summary>

@@ -12,11 +12,26 @@ namespace WpfApplication1
     /// <summary>Names and icon record of the device tree's layers.</summary>
     internal static class globals
     {
+        /// <summary>The caption of tvOP_create's error report, the one the camera checks give their alerts (MainWindow.4.cs).</summary>
         public const string splash_title = "CMS";
-        /// <summary>Fields of a device layer's icon record, joined by the tree's parameter splitter.</summary>
-        public const string global_tvDeviceLayout_icon = "layout,device,group,camera,title,device";
-        /// <summary>The property the device layer's children are sorted by.</summary>
-        public const string global_tvDeviceLayout_titleName_t1 = "Header";
+
+        /// <summary>The device layer's icon record, which tvOP_create splits to tag a device item.</summary>
+        public static string global_tvDeviceLayout_icon
+        {
+            get
+            {
+                throw new NotSupportedException("The device layer's icon record (globals.global_tvDeviceLayout_icon) is not in the files.");
+            }
+        }
+
+        /// <summary>The text tvOP_create takes the sort property of a device layer's children from.</summary>
+        public static string global_tvDeviceLayout_titleName_t1
+        {
+            get
+            {
+                throw new NotSupportedException("The device layer's title-name text (globals.global_tvDeviceLayout_titleName_t1) is not in the files.");
+            }
+        }
     }
 
     internal static class incl_common
@@ -118,12 +133,12 @@ namespace WpfApplication1
 
         public static string[] split_string_to_array(string text)
         {
-            return text.Split(',');
+            throw new NotSupportedException("The separator split_string_to_array splits a device layer's record at is not in the files.");
         }
 
         public static string Remove_separator(string text)
         {
-            return text.Replace(",", "");
+            throw new NotSupportedException("The separator Remove_separator takes out of a device layer's text is not in the files.");
         }
 
         public static void WriteLoggingFile(MainWindow window, string title, string message)
