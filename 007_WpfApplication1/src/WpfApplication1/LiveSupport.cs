@@ -323,7 +323,15 @@ namespace WpfApplication1
                     throw new NotSupportedException("The live window's count of connected cameras (GlobalVar.GlobalValue.connected_cam) is set by no file.");
                 }
             }
-            public static string WINDOWBAR_TEXTCOLOR = "#FFFFFFFF";
+
+            /// <summary>The colour of a live window's view titles and numbers.</summary>
+            public static string WINDOWBAR_TEXTCOLOR
+            {
+                get
+                {
+                    throw new NotSupportedException("The colour of a live window's view titles and numbers (GlobalVar.GlobalValue.WINDOWBAR_TEXTCOLOR) is not in the files.");
+                }
+            }
         }
     }
 
