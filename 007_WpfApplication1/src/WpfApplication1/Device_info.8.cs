@@ -94,19 +94,21 @@ namespace WpfApplication1
             return get_device_info(id);
         }
 
+        /// <summary>A device's name, read as the device menu's delete reads it (MenuDeleteDeviceClick).</summary>
         public string GetDeviceName(int id)
         {
-            return get_device_info(id)[1];
+            return group_device_name_op(id, BlobReader.ReadInt32(21372), "", BlobReader.ReadInt32(21376));
         }
 
         public string cfDevName(int id)
         {
-            return get_device_info(id)[1];
+            return group_device_name_op(id, BlobReader.ReadInt32(21372), "", BlobReader.ReadInt32(21376));
         }
 
+        /// <summary>A device's type, read as the camera drop reads it (MainWindow.34).</summary>
         public string GetCamDevType(int id)
         {
-            return get_basic_info()[3];
+            return group_device_name_op(id, BlobReader.ReadInt32(22048), "", BlobReader.ReadInt32(22052));
         }
 
         public string getCameraPartialUid(int id)
@@ -196,9 +198,17 @@ namespace WpfApplication1
             return group_device_name_op(gid, mode, name, type);
         }
 
+        /// <summary>
+        /// A group's header, read as the tree build reads the header text of a group's item
+        /// (RebuildTree). The store holds no picture of a group.
+        /// </summary>
         public string getgpIndex_info_single(int gid, string name, bool header, bool picture)
         {
-            return group_device_name_op(gid, picture ? 1 : 0, name, 0);
+            if (picture || !header)
+            {
+                throw new NotSupportedException("Device_info.getgpIndex_info_single: the store holds only a group's header; a group's picture is not in the files.");
+            }
+            return group_device_name_op(gid, BlobReader.ReadInt32(17816), name, BlobReader.ReadInt32(17820));
         }
 
         public int addGpIndex(int gid, int[][] cameras, int mode)
@@ -335,10 +345,10 @@ namespace WpfApplication1
             return int.TryParse(attribute, out id) ? get_device_info(id) : new string[0];
         }
 
-        /// <summary>Counts of the group tree: the number of groups and of devices.</summary>
+        /// <summary>The check the add-device menu makes before its dialog opens: the device limit (deviceLimitationChk).</summary>
         public int[] get_selected_treeview_info()
         {
-            return new int[] { get_group_list().Length, getDeviceCountInReg() };
+            return deviceLimitationChk();
         }
 
         /// <summary>The address (through the P2P tunnel) a device is reached on.</summary>

@@ -53,10 +53,14 @@ namespace EVO_Common.DAO
             return store.cmsLoginOP(0, user, password) == "ok_login" ? (int)LoginParts.LoginSuccess : (int)LoginParts.LoginFail;
         }
 
-        /// <summary>Stores the chosen language's list position (Device_info.langIDop, mode 1 writes).</summary>
+        /// <summary>
+        /// Stores the chosen language's list position in the loaded store (Device_info.langIDop, with
+        /// the write operation its writer, AccessDwordValue, tests for).
+        /// </summary>
         public static void UpdateSelectLanguageID(Device_info device, int user, string languageId)
         {
-            device.langIDop(1, int.Parse(languageId));
+            Device_info store = MainWindow.GetInstance().deviceInfo;
+            store.langIDop(global::App.Holders.BlobReader.ReadInt32(11992), int.Parse(languageId));
         }
     }
 

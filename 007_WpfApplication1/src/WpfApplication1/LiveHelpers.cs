@@ -113,11 +113,15 @@ namespace WpfApplication1
             return General.ToInt(text);
         }
 
-        /// <summary>Address, port, user and password of the device (Device_Info_Index order).</summary>
+        /// <summary>
+        /// Address, port, user and password of the device (Device_Info_Index order), read from its
+        /// record at the offsets the device menu's reboot reads them at to log into the device
+        /// (Menu_reboot_device_Click).
+        /// </summary>
         public static string[] getAuthInfo_device_subcode(Device_info deviceInfo, int deviceId)
         {
             string[] d = deviceInfo.get_device_info(deviceId);
-            return new string[] { d[2], d[3], d[4], d[5] };
+            return new string[] { d[BlobReader.ReadInt32(21220)], d[BlobReader.ReadInt32(21224)], d[BlobReader.ReadInt32(21228)], d[BlobReader.ReadInt32(21232)] };
         }
     }
 

@@ -27,8 +27,12 @@ namespace CMSLive.Control
 namespace CMSLive.Model
 {
     /// <summary>
-    /// Fields of an e-map device record (eMap_deviceStatus). The record is the device store's
-    /// (Device_info.get_device_info): flag, name, address, port, user, password, channel count.
+    /// Fields of an e-map device record (eMap_deviceStatus), the device store's record
+    /// (Device_info.get_device_info). The first field holds the store's marker of a found device
+    /// (ReadRegistryValue, BuildDeviceInfo); the others are read at the offsets the main window
+    /// reads the same fields of that record at: the viewer's address, user and password
+    /// (MainWindow.35), the web page's port (Menu_open_web_Click) and the channel count
+    /// (Menu_open_in_subwindow_Click).
     /// </summary>
     internal static class Config
     {
@@ -40,11 +44,47 @@ namespace CMSLive.Model
                 return WpfApplication1.Define.ID_DEVICE_INFO;
             }
         }
-        public const int eMap_devIP = 2;
-        public const int eMap_web = 3;
-        public const int eMap_rtsp = 3;
-        public const int eMap_user = 4;
-        public const int eMap_password = 5;
-        public const int eMap_chNum = 6;
+        public static int eMap_devIP
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(22248);
+            }
+        }
+        public static int eMap_web
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(21196);
+            }
+        }
+        public static int eMap_rtsp
+        {
+            get
+            {
+                throw new System.NotSupportedException("The RTSP port's field of the device record (Config.eMap_rtsp) is not in the files: no file reads an RTSP port from the store's record.");
+            }
+        }
+        public static int eMap_user
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(22256);
+            }
+        }
+        public static int eMap_password
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(22260);
+            }
+        }
+        public static int eMap_chNum
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(21284);
+            }
+        }
     }
 }

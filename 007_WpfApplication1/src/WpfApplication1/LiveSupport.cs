@@ -96,10 +96,13 @@ namespace WpfApplication1
                 return ocx.SetActiveCH(channel);
             }
 
-            /// <summary>The layout (split count) a play-state value stands for.</summary>
+            /// <summary>
+            /// The layout a play-state value stands for: the root of its split count, truncated, as
+            /// the live window's playlist event takes it (sub_live_window.10).
+            /// </summary>
             public static string asf_GetLayout(int play)
             {
-                return play.ToString();
+                return ((int)Math.Sqrt(play)).ToString();
             }
         }
     }

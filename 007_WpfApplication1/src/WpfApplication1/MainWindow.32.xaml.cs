@@ -12,7 +12,7 @@ namespace WpfApplication1
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// Adds a recorder through the modal dialog. When the selected tree entry matches the
+        /// Adds a recorder through the modal dialog. When the store's device check gives the
         /// checked value, it shows a message and opens no dialog.
         /// </summary>
         private void Menu_AddDevice_Click(object sender, RoutedEventArgs e)

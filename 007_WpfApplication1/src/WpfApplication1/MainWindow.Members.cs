@@ -29,8 +29,20 @@ namespace WpfApplication1
 
         // Offsets into iconFileNames of the rotation and the logo icons.
         internal const int CAM_CV = 0, LOGO = 8;
-        internal string iconFolder = "";
-        internal string[] iconFileNames = new string[0];
+        internal string iconFolder
+        {
+            get
+            {
+                throw new NotSupportedException("The folder of the rotation and logo icons (MainWindow.iconFolder) is not in the files.");
+            }
+        }
+        internal string[] iconFileNames
+        {
+            get
+            {
+                throw new NotSupportedException("The file names of the rotation and logo icons (MainWindow.iconFileNames) are not in the files.");
+            }
+        }
 
         // ViewerStatus result that means the viewer runs without a licence.
         internal const int NoLicense = -1;
@@ -465,15 +477,10 @@ namespace WpfApplication1
                 m_view_ocx.StopStreamByCH(viewId);
         }
 
-        /// <summary>
-        /// The event list's playback of an alarm: the playback program for the device the alarm
-        /// came from, as the device menu's playback opens it; the main view (0) when no device in
-        /// the tree has the sender's address.
-        /// </summary>
+        /// <summary>The event list's playback of the device an alarm came from.</summary>
         private void call_Playback(EventListObj row)
         {
-            int deviceId = EventList.FindDeviceId(deviceInfo, row);
-            new WindowPlayBack(this, deviceId < 0 ? null : deviceId.ToString(), null);
+            throw new NotSupportedException("The playback of an alarm's device (MainWindow.call_Playback) is not in the files: the playback program takes a view id, and no file gives the view a device is played back in.");
         }
 
         // ---- handlers other code calls directly ----
@@ -697,10 +704,10 @@ namespace WpfApplication1
             ((TreeViewItem)sender).Opacity = 0.6;
         }
 
-        /// <summary>Opens playback of the selected device.</summary>
+        /// <summary>Opens the playback program, as the Playback menu does.</summary>
         private void showPlaybackCallPopup(object sender, object state, EventArgs e)
         {
-            new WindowPlayBack(this, deviceView(lastSelectedItemUid), null);
+            Menu_playback_Click(sender, null);
         }
 
         /// <summary>Rebuilds the device tree after a device was edited.</summary>
@@ -742,8 +749,7 @@ namespace WpfApplication1
         /// <summary>Clears the motion overlay of a view.</summary>
         private void motionDraw(object sender, int view)
         {
-            if (m_view_ocx != null)
-                m_view_ocx.SetGridOverlay(0, 0, 0, 0);
+            throw new NotSupportedException("The motion overlay of one view (MainWindow.motionDraw) is not in the files: the viewer's SetGridOverlay takes no view, and no file gives the overlay's values.");
         }
 
         /// <summary>Shows a device's status on its e-map icon.</summary>

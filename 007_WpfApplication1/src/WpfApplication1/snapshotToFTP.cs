@@ -175,38 +175,32 @@ namespace WpfApplication1
         public String Path { get { return saveDir; } set { saveDir = value; } }
         public String fileName { get { return filePath; } set { filePath = value; } }
 
-        // A live window's upload reads the FTP settings where the settings dialog (FTP_setting)
-        // stored them: the main window's loaded store.
-        private static string Setting(string key)
-        {
-            return CMS_registry.readRegistry(MainWindow.GetInstance().deviceInfo, key, 0);
-        }
+        // The upload settings of a device's event (device code, event type, index). The settings
+        // dialog (FTP_setting) stores one set for all devices and events; no file keeps them per
+        // device and event.
 
         /// <summary>Server address and port.</summary>
         public void getLocation(string code, string eventType, int index)
         {
-            ftpServ = Setting("FTP_SERVER_ADDR");
-            port = Setting("FTP_PORT");
+            throw new NotSupportedException("The FTP server of a device's event (snapshotToFTP.getLocation) is not in the files: no file keeps the upload settings per device code, event type and index.");
         }
 
         /// <summary>Account.</summary>
         public void getSnapShot(string code, string eventType, int index)
         {
-            acc = Setting("FTP_ACCOUNT");
+            throw new NotSupportedException("The FTP account of a device's event (snapshotToFTP.getSnapShot) is not in the files: no file keeps the upload settings per device code, event type and index.");
         }
 
         /// <summary>Password.</summary>
         public void getSnapShotDesc(string code, string eventType, int index)
         {
-            passwd = Setting("FTP_PWD");
+            throw new NotSupportedException("The FTP password of a device's event (snapshotToFTP.getSnapShotDesc) is not in the files: no file keeps the upload settings per device code, event type and index.");
         }
 
         /// <summary>Transfer mode and the remote folder.</summary>
         public void getSnapShotType(string code, string eventType, int index)
         {
-            transMode = Setting("FTP_MODE");
-            saveDirMode = Setting("FTP_DATA");
-            saveDir = Setting("FTP_SAVE_DIR");
+            throw new NotSupportedException("The FTP transfer mode and folder of a device's event (snapshotToFTP.getSnapShotType) are not in the files: no file keeps the upload settings per device code, event type and index.");
         }
 
         /// <summary>The snapshot file to upload.</summary>
