@@ -1,7 +1,6 @@
 // The main window snapshotToFTP.do_upload reports a failed transfer to, and the message box it
 // shows it in: do_upload shows the message through the window's Dispatcher, which runs it at once
-// here, and the message box keeps what was shown. The store members exist for the settings readers
-// in the same file, which the tests do not call.
+// here, and the message box keeps what was shown.
 using System;
 using System.Collections.Concurrent;
 
@@ -14,12 +13,6 @@ namespace WpfApplication1
     public class MainWindow
     {
         public Dispatcher Dispatcher = new Dispatcher();
-        public Device_info deviceInfo;
-
-        public static MainWindow GetInstance()
-        {
-            throw new NotSupportedException("The tests read no stored settings.");
-        }
     }
 
     public class Dispatcher
@@ -44,18 +37,6 @@ namespace WpfApplication1
         {
             Shown.Enqueue(text);
             return MessageBoxResult.OK;
-        }
-    }
-
-    public class Device_info
-    {
-    }
-
-    static class CMS_registry
-    {
-        public static string readRegistry(Device_info device, string key, int encrypt)
-        {
-            throw new NotSupportedException("The tests read no stored settings.");
         }
     }
 }

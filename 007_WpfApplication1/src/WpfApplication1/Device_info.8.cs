@@ -17,8 +17,8 @@ namespace WpfApplication1
         /// <summary>deviceStatOp's type: read or write the device status.</summary>
         public enum devCmdStat { STAT_SET_READ = 0, STAT_SET_WRITE = 1 }
 
-        /// <summary>The store the live view uses: the registry (mode 1).</summary>
-        public Device_info() : this(1)
+        /// <summary>The store the live view uses, in the mode the live window opens its own store in (sub_live_window.LoadDevice).</summary>
+        public Device_info() : this(BlobReader.ReadInt32(1408))
         {
         }
 

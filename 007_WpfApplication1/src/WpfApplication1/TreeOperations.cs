@@ -187,7 +187,7 @@ namespace WpfApplication1
         {
             TreeViewItem selected = window.treeView.SelectedItem as TreeViewItem;
             if (selected != null)
-                selected.Header = window.deviceInfo.get_device_info(uid)[1];
+                selected.Header = window.deviceInfo.GetDeviceName(uid);
         }
 
         public static string tvOP_getHeader(TreeViewItem item)
