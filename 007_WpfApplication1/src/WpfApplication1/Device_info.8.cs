@@ -102,7 +102,7 @@ namespace WpfApplication1
 
         public string cfDevName(int id)
         {
-            return group_device_name_op(id, BlobReader.ReadInt32(21372), "", BlobReader.ReadInt32(21376));
+            return GetDeviceName(id);
         }
 
         /// <summary>A device's type, read as the camera drop reads it (MainWindow.34).</summary>
