@@ -39,7 +39,7 @@ namespace CMS_Libs
                     // gpID 0 maps to "GPList\Group1". A missing key makes OpenSubKey return null,
                     // so SetValue throws and the catch logs it; the log tag
                     // (METHOD_NAME_DIRECT_DO_GP_OP) is in the string table, which is not shipped, so
-                    // the catch throws NotSupportedException before it returns RESULT_FAILED.
+                    // the catch throws NotSupportedException in place of returning RESULT_FAILED.
                     RegistryKey rkgp = appKey.OpenSubKey("GPList\\" + "Group" + (Convert.ToString(gpID + 1)), true);
                     rkgp.SetValue("SDK_DV", SDK_op_pce_id, RegistryValueKind.MultiString);
                     rkgp.SetValue("Display_DV", SDK_op, RegistryValueKind.MultiString);

@@ -220,24 +220,99 @@ namespace WpfApplication1
             {
                 public const int FALSE = 0;
                 public const int TRUE = 1;
-                public const int ENCODER = 0;
-                public const int MENU_TYPE = 1;
-                public const int DEVICEID = 2;
-                public const int CAMERA_INFO = 1;
-                public const int CAMERA_NUMBER_INDEX = 3;
-                public const int CAMERA_STATUS_INDEX = 4;
-                public const int GRID_ARCHIVE_PLAYBACK = 2;
-                public const int MENULIVEVIEW = 1;
                 public const int VIEW_ONE = 1;
                 public const int PLAY = 0;
                 public const int CLOSE = 0;
-                public const int TWOWAY = 4;
                 public const int TWOWAY_FAILED = -1;
                 public const int ZOOM = 1;
                 public const int PREVIOUS_PAGE = -1;
-                public const int ACTIVE_CHANNEL = 1;
                 public const int NO_ACTIVE_CHANNEL = -1;
                 public const int INVALID_CAMERA = -1;
+
+                // The nStat slots of the selected encoder, the menu type and the device, the menu
+                // types they are compared with and the two-way control code.
+                public static int ENCODER
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The nStat slot of the selected encoder (UICONSTANTS.ENCODER) is not in the files.");
+                    }
+                }
+
+                public static int MENU_TYPE
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The nStat slot of the menu type (UICONSTANTS.MENU_TYPE) is not in the files.");
+                    }
+                }
+
+                public static int DEVICEID
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The nStat slot of the device (UICONSTANTS.DEVICEID) is not in the files.");
+                    }
+                }
+
+                public static int GRID_ARCHIVE_PLAYBACK
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The menu type of the archive playback grid (UICONSTANTS.GRID_ARCHIVE_PLAYBACK) is not in the files.");
+                    }
+                }
+
+                public static int MENULIVEVIEW
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The menu type of the live view (UICONSTANTS.MENULIVEVIEW) is not in the files.");
+                    }
+                }
+
+                public static int TWOWAY
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The two-way audio control code (UICONSTANTS.TWOWAY) is not in the files.");
+                    }
+                }
+
+                // The nStat slot of the selected view, as the PTZ commands read it (Define.SpotIndex).
+                public static int ACTIVE_CHANNEL
+                {
+                    get
+                    {
+                        return Define.SpotIndex;
+                    }
+                }
+
+                // The camera row's mode and its status and channel fields, as the e-map camera
+                // drop reads them (MainWindow.13: GetCameraInfo, Status, Channel).
+                public static int CAMERA_INFO
+                {
+                    get
+                    {
+                        return global::App.Holders.BlobReader.ReadInt32(15068);
+                    }
+                }
+
+                public static int CAMERA_STATUS_INDEX
+                {
+                    get
+                    {
+                        return global::App.Holders.BlobReader.ReadInt32(15172);
+                    }
+                }
+
+                public static int CAMERA_NUMBER_INDEX
+                {
+                    get
+                    {
+                        return global::App.Holders.BlobReader.ReadInt32(15180);
+                    }
+                }
 
                 // The camera row's field the PTZ commands read as Define.SqeIndex.
                 public static int SEQ_CAMERA_ID
@@ -281,10 +356,42 @@ namespace WpfApplication1
         public const int CHANNEL_64 = 64;
     }
 
-    /// <summary>Fields of a camera row (cameraSqeID[n]).</summary>
+    /// <summary>Fields of a camera row (cameraSqeID[n]) and of the device record it names.</summary>
     internal static class CameraItem
     {
-        public const int Group = 0, DeviceIndex = 1, Port = 5, ip = 2;
+        public static int Group
+        {
+            get
+            {
+                throw new NotSupportedException("The camera row's field that tells a device's camera from a group's (CameraItem.Group) is not in the files.");
+            }
+        }
+
+        // The field the viewer start passes to get_device_info (MainWindow.35).
+        public static int DeviceIndex
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(22196);
+            }
+        }
+
+        // The device record's port and address, as the viewer start reads them (MainWindow.35).
+        public static int Port
+        {
+            get
+            {
+                return global::App.Holders.BlobReader.ReadInt32(22252);
+            }
+        }
+
+        public static int ip
+        {
+            get
+            {
+                return CMSLive.Model.Config.eMap_devIP;
+            }
+        }
 
         // The field the PTZ commands read as Define.SqeIndex.
         public static int Sqe
@@ -297,7 +404,40 @@ namespace WpfApplication1
     }
 
     /// <summary>Fields of a quad-view row and of the device record it names.</summary>
-    internal enum QuadViewItem { DeviceIndex = 1, Ip = 2, ip = 2, Port = 3 }
+    internal static class QuadViewItem
+    {
+        public static int DeviceIndex
+        {
+            get
+            {
+                throw new NotSupportedException("The quad-view row's device field (QuadViewItem.DeviceIndex) is not in the files.");
+            }
+        }
+
+        public static int Ip
+        {
+            get
+            {
+                throw new NotSupportedException("The quad-view row's address field (QuadViewItem.Ip) is not in the files.");
+            }
+        }
+
+        public static int ip
+        {
+            get
+            {
+                return CameraItem.ip;
+            }
+        }
+
+        public static int Port
+        {
+            get
+            {
+                return CameraItem.Port;
+            }
+        }
+    }
 
     /// <summary>Fields of a tree item's value list (MainWindow.getTreeValues).</summary>
     internal enum col { dev_idx = 1, ScrLocX = 5, ScrLocY = 6, ScrHeight = 7 }

@@ -75,7 +75,7 @@ namespace CMSLive.Model
         {
             get
             {
-                throw new System.NotSupportedException("The RTSP port's field of the device record (Config.eMap_rtsp) is not in the files: no file reads an RTSP port from the store's record.");
+                throw new System.NotSupportedException("The RTSP port's field of the device record (Config.eMap_rtsp) is not in the files: no file gives this record's RTSP field (PortMonitor reads RTSP ports from other records).");
             }
         }
         public static int eMap_user

@@ -242,7 +242,7 @@ namespace WpfApplication1
             return text == null ? "" : text.Text;
         }
 
-        /// <summary>The text at position index of a header ("name,count" gives "name" for 0).</summary>
+        /// <summary>The text at position index of a header split at glob_para_splitter; "" past the last part.</summary>
         private string Analysis(object header, int index)
         {
             string[] parts = Convert.ToString(header).Split(new string[] { glob_para_splitter }, StringSplitOptions.None);
@@ -770,10 +770,10 @@ namespace WpfApplication1
             throw new NotSupportedException("What a bottom camera item does when the pointer leaves it (outGisaHover) is not in the files.");
         }
 
-        /// <summary>Opens the playback program, as the Playback menu does.</summary>
+        /// <summary>The Playback panel's popup and the state it leaves after an expand or collapse.</summary>
         private void showPlaybackCallPopup(object sender, object state, EventArgs e)
         {
-            Menu_playback_Click(sender, null);
+            throw new NotSupportedException("What the Playback panel shows when it is expanded or collapsed, and the state it leaves (showPlaybackCallPopup), is not in the files.");
         }
 
         /// <summary>Rebuilds the device tree after a device was edited.</summary>

@@ -239,9 +239,10 @@ namespace WpfApplication1
             return ocx.SetAudioCH(ch);
         }
 
-        public static int BKChannelControl(this AxViewOCX ocx, int ch, int status, int audioType, int httpPort)
+        /// <summary>Two-way audio of a channel on or off; the audio type and HTTP port SetTwoWayAudioByCH needs are not in the files.</summary>
+        public static int BKChannelControl(this AxViewOCX ocx, int ch, int code, int onOff, int cameraNo)
         {
-            return ocx.SetTwoWayAudioByCH(ch, status, audioType, httpPort);
+            return NotInFiles("BKChannelControl (the audio type and HTTP port of two-way audio)");
         }
 
         /// <summary>Two-way audio on or off; the audio type SetTwoWayAudio needs is not in the files.</summary>

@@ -4,10 +4,10 @@ using App.Holders;
 namespace WpfApplication1
 {
     /// <summary>
-    /// Opens the playback program from the main window's Playback menu and Playback panel. The
-    /// program is the one the live windows start (sub_live_window.LaunchOrFocusPlayback), with
-    /// the same arguments: language id, app key, view id and, when given, a CSV file path. Without
-    /// a view id none is passed, and the playback program takes the one it stores.
+    /// Opens the playback program from the main window's Playback menu. The program is the one
+    /// the live windows start (sub_live_window.LaunchOrFocusPlayback), with the same arguments:
+    /// language id, app key, view id and, when given, a CSV file path. Without a view id none is
+    /// passed, and the playback program takes the one it stores.
     /// </summary>
     public class WindowPlayBack
     {

@@ -125,18 +125,12 @@ namespace WpfApplication1
         }
 
         // Search button, second step; also the start of an auto-play that names a channel
-        // (Window_Loaded): the record search goes to the recorder. Of its request the files give
-        // only the date part, which is built here as ShowRedLetterDays builds its own query's
-        // (same slots, same month offset). The request's length, and the places and forms of the
-        // search mode, the selections in rowStates and the search range, are in no file, so the
-        // search is not sent.
+        // (Window_Loaded): the record search goes to the recorder. No file gives its request:
+        // the request's length, its date, and the places and forms of the search mode, the
+        // selections in rowStates and the search range, so the search is not sent.
         internal void ApplyChannelSelection(object sender, RoutedEventArgs e)
         {
-            string[] yearMonth = new string[EmbeddedData.ReadInt32(14092)];
-            yearMonth[EmbeddedData.ReadInt32(14096)] = Calendar.DisplayDate.Year.ToString();
-            int month = Calendar.DisplayDate.Month - EmbeddedData.ReadInt32(14104);
-            yearMonth[EmbeddedData.ReadInt32(14100)] = month.ToString();
-            throw new NotSupportedException("The record search request is not in the files: ShowRedLetterDays gives its date part, but no file gives the request's length or the places and forms of the search mode, the channel and time selections (rowStates) and the search range.");
+            throw new NotSupportedException("The record search request is not in the files: no file gives the request's length, its date, or the places and forms of the search mode, the channel and time selections (rowStates) and the search range.");
         }
 
         // Search button, last step: the hit list is drawn again from its items, as the expanders'
