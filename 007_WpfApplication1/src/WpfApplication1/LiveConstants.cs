@@ -149,24 +149,62 @@ namespace WpfApplication1
     {
         public const int image_2way_init_state = 1;
         public const int image_2way_pressed_state = 0;
-        public const int audio_button_mouse_init = 1;
+        // The audio-on state: the state in which the viewer start restores the last volume
+        // (MainWindow.15), as the audio button does on entering it.
+        public static int audio_button_mouse_init { get { return global::App.Holders.BlobReader.ReadInt32(15836); } }
         public const int audio_button_mouse_pushed = 0;
         public const int MouseDown_flag = 1;
         public const int MouseUp_flag = 0;
         public const int Channel_num_Invalid = -1;
         public const int channel_not_register = -2;
-        public const int net_dsp_ver = 0;
+        public static int net_dsp_ver
+        {
+            get
+            {
+                throw new NotSupportedException("The audio type of the e-map's two-way audio (Register_words.net_dsp_ver) is not in the files.");
+            }
+        }
         public const int speak_value_init = 0;
         public const int speak_fail = -1;
-        public const int SnapShot_Channel_index = 0;
-        public const int SnapShot_Channel_alternate = 1;
         public const int snapshot_mode_index = 0;
-        public const int snapshot_mode_alternate = 1;
-        public const string snapshot_mode_key = "SnapshotMode";
+
+        // The snapshot types, the snapshot mode setting and its alternate mode are not in the files.
+        public static int SnapShot_Channel_index
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map snapshot's type (Register_words.SnapShot_Channel_index) is not in the files.");
+            }
+        }
+
+        public static int SnapShot_Channel_alternate
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map snapshot's alternate type (Register_words.SnapShot_Channel_alternate) is not in the files.");
+            }
+        }
+
+        public static int snapshot_mode_alternate
+        {
+            get
+            {
+                throw new NotSupportedException("The e-map snapshot's alternate mode (Register_words.snapshot_mode_alternate) is not in the files.");
+            }
+        }
+
+        public static string snapshot_mode_key
+        {
+            get
+            {
+                throw new NotSupportedException("The name of the e-map snapshot mode setting (Register_words.snapshot_mode_key) is not in the files: no file writes it.");
+            }
+        }
         public const int mute = 0;
         public const int soundlevel_mute = 0;
         public const int value_2 = 100;
-        public const int emap_default_index = 0;
+        // The AllocateSlot mode that frees a channel's slot (MainWindow.15).
+        public static int emap_default_index { get { return global::App.Holders.BlobReader.ReadInt32(15756); } }
 
         // The e-map page file's name around the page number is in the string table, which is not
         // shipped; the page's map picture is the node LoadIcons reads it from.
@@ -222,12 +260,43 @@ namespace WpfApplication1
                 public const int TRUE = 1;
                 public const int VIEW_ONE = 1;
                 public const int PLAY = 0;
-                public const int CLOSE = 0;
                 public const int TWOWAY_FAILED = -1;
-                public const int ZOOM = 1;
-                public const int PREVIOUS_PAGE = -1;
                 public const int NO_ACTIVE_CHANNEL = -1;
-                public const int INVALID_CAMERA = -1;
+
+                // The viewer codes the alarm list's buttons send (close, zoom in, zoom out) and the
+                // camera id of an empty camera row.
+                public static int CLOSE
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The viewer code that closes a device's view (UICONSTANTS.CLOSE) is not in the files.");
+                    }
+                }
+
+                public static int ZOOM
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The viewer code of the digital zoom-in (UICONSTANTS.ZOOM) is not in the files.");
+                    }
+                }
+
+                public static int PREVIOUS_PAGE
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The viewer code of the zoom-out and the viewer mode the alarm list starts the viewer in (UICONSTANTS.PREVIOUS_PAGE) are not in the files.");
+                    }
+                }
+
+                public static int INVALID_CAMERA
+                {
+                    get
+                    {
+                        throw new NotSupportedException("The camera id of an empty camera row (UICONSTANTS.INVALID_CAMERA) is not in the files.");
+                    }
+                }
+
 
                 // The nStat slots of the selected encoder, the menu type and the device, the menu
                 // types they are compared with and the two-way control code.
@@ -376,15 +445,17 @@ namespace WpfApplication1
             }
         }
 
-        // The device record's port and address, as the viewer start reads them (MainWindow.35).
+        // TryResolveCamera reads the port on the camera row before the device record, and no file
+        // reads a camera row's port.
         public static int Port
         {
             get
             {
-                return global::App.Holders.BlobReader.ReadInt32(22252);
+                throw new NotSupportedException("The camera row's port field (CameraItem.Port) is not in the files.");
             }
         }
 
+        // The device record's address, as the viewer start reads it (MainWindow.35).
         public static int ip
         {
             get
@@ -430,20 +501,44 @@ namespace WpfApplication1
             }
         }
 
+        // The device record's port, as the viewer start reads it (MainWindow.35).
         public static int Port
         {
             get
             {
-                return CameraItem.Port;
+                return global::App.Holders.BlobReader.ReadInt32(22252);
             }
         }
     }
 
-    /// <summary>Fields of a tree item's value list (MainWindow.getTreeValues).</summary>
-    internal enum col { dev_idx = 1, ScrLocX = 5, ScrLocY = 6, ScrHeight = 7 }
+    /// <summary>Fields of a tree item's uid (MainWindow.getTreeValues).</summary>
+    internal static class col
+    {
+        // The device id field, as UpdateTabsForSelection reads it (MainWindow.27).
+        public static int dev_idx { get { return global::App.Holders.BlobReader.ReadInt32(19680); } }
 
-    /// <summary>Fields of a camera's value list in the group tree.</summary>
-    internal enum CameraType { key_string = 0, sqe_id = 1 }
+        // No uid the files build has a screen position or height.
+        public static int ScrLocX { get { return ScreenField("ScrLocX"); } }
+        public static int ScrLocY { get { return ScreenField("ScrLocY"); } }
+        public static int ScrHeight { get { return ScreenField("ScrHeight"); } }
+
+        private static int ScreenField(string name)
+        {
+            throw new NotSupportedException("The tree item's field col." + name + " is not in the files: no uid the files build has a screen position or height.");
+        }
+    }
+
+    /// <summary>Fields of a camera's record in the group tree (getCameraListFromWithWhere).</summary>
+    internal static class CameraType
+    {
+        public static int key_string { get { return CameraField("key_string"); } }
+        public static int sqe_id { get { return CameraField("sqe_id"); } }
+
+        private static int CameraField(string name)
+        {
+            throw new NotSupportedException("The group tree camera record's field CameraType." + name + " is not in the files.");
+        }
+    }
 
     /// <summary>Fields of a device's login record.</summary>
     internal enum Device_Info_Index { ip = 0, port = 1, id = 2, pw = 3 }
@@ -451,18 +546,99 @@ namespace WpfApplication1
     internal enum TagName { device = 0 }
     internal enum AttributeName { ip = 0 }
     internal enum recStat { REC_STAT_STOP = 0, REC_STAT_RECORDING = 1 }
-    internal enum profile_enum { Favorit = 0 }
-    internal enum VideoWinMode { WIN_1X1 = 1, WIN_2X2 = 4 }
-    internal enum PlayInterfaceType { RowType_2 = 2 }
-    internal enum SelectedItemTypeEnum { Site = 1, Button = 2, Play = 3 }
-    internal enum LastSelectedType { SubItemType = 0, SubItemUid = 1 }
-    internal enum AlarmListWindowType { LiveWindow = 0, PlaybackWindow = 1 }
+
+    /// <summary>The e-map's window number on which a page change stops the workers, as the page delete compares it (MainWindow.10).</summary>
+    internal static class profile_enum
+    {
+        public static int Favorit { get { return global::App.Holders.BlobReader.ReadInt32(14784); } }
+    }
+
+    /// <summary>The window modes the e-map OSD button compares the viewer's answer with (MainWindow.8).</summary>
+    internal static class VideoWinMode
+    {
+        public static int WIN_1X1 { get { return WindowMode("WIN_1X1"); } }
+        public static int WIN_2X2 { get { return WindowMode("WIN_2X2"); } }
+
+        private static int WindowMode(string name)
+        {
+            throw new NotSupportedException("The viewer window mode VideoWinMode." + name + " is not in the files.");
+        }
+    }
+
+    internal static class PlayInterfaceType
+    {
+        public static int RowType_2
+        {
+            get
+            {
+                throw new NotSupportedException("The play interface type the e-map OSD button asks the viewer for (PlayInterfaceType.RowType_2) is not in the files.");
+            }
+        }
+    }
+
+    /// <summary>The nStat slots of the site, button and playlist states (MainWindow.4).</summary>
+    internal static class SelectedItemTypeEnum
+    {
+        public static int Site { get { return StateSlot("Site"); } }
+        public static int Button { get { return StateSlot("Button"); } }
+        public static int Play { get { return StateSlot("Play"); } }
+
+        private static int StateSlot(string name)
+        {
+            throw new NotSupportedException("The nStat slot SelectedItemTypeEnum." + name + " is not in the files.");
+        }
+    }
+
+    /// <summary>Fields of the selected tab's info (GetSelectedTabInfo) and of last_selected.</summary>
+    internal static class LastSelectedType
+    {
+        public const int SubItemType = 0;
+
+        // The selected item's uid, where the tree selection stores it (MainWindow.18).
+        public static int SubItemUid { get { return global::App.Holders.BlobReader.ReadInt32(16580); } }
+    }
+
+    /// <summary>The live window's kind, compared with ItemStates[1], which holds its window count (sub_live_window.9).</summary>
+    internal static class AlarmListWindowType
+    {
+        public static int PlaybackWindow
+        {
+            get
+            {
+                throw new NotSupportedException("The playback kind of a live window (AlarmListWindowType.PlaybackWindow) is not in the files: ItemStates[1] holds the window count.");
+            }
+        }
+    }
     internal enum adornerCanvas_Index { TOTAL_N_VIDEO = 0 }
-    internal enum getEventType { SNAPSHOT = 1 }
+
+    internal static class getEventType
+    {
+        public static int SNAPSHOT
+        {
+            get
+            {
+                throw new NotSupportedException("The event type of a snapshot (getEventType.SNAPSHOT) is not in the files.");
+            }
+        }
+    }
+
     internal enum _PropertyType { CameraTree = 0 }
 
-    /// <summary>The joystick report's axes (bytes of the HID report).</summary>
-    internal enum JS_Rocker_Values { X = 0, Y = 1, Z = 2, RX = 3, RY = 4, RZ = 5 }
+    /// <summary>The joystick report's axes: DeviceDescriptor reads the report's slots without naming the axes.</summary>
+    internal static class JS_Rocker_Values
+    {
+        public static int X { get { return Axis("X"); } }
+        public static int Y { get { return Axis("Y"); } }
+        public static int Z { get { return Axis("Z"); } }
+        public static int RX { get { return Axis("RX"); } }
+        public static int RY { get { return Axis("RY"); } }
+        public static int RZ { get { return Axis("RZ"); } }
+
+        private static int Axis(string name)
+        {
+            throw new NotSupportedException("The joystick report's slot of axis JS_Rocker_Values." + name + " is not in the files.");
+        }
+    }
 
     /// <summary>ViewerStringStatus types of the viewer control, the values sub_live_window's handler of the same event tests (LiveViewWindow.xaml.cs).</summary>
     internal enum eViewerStringStatusType
@@ -526,13 +702,33 @@ namespace WpfApplication1
     /// <summary>Kinds of tree items and tab sources.</summary>
     internal static class Constants
     {
-        public const string Device = "Device";
-        public const string LiveSingle = "LiveSingle";
+        // The kinds compared with a camera row's group field and with a tab's tvItem.
+        public static string Device
+        {
+            get
+            {
+                throw new NotSupportedException("The group field of a device's camera row (Constants.Device) is not in the files.");
+            }
+        }
+
+        public static string LiveSingle
+        {
+            get
+            {
+                throw new NotSupportedException("The tvItem of a single live view tab (Constants.LiveSingle) is not in the files.");
+            }
+        }
+
         public static readonly string Hide = ((int)Visibility.Collapsed).ToString();
         public static readonly string Show = ((int)Visibility.Visible).ToString();
         public const bool useshowAddtoListMenu = true;
         public const int quadnumber = 4;
-        public enum PLAYTIME { Second = 0 }
+
+        // The field GetPlayTimeNow reads on a button selection (MainWindow.4).
+        public static class PLAYTIME
+        {
+            public static int Second { get { return global::App.Holders.BlobReader.ReadInt32(23388); } }
+        }
     }
 
     /// <summary>The e-map configuration messages.</summary>

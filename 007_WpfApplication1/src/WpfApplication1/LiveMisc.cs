@@ -1,7 +1,16 @@
 namespace WpfApplication1
 {
-    /// <summary>The main viewer's layouts by name.</summary>
-    internal enum ViewLayout { Single = 1, Quad = 4 }
+    /// <summary>The main viewer's single layout, compared with the camera index SelectCamera is given (MainWindow.4).</summary>
+    internal static class ViewLayout
+    {
+        public static int Single
+        {
+            get
+            {
+                throw new System.NotSupportedException("The camera index of the single layout (ViewLayout.Single) is not in the files.");
+            }
+        }
+    }
 
     public partial class MainWindow
     {

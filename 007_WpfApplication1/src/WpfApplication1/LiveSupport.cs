@@ -17,10 +17,10 @@ namespace WpfApplication1
     /// <summary>Viewer control calls of the e-map tools (MainWindow.9).</summary>
     internal static class AxHelperClass
     {
-        /// <summary>Two-way audio on one channel: on while the button is down.</summary>
+        /// <summary>Two-way audio on one channel of an e-map: the audio type and HTTP port SetTwoWayAudioByCH needs are not in the files.</summary>
         public static int ControlTalkMic(AxViewOCX ocx, int channel, int buttonDown, int audioType, int mapIndex)
         {
-            return ocx.SetTwoWayAudioByCH(channel, buttonDown, audioType, 0);
+            throw new NotSupportedException("ControlTalkMic: the audio type and HTTP port SetTwoWayAudioByCH needs for an e-map channel's two-way audio are not in the files.");
         }
 
         /// <summary>Takes a snapshot of the active view.</summary>
@@ -358,8 +358,22 @@ namespace WpfApplication1
     /// <summary>Camera lists of a recorder for the layout tabs (MainWindow.39).</summary>
     internal static class VariableClass
     {
-        public const string DVR_Normal = "DVR_Normal";
-        public const string Camera_Normal = "Camera_Normal";
+        // The tvItem kinds of a recorder's and a camera's tab (MainWindow.39).
+        public static string DVR_Normal
+        {
+            get
+            {
+                throw new NotSupportedException("The tvItem of a recorder's tab (VariableClass.DVR_Normal) is not in the files.");
+            }
+        }
+
+        public static string Camera_Normal
+        {
+            get
+            {
+                throw new NotSupportedException("The tvItem of a camera's tab (VariableClass.Camera_Normal) is not in the files.");
+            }
+        }
         public const string none = "";
 
         public static class DeviceList

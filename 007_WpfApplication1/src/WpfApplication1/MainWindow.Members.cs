@@ -102,7 +102,13 @@ namespace WpfApplication1
         }
 
         // ViewerStatus result that means the viewer runs without a licence.
-        internal const int NoLicense = -1;
+        internal static int NoLicense
+        {
+            get
+            {
+                throw new NotSupportedException("The viewer's error code for running without a licence (MainWindow.NoLicense) is not in the files.");
+            }
+        }
 
         // The caption of the program's warnings, as the missing-response warning gives it
         // (MainWindow.2.cs, GetDeviceRow).
@@ -229,10 +235,14 @@ namespace WpfApplication1
             return getTreeValues(uid, 2);
         }
 
+        /// <summary>The selected item's device id ("DVid"), read as UpdateTabsForSelection reads it (MainWindow.27).</summary>
         private string getDvInfo(string uid, string name)
         {
-            string[] record = deviceInfo.getDvInfo_ByDvUid(getTreeValues(uid, 1));
-            return record == null ? null : (name == "DVid" ? record[0] : record.Length > 1 ? record[1] : null);
+            if (name == "DVid")
+            {
+                return GetUidField(uid, BlobReader.ReadInt32(19680));
+            }
+            throw new NotSupportedException("MainWindow.getDvInfo: the device's " + name + " field is not in the files.");
         }
 
         /// <summary>The text of the first TextBlock in a tree item's header panel.</summary>
@@ -486,11 +496,6 @@ namespace WpfApplication1
         internal static string GetPlayTimeNow(MainWindow window, string uid, int field)
         {
             return window.getTreeValues(uid, field);
-        }
-
-        internal static string GetPlayTimeNow(MainWindow window, string uid, Constants.PLAYTIME field)
-        {
-            return window.getTreeValues(uid, (int)field);
         }
 
         internal static void SetPlayTimeNow(MainWindow window, TreeViewItem item, object state)
@@ -824,25 +829,26 @@ namespace WpfApplication1
             UpdateStatusIcon(icon.Index, status.GetState(icon.Channel));
         }
 
-        /// <summary>Removes a camera-title entry from the tree item; the result's first field is the success marker.</summary>
+        /// <summary>The tree operation the camera-title removal asks of a camera item (MainWindow.46).</summary>
         private static string[] resCheck(TreeViewItem item, int mode, paraContainer values)
         {
-            string[] result = TreeResult(false, null);
-            TreeViewItem parent = item.Parent as TreeViewItem;
-            if (parent != null && mode != 0)
-            {
-                parent.Items.Remove(item);
-                result = TreeResult(true, Convert.ToString(item.Header));
-            }
-
-            return result;
+            throw new NotSupportedException("MainWindow.resCheck: what the tree operation of mode BlobReader 26284 does to a camera item is not in the files.");
         }
 
-        // ---- tree searches: the result's first field is the success (7779) or failure (5993) marker, the second the value ----
+        // ---- tree searches: the success (7779) or failure (5993) marker and the value, in the fields their callers read them from ----
 
-        private static string[] TreeResult(bool found, string value)
+        private static string[] TreeResult(bool found, string value, int valueField, params int[] markerFields)
         {
-            return new string[] { StringTable.GetString(found ? 7779 : 5993), value ?? "", "", "", "", "", "", "" };
+            string[] result = new string[Math.Max(valueField, markerFields.Max()) + 1];
+            foreach (int field in markerFields)
+            {
+                result[field] = StringTable.GetString(found ? 7779 : 5993);
+            }
+            if (valueField >= 0)
+            {
+                result[valueField] = value;
+            }
+            return result;
         }
 
         private static TreeViewItem FindByHeader(ItemsControl parent, string header)
@@ -862,29 +868,29 @@ namespace WpfApplication1
             return null;
         }
 
-        /// <summary>The tree item named like the value in values, with its uid.</summary>
+        /// <summary>Whether a tree item is named like the value in values.</summary>
         private string[] getItemInTVByUID(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
         {
             string name = values.Values.OfType<string>().FirstOrDefault();
             TreeViewItem found = name == null ? null : FindByHeader(owner.treeView, name);
-            return TreeResult(found != null, found == null ? null : found.Uid);
+            return TreeResult(found != null, null, -1, BlobReader.ReadInt32(21696));
         }
 
         private string[] getHeaderNameByTvItem(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
         {
-            return TreeResult(item != null, item == null ? null : Convert.ToString(item.Header));
+            return TreeResult(item != null, item == null ? null : Convert.ToString(item.Header), BlobReader.ReadInt32(21756), BlobReader.ReadInt32(21748));
         }
 
         /// <summary>Another item with the same header in the tree.</summary>
         private string[] getItemInTVByHeaderName(MainWindow owner, TreeViewItem item, int mode, paraContainer values)
         {
             TreeViewItem found = FindByHeader(owner.treeView, Convert.ToString(item.Header));
-            return TreeResult(found != null && found != item, found == null ? null : found.Uid);
+            return TreeResult(found != null && found != item, null, -1, BlobReader.ReadInt32(21772));
         }
 
         private string[] getTvItemByHeaderNameItemTvt(MainWindow owner, TreeViewItem parent, int mode, paraContainer values)
         {
-            return TreeResult(parent != null, parent == null ? null : Convert.ToString(parent.Header));
+            return TreeResult(parent != null, null, -1, BlobReader.ReadInt32(21780));
         }
 
         /// <summary>Renames the item to the text in values, or adds it under the item in values.</summary>
@@ -894,14 +900,20 @@ namespace WpfApplication1
             if (name != null)
             {
                 item.Header = name;
-                return TreeResult(true, name);
+                return InsertResult(true);
             }
 
             TreeViewItem parent = values.Values.OfType<TreeViewItem>().FirstOrDefault();
             if (parent == null || item.Parent != null)
-                return TreeResult(false, null);
+                return InsertResult(false);
             parent.Items.Add(item);
-            return TreeResult(true, Convert.ToString(item.Header));
+            return InsertResult(true);
+        }
+
+        // The device edit reads the insert's marker from two fields (MainWindow.33).
+        private static string[] InsertResult(bool done)
+        {
+            return TreeResult(done, null, -1, BlobReader.ReadInt32(21764), BlobReader.ReadInt32(21792));
         }
     }
 }

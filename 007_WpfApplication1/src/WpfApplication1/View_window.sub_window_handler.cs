@@ -239,7 +239,7 @@ namespace WpfApplication1
 
             string[][] _string_ot_null = null;
 
-            if (sourceType == TABSOURCE_TYPE.SOURCE)
+            if (sourceType == SourceTabType)
             {
                 // With a SOURCE tab, every camera gets a slot even if the mapped count is smaller.
                 _new_ch_count = _new_ch_count < cameraCount ? cameraCount : _new_ch_count;
@@ -270,7 +270,7 @@ namespace WpfApplication1
 
             for (int i = BlobReader.ReadInt32(2212); i < _new_ch_count; i += BlobReader.ReadInt32(2260))
             {
-                if (sourceType == TABSOURCE_TYPE.SOURCE)
+                if (sourceType == SourceTabType)
                 {
                     // Past cameraCount, the shared values are cleared. Since i only grows,
                     // channels after that point always get empty values.

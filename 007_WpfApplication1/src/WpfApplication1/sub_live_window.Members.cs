@@ -21,6 +21,15 @@ namespace WpfApplication1
             S_UNKNOWN = 4,
         }
 
+        /// <summary>The tab source whose channels share one device row (PopulateRows).</summary>
+        private static TABSOURCE_TYPE SourceTabType
+        {
+            get
+            {
+                throw new NotSupportedException("The tab source whose channels share one device row (TABSOURCE_TYPE.SOURCE) is not in the files: sub_live_window.g.cs gives only DEVICE and GROUP, and the live window sets its source from the hidden table.");
+            }
+        }
+
         /// <summary>
         /// Non-zero: the snapshot upload keeps the program running until it ends, as the main
         /// window's twin upload does (MainWindow.OnViewSnapshot sets IsBackground from 1 == 1).

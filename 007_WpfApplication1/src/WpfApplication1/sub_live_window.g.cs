@@ -765,7 +765,6 @@ namespace WpfApplication1 {
         public enum TABSOURCE_TYPE : int {
             DEVICE = 0,
             GROUP = 1,
-            SOURCE = 2,
         }
         
         private enum CameraSelector : int {
