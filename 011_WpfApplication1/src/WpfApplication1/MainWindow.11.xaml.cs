@@ -71,7 +71,7 @@ namespace WpfApplication1
             // Open uses the address and port returned here through ref, not device_ip itself.
             bool m = Global.getDestinationAddressPort(device_ip, screen_layout, ref s2, ref port2);
             int open = m_view_ocx.OpenStream(activeChannel, s2, unit_video_path, port2, device_video_compress, device_video_transmit);
-            int play = m_view_ocx.SetLayoutInfo(1, activeChannel);
+            int play = ViewOCX_Enhance.EnablePlayRealVideo(m_view_ocx, 1, activeChannel);
             int play1 = m_view_ocx.SetAudioCH(1);
             int play2 = m_view_ocx.PlayStream(0);
             // 1 marks single-channel playback; RenderPages sets 0.

@@ -171,7 +171,7 @@ namespace WpfApplication1
                 {
                     RefreshView();
                 }
-                int err_code = m_view_ocx.SetLayoutInfo(EmbeddedData.ReadInt32(9580), activeChannel);
+                int err_code = m_view_ocx.VsConnect(EmbeddedData.ReadInt32(9580), activeChannel);
                 int stat = m_view_ocx.GetStreamStatus(channel);
 
                 ItemCount = channel;

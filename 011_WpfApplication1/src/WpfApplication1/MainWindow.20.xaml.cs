@@ -87,7 +87,7 @@ namespace WpfApplication1
             // The viewer may be absent; when it is null the run-state call is skipped, but the
             // rest of the reset still runs.
             if(m_view_ocx != null) {
-                m_view_ocx.SetTwoWayAudioByCH(0, EmbeddedData.ReadInt32(15020), EmbeddedData.ReadInt32(15024), EmbeddedData.ReadInt32(15028));
+                m_view_ocx.pub_set_runstate(0, EmbeddedData.ReadInt32(15020), EmbeddedData.ReadInt32(15024), EmbeddedData.ReadInt32(15028));
             }
             // Playback counters and the mode return to zero before the view value and visibility
             // are reapplied.

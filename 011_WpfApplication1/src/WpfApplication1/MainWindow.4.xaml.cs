@@ -144,15 +144,15 @@ namespace WpfApplication1
         {
             InitializeViewOcx();
 
-            int iDevice = m_view_ocx.SetDisplayControl(index);
-            // currentPage is set whatever SetDisplayControl returns.
+            int iDevice = m_view_ocx.PrevCmd(index);
+            // currentPage is set whatever PrevCmd returns.
             currentPage = index;
 
         }
 
         private void SendViewCommand(int index)
         {
-            int result = m_view_ocx.SetOsdOverlay(index);   
+            int result = m_view_ocx.SetYKCmd(index);   
         }
 
         private void ToggleZoom()
@@ -177,7 +177,7 @@ namespace WpfApplication1
             {
                 currentStep2 = EmbeddedData.ReadInt32(4388);
                 helpImage.Source = (ImageSource)imageConverter.ConvertFromString(EmbeddedStrings.ReadString(6379));
-                int iRet = m_view_ocx.SetTwoWayAudioByCH(EmbeddedData.ReadInt32(4392), EmbeddedData.ReadInt32(4396),
+                int iRet = m_view_ocx.ShowFileCtrlDlg(EmbeddedData.ReadInt32(4392), EmbeddedData.ReadInt32(4396),
                     EmbeddedData.ReadInt32(4400), EmbeddedData.ReadInt32(4404));
                 MessageBoxResult result = MessageBox.Show(this, "没有解码到音视频数据");
                 return;
@@ -186,7 +186,7 @@ namespace WpfApplication1
             string[] pszElement = deviceInfo.get_device_info(System.Convert.ToInt32(CameraTable[iDevice][EmbeddedData.ReadInt32(4408)]),
                 EmbeddedData.ReadInt32(4412), EmbeddedData.ReadInt32(4416) != 0);
             int totalrows = System.Convert.ToInt32(pszElement[EmbeddedData.ReadInt32(4420)]);
-            int result2 = m_view_ocx.SetTwoWayAudioByCH(iDevice, currentStep2, EmbeddedData.ReadInt32(4424), totalrows);
+            int result2 = m_view_ocx.ShowFileCtrlDlg(iDevice, currentStep2, EmbeddedData.ReadInt32(4424), totalrows);
 
         }
 
@@ -202,13 +202,13 @@ namespace WpfApplication1
 
             if (iDevice == 0)
             {
-                int iRet = m_view_ocx.ViewSnapshot(EmbeddedData.ReadInt32(4436));
+                int iRet = m_view_ocx.CfgCmd(EmbeddedData.ReadInt32(4436));
                 return;
             }
 
             if (iDevice == EmbeddedData.ReadInt32(4440))
             {
-                int iRet2 = m_view_ocx.ViewSnapshot(EmbeddedData.ReadInt32(4444));
+                int iRet2 = m_view_ocx.CfgCmd(EmbeddedData.ReadInt32(4444));
                 return;
             }
 
@@ -224,7 +224,7 @@ namespace WpfApplication1
 
             if (m_view_ocx != null)
             {
-                int nStat = m_view_ocx.SetDigitalZoomIn(RowCounts[EmbeddedData.ReadInt32(4448)], index);
+                int nStat = m_view_ocx.SetSwitchCmd(RowCounts[EmbeddedData.ReadInt32(4448)], index);
             }
         }
 
@@ -236,7 +236,7 @@ namespace WpfApplication1
         {
             if (m_view_ocx != null)
             {
-                int nStat = m_view_ocx.SetDigitalZoomIn(wSwitchWindowsIndex, index);
+                int nStat = m_view_ocx.SetSwitchCmd(wSwitchWindowsIndex, index);
             }
         }
 

@@ -349,13 +349,13 @@ namespace WpfApplication1
             if ((this.m_view_ocx == null) || this.m_view_ocx.IsDisposed)
             {
                 this.m_view_ocx = this.HostWinFormsControl<AxViewOCX>(this.VideoAreaGrid);
-                // Handlers are attached before SetDisplayControl so that any status the control raises
+                // Handlers are attached before ShowVideo so that any status the control raises
                 // while it starts showing video already reaches them.
                 this.m_view_ocx.ViewerStatus += new _DViewOCXEvents_ViewerStatusEventHandler(m_view_ocx_ViewerStatus);
                 this.m_view_ocx.PlayTime += new _DViewOCXEvents_PlayTimeEventHandler(OnPlayTime);
                 this.m_view_ocx.ViewSnapshotEvent += new _DViewOCXEvents_ViewSnapshotEventEventHandler(HandleViewSnapshot);
                 this.m_view_ocx.ViewerStringStatus += new _DViewOCXEvents_ViewerStringStatusEventHandler(HandleStringStatus);
-                int length = this.m_view_ocx.SetDisplayControl(this.currentPage);
+                int length = this.m_view_ocx.ShowVideo(this.currentPage);
             }//容错
         }
     }

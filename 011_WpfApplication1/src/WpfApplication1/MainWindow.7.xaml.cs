@@ -83,7 +83,7 @@ namespace WpfApplication1
             {
                 if(!m_view_ocx.IsWndLengthZero())
                 {
-                    int ret = m_view_ocx.StopStream();
+                    int ret = m_view_ocx.SetAuxDevice();
                 }              
             }
         }
@@ -94,7 +94,7 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    int ret = m_view_ocx.SetLayoutInfo(x, y);
+                    int ret = m_view_ocx.SetCircleParam(x, y);
                 }
             }
         }
@@ -110,7 +110,7 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    ret = m_view_ocx.GetStreamStatus(view_index);
+                    ret = m_view_ocx.CircleCalibration(view_index);
                 }
             }
             return ret;
@@ -133,14 +133,14 @@ namespace WpfApplication1
             {
                 if (!m_view_ocx.IsWndLengthZero())
                 {
-                    // One command value goes to StopStream, the same call RefreshView makes,
-                    // instead of StopStreamByCH.
+                    // One command value goes to SetAuxDevice, the same call RefreshView makes,
+                    // instead of SetSwitchType.
                     if (command == Support.EmbeddedData.ReadInt32(5160))
                     {
-                        int ret_ = m_view_ocx.StopStream();
+                        int ret_ = m_view_ocx.SetAuxDevice();
                         return;
                     }
-                    int ret = m_view_ocx.StopStreamByCH(command);
+                    int ret = m_view_ocx.SetSwitchType(command);
                 }
             }
         }
@@ -153,10 +153,10 @@ namespace WpfApplication1
             }
             string dot_data = "";
             int dot_length = Support.EmbeddedData.ReadInt32(5164);
-            // getDestinationAddressPort can overwrite both dot_data and dot_length through ref. The
-            // open call runs whatever it returns.
-            bool converted = Global.getDestinationAddressPort(text, text_size, ref dot_data, ref dot_length);
-            int ret = m_view_ocx.OpenStream(view_index, dot_data, option1, dot_length, option2, option3);
+            // ConvertToDot can overwrite both dot_data and dot_length through ref. The draw call
+            // runs whatever it returns.
+            bool converted = ConvertChat.ConvertToDot(text, text_size, ref dot_data, ref dot_length);
+            int ret = m_view_ocx.ViewDrawDotMatrix(view_index, dot_data, option1, dot_length, option2, option3);
         }
 
         private void SetScaleMode(KeyMessage key)
