@@ -89,9 +89,10 @@ namespace WpfApplication1
             return get_device_info(id);
         }
 
+        /// <summary>A device's record read from the device over its HTTP port with a user and password.</summary>
         public string[] getDeviceInformation(int id, int httpPort, string user, string password, bool main)
         {
-            return get_device_info(id);
+            throw new NotSupportedException("Device_info.getDeviceInformation: a device's record read from the device over its HTTP port with a user and password is not in the files.");
         }
 
         /// <summary>A device's name, read as the device menu's delete reads it (MenuDeleteDeviceClick).</summary>
@@ -182,9 +183,10 @@ namespace WpfApplication1
             return get_device_camera_info(id);
         }
 
+        /// <summary>A device's camera rows read from the device over its HTTP and RTSP ports with a user and password.</summary>
         public string[][] getCameraRtspInformationFast(int id, int httpPort, string user, string password, int rtspPort, bool main)
         {
-            return get_device_camera_info(id);
+            throw new NotSupportedException("Device_info.getCameraRtspInformationFast: a device's camera rows read from the device over its HTTP and RTSP ports with a user and password are not in the files.");
         }
 
         // ---- groups ----

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using AxWinProLib;
@@ -105,13 +106,12 @@ namespace WpfApplication1
                 camTitle_TBlock.Visibility = visibility;
         }
 
-        /// <summary>The camera id and recorder channel of the icon's camera ("id" or "id,channel").</summary>
+        /// <summary>The camera key and recorder channel of the icon's camera; no file gives them.</summary>
         public class CameraConfig
         {
             public bool GetconfigID(int cameraId, ref string cameraKey, ref int channel)
             {
-                cameraKey = cameraId.ToString();
-                return cameraId >= 0;
+                throw new NotSupportedException("The camera key and recorder channel of an e-map icon's camera (CameraConfig.GetconfigID) are not in the files.");
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -49,9 +48,10 @@ namespace WpfApplication1
             return ocx.SetActiveCH(channel);
         }
 
+        /// <summary>The view full screen; the status SetViewFullScreen takes is not in the files, as for nFullscreen.</summary>
         public static int LayoutFullScreen(AxViewOCX ocx)
         {
-            return ocx.SetViewFullScreen(1);
+            throw new NotSupportedException("The full-screen status the single layout gives the viewer (CMSLIVE.LayoutFullScreen, SetViewFullScreen) is not in the files.");
         }
 
         public static int GotoLayout(AxViewOCX ocx, int layout)
@@ -140,22 +140,19 @@ namespace WpfApplication1
             throw new NotSupportedException("The playback of a camera from a given time (MultiTrack.PlaybackSetPlayTime) is not in the files: the playback program is started with a language, app key, view id and CSV path only.");
         }
 
-        /// <summary>Stops a channel of a live window's viewer.</summary>
+        /// <summary>Closes a channel of a live window's viewer in a mode and tab; no file does it.</summary>
         public static void CloseTrack(IntPtr viewer, int mode, int tabIndex, int channel)
         {
-            AxViewOCX ocx = System.Windows.Forms.Control.FromHandle(viewer) as AxViewOCX;
-            if (ocx != null)
-                ocx.StopStreamByCH(channel);
+            throw new NotSupportedException("Closing a channel of a live window's viewer in a mode and tab (MultiTrack.CloseTrack) is not in the files.");
         }
     }
 
     internal static class AdornerDefineClass
     {
-        /// <summary>The main view's counters (adornerCanvas_Index order): the number of views shown.</summary>
+        /// <summary>The main view's counters (adornerCanvas_Index order); no file gives them.</summary>
         public static string[] get_adornerCanvas_index_controller(MainWindow owner)
         {
-            int shown = owner.cameraSqeID == null ? 0 : owner.cameraSqeID.Count(row => row != null);
-            return new string[] { shown.ToString() };
+            throw new NotSupportedException("The main view's counters (AdornerDefineClass.get_adornerCanvas_index_controller) are not in the files.");
         }
     }
 
@@ -289,7 +286,15 @@ namespace WpfApplication1
     internal sealed class ResourceString_Manager
     {
         public static readonly ResourceString_Manager Instance = new ResourceString_Manager();
-        public string Streaming_File_Path = "Streaming";
+
+        /// <summary>The folder name ReplaceWithResource puts between a home folder and a file.</summary>
+        public string Streaming_File_Path
+        {
+            get
+            {
+                throw new NotSupportedException("The folder name of the e-map's resource paths (ResourceString_Manager.Streaming_File_Path) is not in the files.");
+            }
+        }
     }
 
     /// <summary>
@@ -364,10 +369,10 @@ namespace WpfApplication1
 
         public static class DeviceList
         {
-            /// <summary>The recorder's channel count as the first element.</summary>
+            /// <summary>The recorder's record with its channel count as the first element; the store has no such record.</summary>
             public static string[] get_DVR_divlist(Device_info device, int id, bool forceRenew)
             {
-                return new string[] { device.get_device_camera_info(id).Length.ToString() };
+                throw new NotSupportedException("A recorder's record with its channel count first (VariableClass.DeviceList.get_DVR_divlist) is not in the files.");
             }
 
             public static string[][] get_DVR_IdList(Device_info device, int id)
@@ -481,9 +486,10 @@ namespace WpfApplication1
     {
         public static readonly Library Instance = new Library();
 
+        /// <summary>A device's record by an XML tag and attribute; the store reads a record by id only.</summary>
         public string[] GetDeviceInfoByUidFromXmlData(Device_info device, int id, int tag, int attribute, bool forceRenew)
         {
-            return device.get_device_info(id, 1, forceRenew);
+            throw new NotSupportedException("A device's record read by an XML tag and attribute (Library.GetDeviceInfoByUidFromXmlData) is not in the files.");
         }
 
         public string[][] GetDeviceAllChildrenByUidFromXmlData(Device_info device, int id)
@@ -510,10 +516,10 @@ namespace WpfApplication1
             return owner.getTreeValues(uid, index);
         }
 
-        /// <summary>The device's status (Device_info.deviceStatOp, read).</summary>
-        public static int GetDeviceID(MainWindow owner, string address, int deviceId, string user, string password)
+        /// <summary>The type of the device at an address and port, logged into with a user and password; no file reads it.</summary>
+        public static int GetDeviceID(MainWindow owner, string address, int port, string user, string password)
         {
-            return owner.deviceInfo.deviceStatOp(deviceId, 0);
+            throw new NotSupportedException("The type of the device reached at an address, port, user and password (CMSLiveCommon.GetDeviceID) is not in the files.");
         }
     }
 

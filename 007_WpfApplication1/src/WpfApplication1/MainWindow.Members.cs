@@ -504,16 +504,16 @@ namespace WpfApplication1
             return DateTime.Now.ToString("HH:mm:ss.fff");
         }
 
-        /// <summary>Starts the joystick test for the device: looks for the joystick at once.</summary>
+        /// <summary>Starts the joystick test for the device; no file does it.</summary>
         internal static void CallJSTest(MainWindow window, string deviceId)
         {
-            if (window.usbPort != null)
-                window.usbPort.CheckDevicePresent();
+            throw new NotSupportedException("The joystick test of a device (MainWindow.CallJSTest) is not in the files.");
         }
 
+        /// <summary>The count a group's save checks before it posts the channels, negative while the viewer is not ready; no file gives it.</summary>
         internal int GetUniversalCount(int groupId)
         {
-            return deviceInfo.get_group_info(groupId).Length;
+            throw new NotSupportedException("The count a group's save checks, negative while the viewer is not ready (MainWindow.GetUniversalCount), is not in the files.");
         }
 
         // ---- live windows (sub_live_window) asking the main window ----
@@ -536,11 +536,10 @@ namespace WpfApplication1
             throw new NotSupportedException("The playback window of a live window's device at a given time (MainWindow.addSubPlayback) is not in the files: the playback program is started with a language, app key, view id and CSV path only.");
         }
 
-        /// <summary>Stops the view a live window emptied.</summary>
+        /// <summary>A live window's emptied view and its request table (device id, view) handed to the main window.</summary>
         internal void wnd_set_channel(int deviceId, string[][] channel, int viewId)
         {
-            if (m_view_ocx != null)
-                m_view_ocx.StopStreamByCH(viewId);
+            throw new NotSupportedException("What the main window does with a live window's emptied view (MainWindow.wnd_set_channel) is not in the files.");
         }
 
         /// <summary>The event list's playback of the device an alarm came from.</summary>
@@ -732,11 +731,10 @@ namespace WpfApplication1
             return result == "ok_login" ? null : result;
         }
 
-        /// <summary>Snapshot of the active view (Esc released).</summary>
+        /// <summary>Snapshot of the active view (Esc released); the snapshot type ViewSnapshot takes is not in the files.</summary>
         private void cmsSnapShot_Save(object sender, RoutedEventArgs e)
         {
-            InitializeViewer(0);
-            m_view_ocx.ViewSnapshot(0);
+            throw new NotSupportedException("The snapshot type the main view's snapshot gives the viewer (MainWindow.cmsSnapShot_Save, ViewSnapshot) is not in the files.");
         }
 
         /// <summary>A camera dropped on a group: added to the group.</summary>

@@ -290,9 +290,10 @@ namespace WpfApplication1
             return ocx.SetActiveCH(ch);
         }
 
+        /// <summary>A snapshot of the view; the snapshot type ViewSnapshot takes is not in the files.</summary>
         public static int View_Snapshot(this AxViewOCX ocx)
         {
-            return ocx.ViewSnapshot(0);
+            return NotInFiles("View_Snapshot (the snapshot type of the view)");
         }
 
         /// <summary>Digital zoom of the view; the zoom value SetDigitalZoomIn needs is not in the files.</summary>
@@ -335,14 +336,16 @@ namespace WpfApplication1
             return ocx.GetStreamStatus(ch);
         }
 
+        /// <summary>True when the active channel's stream is stopped; the GetStreamStatus value that means stopped is not in the files.</summary>
         public static bool IsHangStop(this AxViewOCX ocx)
         {
-            return ocx.GetStreamStatus(ocx.GetActiveCH()) == 0;
+            throw new NotSupportedException("The viewer's stream status that means stopped (ViewerJoins.IsHangStop, GetStreamStatus) is not in the files.");
         }
 
+        /// <summary>True when the active channel is connected; the GetStreamStatus value that means connected is not in the files.</summary>
         public static bool View_Channel_Is_Connected(this AxViewOCX ocx)
         {
-            return ocx.GetStreamStatus(ocx.GetActiveCH()) != 0;
+            throw new NotSupportedException("The viewer's stream status that means connected (ViewerJoins.View_Channel_Is_Connected, GetStreamStatus) is not in the files.");
         }
 
         /// <summary>Binds the client view window; the wrapper has no such member.</summary>

@@ -65,33 +65,37 @@ namespace WpfApplication1
         }
 
         // ---- the playback bar: pages and play state ----
+        // The pages the page buttons go to and the play types the play button gives PlayStream
+        // are not in the files.
+
+        private void PlaybackBarNotInFiles(string what)
+        {
+            throw new NotSupportedException("The live window's playback bar: " + what + " is not in the files.");
+        }
 
         private void first_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            NavigatePage(0, 0);
+            PlaybackBarNotInFiles("the page its first button goes to (sub_live_window.first_MouseDown)");
         }
 
         private void prev_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            NavigatePage(Math.Max(ItemCount - 1, 0), 0);
+            PlaybackBarNotInFiles("the page its previous button goes to (sub_live_window.prev_MouseDown)");
         }
 
         private void next_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            NavigatePage(Math.Min(ItemCount + 1, pageLimit), 0);
+            PlaybackBarNotInFiles("the page its next button goes to (sub_live_window.next_MouseDown)");
         }
 
         private void last_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            NavigatePage(pageLimit, 0);
+            PlaybackBarNotInFiles("the page its last button goes to (sub_live_window.last_MouseDown)");
         }
-
-        private bool playPaused;
 
         private void play_or_pause_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            playPaused = !playPaused;
-            sub_view_ocx.PlayStream(playPaused ? 1 : 0);
+            PlaybackBarNotInFiles("the play types its play/pause button gives PlayStream (sub_live_window.play_or_pause_MouseDown)");
         }
 
         private void stop_MouseDown(object sender, MouseButtonEventArgs e)
