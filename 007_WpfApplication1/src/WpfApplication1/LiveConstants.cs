@@ -543,8 +543,29 @@ namespace WpfApplication1
     /// <summary>Fields of a device's login record.</summary>
     internal enum Device_Info_Index { ip = 0, port = 1, id = 2, pw = 3 }
 
-    internal enum TagName { device = 0 }
-    internal enum AttributeName { ip = 0 }
+    /// <summary>The XML tag and attribute a device record is read by (MainWindow.4).</summary>
+    internal static class TagName
+    {
+        public static int device
+        {
+            get
+            {
+                throw new NotSupportedException("The XML tag of a device record (TagName.device) is not in the files.");
+            }
+        }
+    }
+
+    internal static class AttributeName
+    {
+        public static int ip
+        {
+            get
+            {
+                throw new NotSupportedException("The XML attribute of a device's address (AttributeName.ip) is not in the files.");
+            }
+        }
+    }
+
     internal enum recStat { REC_STAT_STOP = 0, REC_STAT_RECORDING = 1 }
 
     /// <summary>The e-map's window number on which a page change stops the workers, as the page delete compares it (MainWindow.10).</summary>
@@ -609,7 +630,17 @@ namespace WpfApplication1
             }
         }
     }
-    internal enum adornerCanvas_Index { TOTAL_N_VIDEO = 0 }
+
+    internal static class adornerCanvas_Index
+    {
+        public static int TOTAL_N_VIDEO
+        {
+            get
+            {
+                throw new NotSupportedException("The main view counter of the views shown (adornerCanvas_Index.TOTAL_N_VIDEO) is not in the files.");
+            }
+        }
+    }
 
     internal static class getEventType
     {
