@@ -185,7 +185,7 @@ namespace CMS_Libs
                 LogError(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38847) + ex.ToString());
                 string[] failed = new string[IntTable.Get(1248)];
                 failed[IntTable.Get(1252)] = ResourceKeys.GetKey(37963);
-                failed[IntTable.Get(1256)] = subpath_dev.GetValue(ResourceKeys.GetKey(38832)).ToString();
+                failed[IntTable.Get(1256)] = Convert.ToString(subpath_dev.GetValue(ResourceKeys.GetKey(38832)));
                 result = failed;
             }
             return result;
