@@ -49,6 +49,8 @@ namespace CMS_Libs
                         // toward i_used, so cleared slots are seen as free.
                         if (io_reg_hdd_read.GetValue(ResourceKeys.GetKey(38365)).ToString() != "")
                             i_used += IntTable.Get(1380);
+                        else if (i_slot == IntTable.Get(1416))
+                            i_slot = i_dev_id;
                         // This comparison is ordinal and case-sensitive, and it runs on every
                         // slot, so a match anywhere sets i_found whatever the later slots hold.
                         if (string.Compare(io_reg_hdd_read.GetValue(ResourceKeys.GetKey(38365)).ToString(), n_reg_hdd[IntTable.Get(1384)][IntTable.Get(1388)]) == 0)
