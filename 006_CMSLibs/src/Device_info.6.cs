@@ -217,8 +217,8 @@ namespace CMS_Libs
                     {
                         if (recIdx[cfg2] == -99)
                         {
-                            tmpRec[i] = "9|密碼錯誤";
                             LogError("770", "設備號無歸屬人員");
+                            continue;
                         }
                         else
                         {
