@@ -41,8 +41,8 @@ namespace CMS_Libs
                     // (METHOD_NAME_DIRECT_DO_GP_OP) is in the string table, which is not shipped, so
                     // the catch throws NotSupportedException in place of returning RESULT_FAILED.
                     RegistryKey rkgp = appKey.OpenSubKey("GPList\\" + "Group" + (Convert.ToString(gpID + 1)), true);
-                    rkgp.SetValue("SDK_DV", SDK_op_pce_id, RegistryValueKind.MultiString);
-                    rkgp.SetValue("Display_DV", SDK_op, RegistryValueKind.MultiString);
+                    rkgp.SetValue("SDK_DV", SDK_op_pce_id.Split(new char[] { (char)0 }, StringSplitOptions.RemoveEmptyEntries), RegistryValueKind.MultiString);
+                    rkgp.SetValue("Display_DV", SDK_op.Split(new char[] { (char)0 }, StringSplitOptions.RemoveEmptyEntries), RegistryValueKind.MultiString);
                     return RESULT_SUCCESS;
                 }
                 catch (Exception ex)
