@@ -454,10 +454,11 @@ namespace CMS_Libs
             string[][] info;
             int p;
             string section = ResourceKeys.GetKey(38124) + string.Format(ResourceKeys.GetKey(38139), d_id);
-            // Convert.ToInt32 turns a null into 0, giving an empty array, but throws
-            // FormatException on an empty or non-numeric string, and a negative count throws when
+            // A null or empty value gives an empty array, but Convert.ToInt32 throws
+            // FormatException on a non-numeric string, and a negative count throws when
             // the array is created.
-            int count = Convert.ToInt32(registry.ReadValue(section, ResourceKeys.GetKey(38225)));
+            string countValue = registry.ReadValue(section, ResourceKeys.GetKey(38225));
+            int count = string.IsNullOrEmpty(countValue) ? 0 : Convert.ToInt32(countValue);
             info = new string[count][];
             // Stored keys are numbered from 1 and rows from 0: with a count of 3, suffixes 1 to 3
             // fill rows 0 to 2.
