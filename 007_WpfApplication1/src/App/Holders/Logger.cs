@@ -58,7 +58,7 @@ namespace App.Holders
 
             try
             {
-                string logPath = logDirectory;
+                string logPath = Path.Combine(logDirectory, StringTable.GetString(12299));
                 if (!Directory.Exists(logPath))
                 {
                     DirectoryInfo createdDirectory = Directory.CreateDirectory(logPath);
