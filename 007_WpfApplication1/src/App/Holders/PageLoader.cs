@@ -108,6 +108,10 @@ namespace App.Holders
         public void ParseEntry(string line)
         {
             int separator = line.IndexOf(StringTable.GetString(76637));
+            if (separator < 0)
+            {
+                return;
+            }
 
             string[] parts = {
 
