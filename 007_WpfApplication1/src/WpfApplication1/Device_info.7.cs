@@ -25,7 +25,7 @@ namespace WpfApplication1
             // The third element is 1 when the watched value is non-empty and 0 when it is empty.
             if (Flag == 0)
             {
-                if (((object)NvmsRegInfo.GetValue("dv_uid")).ToString() == "")
+                if (((object)NvmsRegInfo.GetValue("dv_uid") ?? "").ToString() == "")
                     return (new int[3] { 0, 1, 0 });
                 else
                     return (new int[3] { 0, 1, 1 });
@@ -119,7 +119,7 @@ namespace WpfApplication1
         {
 
             RegistryKey pc_id = rootKey.OpenSubKey(((object)("IndoorStationMutex" + @"_AutoCloseMutex_" + (did + 1))).ToString(), true); //has open  - write
-            if (String.IsNullOrEmpty(((object)(pc_id.GetValue(((object)"dv_uid").ToString()))).ToString()))
+            if (pc_id == null || (pc_id.GetValue("dv_uid") != null && String.IsNullOrEmpty(((object)(pc_id.GetValue(((object)"dv_uid").ToString()))).ToString())))
             {
                 return null;
             }
