@@ -144,14 +144,14 @@ namespace WpfApplication1
                     int i,e;
                     Chk_Result = sJS_data_in;
                     tWord = Chk_Result.Split(delimiterChars);
-                    for (i = 0; i < 17; i = i + 2)
+                    for (i = 0; i < tWord.Length; i++)
                     {
                         if (int.TryParse(tWord[i], out e))
-                            JS_ADJ_RESULT[i + 1] = e;
+                            JS_ADJ_RESULT[i + 6] = e;
                         else
-                            JS_ADJ_RESULT[i + 1] = 0;
+                            JS_ADJ_RESULT[i + 6] = 0;
                     }
-                    JS_ADJ_RESULT[18] = JOY_DEF_VALUE;
+                    JS_ADJ_RESULT[tWord.Length + 6] = JOY_DEF_VALUE;
                 }
             }
             
@@ -169,7 +169,8 @@ namespace WpfApplication1
                 NextButton.Content = Lib.CHG_FINISH;
                 ValueTextBox.Visibility = Visibility.Hidden;
             }
-            PromptLabel.Content = df_sValue[nADJ_NO];
+            if (nADJ_NO < df_sValue.Length)
+                PromptLabel.Content = df_sValue[nADJ_NO];
             // Each step starts from its stored value (0 on the first pass), so pressing Next
             // without moving the stick keeps that value.
             nLastValue = JS_ADJ_RESULT[nADJ_NO];
