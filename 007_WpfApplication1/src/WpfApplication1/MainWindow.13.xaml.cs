@@ -73,9 +73,11 @@ namespace WpfApplication1
                     return;
                 }
 
-                // iconTable is reallocated on every drop, so only the row filled below survives
-                // from earlier drops.
-                iconTable = new string[rowCount][];
+                // iconTable is allocated once, so rows filled by earlier drops are kept.
+                if (iconTable == null)
+                {
+                    iconTable = new string[rowCount][];
+                }
                 iconTable[BlobReader.ReadInt32(15080)] = new string[BlobReader.ReadInt32(15084)];
                 iconTable[BlobReader.ReadInt32(15088)][BlobReader.ReadInt32(15092)] = CamIconName;
                 iconTable[BlobReader.ReadInt32(15096)][BlobReader.ReadInt32(15100)] = CamID;
@@ -90,6 +92,7 @@ namespace WpfApplication1
                 // Appending DateTime.Now.Ticks gives the same camera a different key each time it
                 // is dropped.
                 videoLabel.IconKey = CamID + StringTable.GetString(8589) + DevID + StringTable.GetString(902) + DateTime.Now.Ticks;
+                videoLabel.Uid = videoLabel.IconKey;
                 videoLabel.VideoID = Convert.ToInt32(CamID);
                 videoLabel.DeviceID = Convert.ToInt32(DevID);
                 videoLabel.DataContext = grid;
