@@ -100,10 +100,10 @@ namespace WpfApplication1
                                 temp_ptolInfo.SetStatus(k, (int)eMap_deviceStatus.chStatus.SECOND);
                             else
                             {
-                                // The channel status starts at SECOND and drops to the lowest
-                                // value among its responses. A name that cannot be read or is not
-                                // recognised keeps the value 2.
-                                int temp_repose_stat = (int)eMap_deviceStatus.chStatus.SECOND;
+                                // The channel status takes the lowest value among its responses.
+                                // A name that cannot be read or is not recognised counts as the
+                                // value 2.
+                                int temp_repose_stat = int.MaxValue;
                                 string response_stat_string=null;
                                 for (int j = 0; j < reposeCount; j++)
                                 {
