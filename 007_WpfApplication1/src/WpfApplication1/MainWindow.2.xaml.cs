@@ -18,6 +18,7 @@ namespace WpfApplication1
             {
                 MessageBox.Show(StringTable.GetString(36139));
                 Close();
+                Environment.Exit(0);
             }
             // The status flags, the camera rows, the per-row values of a device's cameras, the
             // two aspect modes and the refresh loop's wait are read as sub_live_window() reads its
