@@ -48,9 +48,9 @@ namespace WpfApplication1
                         cameraSqeID[j] = null;
                         deviceTypeList[j] = StringTable.GetString(6953);
                     }
-                    // cameraList[k] is read for every index of cameraSqeID, so cameraList needs at
-                    // least cameraSqeID.Length rows or this throws IndexOutOfRangeException.
-                    for (int k = BlobReader.ReadInt32(18556); k < this.cameraSqeID.Length; k += BlobReader.ReadInt32(18616))
+                    // cameraList[k] is read for each index of cameraSqeID that has a matching row in
+                    // cameraList; slots without a row keep the values set in the loop above.
+                    for (int k = BlobReader.ReadInt32(18556); k < this.cameraSqeID.Length && k < cameraList.Length; k += BlobReader.ReadInt32(18616))
                     {
                         this.cameraSqeID[k] = new string[BlobReader.ReadInt32(18560)];
                         this.cameraSqeID[k][BlobReader.ReadInt32(18564)] = StringTable.GetString(6953);
@@ -87,9 +87,9 @@ namespace WpfApplication1
                 {
                     var tabitem = (CloseableTabItem)mainTabControl.Items[i];
                     tTabheader[i] = Convert.ToString(tabitem.Header);
-                    // Tabs that carry this item's name, or whose tvItem differs from the compared
-                    // string, are counted; every other tab has its loaded flag reset.
-                    if (tTabheader[i] == this_name || string.Compare(tabitem.tvItem, StringTable.GetString(7767)) != 0)
+                    // Tabs that do not carry this item's name, or whose tvItem differs from the
+                    // compared string, are counted; every other tab has its loaded flag reset.
+                    if (tTabheader[i] != this_name || string.Compare(tabitem.tvItem, StringTable.GetString(7767)) != 0)
                     {
                         closedTabs += BlobReader.ReadInt32(18644);
                     }
