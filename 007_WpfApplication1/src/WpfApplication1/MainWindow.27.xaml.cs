@@ -69,7 +69,7 @@ namespace WpfApplication1
                                 cameraSqeID[index] = null;
                                 deviceTypeList[index] = StringTable.GetString(6953);
                             }
-                            for (int row = BlobReader.ReadInt32(19704); row < cameraSqeID.Length; row += BlobReader.ReadInt32(19764))
+                            for (int row = BlobReader.ReadInt32(19704); row < cameraSqeID.Length && row < rows.Length; row += BlobReader.ReadInt32(19764))
                             {
                                 cameraSqeID[row] = new string[BlobReader.ReadInt32(19708)];
                                 cameraSqeID[row][BlobReader.ReadInt32(19712)] = StringTable.GetString(6953);
@@ -101,13 +101,13 @@ namespace WpfApplication1
                         string[] tabHeaders = new string[BlobReader.ReadInt32(19780)];
                         int otherTabs = BlobReader.ReadInt32(19784);
                         // Counts the tabs that do not match. A tab is selected only when its
-                        // header differs from the node name and its tvItem equals the lookup
+                        // header equals the node name and its tvItem equals the lookup
                         // string.
                         for (int tabIndex = BlobReader.ReadInt32(19788); tabIndex < mainTabControl.Items.Count; tabIndex += BlobReader.ReadInt32(19800))
                         {
                             CloseableTabItem tab = (CloseableTabItem)mainTabControl.Items[tabIndex];
                             tabHeaders[tabIndex] = Convert.ToString(tab.Header);
-                            if (tabHeaders[tabIndex] == nodeName || tab.tvItem.CompareTo(StringTable.GetString(7767)) != 0)
+                            if (tabHeaders[tabIndex] != nodeName || tab.tvItem.CompareTo(StringTable.GetString(7767)) != 0)
                             {
                                 otherTabs += BlobReader.ReadInt32(19792);
                             }
@@ -249,14 +249,15 @@ namespace WpfApplication1
                                 CameraRefreshContext context = new CameraRefreshContext();
                                 context.counter = counter;
                                 context.window = this;
-                                if (cameraSqeID[counter.count] != null)
+                                string[] slot = cameraSqeID[counter.count];
+                                if (slot != null)
                                 {
-                                    if (!string.IsNullOrEmpty(cameraSqeID[counter.count][BlobReader.ReadInt32(19920)]))
+                                    if (!string.IsNullOrEmpty(slot[BlobReader.ReadInt32(19920)]))
                                     {
                                         int viewHandle = BlobReader.ReadInt32(19924);
                                         // The index of the matching entry in the expanded list is
                                         // handed to the view as text.
-                                        int matchIndex = FindMatchingStatus(cameraSqeID[counter.count][BlobReader.ReadInt32(19928)], cameraSqeID[counter.count][BlobReader.ReadInt32(19932)], connections);
+                                        int matchIndex = FindMatchingStatus(slot[BlobReader.ReadInt32(19928)], slot[BlobReader.ReadInt32(19932)], connections);
                                         context.viewHandle = viewHandle;
                                         string[] viewData = new string[BlobReader.ReadInt32(19936)];
                                         viewData[BlobReader.ReadInt32(19940)] = matchIndex.ToString();
