@@ -217,6 +217,7 @@ namespace WpfApplication1
 
 
                         }
+                        tMenu.Items.Remove(tDv);
                         int nRet2 = t_menu.Items.Add(tDv);
                     }
                 }
