@@ -255,11 +255,12 @@ namespace WpfApplication1
             int lastChannel = BlobReader.ReadInt32(21288);
 
             string[][] channel_info = new string[BlobReader.ReadInt32(21292)][];
+            _TotChannel = Math.Min(_TotChannel, channel_info.Length);
 
 
             activeRowIndex = BlobReader.ReadInt32(21296);
-            // _TotChannel must not exceed the length of channel_info, or this loop throws
-            // IndexOutOfRangeException.
+            // _TotChannel is limited to the length of channel_info above, so this loop stays in
+            // range.
             while (activeRowIndex < _TotChannel)
             {
                 channel_info[activeRowIndex] = new string[BlobReader.ReadInt32(21300)];
