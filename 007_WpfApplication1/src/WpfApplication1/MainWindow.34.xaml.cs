@@ -171,11 +171,13 @@ namespace WpfApplication1
                                 _ = nvrRowDataLists[LindenHolder.Invoke(strSelectedDeviceId)][BlobReader.ReadInt32(22056)];
 
                                 // The camera is not placed yet, so the drop slot gets a fresh
-                                // entry and its previous content is dropped.
+                                // entry and its previous content moves to the free slot found.
                                 swap = new string[BlobReader.ReadInt32(22060)];
                                 swap[BlobReader.ReadInt32(22064)] = last_selected[BlobReader.ReadInt32(22068)];
                                 swap[BlobReader.ReadInt32(22072)] = strSelectedNvrId;
                                 swap[BlobReader.ReadInt32(22076)] = strSelectedDeviceId;
+                                if (nTmp != BlobReader.ReadInt32(22024))
+                                    cameraSqeID[nTmp] = cameraSqeID[max_overlab_count];
                                 cameraSqeID[max_overlab_count] = swap;
                             }
                             else
