@@ -69,7 +69,7 @@ namespace WpfApplication1
                             break;
                         }
                         Thread.Sleep(BlobReader.ReadInt32(22716));
-                        live_url = config.xml_IOController.getLiveURL(this.deviceInfo, ParseTextToInt(this.cameraSqeID[this.activeRowIndex][BlobReader.ReadInt32(22720)]));
+                        live_url = config.xml_IOController.getLiveURL(this.deviceInfo, ParseTextToInt(this.cameraSqeID[nStat[BlobReader.ReadInt32(22700)]][BlobReader.ReadInt32(22720)]));
                     }
 
                     // The viewer was already cleared and reinitialized above, so returning here
@@ -192,7 +192,7 @@ namespace WpfApplication1
                 {
                     // Slots past the device's URL count are blanked instead of reading past the
                     // end of live_url.
-                    if (slot >= url_count)
+                    if (slot >= url_count || live_url == null || live_url[BlobReader.ReadInt32(22884)] == null)
                     {
                         device_id = "";
                         stream_url = "";
