@@ -139,7 +139,7 @@ namespace WpfApplication1
 				int nChNo = 0;
 
 				// A missing or blank record still connects, but with empty device details.
-				if ((cameraSqeID[checkCamera[0]] == null) || (cameraSqeID[checkCamera[0]][4] == ""))
+				if ((cameraSqeID[checkCamera[0]] == null) || String.IsNullOrEmpty(cameraSqeID[checkCamera[0]][0]))
 				{
 					devName = "";
 					ip = "";
