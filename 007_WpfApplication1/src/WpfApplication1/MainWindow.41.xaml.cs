@@ -24,7 +24,7 @@ namespace WpfApplication1
                 String customerName = (String)Application.Current.Properties["SoftName"];
                 // SoftName holds the language ID as digits; Int32.Parse throws if it is not a
                 // number.
-                int cur_langID = Int32.Parse(customerName);
+                int cur_langID = customerName == null ? selectedLangID : Int32.Parse(customerName);
                 selectedLangID = cur_langID;
 
                 // The list is copied first, so each open live window gets the new ID without
@@ -237,7 +237,7 @@ namespace WpfApplication1
 
             private void Window_closed(object sender, EventArgs e)
             {
-                this.Window_Closing(null, null);
+                this.Window_Closing(null, new System.ComponentModel.CancelEventArgs());
                 // Kill ends the process at once, without further cleanup.
                 Process.GetCurrentProcess().Kill();
             }
