@@ -174,7 +174,7 @@ namespace WpfApplication1
                     // The tab must match both the command type and the channel number before its
                     // slots change.
                     if (String.Compare(tmpstr, _CMD_TYPE) != 0 || tmpint != _ChNo)
-                        break;
+                        continue;
 
                     // Only this command type reloads a slot; the other type reaches the break
                     // without changing anything.
@@ -215,7 +215,7 @@ namespace WpfApplication1
                                 int numint = Convert.ToInt32(intCameraSqeId[_gpID][1]);
                                 cameraSqeID[_gpID][2] = numint.ToString();
 
-                                deviceTypeList[_gpID] = Console.emptyview;
+                                deviceTypeList[_gpID] = strDevType;
 
                             }
                         }
