@@ -55,7 +55,7 @@ namespace WpfApplication1
                     // Only strings that split on "|" into exactly two parts, with a first part
                     // that parses to an index from 0 to MAX_DEVICE - 1, mark a device; all others
                     // are skipped.
-                    string[] content = file.Split(delimiterOfLine, StringSplitOptions.RemoveEmptyEntries);
+                    string[] content = File.ReadAllText(file).Split(delimiterOfLine, StringSplitOptions.RemoveEmptyEntries);
                     if (content.Length == 2)
                     {
                         int selectedIndex;
