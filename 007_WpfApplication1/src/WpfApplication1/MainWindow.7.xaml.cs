@@ -127,11 +127,11 @@ namespace WpfApplication1
                 jkProcessStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 if (osInfo.Version.Major < 6)
                 {
-                    jkProcessStartInfo.Arguments = string.Format("{0}{1}{2}", "start http://localhost:", Port, @"/eventList.html");
+                    jkProcessStartInfo.Arguments = string.Format("{0}{1}{2}", "/c start http://localhost:", Port, @"/eventList.html");
                 }
                 else
                 {
-                    jkProcessStartInfo.Arguments = string.Format("{0}{1}", "-port ", Port);
+                    jkProcessStartInfo.Arguments = string.Format("{0}{1}", "/c -port ", Port);
                 }
                 jkProcessStartInfo.FileName = "cmd.exe";
 
