@@ -280,7 +280,7 @@ namespace WpfApplication1 {
             foreach (var item in iconsOnEmapList)
             {
                 EmapIconLiveControl emapiconcontrol = FindIconByName(AxHelperClass.GetTagValue(item));
-                if (emapiconcontrol.tag1_emapindex == emapIndex)
+                if (emapiconcontrol != null && emapiconcontrol.tag1_emapindex == emapIndex)
                 {
                     discardEmapStack.Add(item);
                     RemoveLiveControl(emapiconcontrol);
