@@ -135,7 +135,7 @@ namespace WpfApplication1
                 string Lidchn = null;
                 int chinc = BlobReader.ReadInt32(25508);
                 string[] chslect = new string[BlobReader.ReadInt32(25512)];
-                if (result[activeRowIndex][BlobReader.ReadInt32(25516)] != null)
+                if (result[activeRowIndex] != null && result[activeRowIndex][BlobReader.ReadInt32(25516)] != null)
                 {
                     if (GetDeviceStatus(Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25520)])) == BlobReader.ReadInt32(25524))
                     {
@@ -158,6 +158,7 @@ namespace WpfApplication1
                         if (lists == null || lists[BlobReader.ReadInt32(25568)] == null)
                         {
                             MessageBox.Show(this, StringTable.GetString(6840), StringTable.GetString(31259));
+                            liveWindows.Remove(sli_info);
                             return;
                         }
 
