@@ -27,8 +27,13 @@ namespace WpfApplication1
 
         private void web_url_go_Click(object sender, RoutedEventArgs e)
         {
-            // The text must be an absolute URI, or the Uri constructor throws.
-            browser.Source = new Uri(urlTextBox.Text);
+            // The text must be an absolute URI; anything else is not navigated to.
+            Uri target;
+            if (!Uri.TryCreate(urlTextBox.Text, UriKind.Absolute, out target))
+            {
+                return;
+            }
+            browser.Source = target;
         }
 
         private void ChangeIE()
