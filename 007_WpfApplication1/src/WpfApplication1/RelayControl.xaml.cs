@@ -59,8 +59,8 @@ namespace WpfApplication1
                         // leaves nothing to place.
                         if (nLastStat >= int.Parse(dvInfo[10]))
                             return;
-                        // The first slot whose entries 0 to 2 are set and whose entries 2 and 3
-                        // match the device id and model is taken; a null entry 3 never matches.
+                        // The first slot whose entries 0 to 2 are set and whose entries 2 and 3,
+                        // or 1 and 2, match the device id and model is taken.
                         for (tmp = 0; tmp < l; tmp++)
                         {
                             if (cameraSqeID[tmp] != null)
@@ -71,13 +71,11 @@ namespace WpfApplication1
                                     {
                                         if (cameraSqeID[tmp][2] != null)
                                         {
-                                            if (String.Compare(cameraSqeID[tmp][2], dvid) == 0)
+                                            if ((String.Compare(cameraSqeID[tmp][2], dvid) == 0 && String.Compare(cameraSqeID[tmp][3], modl) == 0)
+                                                || (String.Compare(cameraSqeID[tmp][1], dvid) == 0 && String.Compare(cameraSqeID[tmp][2], modl) == 0))
                                             {
-                                                if (String.Compare(cameraSqeID[tmp][3], modl) == 0)
-                                                {
-                                                    row_next = tmp;
-                                                    break;
-                                                }
+                                                row_next = tmp;
+                                                break;
                                             }
                                         }
                                     }
