@@ -48,7 +48,7 @@ namespace WpfApplication1
                             break;
                         }
                         HolderA120.Invoke(BlobReader.ReadInt32(1916));
-                        _split_ip_or_serial_string = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[BlobReader.ReadInt32(1920)][BlobReader.ReadInt32(1924)]));
+                        _split_ip_or_serial_string = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1900)]][BlobReader.ReadInt32(1904)]));
                         _count_try += BlobReader.ReadInt32(1928);
                     }
 
@@ -279,7 +279,7 @@ namespace WpfApplication1
                         _ocx_password = _ocx_ip = _ocx_username = _ocx_port = "";
                         _ocx_ch_count = BlobReader.ReadInt32(2216);
                     }
-                    else
+                    else if (_string_ot_null != null)
                     {
                         _ocx_username = _string_ot_null[LindenHolder.Invoke(ChannelTable[i][BlobReader.ReadInt32(2220)])][BlobReader.ReadInt32(2224)];
                     }
