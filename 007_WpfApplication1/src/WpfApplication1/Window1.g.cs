@@ -58,7 +58,7 @@ namespace WpfApplication1 {
                 @"\.(([+-]?[0-9])|([+-]?[1-9][0-9])|([+-]?1[0-9]{2})" + @"|([+-]?2[0-4][0-9])|([+-]?25[0-5]))" +
                 @"\.(([+-]?[0-9])|([+-]?[1-9][0-9])|([+-]?1[0-9]{2})" + @"|([+-]?2[0-4][0-9])|([+-]?25[0-5]))" + @"\b";
 
-            string number_pattern = @"^(([0-9])|([1-9][0-9])|([1-9][0-9][0-9])|([0-9]{2,3}))$";
+            string number_pattern = @"^(([0-9])|([1-9][0-9])|([1-9][0-9][0-9])|([0-9]{2,5}))$";
             string number_pattern_range = @"^(((00))|((0[1-9])|([1-9][0-9])|([1-9][0-9][0-9])|([0-9]{2,3}))-((([1-9][0-9])|([1-9][0-9][0-9])|([0-9]{2,3}))))$";
 
             System.Text.RegularExpressions.Regex ipaddress_regex = new System.Text.RegularExpressions.Regex(ip_pattern);
@@ -180,8 +180,8 @@ namespace WpfApplication1 {
                     {
                         if (!txtdevice_passwd.Equals(""))
                         {
-                            match_user_name = range_regex.IsMatch(txtdevice_user_name, 0);
-                            match_passwd = range_regex.IsMatch(txtdevice_passwd, 0);
+                            match_user_name = !txtdevice_user_name.Equals("");
+                            match_passwd = !txtdevice_passwd.Equals("");
 
                             splash_wnd splash = new splash_wnd();
                             string splash_title = Properties.Resources.CONNECTING_MSG;
