@@ -14,6 +14,7 @@ namespace WpfApplication1
         public delegate void update_finish_eventHandler();
         private List<deviceCameraTitle_Container> m_DeviceList;
         private List<deviceCameraTitle_Container> m_DeviceList_copy;
+        private readonly object m_listLock = new object();
         private bool m_isUpdating;
         private bool m_update_camTitle_ASAP;
         public bool is_closing;
@@ -70,12 +71,17 @@ namespace WpfApplication1
 
             while (is_closing == false)
             {
-                // add_device polls this flag while the pass runs.
-                m_isUpdating = true;
+                deviceCameraTitle_Container[] passSnapshot;
+                lock (m_listLock)
+                {
+                    // add_device polls this flag while the pass runs.
+                    m_isUpdating = true;
+                    passSnapshot = m_DeviceList.ToArray();
+                }
                 var tempDeviceList = new List<deviceCameraTitle_Container>();
                 // Iterates a snapshot so the list can change during the pass without breaking the
                 // enumeration.
-                foreach (var ddc in m_DeviceList.ToArray())
+                foreach (var ddc in passSnapshot)
                 {
                     tempDeviceList.Add(ddc);
                     ddc.status = deviceCameraTitle_Container.dv_Status.Processing;
@@ -124,8 +130,12 @@ namespace WpfApplication1
                 }
 
                 // The list is replaced by the devices processed in this pass, in the same order.
-                m_DeviceList = tempDeviceList;
-                m_isUpdating = false;
+                lock (m_listLock)
+                {
+                    m_DeviceList = tempDeviceList;
+                    m_isUpdating = false;
+                    Monitor.PulseAll(m_listLock);
+                }
 
                 // Handlers run on the thread executing start_watch, after m_isUpdating is cleared.
                 if (_update_finish != null)
@@ -164,21 +174,29 @@ namespace WpfApplication1
 
         public void add_or_modify_device(deviceCameraTitle_Container dv)
         {
-            deviceCameraTitle_Container findResult = null;
-            foreach (deviceCameraTitle_Container ddc in m_DeviceList.ToArray())
+            lock (m_listLock)
             {
-                // Matches by deviceID. The new container replaces the old one and goes to the end
-                // of the list.
-                if (ddc.deviceID == dv.deviceID)
-                {
-                    findResult = ddc;
-                    break;
-                }
-            }
-            if (findResult != null)
-                m_DeviceList.Remove(findResult);
+                while (m_isUpdating == true)
+                    Monitor.Wait(m_listLock);
 
-            m_DeviceList.Add(dv);
+                deviceCameraTitle_Container findResult = null;
+                foreach (deviceCameraTitle_Container ddc in m_DeviceList.ToArray())
+                {
+                    // Matches by deviceID. The new container replaces the old one and goes to
+                    // the end of the list.
+                    if (ddc.deviceID == dv.deviceID)
+                    {
+                        findResult = ddc;
+                        break;
+                    }
+                }
+                var newList = new List<deviceCameraTitle_Container>(m_DeviceList);
+                if (findResult != null)
+                    newList.Remove(findResult);
+
+                newList.Add(dv);
+                m_DeviceList = newList;
+            }
         }
 
         public bool add_device(deviceCameraTitle_Container dv)
