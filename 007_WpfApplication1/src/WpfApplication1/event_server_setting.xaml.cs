@@ -11,6 +11,7 @@ namespace WpfApplication1
     {
         public int port;
         public bool Is_port_changed;
+        private int loaded_port;
 
         public event_server_setting()
         {
@@ -25,6 +26,7 @@ namespace WpfApplication1
                 port = 32204;
             }
             this.PortTextBox.Text = this.port.ToString();
+            loaded_port = this.port;
             Is_port_changed = false;
         }
 
@@ -35,6 +37,8 @@ namespace WpfApplication1
 
         private void btn_Cancel_Click(object sender, RoutedEventArgs e)
         {
+            this.port = loaded_port;
+            Is_port_changed = false;
             this.Close();
         }
 
