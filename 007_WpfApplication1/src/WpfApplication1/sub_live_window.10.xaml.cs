@@ -181,7 +181,7 @@ namespace WpfApplication1
                 {
                     Sub_LinkMessageHandler_Send(null, null);
                 }
-                else if (m_tvName == "")
+                else
                 {
                     MessageSchedule_Send(null, null);
                 }
