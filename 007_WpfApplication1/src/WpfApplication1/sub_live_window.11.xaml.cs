@@ -202,7 +202,8 @@ namespace WpfApplication1
                                 previousCamera = new string[] { "", "" };
 
                             // New rows have 26 entries. Only columns 2 and 3 move, so column 0 and
-                            // the rest stay with their slot.
+                            // the rest stay with their slot, except that a swap slot given no device
+                            // id gets an empty column 0.
                             if (null == ChannelTable[nsubIndex])
                             {
                                 ChannelTable[nsubIndex] = new string[26];
@@ -215,6 +216,8 @@ namespace WpfApplication1
                             ChannelTable[nsubIndex][3] = nPosition_2;
                             ChannelTable[nSwapPosition][2] = previousCamera[0];
                             ChannelTable[nSwapPosition][3] = previousCamera[1];
+                            if (string.IsNullOrEmpty(previousCamera[0]))
+                                ChannelTable[nSwapPosition][0] = "";
 
                             int[] ncameraSwap__4 = new int[] { nsubIndex, nsubIndex };
                             SendRequest(0, ncameraSwap__4);
