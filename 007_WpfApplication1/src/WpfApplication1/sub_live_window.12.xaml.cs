@@ -64,6 +64,7 @@ namespace WpfApplication1
                 String[] temp2 = mainWindow._dvr_Device_Manager.GetDeviceCamCount(this.deviceInfo, int.Parse(temp), 1, false);
                 if (int.Parse(temp2[0]) <= 0 || this.m_tvName != "CAMERA")
                     return;
+                Array.Resize(ref g, Math.Max(g.Length, int.Parse(temp2[0])));
                 // Fills slots from ItemStates[0] onward, stopping at the camera count or at slot
                 // 32, whichever comes first.
                 for (int i = 0; i < int.Parse(temp2[0]) && (i + play_num < 32); i++)
