@@ -309,7 +309,7 @@ namespace WpfApplication1
 
                 // Group rows are read with the same index as table rows, so table row i takes
                 // group row i.
-                for (int i = BlobReader.ReadInt32(2636); i < ChannelTable.Length; i += BlobReader.ReadInt32(2680))
+                for (int i = BlobReader.ReadInt32(2636); i < ChannelTable.Length && i < camera.Length; i += BlobReader.ReadInt32(2680))
                 {
                     // Only rows whose two fields reach their thresholds get a camera. The others
                     // keep the placeholder.
