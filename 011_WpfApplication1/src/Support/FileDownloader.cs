@@ -92,6 +92,11 @@ namespace Support {
                         return;
                     }
                 }
+                if (args.Error != null || args.Cancelled) {
+                    DeleteLocalFile();
+                    Console.WriteLine(failedText);
+                    return;
+                }
                 Console.WriteLine(completedText);
             };
             webClient.DownloadFileAsync(new Uri(url), localFile);
