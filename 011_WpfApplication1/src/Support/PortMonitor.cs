@@ -79,7 +79,10 @@ class PortMonitor
                             tempDv.dvID = iDvIDs[i];
                             tempDv.oldRtspPort = result;
                             tempDv.newRtspPort = result;
-                            list_cam_enable.Add(tempDv);
+                            lock (list_cam_enable)
+                            {
+                                list_cam_enable.Add(tempDv);
+                            }
                             state_changed(string.Concat(EmbeddedStrings.ReadString(56286), iDvIDs[i].ToString(), EmbeddedStrings.ReadString(832)));
                         }
 
@@ -175,7 +178,12 @@ class PortMonitor
 
 
             // Compare old and new port
-            foreach (PortChangeItem val in list_cam_enable.ToList())
+            List<PortChangeItem> snapshot;
+            lock (list_cam_enable)
+            {
+                snapshot = list_cam_enable.ToList();
+            }
+            foreach (PortChangeItem val in snapshot)
             {
                 if (val.dvID == iDvID)
                 {
