@@ -59,7 +59,7 @@ namespace WpfApplication1
                 }
                 // The first BASE_n with an empty GraphicData or Group ends the whole pass,
                 // including later keys.
-                if (subKey.GetValue("GraphicData").ToString() == "")
+                if (subKey.GetValue("GraphicData") == null || subKey.GetValue("GraphicData").ToString() == "")
                 {
                     break;
                 }
