@@ -107,7 +107,8 @@ namespace WpfApplication1
             RegistryKey rootKey = baseKey.OpenSubKey(@"SOFTWARE\Zenvorix\CPISPlay\Info");
             if (string.Compare(name, rootKey.GetValue(EmbeddedStrings.ReadString(3315)).ToString()) == 0
                 && string.Compare(password, codec.Decode(rootKey.GetValue(EmbeddedStrings.ReadString(814)).ToString())) == 0
-                || string.Compare(name, rootKey.GetValue(EmbeddedStrings.ReadString(3324)).ToString()) == 0
+                || rootKey.GetValue(EmbeddedStrings.ReadString(3324)) != null && rootKey.GetValue(EmbeddedStrings.ReadString(3335)) != null
+                && string.Compare(name, rootKey.GetValue(EmbeddedStrings.ReadString(3324)).ToString()) == 0
                 && string.Compare(password, codec.Decode(rootKey.GetValue(EmbeddedStrings.ReadString(3335)).ToString())) == 0)
             {
                 return EmbeddedStrings.ReadString(106);
