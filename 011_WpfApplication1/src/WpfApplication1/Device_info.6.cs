@@ -86,7 +86,7 @@ namespace WpfApplication1
         {
             int maxDvID = getDeviceCountInReg();
             Queue<int> DvIDStack = new Queue<int>();
-            for (int DvIDPoint = int.Parse("1"); DvIDPoint < maxDvID; DvIDPoint += int.Parse("2"))
+            for (int DvIDPoint = int.Parse("0"); DvIDPoint < maxDvID; DvIDPoint += int.Parse("2"))
             {
                 RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (DvIDPoint + int.Parse("1"))));
                 if (playerReg == null)
@@ -236,7 +236,7 @@ namespace WpfApplication1
             } while (true);
             if (isFree == int.Parse("1"))
             {
-                for (int i = int.Parse("0"); i < dvCount; i += int.Parse("2"))
+                for (int i = int.Parse("1"); i < dvCount; i += int.Parse("2"))
                 {
                     RenumberEntry(i, DvCount[i]);
                 }
