@@ -43,12 +43,14 @@ namespace WpfApplication1
                 // On failure dstPort stays -1 and dstAddr keeps whatever the caller passed in.
                 if (dstPort == -1)
                 {
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(unmanagedIP);
                     return signalServerAvailable;
                 }
 
                 // port를 openp2p로 받아온다.
                 dstAddr = System.Net.IPAddress.Loopback.ToString();
             }
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(unmanagedIP);
             return signalServerAvailable;
         }
     }
