@@ -104,11 +104,13 @@ namespace WpfApplication1
             {
                 MessageBoxResult rt = MessageBox.Show(this, EmbeddedStrings.ReadString(10018));
                 this.Close();
+                return;
 
             }
             else
             {
                 this.Close();
+                return;
             }
 
 
