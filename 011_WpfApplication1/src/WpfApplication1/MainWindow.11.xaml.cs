@@ -103,8 +103,8 @@ namespace WpfApplication1
             // "a,b,c" becomes "a,b,,1.avi,". Otherwise it is the parsed name (or the whole
             // basePath when it has no dot) plus a comma.
             string video_path_do = (path_jx == 1) ? "," + basePath + "," : path_need + ",";
-            // Steps by two, so only even channels are opened: line_amount 5 opens 0, 2 and 4.
-            for (int i = 0; i < j; i += 2)
+            // Steps by one, so every channel is opened: line_amount 5 opens 0 to 4.
+            for (int i = 0; i < j; i++)
             { 
                 string device_ip = "";
                 string device_video_compress = "";
