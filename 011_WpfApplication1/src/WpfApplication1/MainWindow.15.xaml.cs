@@ -103,7 +103,7 @@ namespace WpfApplication1
             InitializeViewOcx();
             int ocx_result = SingletonHolder043.Invoke(m_view_ocx, font_style, org_dev_id);
             int i;
-            for (i = EmbeddedData.ReadInt32(12684); i < data_count; i += EmbeddedData.ReadInt32(12940))
+            for (i = EmbeddedData.ReadInt32(12684); i + EmbeddedData.ReadInt32(12940) <= data_count; i += EmbeddedData.ReadInt32(12940))
             {
                 System.String con = "";
                 // Styles 1 and 2 put the record's first field last. Style 0 and any unknown value
