@@ -53,8 +53,8 @@ namespace WpfApplication1
 
                 if (nCmd == 0)
                 {
-                    // int.Parse throws FormatException if entry i+3 or i+4 is not numeric.
-                    int[] test = BuildIndexArray(int.Parse(_devlist[i + 3]));
+                    // int.Parse throws FormatException if entry i+2, i+3 or i+4 is not numeric.
+                    int[] test = BuildIndexArray(int.Parse(_devlist[i + 2]));
                     ipinfo = ipinfo + string.Format("{0}", test[4]) + "_" + string.Format("{0}", int.Parse(_devlist[i + 3])) + "_" + string.Format("{0}", int.Parse(_devlist[i + 4]));
 
                     if (test[0] == 0)
