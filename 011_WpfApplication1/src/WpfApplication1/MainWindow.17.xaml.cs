@@ -46,6 +46,10 @@ namespace WpfApplication1
 			string request = EmbeddedStrings.ReadString(3020);
 			string prefix = request;
 			// Value throws InvalidOperationException when no date is selected on the calendar.
+			if (!Calendar.SelectedDate.HasValue)
+			{
+				return;
+			}
 			DateTime date = Calendar.SelectedDate.Value;
 			string yearText = date.Year.ToString();
 			string monthText = string.Format(EmbeddedStrings.ReadString(409), date.Month);
