@@ -49,10 +49,9 @@ namespace WpfApplication1
                         foreach (object c0 in LogicalTreeHelper.GetChildren(stp1))
                         {
 
-                            // Children are picked only by the length of their runtime type name. A
-                            // match that is not a TextBlock throws on the cast, so the method
-                            // returns "error" and later siblings keep their state.
-                            if (c0.GetType().Name.ToString().Length == 11)//textbolck type is text block 
+                            // Only children that are TextBlocks are picked, so other controls
+                            // are left as they are.
+                            if (c0 is TextBlock)//textbolck type is text block 
                             {
                                 ((TextBlock)c0).SetValue(TextBlock.IsEnabledProperty, false);
                             }
