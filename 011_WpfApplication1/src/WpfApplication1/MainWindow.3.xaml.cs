@@ -34,8 +34,8 @@ namespace WpfApplication1
                 rowNumber++;
             }
 
-            // deviceRows is filled in the same order the grid rows are added, so a grid
-            // SelectedIndex is also a deviceRows index.
+            // deviceRows is filled in the same order the grid rows are added, and each row's NAME
+            // is its deviceRows index plus one.
             for (int i = 0; i < deviceRows.Length; i++)
             {
                 MyArchiveData tmpData_fix = new MyArchiveData();
@@ -216,8 +216,10 @@ namespace WpfApplication1
         private void adg_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             DataGrid grid = sender as DataGrid;
-            // SelectedIndex is -1 when no row is selected.
-            int index = grid.SelectedIndex;
+            // The row number in NAME starts at 1 and gives the deviceRows index, also when the
+            // grid is sorted; -1 when no row is selected.
+            MyArchiveData selected = grid.SelectedItem as MyArchiveData;
+            int index = selected == null ? -1 : selected.NAME - 1;
             if (index < 0)
             {
                 return;
