@@ -121,6 +121,9 @@ namespace WpfApplication1 {
         private void img_goPage_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             this.GoPageBrush.ImageSource = ((System.Windows.Media.ImageSource)(this.imageConverter.ConvertFromString(Support.EmbeddedStrings.ReadString(11873))));
             int i = this.PageGrid.SelectedIndex;
+            if ((i < 0)) {
+                return;
+            }
             this.SetViewState(Support.EmbeddedData.ReadInt32(14844), this.rows[i][Support.EmbeddedData.ReadInt32(14848)]);
         }
         
