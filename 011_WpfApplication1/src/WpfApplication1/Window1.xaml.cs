@@ -249,10 +249,13 @@ namespace WpfApplication1
                 string address, option1, option2, path;
                 int kind;
 
+                int vv = currentStep * currentStep;
+                int offset = (currentLevel - EmbeddedData.ReadInt32(9884)) * vv;
+
                 for (int i = current; i < target; i += EmbeddedData.ReadInt32(10188))
                 {
                     // A null table entry gives the row an empty connection, with no device lookup.
-                    if (CameraTable[i] == null)
+                    if (CameraTable[offset + i] == null)
                     {
                         address = "";
                         kind = EmbeddedData.ReadInt32(10092);
@@ -262,13 +265,13 @@ namespace WpfApplication1
                     }
                     else
                     {
-                        string[] info = Holder112.Invoke(deviceInfo, StateMarkerNine.Call(CameraTable[i][EmbeddedData.ReadInt32(10096)]), EmbeddedData.ReadInt32(10100), EmbeddedData.ReadInt32(10104) != 0);
-                        string[][] tracks = RowGroupReader.Invoke(deviceInfo, StateMarkerNine.Call(CameraTable[i][EmbeddedData.ReadInt32(10108)]));
+                        string[] info = Holder112.Invoke(deviceInfo, StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(10096)]), EmbeddedData.ReadInt32(10100), EmbeddedData.ReadInt32(10104) != 0);
+                        string[][] tracks = RowGroupReader.Invoke(deviceInfo, StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(10108)]));
                         address = info[EmbeddedData.ReadInt32(10112)];
                         kind = StateMarkerNine.Call(info[EmbeddedData.ReadInt32(10116)]);
                         option1 = info[EmbeddedData.ReadInt32(10120)];
                         option2 = info[EmbeddedData.ReadInt32(10124)];
-                        path = tracks[StateMarkerNine.Call(CameraTable[i][EmbeddedData.ReadInt32(10128)])][EmbeddedData.ReadInt32(10132)];
+                        path = tracks[StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(10128)])][EmbeddedData.ReadInt32(10132)];
 
                         char[] separators = new char[EmbeddedData.ReadInt32(10136)];
                         separators[EmbeddedData.ReadInt32(10140)] = (char)EmbeddedData.ReadInt32(10144);
