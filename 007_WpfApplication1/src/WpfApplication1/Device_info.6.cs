@@ -315,7 +315,7 @@ namespace WpfApplication1
                     {
                         if (newKeyIDs[locate] == 66666)
                         {
-                            parts[j] = "no_login";
+                            parts[j] = "0";
                             ForwardMessage("ACI", "reGroup Changes!");
                         }
                         else
