@@ -33,7 +33,7 @@ namespace WpfApplication1
             }
             else
             {
-                if (((object)NvmsRegInfo.GetValue(((object)"CaptrueSnapMutex").ToString())).ToString() == "")
+                if (((object)NvmsRegInfo.GetValue(((object)"CaptrueSnapMutex").ToString()) ?? "").ToString() == "")
                     return (new int[3] { 0, 1, 0 });
                 else
                     return (new int[3] { 0, 1, 1 });
