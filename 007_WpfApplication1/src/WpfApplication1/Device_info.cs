@@ -372,7 +372,8 @@ namespace WpfApplication1
         {
             string[][] ret;
             string section = "device_" + string.Format("{0}", (object)d_id);
-            int cam_count = Convert.ToInt32(iniFile.ReadValue(section, "cam_count"));
+            string cam_count_value = iniFile.ReadValue(section, "cam_count");
+            int cam_count = string.IsNullOrEmpty(cam_count_value) ? 0 : Convert.ToInt32(cam_count_value);
             ret = new string[cam_count][];
             for (int i = 1; i < cam_count + 1; i += 1)
             {
