@@ -649,7 +649,9 @@ namespace WpfApplication1
 
             // The camera count is read from the same key that ReadIniDeviceInfo returns as its
             // last field, so both methods must keep naming that key.
-            int e = Support.StateMarkerNine.ToInt(resourceText.ReadValue(d, Support.EmbeddedStrings.ReadString(392)));
+            string countText = resourceText.ReadValue(d, Support.EmbeddedStrings.ReadString(392));
+
+            int e = string.IsNullOrEmpty(countText) ? 0 : Support.StateMarkerNine.ToInt(countText);
 
             b = new string[e][];
 
