@@ -209,11 +209,10 @@ namespace WpfApplication1
                 {
                     ForwardNotification(EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(1040) + e.ToString());
                     // The fallback array is short and carries the marker plus two cached values.
-                    // If those reads throw, the exception leaves this method.
                     string[] info = new string[EmbeddedData.ReadInt32(948)];
                     info[EmbeddedData.ReadInt32(952)] = EmbeddedStrings.ReadString(200);
-                    info[EmbeddedData.ReadInt32(956)] = mykey.GetValue(EmbeddedStrings.ReadString(1025)).ToString();
-                    info[EmbeddedData.ReadInt32(960)] = mykey.GetValue(EmbeddedStrings.ReadString(765)).ToString();
+                    info[EmbeddedData.ReadInt32(956)] = Convert.ToString(mykey.GetValue(EmbeddedStrings.ReadString(1025)));
+                    info[EmbeddedData.ReadInt32(960)] = Convert.ToString(mykey.GetValue(EmbeddedStrings.ReadString(765)));
                     return info;
                 }
             }
