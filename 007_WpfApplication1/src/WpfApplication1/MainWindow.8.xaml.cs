@@ -39,7 +39,11 @@ namespace WpfApplication1
                         {
                             // The live control is released first, while the panel's name can still
                             // be used to find its icon. The panel is then removed.
-                            RemoveLiveControl(FindIconByName(sp.Name));
+                            EmapIconLiveControl iconControl = FindIconByName(sp.Name);
+                            if (iconControl != null)
+                            {
+                                RemoveLiveControl(iconControl);
+                            }
                             IconCanvas.Children.Remove(sp);
                         }
                     }
