@@ -85,7 +85,7 @@ namespace WpfApplication1
                             result[i] = null;
                             deviceTypeList[i] = StringTable.GetString(6953);
                         }
-                        for (int i = BlobReader.ReadInt32(25412); i < result.Length; i += BlobReader.ReadInt32(25472))
+                        for (int i = BlobReader.ReadInt32(25412); i < result.Length && i < tag.Length; i += BlobReader.ReadInt32(25472))
                         {
                             result[i] = new string[BlobReader.ReadInt32(25416)];
                             result[i][BlobReader.ReadInt32(25420)] = StringTable.GetString(6953);
