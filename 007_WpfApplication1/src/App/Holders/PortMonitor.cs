@@ -101,12 +101,18 @@ namespace App.Holders
                 int[] dvIDList = XVRLogin.EnumDev(device);
                 List<Thread> monitorThreads = new List<Thread>();
                 //创建监听对象
-                list.Clear();
+                lock (list)
+                {
+                    list.Clear();
+                }
                 for (int i = 0; i < dvIDList.Length; i = i + 1)
                 {
                     DeviceEntry one = new DeviceEntry();
                     one.DeviceId = dvIDList[i];
-                    list.Add(one);
+                    lock (list)
+                    {
+                        list.Add(one);
+                    }
                     SendMsg(StringTable.GetString(7059), StringTable.GetString(75515) + dvIDList[i] + StringTable.GetString(6950));
                     WriteTrace(StringTable.GetString(75606) + dvIDList[i] + StringTable.GetString(6950));
                     // One thread per device, so one slow device does not delay the queries to the
@@ -182,7 +188,11 @@ namespace App.Holders
             string[] irccut_res = XVRLogin.acquireInfo(device, dvIDTmp, BlobReader.ReadInt32(28312), BlobReader.ReadInt32(28316) != 0);
             // Iterates over a copy, so enumeration is not broken if another thread changes the
             // shared list; the entries themselves are shared, so writes here are seen by Run.
-            List<DeviceEntry> flist = list.ToList<DeviceEntry>();
+            List<DeviceEntry> flist;
+            lock (list)
+            {
+                flist = list.ToList<DeviceEntry>();
+            }
             foreach (DeviceEntry item in flist)
             {
                 if (item.DeviceId == dvIDTmp)
