@@ -48,11 +48,13 @@ namespace WpfApplication1
                 // On port 0, dstPort is 0 and dstAddr keeps its incoming value.
                 if (dstPort == 0)
                 {
+                    Marshal.FreeHGlobal(ip);
                     return true;
                 }
                 // The returned port is on this machine, so the address becomes loopback.
                 dstAddr = "127.0.0.1";
             }
+            Marshal.FreeHGlobal(ip);
             return ret;
         }
     }
