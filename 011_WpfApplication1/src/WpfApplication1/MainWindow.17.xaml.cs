@@ -250,9 +250,9 @@ namespace WpfApplication1
 			{
 				return;
 			}
-			int index = grid.SelectedIndex;
-			// The grid's selected index is used directly on rows, so both must list rows in the
-			// same order.
+			// The selected row's id is the number in the first field of its rows entry, so the
+			// entry is found also when the grid is sorted.
+			int index = Array.FindIndex(rows, row => row[0] == ((MyData)grid.SelectedItem).id.ToString());
 			SetViewState(EmbeddedData.ReadInt32(14208), rows[index][EmbeddedData.ReadInt32(14212)]);
 		}
 	}
