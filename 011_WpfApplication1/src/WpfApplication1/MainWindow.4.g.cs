@@ -124,6 +124,7 @@ namespace WpfApplication1 {
             if ((i < 0)) {
                 return;
             }
+            i = System.Array.FindIndex(this.rows, row => (row[0] == ((MyData)(this.PageGrid.SelectedItem)).id.ToString()));
             this.SetViewState(Support.EmbeddedData.ReadInt32(14844), this.rows[i][Support.EmbeddedData.ReadInt32(14848)]);
         }
         
