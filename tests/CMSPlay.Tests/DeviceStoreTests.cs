@@ -40,5 +40,16 @@ namespace CMSPlay.Tests
             Assert.Equal("10.0.0.7", store.get_RegDV(2, "info"));
             Assert.Null(store.get_RegDV(7, "info"));
         }
+
+        // Device ids are one less than their key number, so keys 1 and 3 list devices 0 and 2;
+        // a key whose info is empty is left out.
+        [Fact]
+        public void All_device_ids_list_each_key_with_info()
+        {
+            foreach (int key in new[] { 1, 3, 5 })
+                root.CreateSubKey("SOFTWARE\\Microsoft\\PlayerDevice\\" + key).SetValue("info", key == 5 ? "" : "10.0.0." + key);
+
+            Assert.Equal(new[] { 0, 2 }, store.getAllDeviceID());
+        }
     }
 }
