@@ -17,7 +17,7 @@ namespace CMS_Libs
             int emptySlot = 0, slot = 0;
             // The parsed operation selects the branch; any value with no matching case skips all
             // registry work and reaches the final return.
-            switch (Bastion.Invoke(settings[IntTable.Get(2080)][IntTable.Get(2084)]))
+            switch (Convert.ToInt32(settings[IntTable.Get(2080)][IntTable.Get(2084)]))
             {
                 case 0:
                     emptySlot = IntTable.Get(2088);
@@ -28,12 +28,12 @@ namespace CMS_Libs
                     // existing one.
                     while (true)
                     {
-                        existingKey = Marsh.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), slot)));
+                        existingKey = appKey.OpenSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), slot)));
                         if (existingKey == null)
                             break;
                         // Only the first subkey with an empty address value is kept, because
                         // emptySlot changes only while it still holds its start value.
-                        if (Hearth.Invoke(Quarry.Call(Kestrel.Call(existingKey, ResourceKeys.GetKey(39700))), "") && emptySlot == IntTable.Get(2096)) emptySlot = slot;
+                        if (Convert.ToString(existingKey.GetValue(ResourceKeys.GetKey(39700))) == "" && emptySlot == IntTable.Get(2096)) emptySlot = slot;
                         slot = slot + IntTable.Get(2100);
                     }
                     // If emptySlot still holds its start value, no empty entry was found and a new
@@ -43,22 +43,22 @@ namespace CMS_Libs
                     {
                         try
                         {
-                            RegistryKey createdKey = Estuary.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), slot)));
+                            RegistryKey createdKey = appKey.CreateSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), slot)));
                             // The new entry gets its address, mask, a name built from the slot
                             // number and a fourth value; the reuse branch below writes the same
                             // four values.
-                            Outcrop.Call(createdKey, ResourceKeys.GetKey(39700), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2108));
-                            Outcrop.Call(createdKey, ResourceKeys.GetKey(39709), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2112));
-                            Outcrop.Call(createdKey, ResourceKeys.GetKey(40062), Dais.Invoke(ResourceKeys.GetKey(40077), Rill.Invoke(ref slot)), (RegistryValueKind)IntTable.Get(2116));
-                            Outcrop.Call(createdKey, ResourceKeys.GetKey(40090), ResourceKeys.GetKey(40111), (RegistryValueKind)IntTable.Get(2120));
-                            Inlet.Call(createdKey);
+                            createdKey.SetValue(ResourceKeys.GetKey(39700), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2108));
+                            createdKey.SetValue(ResourceKeys.GetKey(39709), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2112));
+                            createdKey.SetValue(ResourceKeys.GetKey(40062), string.Concat(ResourceKeys.GetKey(40077), slot.ToString()), (RegistryValueKind)IntTable.Get(2116));
+                            createdKey.SetValue(ResourceKeys.GetKey(40090), ResourceKeys.GetKey(40111), (RegistryValueKind)IntTable.Get(2120));
+                            createdKey.Close();
                             // The returned number is derived from the slot, so callers can map it
                             // back to the subkey that was written.
                             return slot - IntTable.Get(2124);
                         }
                         catch (Exception ex)
                         {
-                            LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40114), Falcon.Call(ex)));
+                            LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(40114), Convert.ToString(ex)));
                             return IntTable.Get(2128);
                         }
                     }
@@ -66,17 +66,17 @@ namespace CMS_Libs
                     {
                         try
                         {
-                            RegistryKey reusedKey = Parapet.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), emptySlot)), IntTable.Get(2132) != 0);
-                            Outcrop.Call(reusedKey, ResourceKeys.GetKey(39700), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2136));
-                            Outcrop.Call(reusedKey, ResourceKeys.GetKey(39709), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2140));
-                            Outcrop.Call(reusedKey, ResourceKeys.GetKey(40062), Dais.Invoke(ResourceKeys.GetKey(40077), Rill.Invoke(ref emptySlot)), (RegistryValueKind)IntTable.Get(2144));
-                            Outcrop.Call(reusedKey, ResourceKeys.GetKey(40090), ResourceKeys.GetKey(40111), (RegistryValueKind)IntTable.Get(2148));
-                            Inlet.Call(reusedKey);
+                            RegistryKey reusedKey = appKey.OpenSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), emptySlot)), IntTable.Get(2132) != 0);
+                            reusedKey.SetValue(ResourceKeys.GetKey(39700), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2136));
+                            reusedKey.SetValue(ResourceKeys.GetKey(39709), ResourceKeys.GetKey(39804), (RegistryValueKind)IntTable.Get(2140));
+                            reusedKey.SetValue(ResourceKeys.GetKey(40062), string.Concat(ResourceKeys.GetKey(40077), emptySlot.ToString()), (RegistryValueKind)IntTable.Get(2144));
+                            reusedKey.SetValue(ResourceKeys.GetKey(40090), ResourceKeys.GetKey(40111), (RegistryValueKind)IntTable.Get(2148));
+                            reusedKey.Close();
                             return emptySlot - IntTable.Get(2152);
                         }
                         catch (Exception ex)
                         {
-                            LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40229), Falcon.Call(ex)));
+                            LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(40229), Convert.ToString(ex)));
                             return IntTable.Get(2156);
                         }
                     }
@@ -85,28 +85,28 @@ namespace CMS_Libs
                     {
                         // The target subkey number is taken from a setting plus an offset, so the
                         // setting does not have to equal the subkey number.
-                        RegistryKey adapterKey = Parapet.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), Bastion.Invoke(settings[IntTable.Get(2160)][IntTable.Get(2164)]) + IntTable.Get(2168))), IntTable.Get(2172) != 0);
+                        RegistryKey adapterKey = appKey.OpenSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), Convert.ToInt32(settings[IntTable.Get(2160)][IntTable.Get(2164)]) + IntTable.Get(2168))), IntTable.Get(2172) != 0);
                         int foundIndex = IntTable.Get(2176);
-                        string addressValue = Quarry.Call(Kestrel.Call(adapterKey, ResourceKeys.GetKey(39700)));
+                        string addressValue = Convert.ToString(adapterKey.GetValue(ResourceKeys.GetKey(39700)));
                         char[] addressSeparators = new char[IntTable.Get(2180)]; addressSeparators[IntTable.Get(2184)] = (char)IntTable.Get(2188);
                         // Both lists must split into at least gpCount items, or the loops below
                         // index past the end and the exception is logged as a failure.
-                        string[] addresses = Buttress.Call(addressValue, addressSeparators);
-                        string maskValue = Quarry.Call(Kestrel.Call(adapterKey, ResourceKeys.GetKey(39709)));
+                        string[] addresses = addressValue.Split(addressSeparators);
+                        string maskValue = Convert.ToString(adapterKey.GetValue(ResourceKeys.GetKey(39709)));
                         char[] maskSeparators = new char[IntTable.Get(2192)]; maskSeparators[IntTable.Get(2196)] = (char)IntTable.Get(2200);
-                        string[] masks = Buttress.Call(maskValue, maskSeparators);
+                        string[] masks = maskValue.Split(maskSeparators);
                         for (var index = IntTable.Get(2204); index < gpCount; index += IntTable.Get(2232))
                         {
                             // A position counts as free only when both its address and its mask
                             // parse to zero, and the first such position gets the new pair.
-                            if (Bastion.Invoke(addresses[index]) == 0)
+                            if (Convert.ToInt32(addresses[index]) == 0)
                             {
-                                if (Bastion.Invoke(masks[index]) == 0)
+                                if (Convert.ToInt32(masks[index]) == 0)
                                 {
-                                    int address = Bastion.Invoke(settings[IntTable.Get(2208)][IntTable.Get(2212)]) + IntTable.Get(2216);
-                                    addresses[index] = Rill.Invoke(ref address);
-                                    int mask = Bastion.Invoke(settings[IntTable.Get(2220)][IntTable.Get(2224)]) + IntTable.Get(2228);
-                                    masks[index] = Rill.Invoke(ref mask);
+                                    int address = Convert.ToInt32(settings[IntTable.Get(2208)][IntTable.Get(2212)]) + IntTable.Get(2216);
+                                    addresses[index] = address.ToString();
+                                    int mask = Convert.ToInt32(settings[IntTable.Get(2220)][IntTable.Get(2224)]) + IntTable.Get(2228);
+                                    masks[index] = mask.ToString();
                                     foundIndex = index;
                                     break;
                                 }
@@ -120,11 +120,11 @@ namespace CMS_Libs
                         {
                             // Items are joined with the same separator the values were split on,
                             // so the list can be read back the same way.
-                            addressList = Juniper.Invoke(addressList, addresses[position], ResourceKeys.GetKey(39720));
-                            maskList = Juniper.Invoke(maskList, masks[position], ResourceKeys.GetKey(39720));
+                            addressList = string.Concat(addressList, addresses[position], ResourceKeys.GetKey(39720));
+                            maskList = string.Concat(maskList, masks[position], ResourceKeys.GetKey(39720));
                         }
-                        Outcrop.Call(adapterKey, ResourceKeys.GetKey(39700), addressList, (RegistryValueKind)IntTable.Get(2244));
-                        Outcrop.Call(adapterKey, ResourceKeys.GetKey(39709), maskList, (RegistryValueKind)IntTable.Get(2248));
+                        adapterKey.SetValue(ResourceKeys.GetKey(39700), addressList, (RegistryValueKind)IntTable.Get(2244));
+                        adapterKey.SetValue(ResourceKeys.GetKey(39709), maskList, (RegistryValueKind)IntTable.Get(2248));
                         // The return tells a filled position apart from a full list, so the caller
                         // can tell whether the pair was stored.
                         if (foundIndex != IntTable.Get(2252))
@@ -135,40 +135,40 @@ namespace CMS_Libs
                     }
                     catch (Exception ex)
                     {
-                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40350), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(40350), Convert.ToString(ex)));
                         return IntTable.Get(2264);
                     }
                 case 2:
                     // This key is opened before the try block, so only the writes below are
                     // covered by this branch's logging.
-                    RegistryKey clearedKey = Parapet.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), Bastion.Invoke(settings[IntTable.Get(2268)][IntTable.Get(2272)]) + IntTable.Get(2276))), IntTable.Get(2280) != 0);
+                    RegistryKey clearedKey = appKey.OpenSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), Convert.ToInt32(settings[IntTable.Get(2268)][IntTable.Get(2272)]) + IntTable.Get(2276))), IntTable.Get(2280) != 0);
                     try
                     {
                         // The address, mask and name values are cleared but the subkey stays, so
                         // the empty-address scan in the first branch can reuse it.
-                        Outcrop.Call(clearedKey, ResourceKeys.GetKey(39700), "", (RegistryValueKind)IntTable.Get(2284));
-                        Outcrop.Call(clearedKey, ResourceKeys.GetKey(39709), "", (RegistryValueKind)IntTable.Get(2288));
-                        Outcrop.Call(clearedKey, ResourceKeys.GetKey(40062), "", (RegistryValueKind)IntTable.Get(2292));
+                        clearedKey.SetValue(ResourceKeys.GetKey(39700), "", (RegistryValueKind)IntTable.Get(2284));
+                        clearedKey.SetValue(ResourceKeys.GetKey(39709), "", (RegistryValueKind)IntTable.Get(2288));
+                        clearedKey.SetValue(ResourceKeys.GetKey(40062), "", (RegistryValueKind)IntTable.Get(2292));
                         return IntTable.Get(2296);
                     }
                     catch (Exception ex)
                     {
-                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40471), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(40471), Convert.ToString(ex)));
                         return IntTable.Get(2300);
                     }
                 case 3:
-                    RegistryKey targetKey = Parapet.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), Bastion.Invoke(settings[IntTable.Get(2304)][IntTable.Get(2308)]) + IntTable.Get(2312))), IntTable.Get(2316) != 0);
+                    RegistryKey targetKey = appKey.OpenSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), Convert.ToInt32(settings[IntTable.Get(2304)][IntTable.Get(2308)]) + IntTable.Get(2312))), IntTable.Get(2316) != 0);
                     try
                     {
                         // The entry index comes straight from the settings with no range check; an
                         // index outside the split lists throws here and is logged.
-                        int entryIndex = Bastion.Invoke(settings[IntTable.Get(2320)][IntTable.Get(2324)]);
-                        string addressValue = Quarry.Call(Kestrel.Call(targetKey, ResourceKeys.GetKey(39700)));
+                        int entryIndex = Convert.ToInt32(settings[IntTable.Get(2320)][IntTable.Get(2324)]);
+                        string addressValue = Convert.ToString(targetKey.GetValue(ResourceKeys.GetKey(39700)));
                         char[] addressSeparators = new char[IntTable.Get(2328)]; addressSeparators[IntTable.Get(2332)] = (char)IntTable.Get(2336);
-                        string[] addresses = Buttress.Call(addressValue, addressSeparators);
-                        string maskValue = Quarry.Call(Kestrel.Call(targetKey, ResourceKeys.GetKey(39709)));
+                        string[] addresses = addressValue.Split(addressSeparators);
+                        string maskValue = Convert.ToString(targetKey.GetValue(ResourceKeys.GetKey(39709)));
                         char[] maskSeparators = new char[IntTable.Get(2340)]; maskSeparators[IntTable.Get(2344)] = (char)IntTable.Get(2348);
-                        string[] masks = Buttress.Call(maskValue, maskSeparators);
+                        string[] masks = maskValue.Split(maskSeparators);
                         {
                             // Both the address and the mask at the index are set to the same fixed
                             // value, and the other positions are kept as they are.
@@ -181,52 +181,52 @@ namespace CMS_Libs
                         // that count are dropped from the stored lists.
                         for (var position = IntTable.Get(2352); position < gpCount; position = position + IntTable.Get(2356))
                         {
-                            addressList = Juniper.Invoke(addressList, addresses[position], ResourceKeys.GetKey(39720));
-                            maskList = Juniper.Invoke(maskList, masks[position], ResourceKeys.GetKey(39720));
+                            addressList = string.Concat(addressList, addresses[position], ResourceKeys.GetKey(39720));
+                            maskList = string.Concat(maskList, masks[position], ResourceKeys.GetKey(39720));
                         }
-                        Outcrop.Call(targetKey, ResourceKeys.GetKey(39700), addressList, (RegistryValueKind)IntTable.Get(2360));
-                        Outcrop.Call(targetKey, ResourceKeys.GetKey(39709), maskList, (RegistryValueKind)IntTable.Get(2364));
+                        targetKey.SetValue(ResourceKeys.GetKey(39700), addressList, (RegistryValueKind)IntTable.Get(2360));
+                        targetKey.SetValue(ResourceKeys.GetKey(39709), maskList, (RegistryValueKind)IntTable.Get(2364));
                         return IntTable.Get(2368);
                     }
                     catch (Exception ex)
                     {
-                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40592), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(40592), Convert.ToString(ex)));
                         return IntTable.Get(2372);
                     }
                 case 4:
                     try
                     {
-                        RegistryKey entryKey = Parapet.Call(appKey, Dais.Invoke(ResourceKeys.GetKey(39689), Beacon.Invoke(ResourceKeys.GetKey(38139), Bastion.Invoke(settings[IntTable.Get(2376)][IntTable.Get(2380)]) + IntTable.Get(2384))), IntTable.Get(2388) != 0);
+                        RegistryKey entryKey = appKey.OpenSubKey(string.Concat(ResourceKeys.GetKey(39689), string.Format(ResourceKeys.GetKey(38139), Convert.ToInt32(settings[IntTable.Get(2376)][IntTable.Get(2380)]) + IntTable.Get(2384))), IntTable.Get(2388) != 0);
                         // Unlike the search branch, this one overwrites the given index whether or
                         // not it is free.
-                        int entryIndex = Bastion.Invoke(settings[IntTable.Get(2392)][IntTable.Get(2396)]);
-                        string addressValue = Quarry.Call(Kestrel.Call(entryKey, ResourceKeys.GetKey(39700)));
+                        int entryIndex = Convert.ToInt32(settings[IntTable.Get(2392)][IntTable.Get(2396)]);
+                        string addressValue = Convert.ToString(entryKey.GetValue(ResourceKeys.GetKey(39700)));
                         char[] addressSeparators = new char[IntTable.Get(2400)]; addressSeparators[IntTable.Get(2404)] = (char)IntTable.Get(2408);
-                        string[] addresses = Buttress.Call(addressValue, addressSeparators);
-                        string maskValue = Quarry.Call(Kestrel.Call(entryKey, ResourceKeys.GetKey(39709)));
+                        string[] addresses = addressValue.Split(addressSeparators);
+                        string maskValue = Convert.ToString(entryKey.GetValue(ResourceKeys.GetKey(39709)));
                         char[] maskSeparators = new char[IntTable.Get(2412)]; maskSeparators[IntTable.Get(2416)] = (char)IntTable.Get(2420);
-                        string[] masks = Buttress.Call(maskValue, maskSeparators);
+                        string[] masks = maskValue.Split(maskSeparators);
                         // Address and mask are parsed from the settings with an offset added
                         // before they are turned back into strings, the same way as in the search
                         // branch.
-                        int address = Bastion.Invoke(settings[IntTable.Get(2424)][IntTable.Get(2428)]) + IntTable.Get(2432);
-                        addresses[entryIndex] = Rill.Invoke(ref address);
-                        int mask = Bastion.Invoke(settings[IntTable.Get(2436)][IntTable.Get(2440)]) + IntTable.Get(2444);
-                        masks[entryIndex] = Rill.Invoke(ref mask);
+                        int address = Convert.ToInt32(settings[IntTable.Get(2424)][IntTable.Get(2428)]) + IntTable.Get(2432);
+                        addresses[entryIndex] = address.ToString();
+                        int mask = Convert.ToInt32(settings[IntTable.Get(2436)][IntTable.Get(2440)]) + IntTable.Get(2444);
+                        masks[entryIndex] = mask.ToString();
                         string addressList = "";
                         string maskList = "";
                         for (var position = IntTable.Get(2448); position < gpCount; position = position + IntTable.Get(2452))
                         {
-                            addressList = Juniper.Invoke(addressList, addresses[position], ResourceKeys.GetKey(39720));
-                            maskList = Juniper.Invoke(maskList, masks[position], ResourceKeys.GetKey(39720));
+                            addressList = string.Concat(addressList, addresses[position], ResourceKeys.GetKey(39720));
+                            maskList = string.Concat(maskList, masks[position], ResourceKeys.GetKey(39720));
                         }
-                        Outcrop.Call(entryKey, ResourceKeys.GetKey(39700), addressList, (RegistryValueKind)IntTable.Get(2456));
-                        Outcrop.Call(entryKey, ResourceKeys.GetKey(39709), maskList, (RegistryValueKind)IntTable.Get(2460));
+                        entryKey.SetValue(ResourceKeys.GetKey(39700), addressList, (RegistryValueKind)IntTable.Get(2456));
+                        entryKey.SetValue(ResourceKeys.GetKey(39709), maskList, (RegistryValueKind)IntTable.Get(2460));
                         return IntTable.Get(2464);
                     }
                     catch (Exception ex)
                     {
-                        LogError(ResourceKeys.GetKey(37865), Dais.Invoke(ResourceKeys.GetKey(40713), Falcon.Call(ex)));
+                        LogError(ResourceKeys.GetKey(37865), string.Concat(ResourceKeys.GetKey(40713), Convert.ToString(ex)));
                         return IntTable.Get(2468);
                     }
             }

@@ -163,12 +163,12 @@ namespace CMS_Libs
                 values[IntTable.Get(1180)] = ResourceKeys.GetKey(38589);
                 values[IntTable.Get(1184)] = subpath_dev.GetValue(ResourceKeys.GetKey(38365)).ToString();
                 values[IntTable.Get(1188)] = subpath_dev.GetValue(ResourceKeys.GetKey(38182)).ToString();
-                values[IntTable.Get(1192)] = Plinth.Invoke(encryptor, subpath_dev.GetValue(ResourceKeys.GetKey(38006)).ToString());
+                values[IntTable.Get(1192)] = encryptor.decode(subpath_dev.GetValue(ResourceKeys.GetKey(38006)).ToString());
                 // A null from the Invoke call shows a message and logs it, but the value stays
                 // null in the returned array and processing continues.
                 if (values[IntTable.Get(1196)] == null)
                 {
-                    MessageBoxResult result88 = MessageBox.Show(Xenon.Invoke() + ResourceKeys.GetKey(38602) + ReadConfigValue(subp_dix_j - IntTable.Get(1200), IntTable.Get(1204), "", IntTable.Get(1208)) + ResourceKeys.GetKey(38607));
+                    MessageBoxResult result88 = MessageBox.Show(CMS_Libs.Properties.Resources.AST_CMS_DV_PASSWD_ERROR + ResourceKeys.GetKey(38602) + ReadConfigValue(subp_dix_j - IntTable.Get(1200), IntTable.Get(1204), "", IntTable.Get(1208)) + ResourceKeys.GetKey(38607));
                     LogError(ResourceKeys.GetKey(37865), ResourceKeys.GetKey(38610) + ReadConfigValue(subp_dix_j - IntTable.Get(1212), IntTable.Get(1216), "", IntTable.Get(1220)) + ResourceKeys.GetKey(38607));
                 }
                 values[IntTable.Get(1224)] = subpath_dev.GetValue(ResourceKeys.GetKey(38800)).ToString();
