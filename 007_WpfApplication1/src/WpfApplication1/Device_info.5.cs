@@ -18,27 +18,27 @@ namespace WpfApplication1
                     {
                         string mainPrevious = m;
                         int mainValue = gInfo[i][BlobReader.ReadInt32(11920)] + BlobReader.ReadInt32(11924);
-                        m = SingletonHolder125.Invoke(mainPrevious, SingletonHolder0532.Invoke(ref mainValue), StringTable.GetString(8589));
+                        m = string.Concat(mainPrevious, mainValue.ToString(), StringTable.GetString(8589));
                         string subPrevious = s;
                         int subValue = gInfo[i][BlobReader.ReadInt32(11928)] + BlobReader.ReadInt32(11932);
-                        s = SingletonHolder125.Invoke(subPrevious, SingletonHolder0532.Invoke(ref subValue), StringTable.GetString(8589));
+                        s = string.Concat(subPrevious, subValue.ToString(), StringTable.GetString(8589));
                     }
                     else
                     {
-                        m = InstanceHolder1473.Invoke(m, StringTable.GetString(15286));
-                        s = InstanceHolder1473.Invoke(s, StringTable.GetString(15286));
+                        m = string.Concat(m, StringTable.GetString(15286));
+                        s = string.Concat(s, StringTable.GetString(15286));
                     }
                 }
                 try
                 {
-                    RegistryKey key = RegistryKeyOpener.Invoke(this.rootKey, InstanceHolder1473.Invoke(StringTable.GetString(14181), FeatherHolder.Invoke(StringTable.GetString(12580), (object) (gpID + BlobReader.ReadInt32(11940)))), BlobReader.ReadInt32(11944) != 0);
-                    KettleHolder.Invoke(key, StringTable.GetString(14192), s, (RegistryValueKind) BlobReader.ReadInt32(11948));
-                    KettleHolder.Invoke(key, StringTable.GetString(14201), m, (RegistryValueKind) BlobReader.ReadInt32(11952));
+                    RegistryKey key = this.rootKey.OpenSubKey(string.Concat(StringTable.GetString(14181), string.Format(StringTable.GetString(12580), (object) (gpID + BlobReader.ReadInt32(11940)))), BlobReader.ReadInt32(11944) != 0);
+                    key.SetValue(StringTable.GetString(14192), s, (RegistryValueKind) BlobReader.ReadInt32(11948));
+                    key.SetValue(StringTable.GetString(14201), m, (RegistryValueKind) BlobReader.ReadInt32(11952));
                     return BlobReader.ReadInt32(11956);
                 }
                 catch (Exception exception)
                 {
-                    this.ForwardMessage(StringTable.GetString(6840), InstanceHolder1473.Invoke(StringTable.GetString(15291), InstanceHolder0952.Invoke(exception)));
+                    this.ForwardMessage(StringTable.GetString(6840), string.Concat(StringTable.GetString(15291), exception.Message));
                     return BlobReader.ReadInt32(11960);
                 }
             }
@@ -64,16 +64,16 @@ namespace WpfApplication1
                 return StringTable.GetString(6953);
             }
             deviceIndex += BlobReader.ReadInt32(11972);
-            RegistryKey key = RegistryKeyOpener.Invoke(this.rootKey, InstanceHolder1473.Invoke(keyPath, FeatherHolder.Invoke(StringTable.GetString(12580), (object) deviceIndex)), BlobReader.ReadInt32(11976) != 0);
+            RegistryKey key = this.rootKey.OpenSubKey(string.Concat(keyPath, string.Format(StringTable.GetString(12580), (object) deviceIndex)), BlobReader.ReadInt32(11976) != 0);
             if (operation == 0)
             {
                 try
                 {
-                    return StringConverter.Invoke(RegistryValueReader.Invoke(key, name));
+                    return Convert.ToString(key.GetValue(name));
                 }
                 catch (Exception exception2)
                 {
-                    this.ForwardMessage(StringTable.GetString(6840), InstanceHolder1473.Invoke(StringTable.GetString(15352), InstanceHolder0952.Invoke(exception2)));
+                    this.ForwardMessage(StringTable.GetString(6840), string.Concat(StringTable.GetString(15352), exception2.Message));
                     return StringTable.GetString(6953);
                 }
             }
@@ -81,16 +81,16 @@ namespace WpfApplication1
             {
                 try
                 {
-                    if (InstanceHolder1353.Invoke(value, "") || (value == null))
+                    if (value == "" || (value == null))
                     {
                         return StringTable.GetString(6953);
                     }
-                    KettleHolder.Invoke(key, name, value, (RegistryValueKind) BlobReader.ReadInt32(11984));
+                    key.SetValue(name, value, (RegistryValueKind) BlobReader.ReadInt32(11984));
                     return StringTable.GetString(5993);
                 }
                 catch (Exception exception3)
                 {
-                    this.ForwardMessage(StringTable.GetString(6840), InstanceHolder1473.Invoke(StringTable.GetString(15459), InstanceHolder0952.Invoke(exception3)));
+                    this.ForwardMessage(StringTable.GetString(6840), string.Concat(StringTable.GetString(15459), exception3.Message));
                     return StringTable.GetString(6953);
                 }
             }
@@ -100,21 +100,21 @@ namespace WpfApplication1
         private string VerifyEntry(string user, string password)
         {
             TextCodec d = new TextCodec();
-            RegistryKey key = InstanceHolder055.Invoke(this.rootKey, StringTable.GetString(12415));
-            if (global::App.Holders.StringComparer.Invoke(user, StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(12441)))) == 0)
+            RegistryKey key = this.rootKey.OpenSubKey(StringTable.GetString(12415));
+            if (string.Compare(user, Convert.ToString(key.GetValue(StringTable.GetString(12441)))) == 0)
             {
-                if (global::App.Holders.StringComparer.Invoke(password, d.Decode(StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(12450))))) == 0)
+                if (string.Compare(password, d.Decode(Convert.ToString(key.GetValue(StringTable.GetString(12450))))) == 0)
                 {
                     return StringTable.GetString(7779);
                 }
             }
-            if (RegistryValueReader.Invoke(key, StringTable.GetString(15566)) != null)
+            if (key.GetValue(StringTable.GetString(15566)) != null)
             {
-                if (RegistryValueReader.Invoke(key, StringTable.GetString(15577)) != null)
+                if (key.GetValue(StringTable.GetString(15577)) != null)
                 {
-                    if (global::App.Holders.StringComparer.Invoke(user, StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(15566)))) == 0)
+                    if (string.Compare(user, Convert.ToString(key.GetValue(StringTable.GetString(15566)))) == 0)
                     {
-                        if (global::App.Holders.StringComparer.Invoke(password, d.Decode(StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(15577))))) == 0)
+                        if (string.Compare(password, d.Decode(Convert.ToString(key.GetValue(StringTable.GetString(15577))))) == 0)
                         {
                             return StringTable.GetString(7779);
                         }
@@ -128,16 +128,16 @@ namespace WpfApplication1
         private string VerifyUser(string password)
         {
             TextCodec d = new TextCodec();
-            RegistryKey key = InstanceHolder055.Invoke(this.rootKey, StringTable.GetString(12415));
+            RegistryKey key = this.rootKey.OpenSubKey(StringTable.GetString(12415));
             string executeUser = Global.ExecuteUser;
             string name = StringTable.GetString(12450);
-            if (global::App.Holders.StringComparer.Invoke(executeUser, StringTable.GetString(15592)) == 0)
+            if (string.Compare(executeUser, StringTable.GetString(15592)) == 0)
             {
                 name = StringTable.GetString(15577);
             }
-            if (RegistryValueReader.Invoke(key, name) != null)
+            if (key.GetValue(name) != null)
             {
-                if (global::App.Holders.StringComparer.Invoke(d.Decode(password), d.Decode(StringConverter.Invoke(RegistryValueReader.Invoke(key, name)))) == 0)
+                if (string.Compare(d.Decode(password), d.Decode(Convert.ToString(key.GetValue(name)))) == 0)
                 {
                     return StringTable.GetString(7779);
                 }
@@ -148,21 +148,21 @@ namespace WpfApplication1
 
         private int AccessDwordValue(int operation, int value)
         {
-            RegistryKey key = RegistryKeyOpener.Invoke(this.rootKey, StringTable.GetString(12415), BlobReader.ReadInt32(11988) != 0);
+            RegistryKey key = this.rootKey.OpenSubKey(StringTable.GetString(12415), BlobReader.ReadInt32(11988) != 0);
             if (operation == 0)
             {
-                return LindenHolder.Invoke(StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(15605))));
+                return int.Parse(Convert.ToString(key.GetValue(StringTable.GetString(15605))));
             }
             if (operation == BlobReader.ReadInt32(11992))
             {
                 try
                 {
-                    KettleHolder.Invoke(key, StringTable.GetString(15605), SingletonHolder0532.Invoke(ref value), (RegistryValueKind) BlobReader.ReadInt32(11996));
+                    key.SetValue(StringTable.GetString(15605), value.ToString(), (RegistryValueKind) BlobReader.ReadInt32(11996));
                     return BlobReader.ReadInt32(12000);
                 }
                 catch (Exception exception)
                 {
-                    this.ForwardMessage(StringTable.GetString(6840), InstanceHolder1473.Invoke(StringTable.GetString(15618), InstanceHolder0952.Invoke(exception)));
+                    this.ForwardMessage(StringTable.GetString(6840), string.Concat(StringTable.GetString(15618), exception.Message));
                     return BlobReader.ReadInt32(12004);
                 }
             }
@@ -172,7 +172,7 @@ namespace WpfApplication1
         private int AccessDwordFlag(int operation, int value)
         {
             string name = "";
-            RegistryKey key = RegistryKeyOpener.Invoke(this.rootKey, StringTable.GetString(12415), BlobReader.ReadInt32(12012) != 0);
+            RegistryKey key = this.rootKey.OpenSubKey(StringTable.GetString(12415), BlobReader.ReadInt32(12012) != 0);
             if ((operation == 0) || (operation == BlobReader.ReadInt32(12016)))
             {
                 name = StringTable.GetString(15701);
@@ -187,19 +187,19 @@ namespace WpfApplication1
             }
             if ((operation % BlobReader.ReadInt32(12032)) == 0)
             {
-                return LindenHolder.Invoke(StringConverter.Invoke(RegistryValueReader.Invoke(key, name)));
+                return int.Parse(Convert.ToString(key.GetValue(name)));
             }
             int num;
             if ((operation % BlobReader.ReadInt32(12036)) == BlobReader.ReadInt32(12040))
             {
                 try
                 {
-                    KettleHolder.Invoke(key, name, SingletonHolder0532.Invoke(ref value), (RegistryValueKind) BlobReader.ReadInt32(12044));
+                    key.SetValue(name, value.ToString(), (RegistryValueKind) BlobReader.ReadInt32(12044));
                     num = BlobReader.ReadInt32(12048);
                 }
                 catch (Exception exception)
                 {
-                    this.ForwardMessage(StringTable.GetString(6840), InstanceHolder1473.Invoke(StringTable.GetString(15743), InstanceHolder0952.Invoke(exception)));
+                    this.ForwardMessage(StringTable.GetString(6840), string.Concat(StringTable.GetString(15743), exception.Message));
                     num = BlobReader.ReadInt32(12052);
                 }
             }
@@ -213,12 +213,12 @@ namespace WpfApplication1
         public string getDvIPFromReg(int d_id)
         {
             d_id += BlobReader.ReadInt32(12060);
-            RegistryKey key = InstanceHolder055.Invoke(this.rootKey, InstanceHolder1473.Invoke(StringTable.GetString(12797), FeatherHolder.Invoke(StringTable.GetString(12580), (object) d_id)));
-            if (InstanceHolder1353.Invoke(StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(13017))), ""))
+            RegistryKey key = this.rootKey.OpenSubKey(string.Concat(StringTable.GetString(12797), string.Format(StringTable.GetString(12580), (object) d_id)));
+            if (Convert.ToString(key.GetValue(StringTable.GetString(13017))) == "")
             {
                 return StringTable.GetString(6953);
             }
-            return StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(13017)));
+            return Convert.ToString(key.GetValue(StringTable.GetString(13017)));
         }
 
         public string getDvIPFromReg(int d_id, int mode)
@@ -226,19 +226,19 @@ namespace WpfApplication1
             d_id += BlobReader.ReadInt32(12064);
             if (mode == BlobReader.ReadInt32(12068))
             {
-                RegistryKey key = InstanceHolder055.Invoke(this.rootKey, InstanceHolder1473.Invoke(StringTable.GetString(12797), FeatherHolder.Invoke(StringTable.GetString(12580), (object) d_id)));
-                if (InstanceHolder1353.Invoke(StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(12897))), ""))
+                RegistryKey key = this.rootKey.OpenSubKey(string.Concat(StringTable.GetString(12797), string.Format(StringTable.GetString(12580), (object) d_id)));
+                if (Convert.ToString(key.GetValue(StringTable.GetString(12897))) == "")
                 {
                     return StringTable.GetString(6953);
                 }
-                return StringConverter.Invoke(RegistryValueReader.Invoke(key, StringTable.GetString(12897)));
+                return Convert.ToString(key.GetValue(StringTable.GetString(12897)));
             }
-            RegistryKey key2 = InstanceHolder055.Invoke(this.rootKey, InstanceHolder1473.Invoke(StringTable.GetString(12797), FeatherHolder.Invoke(StringTable.GetString(12580), (object) d_id)));
-            if (InstanceHolder1353.Invoke(StringConverter.Invoke(RegistryValueReader.Invoke(key2, StringTable.GetString(12806))), ""))
+            RegistryKey key2 = this.rootKey.OpenSubKey(string.Concat(StringTable.GetString(12797), string.Format(StringTable.GetString(12580), (object) d_id)));
+            if (Convert.ToString(key2.GetValue(StringTable.GetString(12806))) == "")
             {
                 return StringTable.GetString(6953);
             }
-            return StringConverter.Invoke(RegistryValueReader.Invoke(key2, StringTable.GetString(12806)));
+            return Convert.ToString(key2.GetValue(StringTable.GetString(12806)));
         }
     }
 }

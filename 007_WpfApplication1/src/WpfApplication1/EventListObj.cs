@@ -16,10 +16,10 @@ namespace WpfApplication1 {
         private AlarmMessageParserContainer message;
 
         /// <summary>
-        /// The new row and a stored flag go to InstanceHolder1453 before any caller sets a
+        /// The new row and a stored flag go to Is_acknowledged before any caller sets a
         /// property.
         /// </summary>
-        public EventListObj() { InstanceHolder1453.Invoke(this, BlobReader.ReadInt32(30572) != 0); }
+        public EventListObj() { this.Is_acknowledged = BlobReader.ReadInt32(30572) != 0; }
         public string event_time { get { return eventTime; } set { eventTime = value; } }
         public string event_type { get { return eventType; } set { eventType = value; } }
         public string event_host { get { return eventHost; } set { eventHost = value; } }

@@ -26,12 +26,12 @@ namespace WpfApplication1
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             string url = "";
-            int channel = StateCodes.ReadInt32(28868);
+            int channel = BlobReader.ReadInt32(28868);
             bool _result = AxModuleManagement.event_live_stream_url(ip, port, ref url, ref channel);
-            int _result1 = view_ocx.SetSourceURLEx(StateCodes.ReadInt32(28872), url, path, channel, username, passwrod);
-            int result2 = view_ocx.SetParam(StateCodes.ReadInt32(28876), StateCodes.ReadInt32(28880));
-            int _result5 = view_ocx.SetMediaEx(StateCodes.ReadInt32(28884));
-            int _result2 = view_ocx.Connect(StateCodes.ReadInt32(28888));
+            int _result1 = view_ocx.SetSourceURLEx(BlobReader.ReadInt32(28872), url, path, channel, username, passwrod);
+            int result2 = view_ocx.SetParam(BlobReader.ReadInt32(28876), BlobReader.ReadInt32(28880));
+            int _result5 = view_ocx.SetMediaEx(BlobReader.ReadInt32(28884));
+            int _result2 = view_ocx.Connect(BlobReader.ReadInt32(28888));
 
         }
 

@@ -413,7 +413,7 @@ namespace WpfApplication1
             /// <summary>The address and port a live stream of the device is opened on (through the P2P tunnel when one is needed).</summary>
             public static bool GetLiveServerInfo(string address, int port, ref string host, ref int hostPort)
             {
-                return AddressResolver.Resolve(address, port, ref host, ref hostPort);
+                return Global.getDestinationAddressPort(address, port, ref host, ref hostPort);
             }
         }
     }

@@ -160,7 +160,7 @@ namespace WpfApplication1
     {
         public static bool event_live_stream_url(string address, int port, ref string host, ref int hostPort)
         {
-            return AddressResolver.Resolve(address, port, ref host, ref hostPort);
+            return Global.getDestinationAddressPort(address, port, ref host, ref hostPort);
         }
     }
 
@@ -572,7 +572,7 @@ namespace WpfApplication1
         /// <summary>The address and port a device's web page is reached on (through the P2P tunnel where needed).</summary>
         public static bool getDevicemNoTotCH(string address, int port, ref string host, ref int hostPort)
         {
-            return AddressResolver.Resolve(address, port, ref host, ref hostPort);
+            return Global.getDestinationAddressPort(address, port, ref host, ref hostPort);
         }
 
         /// <summary>Logs into the device with a configuration control; negative on failure.</summary>
@@ -590,7 +590,7 @@ namespace App.Holders
     {
         public static bool SetTrustedCertificate(string address, int port, ref string host, ref int hostPort)
         {
-            return WpfApplication1.AddressResolver.Resolve(address, port, ref host, ref hostPort);
+            return WpfApplication1.Global.getDestinationAddressPort(address, port, ref host, ref hostPort);
         }
     }
 }

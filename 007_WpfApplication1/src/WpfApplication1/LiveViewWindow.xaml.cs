@@ -29,12 +29,12 @@ namespace WpfApplication1
             }
             else if (e.nType == 1008)
             {
-                String apperture = InstanceHolder145.GetText() + StringTable.GetString(1);
+                String apperture = Properties.Resources.MEMORY_USAGE_LBL + StringTable.GetString(1);
                 statusLabel.Content = apperture + FormatDigits(e.strData.ToCharArray(), 2);
             }
             else if (e.nType == 1010)
             {
-                String speed = InstanceHolder0972.GetText() + StringTable.GetString(1);
+                String speed = Properties.Resources.CPU_USAGE_LBL + StringTable.GetString(1);
                 TimeLabel.Content = speed + FormatDigits(e.strData.ToCharArray(), 2);
             }
             else if (e.nType == 1012)

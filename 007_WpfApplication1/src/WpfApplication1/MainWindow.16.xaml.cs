@@ -11,15 +11,15 @@ namespace WpfApplication1
     {
       // Each branch below moves the panel at most once. If no condition holds, PlaceIconSlot is
       // not called, so the panel keeps its current side and no new side is stored.
-      var gridSize = InstanceHolder74.Invoke(ContentGrid);
-      var canvasSizeX = SingletonHolder0692.Invoke(ContentGrid);
-      var mainSizeX = SingletonHolder1092.Apply(sub) + (InstanceHolder74.Invoke(IconScroller) - GridWidthGetter.Invoke(IconCanvas)) / BlobReader.ReadDouble(16052);
-      var mainSizeY = StackPanelYAccessor.Apply(sub);
+      var gridSize = ContentGrid.ActualWidth;
+      var canvasSizeX = ContentGrid.ActualHeight;
+      var mainSizeX = Canvas.GetLeft(sub) + (IconScroller.ActualWidth - IconCanvas.Width) / BlobReader.ReadDouble(16052);
+      var mainSizeY = Canvas.GetTop(sub);
       var subSizeX = GetEdgeOffset(model, BlobReader.ReadInt32(16060));
       var subSizeY = GetEdgeOffset(model, BlobReader.ReadInt32(16064));
-      // UrnHolder is read again for each comparison. A value that matches no branch leaves the
+      // camIcon_direction is read again for each comparison. A value that matches no branch leaves the
       // panel where it is.
-      if (UrnHolder.Invoke(model) == 0 || UrnHolder.Invoke(model) == BlobReader.ReadInt32(16068))
+      if (model.camIcon_direction == 0 || model.camIcon_direction == BlobReader.ReadInt32(16068))
       {
         if (mainSizeX + subSizeX >= gridSize)
         {
@@ -30,7 +30,7 @@ namespace WpfApplication1
           PlaceIconSlot(model, sub, BlobReader.ReadInt32(16076));
         }
       }
-      else if (UrnHolder.Invoke(model) == BlobReader.ReadInt32(16080))
+      else if (model.camIcon_direction == BlobReader.ReadInt32(16080))
       {
         // Within each branch the first test wins. The second side is only tried when the first
         // test fails.
@@ -43,7 +43,7 @@ namespace WpfApplication1
           PlaceIconSlot(model, sub, BlobReader.ReadInt32(16096));
         }
       }
-      else if (UrnHolder.Invoke(model) == BlobReader.ReadInt32(16100))
+      else if (model.camIcon_direction == BlobReader.ReadInt32(16100))
       {
         if (mainSizeY + subSizeY >= canvasSizeX)
         {
@@ -54,7 +54,7 @@ namespace WpfApplication1
           PlaceIconSlot(model, sub, BlobReader.ReadInt32(16116));
         }
       }
-      else if (UrnHolder.Invoke(model) == BlobReader.ReadInt32(16120))
+      else if (model.camIcon_direction == BlobReader.ReadInt32(16120))
       {
         if (mainSizeX <= BlobReader.ReadDouble(16124))
         {
@@ -70,7 +70,7 @@ namespace WpfApplication1
     {
       StackPanel canvasSub = null;
       // Only the first StackPanel child is used; any later ones are ignored.
-      foreach (var o in SingletonHolder058.Invoke(sub))
+      foreach (var o in sub.Children)
       {
         if (o is StackPanel)
         {
@@ -85,10 +85,10 @@ namespace WpfApplication1
       }
       var mainStartPoint = default(Point);
       var middleStartPoint = default(Point);
-      NimbusHolder.Apply(ref mainStartPoint, BlobReader.ReadDouble(16148), BlobReader.ReadDouble(16156));
-      NimbusHolder.Apply(ref middleStartPoint, BlobReader.ReadDouble(16164), BlobReader.ReadDouble(16172));
-      var mainSizeX = SingletonHolder1092.Apply(sub);
-      var mainSizeY = StackPanelYAccessor.Apply(sub);
+      mainStartPoint = new Point(BlobReader.ReadDouble(16148), BlobReader.ReadDouble(16156));
+      middleStartPoint = new Point(BlobReader.ReadDouble(16164), BlobReader.ReadDouble(16172));
+      var mainSizeX = Canvas.GetLeft(sub);
+      var mainSizeY = Canvas.GetTop(sub);
       var subOffsetX = BlobReader.ReadDouble(16180);
       var subOffsetY = BlobReader.ReadDouble(16188);
       var subS = FindIconPanel(model);
@@ -97,25 +97,25 @@ namespace WpfApplication1
       // middleStartPoint is computed from the side the panel is on now, before the new direction
       // is applied. Cases 0 and 1 share the same start point. Any other value keeps the point set
       // just above.
-      switch (UrnHolder.Invoke(model))
+      switch (model.camIcon_direction)
       {
         case 0:
         case 1:
-          NimbusHolder.Apply(ref middleStartPoint, mainSizeX, mainSizeY);
+          middleStartPoint = new Point(mainSizeX, mainSizeY);
           break;
         case 2:
-          NimbusHolder.Apply(ref middleStartPoint, mainSizeX + subOffsetX, mainSizeY + SingletonHolder0872.Invoke(InstanceHolder59.Invoke(model)) - subOffsetY);
+          middleStartPoint = new Point(mainSizeX + subOffsetX, mainSizeY + model.appendGrid.Height - subOffsetY);
           break;
         case 3:
-          NimbusHolder.Apply(ref middleStartPoint, mainSizeX + GridWidthGetter.Invoke(InstanceHolder59.Invoke(model)) - InstanceHolder74.Invoke(subS) - subOffsetX, mainSizeY + subOffsetY);
+          middleStartPoint = new Point(mainSizeX + model.appendGrid.Width - subS.ActualWidth - subOffsetX, mainSizeY + subOffsetY);
           break;
         case 4:
-          NimbusHolder.Apply(ref middleStartPoint, mainSizeX + GridWidthGetter.Invoke(InstanceHolder59.Invoke(model)) - InstanceHolder74.Invoke(subS) - subOffsetX, mainSizeY + SingletonHolder0872.Invoke(InstanceHolder59.Invoke(model)) - subOffsetY);
+          middleStartPoint = new Point(mainSizeX + model.appendGrid.Width - subS.ActualWidth - subOffsetX, mainSizeY + model.appendGrid.Height - subOffsetY);
           break;
         default:
           break;
       }
-      CollectionHolder.Invoke(SingletonHolder058.Invoke(sub));
+      sub.Children.Clear();
 
       var a1 = BlobReader.ReadDouble(16196);
       var a2 = BlobReader.ReadDouble(16204);
@@ -127,25 +127,25 @@ namespace WpfApplication1
       switch (direction - BlobReader.ReadInt32(16212))
       {
         case 0:
-          SingletonHolder133.Apply(sub, PointX.Apply(ref middleStartPoint) + PointX.Apply(ref mainStartPoint) + a1);
-          HolderA028.Apply(sub, InstanceHolder031.Apply(ref middleStartPoint) + InstanceHolder031.Apply(ref mainStartPoint) + a2);
+          Canvas.SetLeft(sub, middleStartPoint.X + mainStartPoint.X + a1);
+          Canvas.SetTop(sub, middleStartPoint.Y + mainStartPoint.Y + a2);
           break;
         case 1:
-          SingletonHolder133.Apply(sub, PointX.Apply(ref middleStartPoint) + PointX.Apply(ref mainStartPoint) + a1);
-          HolderA028.Apply(sub, InstanceHolder031.Apply(ref middleStartPoint) + InstanceHolder031.Apply(ref mainStartPoint) - SingletonHolder0872.Invoke(InstanceHolder59.Invoke(model)) + a2);
+          Canvas.SetLeft(sub, middleStartPoint.X + mainStartPoint.X + a1);
+          Canvas.SetTop(sub, middleStartPoint.Y + mainStartPoint.Y - model.appendGrid.Height + a2);
           break;
         case 2:
-          SingletonHolder133.Apply(sub, PointX.Apply(ref middleStartPoint) + PointX.Apply(ref mainStartPoint) - GridWidthGetter.Invoke(InstanceHolder59.Invoke(model)) + InstanceHolder74.Invoke(canvasSub) + a1);
-          HolderA028.Apply(sub, InstanceHolder031.Apply(ref middleStartPoint) + InstanceHolder031.Apply(ref mainStartPoint) + a2);
+          Canvas.SetLeft(sub, middleStartPoint.X + mainStartPoint.X - model.appendGrid.Width + canvasSub.ActualWidth + a1);
+          Canvas.SetTop(sub, middleStartPoint.Y + mainStartPoint.Y + a2);
           break;
         case 3:
-          SingletonHolder133.Apply(sub, PointX.Apply(ref middleStartPoint) + PointX.Apply(ref mainStartPoint) - GridWidthGetter.Invoke(InstanceHolder59.Invoke(model)) + InstanceHolder74.Invoke(canvasSub) + a1);
-          HolderA028.Apply(sub, InstanceHolder031.Apply(ref middleStartPoint) + InstanceHolder031.Apply(ref mainStartPoint) - SingletonHolder0872.Invoke(InstanceHolder59.Invoke(model)) + a2);
+          Canvas.SetLeft(sub, middleStartPoint.X + mainStartPoint.X - model.appendGrid.Width + canvasSub.ActualWidth + a1);
+          Canvas.SetTop(sub, middleStartPoint.Y + mainStartPoint.Y - model.appendGrid.Height + a2);
           break;
         default: break;
       }
       // The direction is stored even when neither switch matched it.
-      DriftHolder.Invoke(model, direction);
+      model.camIcon_direction = direction;
     }
     /// <summary>
     /// Dimension 0 returns the larger of the two values, for example 120 and 80 give 120. The
@@ -155,20 +155,20 @@ namespace WpfApplication1
     private double GetEdgeOffset(EmapIconLiveControl model, int dimension)
     {
       System.Windows.Controls.StackPanel panel = FindIconPanel(model);
-      System.Windows.Controls.Grid mc = InstanceHolder59.Invoke(model);
+      System.Windows.Controls.Grid mc = model.appendGrid;
       if (dimension == 0)
       {
-        if (InstanceHolder74.Invoke(panel) >= GridWidthGetter.Invoke(mc))
+        if (panel.ActualWidth >= mc.Width)
         {
-          return InstanceHolder74.Invoke(panel);
+          return panel.ActualWidth;
         } else
         {
-          return GridWidthGetter.Invoke(mc);
+          return mc.Width;
         }
       }
       else if (dimension == BlobReader.ReadInt32(16216))
       {
-        return SingletonHolder0692.Invoke(panel) + SingletonHolder0872.Invoke(mc);
+        return panel.ActualHeight + mc.Height;
       }
       return BlobReader.ReadDouble(16220);
     }
@@ -178,17 +178,17 @@ namespace WpfApplication1
     /// </summary>
     private System.Windows.Controls.StackPanel FindIconPanel(EmapIconLiveControl model) 
     {
-      if (SingletonHolder026.Invoke(model) != null)
+      if (model.wpContain != null)
       {
-        return SingletonHolder026.Invoke(model);
+        return model.wpContain;
       }
-      var namePanel = FindPanelByName(InstanceHolder1153.Invoke(model));
-      foreach (var o in SingletonHolder058.Invoke(namePanel))
+      var namePanel = FindPanelByName(model.camName);
+      foreach (var o in namePanel.Children)
       {
         if (o is StackPanel)
         {
-          InstanceHolder0352.Invoke(model, o as System.Windows.Controls.StackPanel);
-          return SingletonHolder026.Invoke(model);
+          model.wpContain = o as System.Windows.Controls.StackPanel;
+          return model.wpContain;
         }
       }
       return null;
@@ -201,28 +201,28 @@ namespace WpfApplication1
         default: return;
         case 0:
         case 1:
-          int sw = HolderA124.Invoke(SingletonHolder058.Invoke(sub), panel);
-          int mw = HolderA124.Invoke(SingletonHolder058.Invoke(sub), InstanceHolder59.Invoke(model));
-          SingletonHolder41.Invoke(panel, (HorizontalAlignment)BlobReader.ReadInt32(16228));
-          SingletonHolder02.Invoke(panel, (VerticalAlignment)BlobReader.ReadInt32(16232));
+          int sw = sub.Children.Add(panel);
+          int mw = sub.Children.Add(model.appendGrid);
+          panel.HorizontalAlignment = (HorizontalAlignment)BlobReader.ReadInt32(16228);
+          panel.VerticalAlignment = (VerticalAlignment)BlobReader.ReadInt32(16232);
           break;
         case 2:
-          int sh = HolderA124.Invoke(SingletonHolder058.Invoke(sub), InstanceHolder59.Invoke(model));
-          int mh = HolderA124.Invoke(SingletonHolder058.Invoke(sub), panel);
-          SingletonHolder41.Invoke(panel, (HorizontalAlignment)BlobReader.ReadInt32(16236));
-          SingletonHolder02.Invoke(panel, (VerticalAlignment)BlobReader.ReadInt32(16240));
+          int sh = sub.Children.Add(model.appendGrid);
+          int mh = sub.Children.Add(panel);
+          panel.HorizontalAlignment = (HorizontalAlignment)BlobReader.ReadInt32(16236);
+          panel.VerticalAlignment = (VerticalAlignment)BlobReader.ReadInt32(16240);
           break;
         case 3:
-          int sw2 = HolderA124.Invoke(SingletonHolder058.Invoke(sub), panel);
-          int mw2 = HolderA124.Invoke(SingletonHolder058.Invoke(sub), InstanceHolder59.Invoke(model));
-          SingletonHolder41.Invoke(panel, (HorizontalAlignment)BlobReader.ReadInt32(16244));
-          SingletonHolder02.Invoke(panel, (VerticalAlignment)BlobReader.ReadInt32(16248));
+          int sw2 = sub.Children.Add(panel);
+          int mw2 = sub.Children.Add(model.appendGrid);
+          panel.HorizontalAlignment = (HorizontalAlignment)BlobReader.ReadInt32(16244);
+          panel.VerticalAlignment = (VerticalAlignment)BlobReader.ReadInt32(16248);
           break;
         case 4:
-          int sw3 = HolderA124.Invoke(SingletonHolder058.Invoke(sub), InstanceHolder59.Invoke(model));
-          int mw3 = HolderA124.Invoke(SingletonHolder058.Invoke(sub), panel);
-          SingletonHolder41.Invoke(panel, (HorizontalAlignment)BlobReader.ReadInt32(16252));
-          SingletonHolder02.Invoke(panel, (VerticalAlignment)BlobReader.ReadInt32(16256));
+          int sw3 = sub.Children.Add(model.appendGrid);
+          int mw3 = sub.Children.Add(panel);
+          panel.HorizontalAlignment = (HorizontalAlignment)BlobReader.ReadInt32(16252);
+          panel.VerticalAlignment = (VerticalAlignment)BlobReader.ReadInt32(16256);
           break;
       }
     }
@@ -234,12 +234,12 @@ namespace WpfApplication1
     private string FormatCoordinateText(string text)
     {
       double a = BlobReader.ReadDouble(16260);
-      var b = SingletonHolder1083.Apply(ref a);
+      var b = a.ToString();
       if (System.Linq.Enumerable.Contains<char>(b, (char)BlobReader.ReadInt32(16268)))
       {
-        return ReplaceHolder.Invoke(text, (char)BlobReader.ReadInt32(16272), (char)BlobReader.ReadInt32(16276));
+        return text.Replace((char)BlobReader.ReadInt32(16272), (char)BlobReader.ReadInt32(16276));
       }
-      return ReplaceHolder.Invoke(text, (char)BlobReader.ReadInt32(16280), (char)BlobReader.ReadInt32(16284));
+      return text.Replace((char)BlobReader.ReadInt32(16280), (char)BlobReader.ReadInt32(16284));
     }
   }
 }

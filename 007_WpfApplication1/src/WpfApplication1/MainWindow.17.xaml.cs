@@ -132,7 +132,7 @@ namespace WpfApplication1
 
                 int thread_cnt = m_view_ocx.AutoMode_SetLiveQuadMode(gridRows);
 
-                RavenHolder.Invoke(m_view_ocx);
+                m_view_ocx.Show();
             }
         }
 
@@ -147,13 +147,13 @@ namespace WpfApplication1
             }
             if (e.nType == (int)eViewerStringStatusType.eViewerStringStatus_MEMORY_USAGE)
             {
-                string memoryCaption = InstanceHolder145.Invoke() + StringTable.GetString(1);
+                string memoryCaption = Properties.Resources.MEMORY_USAGE_LBL + StringTable.GetString(1);
                 statusLabel.Content = memoryCaption + BuildDelimitedString(e.strData.ToCharArray(), BlobReader.ReadInt32(16348));
                 return;
             }
             if (e.nType == (int)eViewerStringStatusType.eViewerStringStatus_CPU_USAGE)
             {
-                string cpuCaption = InstanceHolder0972.Invoke() + StringTable.GetString(1);
+                string cpuCaption = Properties.Resources.CPU_USAGE_LBL + StringTable.GetString(1);
                 detailLabel.Content = cpuCaption + BuildDelimitedString(e.strData.ToCharArray(), BlobReader.ReadInt32(16356));
                 return;
             }
@@ -334,25 +334,25 @@ namespace WpfApplication1
             switch (viewMode - BlobReader.ReadInt32(16476))
             {
                 case 0:
-                    SingletonHolder031.Invoke(this, null, null);
+                    this.img1ch_MouseDown(null, null);
                     break;
                 case 1:
-                    SingletonHolder049.Invoke(this, null, null);
+                    this.img4ch_MouseDown(null, null);
                     break;
                 case 2:
-                    InstanceHolder063.Invoke(this, null, null);
+                    this.img9ch_MouseDown(null, null);
                     break;
                 case 3:
-                    InstanceHolder011.Invoke(this, null, null);
+                    this.img16ch_MouseDown(null, null);
                     break;
                 case 4:
-                    HolderA006.Invoke(this, null, null);
+                    this.img25ch_MouseDown(null, null);
                     break;
                 case 5:
-                    InstanceHolder16.Invoke(this, null, null);
+                    this.img36ch_MouseDown(null, null);
                     break;
                 case 7:
-                    InstanceHolder1162.Invoke(this, null, null);
+                    this.img64ch_MouseDown(null, null);
                     break;
             }
             // nStat is written on both paths. Only the index and the value differ.

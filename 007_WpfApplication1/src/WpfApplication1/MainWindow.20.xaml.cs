@@ -32,18 +32,18 @@ namespace WpfApplication1
             int num = BlobReader.ReadInt32(17360);
             // num is passed by ref, so the branches below test the code this call returns, not the
             // value read just above.
-            bool flag  = SingletonHolder071.Call(InstanceHolder0802.Invoke(this.deviceInfo, StringTable.GetString(6815), BlobReader.ReadInt32(17364)), ref num);
+            bool flag  = int.TryParse(this.deviceInfo.get_RegSettings(StringTable.GetString(6815), BlobReader.ReadInt32(17364)), out num);
             if (num == 0)
             {
-                int num3  = SingletonHolder038.Invoke(this.m_view_ocx, BlobReader.ReadInt32(17368));
+                int num3  = this.m_view_ocx.SetOsdOverlay(BlobReader.ReadInt32(17368));
             }
             else if (num == BlobReader.ReadInt32(17372))
             {
-                int num4  = SingletonHolder038.Invoke(this.m_view_ocx, BlobReader.ReadInt32(17376));
+                int num4  = this.m_view_ocx.SetOsdOverlay(BlobReader.ReadInt32(17376));
             }
             else
             {
-                MessageBoxShower.Call(this, StringTable.GetString(6840), SingletonHolder125.Call(StringTable.GetString(6851), SingletonHolder0532.Call(ref num), StringTable.GetString(6950)));
+                this.RtspPort_toLog(StringTable.GetString(6840), string.Concat(StringTable.GetString(6851), num.ToString(), StringTable.GetString(6950)));
             }
         }
 
@@ -64,7 +64,7 @@ namespace WpfApplication1
                 strArray  = sequences[i];
                 if (strArray != null)
                 {
-                    if (!SingletonHolder006.Call(strArray[BlobReader.ReadInt32(17388)]))
+                    if (!string.IsNullOrEmpty(strArray[BlobReader.ReadInt32(17388)]))
                     {
                         flag  = BlobReader.ReadInt32(17392) != 0;
                         break;
@@ -72,7 +72,7 @@ namespace WpfApplication1
                 }
             }
             // This runs after the loop and overrides the loop's result.
-            if (InstanceHolder0032.Invoke(KnollHolder.Invoke(this.mainTabControl)) != 0)
+            if (this.mainTabControl.Items.Count != 0)
             {
                 flag  = BlobReader.ReadInt32(17400) != 0;
             }
@@ -87,18 +87,18 @@ namespace WpfApplication1
         {
             this.InitializeViewer(BlobReader.ReadInt32(17404));
             // Nothing is sent to the viewer when this check on it returns true.
-            if (!InstanceHolder104.Invoke(this.m_view_ocx))
+            if (!this.m_view_ocx.IsDisposed)
             {
-                int num  = SingletonHolder105.Invoke(this.m_view_ocx, this.nStat[BlobReader.ReadInt32(17408)], value);
+                int num  = this.m_view_ocx.SetDigitalZoomIn(this.nStat[BlobReader.ReadInt32(17408)], value);
             }
         }
 
         private void SetViewValue(int value, int index)
         {
             this.InitializeViewer(BlobReader.ReadInt32(17412));
-            if (!InstanceHolder104.Invoke(this.m_view_ocx))
+            if (!this.m_view_ocx.IsDisposed)
             {
-                int num  = SingletonHolder105.Invoke(this.m_view_ocx, index, value);
+                int num  = this.m_view_ocx.SetDigitalZoomIn(index, value);
             }
         }
 
@@ -110,33 +110,33 @@ namespace WpfApplication1
         {
             if (this.liveWindows != null)
             {
-                this.activeMode = InstanceHolder1373.Invoke(this.timeFormatBox);
+                this.activeMode = this.timeFormatBox.SelectedIndex;
                 // str holds the id of the last window updated. If a window throws, the message
                 // names the window before it, or is empty for the first window.
                 string str  = "";
                 try
                 {
                     sub_live_wiondows_info window;
-                    sub_live_wiondows_info[] windows = SingletonHolder1452.Invoke(this.liveWindows);
+                    sub_live_wiondows_info[] windows = this.liveWindows.ToArray();
                     for (int i = BlobReader.ReadInt32(17416); i < windows.Length; i += BlobReader.ReadInt32(17420))
                     {
                         window = windows[i];
-                        InstanceHolder0342.Invoke(window).time_Index_format = this.activeMode;
-                        int num  = WindowIdGetter.Invoke(window);
+                        window.pSubWin.time_Index_format = this.activeMode;
+                        int num  = window.dvID;
                         // The id is taken after the format is set, so str never names the window
                         // that is being updated.
-                        str  = SingletonHolder0532.Call(ref num);
+                        str  = num.ToString();
                     }
                 }
                 catch (Exception exception)
                 {
-                    MessageBoxShower.Call(this, StringTable.GetString(8042), HolderA138.Call(StringTable.GetString(23376), str, StringTable.GetString(8114), InstanceHolder0952.Invoke(exception)));
+                    this.RtspPort_toLog(StringTable.GetString(8042), string.Concat(StringTable.GetString(23376), str, StringTable.GetString(8114), exception.Message));
                 }
                 // The catch above does not return, so the device update is still tried after a
                 // window fails.
                 if (this.nStat[BlobReader.ReadInt32(17424)] != 0)
                 {
-                    int num2  = InstanceHolder1152.Invoke(this.deviceInfo, BlobReader.ReadInt32(17428), InstanceHolder1373.Invoke(this.timeFormatBox));
+                    int num2  = this.deviceInfo.dateTimeFormatOP(BlobReader.ReadInt32(17428), this.timeFormatBox.SelectedIndex);
                 }
             }
         }
@@ -148,27 +148,27 @@ namespace WpfApplication1
         {
             if (this.liveWindows != null)
             {
-                this.dateFormatIndex = InstanceHolder1373.Invoke(this.dateFormatBox);
+                this.dateFormatIndex = this.dateFormatBox.SelectedIndex;
                 string str  = "";
                 try
                 {
                     sub_live_wiondows_info window;
-                    sub_live_wiondows_info[] windows = SingletonHolder1452.Invoke(this.liveWindows);
+                    sub_live_wiondows_info[] windows = this.liveWindows.ToArray();
                     for (int i = BlobReader.ReadInt32(17432); i < windows.Length; i += BlobReader.ReadInt32(17436))
                     {
                         window = windows[i];
-                        InstanceHolder0342.Invoke(window).date_Index_format = this.dateFormatIndex;
-                        int num  = WindowIdGetter.Invoke(window);
-                        str  = SingletonHolder0532.Call(ref num);
+                        window.pSubWin.date_Index_format = this.dateFormatIndex;
+                        int num  = window.dvID;
+                        str  = num.ToString();
                     }
                 }
                 catch (Exception exception)
                 {
-                    MessageBoxShower.Call(this, StringTable.GetString(8042), HolderA138.Call(StringTable.GetString(23457), str, StringTable.GetString(8114), InstanceHolder0952.Invoke(exception)));
+                    this.RtspPort_toLog(StringTable.GetString(8042), string.Concat(StringTable.GetString(23457), str, StringTable.GetString(8114), exception.Message));
                 }
                 if (this.nStat[BlobReader.ReadInt32(17440)] != 0)
                 {
-                    int num2  = InstanceHolder1152.Invoke(this.deviceInfo, BlobReader.ReadInt32(17444), InstanceHolder1373.Invoke(this.dateFormatBox));
+                    int num2  = this.deviceInfo.dateTimeFormatOP(BlobReader.ReadInt32(17444), this.dateFormatBox.SelectedIndex);
                 }
             }
         }
@@ -177,11 +177,11 @@ namespace WpfApplication1
         {
             if (this.audioDragState == BlobReader.ReadInt32(17448))
             {
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6236)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6236));
             }
             else
             {
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6355)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6355));
             }
         }
 
@@ -192,36 +192,36 @@ namespace WpfApplication1
         private void img_audio_MouseDown(object sender, MouseButtonEventArgs e)
         {
             this.InitializeViewer(BlobReader.ReadInt32(17452));
-            int num  = (int) InstanceHolder1263.Invoke(this.PositionSlider);
+            int num  = (int) this.PositionSlider.Value;
             // A zero volume always takes the muted path, whatever the current state.
             if (this.audioDragState == BlobReader.ReadInt32(17456) || num == 0)
             {
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6355)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6355));
                 this.audioDragState = BlobReader.ReadInt32(17460);
             }
             else if (this.audioDragState == 0 || num > BlobReader.ReadInt32(17464))
             {
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6236)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6236));
                 this.audioDragState = BlobReader.ReadInt32(17468);
                 int num2  = num;
                 // The volume reaches the viewer only while this nStat entry holds the expected
                 // value. Otherwise only the icon and state change.
                 if (this.nStat[BlobReader.ReadInt32(17472)] == BlobReader.ReadInt32(17476))
                 {
-                    int num3  = SingletonHolder1163.Invoke(this.m_view_ocx, num2);
+                    int num3  = this.m_view_ocx.SetAudioVolume(num2);
                 }
             }
             // The current value is saved before the slider is overwritten. A later click with the
             // slider already at that value restores the saved value. Swapping these two steps
             // would lose the volume.
-            if (InstanceHolder1263.Invoke(this.PositionSlider) != BlobReader.ReadDouble(17480))
+            if (this.PositionSlider.Value != BlobReader.ReadDouble(17480))
             {
-                this.savedVolume = InstanceHolder1263.Invoke(this.PositionSlider);
-                InstanceHolder26.Invoke(this.PositionSlider, BlobReader.ReadDouble(17488));
+                this.savedVolume = this.PositionSlider.Value;
+                this.PositionSlider.Value = BlobReader.ReadDouble(17488);
             }
             else
             {
-                InstanceHolder26.Invoke(this.PositionSlider, this.savedVolume);
+                this.PositionSlider.Value = this.savedVolume;
             }
         }
 
@@ -233,11 +233,11 @@ namespace WpfApplication1
         {
             if (this.audioDragState == BlobReader.ReadInt32(17496))
             {
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(5996)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(5996));
             }
             else
             {
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6115)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6115));
             }
         }
 
@@ -248,26 +248,26 @@ namespace WpfApplication1
         public void slider_VoiceChange(object sender, RoutedEventArgs e)
         {
             this.InitializeViewer(BlobReader.ReadInt32(17500));
-            int num  = (int) InstanceHolder1263.Invoke(this.PositionSlider);
+            int num  = (int) this.PositionSlider.Value;
             if (num <= BlobReader.ReadInt32(17504))
             {
                 this.audioDragState = BlobReader.ReadInt32(17508);
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6355)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6355));
                 int num2  = num;
                 if (this.nStat[BlobReader.ReadInt32(17512)] == BlobReader.ReadInt32(17516))
                 {
-                    int num3  = SingletonHolder1163.Invoke(this.m_view_ocx, num2);
+                    int num3  = this.m_view_ocx.SetAudioVolume(num2);
                 }
             }
 
             else if ((num > BlobReader.ReadInt32(17520)) && (num <= BlobReader.ReadInt32(17524)))
             {
                 this.audioDragState = BlobReader.ReadInt32(17528);
-                SingletonHolder0832.Invoke(this.audioImage, (ImageSource) InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(6236)));
+                this.audioImage.Source = (ImageSource) this.imageConverter.ConvertFrom(StringTable.GetString(6236));
                 int num4  = num;
                 if (this.nStat[BlobReader.ReadInt32(17532)] == BlobReader.ReadInt32(17536))
                 {
-                    int num5  = SingletonHolder1163.Invoke(this.m_view_ocx, num4);
+                    int num5  = this.m_view_ocx.SetAudioVolume(num4);
                 }
             }
         }
@@ -279,11 +279,11 @@ namespace WpfApplication1
         {
             if (this.hoverState == 0)
             {
-                SingletonHolder0832.Invoke(this.FrameImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(908)));
+                this.FrameImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(908));
             }
             else
             {
-                SingletonHolder0832.Invoke(this.FrameImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1019)));
+                this.FrameImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1019));
             }
 
         }
@@ -294,23 +294,23 @@ namespace WpfApplication1
         /// </summary>
         private void img1ch_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            SingletonHolder0832.Invoke(this.FrameImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(908)));
-            SingletonHolder0832.Invoke(this.Channel4Image, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1130)));
-            SingletonHolder0832.Invoke(this.Channel9Image, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1241)));
-            SingletonHolder0832.Invoke(this.Channel16Image, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1352)));
-            SingletonHolder0832.Invoke(this.Channel25Image, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1465)));
-            SingletonHolder0832.Invoke(this.Img36chImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1578)));
-            SingletonHolder0832.Invoke(this.Img64chImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1691)));
+            this.FrameImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(908));
+            this.Channel4Image.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1130));
+            this.Channel9Image.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1241));
+            this.Channel16Image.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1352));
+            this.Channel25Image.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1465));
+            this.Img36chImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1578));
+            this.Img64chImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1691));
             this.hoverState = BlobReader.ReadInt32(17540);
 
             // The value set here is cleared with null right after GetTabIndex, so it applies only
             // to that call.
-            SingletonHolder38.Call(this, InstanceHolder061.Call());
+            this.Cursor = Cursors.Wait;
 
             int num = this.GetTabIndex(BlobReader.ReadInt32(17544), BlobReader.ReadInt32(17548));
-            SingletonHolder38.Call(this, null);
+            this.Cursor = null;
 
-            bool res = HolderA014.Call(this);
+            bool res = this.Focus();
         }
 
         /// <summary>
@@ -318,18 +318,18 @@ namespace WpfApplication1
         /// </summary>
         private void img1ch_MouseUp(object sender, MouseButtonEventArgs e)
         {
-            SingletonHolder0832.Invoke(this.FrameImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1804)));
+            this.FrameImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1804));
         }
 
         private void img1ch_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.hoverState == 0)
             {
-                SingletonHolder0832.Invoke(this.FrameImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1915)));
+                this.FrameImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1915));
             }
             else
             {
-                SingletonHolder0832.Invoke(this.FrameImage, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1804)));
+                this.FrameImage.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1804));
             }
         }
         /// <summary>
@@ -339,11 +339,11 @@ namespace WpfApplication1
         {
             if (this.hoverState == BlobReader.ReadInt32(17552))
             {
-                SingletonHolder0832.Invoke(this.Channel4Image, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(2026)));
+                this.Channel4Image.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(2026));
             }
             else
             {
-                SingletonHolder0832.Invoke(this.Channel4Image, (ImageSource)InstanceHolder1103.ConvertFrom(this.imageConverter, StringTable.GetString(1130)));
+                this.Channel4Image.Source = (ImageSource)this.imageConverter.ConvertFrom(StringTable.GetString(1130));
             }
         }
     }

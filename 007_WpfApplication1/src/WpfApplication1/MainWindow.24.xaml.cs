@@ -12,6 +12,7 @@ using System.Windows.Interop;
 using System.Windows.Threading;
 using App.Holders;
 using WpfApplication1;
+using System.Threading;
 
 namespace WpfApplication1
 {
@@ -29,19 +30,19 @@ namespace WpfApplication1
         {
             // Without a selected tab there is no target slot, so the user is told and nothing
             // changes.
-            CloseableTabItem citem = InstanceHolder058.Invoke(this);
+            CloseableTabItem citem = this.maintab_get_current_selected();
             if (citem == null)
             {
-                MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(23621));
+                this.RtspPort_toLog(StringTable.GetString(6840), StringTable.GetString(23621));
                 return;
             }
-            if (global::App.Holders.StringComparer.Invoke(StringTable.GetString(7762), citem.tvItem) == 0)
+            if (string.Compare(StringTable.GetString(7762), citem.tvItem) == 0)
             {
-                MessageBoxResult result = InstanceHolder079.Invoke(this, SingletonHolder0462.Invoke());
+                MessageBoxResult result = System.Windows.MessageBox.Show(this, Properties.Resources.SINGLE_CAMERA_TAB_MSG);
                 return;
             }
 
-            PrairieHolder.Invoke(e, BlobReader.ReadInt32(17948) != 0);
+            e.Handled = BlobReader.ReadInt32(17948) != 0;
 
             // Only runs when this nStat entry holds the expected state; in any other state the
             // double-click does nothing.
@@ -56,8 +57,8 @@ namespace WpfApplication1
 
                 // Camera and server are both read from the last selected tree item, and a slot
                 // matches only when both agree.
-                string lastcam = TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(17988));
-                string threeDServer = TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(17992));
+                string lastcam = this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(17988));
+                string threeDServer = this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(17992));
 
                 // i is also stored in nLast and later used to index cameraSqeID, so it must stay
                 // within the array.
@@ -67,8 +68,8 @@ namespace WpfApplication1
                     // Slots after a gap are never searched.
                     if (cameraSqeID[i] == null || searchState == BlobReader.ReadInt32(18000))
                         break;
-                    if (global::App.Holders.StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(18004)], lastcam) == 0
-                        && global::App.Holders.StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(18008)], threeDServer) == 0)
+                    if (string.Compare(cameraSqeID[i][BlobReader.ReadInt32(18004)], lastcam) == 0
+                        && string.Compare(cameraSqeID[i][BlobReader.ReadInt32(18008)], threeDServer) == 0)
                     {
                         if (i <= layoutLimit)
                         {
@@ -224,29 +225,29 @@ namespace WpfApplication1
                 cameraSqeID[nStat[BlobReader.ReadInt32(18388)]][BlobReader.ReadInt32(18392)] = lastcam;
                 cameraSqeID[nStat[BlobReader.ReadInt32(18396)]][BlobReader.ReadInt32(18400)] = threeDServer;
 
-                string[][] statusData = HolderA098.Invoke(deviceInfo, LindenHolder.Invoke(lastcam));
-                // Retries the status query a fixed number of times and calls HolderA120 between
+                string[][] statusData = deviceInfo.get_device_camera_info(int.Parse(lastcam));
+                // Retries the status query a fixed number of times and calls Thread.Sleep between
                 // attempts. It stops as soon as the checked entry is non-null.
                 for (int check = BlobReader.ReadInt32(18404); check < BlobReader.ReadInt32(18420); check += BlobReader.ReadInt32(18416))
                 {
                     if (statusData != null && statusData[BlobReader.ReadInt32(18408)] != null)
                         break;
-                    HolderA120.Invoke(BlobReader.ReadInt32(18412));
-                    statusData = HolderA098.Invoke(deviceInfo, LindenHolder.Invoke(lastcam));
+                    Thread.Sleep(BlobReader.ReadInt32(18412));
+                    statusData = deviceInfo.get_device_camera_info(int.Parse(lastcam));
                 }
 
                 // Both a null result and a null entry after all retries count as failure and are
                 // reported to the user.
                 if (statusData == null || statusData[BlobReader.ReadInt32(18424)] == null)
                 {
-                    MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(23722));
+                    this.RtspPort_toLog(StringTable.GetString(6840), StringTable.GetString(23722));
                     return;
                 }
 
-                string[] aList = InstanceHolder0872.Invoke(deviceInfo, LindenHolder.Invoke(lastcam), BlobReader.ReadInt32(18428), BlobReader.ReadInt32(18432) != 0);
+                string[] aList = deviceInfo.get_device_info(int.Parse(lastcam), BlobReader.ReadInt32(18428), BlobReader.ReadInt32(18432) != 0);
                 // An empty first entry ends the method without a message and without touching the
                 // viewer.
-                if (LindenHolder.Invoke(aList[BlobReader.ReadInt32(18436)]) == 0)
+                if (int.Parse(aList[BlobReader.ReadInt32(18436)]) == 0)
                 {
                     return;
                 }

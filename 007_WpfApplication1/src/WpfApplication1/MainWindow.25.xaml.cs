@@ -21,26 +21,26 @@ namespace WpfApplication1
 
             // Item attributes in this handler are read for lastSelectedItemUid, while uid and
             // this_name come from the current selection; the new tab below uses both.
-            if (Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18496))) == BlobReader.ReadInt32(18500))
+            if (Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18496))) == BlobReader.ReadInt32(18500))
             {
                 string this_name = GetNodeName((StackPanel)choice.Header);
                 if (nStat[BlobReader.ReadInt32(18504)] == BlobReader.ReadInt32(18508))
                 {
-                    if (LastUidValue != Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18512))))
+                    if (LastUidValue != Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18512))))
                     {
-                        if (Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18516))) == BlobReader.ReadInt32(18520))
+                        if (Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18516))) == BlobReader.ReadInt32(18520))
                         {
                             RefreshChannelList();
                             nStat[BlobReader.ReadInt32(18524)] = BlobReader.ReadInt32(18528);
                         }
                     }
                 }
-                int iDeviceID = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18532)));
+                int iDeviceID = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18532)));
                 // Returns before the refresh loop starts and before any tab is touched.
                 if (iDeviceID < BlobReader.ReadInt32(18536)) return;
 
                 StartRefreshLoop();
-                string[][] cameraList = read_cmssv_setting(deviceInfo, Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18540))));
+                string[][] cameraList = read_cmssv_setting(deviceInfo, Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18540))));
                 if (cameraList.Length > BlobReader.ReadInt32(18544))
                 {
                     for (int j = BlobReader.ReadInt32(18548); j < cameraSqeID.Length; j += BlobReader.ReadInt32(18552))
@@ -75,7 +75,7 @@ namespace WpfApplication1
                 }
 
                 // LastUidValue is compared in the refresh check on the next double-click.
-                LastUidValue = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18620)));
+                LastUidValue = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18620)));
                 PendingState = BlobReader.ReadInt32(18624);
 
                 drop_event = BlobReader.ReadInt32(18628) != 0;
@@ -153,10 +153,10 @@ namespace WpfApplication1
                 CameraContextMenu2.IsEnabled = BlobReader.ReadInt32(18724) != 0;
                 return;
             }
-            int nlastSelectedItemUid = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18728)));
+            int nlastSelectedItemUid = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18728)));
             if (nlastSelectedItemUid == BlobReader.ReadInt32(18732))
             {
-                int nSelectedItemUid = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(18740)));
+                int nSelectedItemUid = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(18740)));
                 if (nSelectedItemUid == BlobReader.ReadInt32(18744))
                 {
                     AddGroupMenu.IsEnabled = BlobReader.ReadInt32(18748) != 0;
@@ -196,13 +196,13 @@ namespace WpfApplication1
                 try
                 {
                     var itemNew = new TreeViewItem();
-                    // The header and the label passed at the SingletonHolder1362 call are built
+                    // The header and the label passed at the ToolTip assignment are built
                     // the same way from devId.
-                    TreeItemBinder.Invoke(this, itemNew, StringTable.GetString(14566) + string.Format(StringTable.GetString(8136), devId + BlobReader.ReadInt32(18828)), BlobReader.ReadInt32(18832));
+                    this.addIconTreeview(itemNew, StringTable.GetString(14566) + string.Format(StringTable.GetString(8136), devId + BlobReader.ReadInt32(18828)), BlobReader.ReadInt32(18832));
                     itemNew.Uid = devId.ToString();
                     itemNew.Tag = devId;
-                    SingletonHolder1362.Invoke(itemNew, StringTable.GetString(14566) + string.Format(StringTable.GetString(8136), devId + BlobReader.ReadInt32(18836)));
-                    HolderA079.Invoke(itemNew, StringTable.GetString(7767));
+                    itemNew.ToolTip = StringTable.GetString(14566) + string.Format(StringTable.GetString(8136), devId + BlobReader.ReadInt32(18836));
+                    itemNew.Name = StringTable.GetString(7767);
                     itemNew.AllowDrop = BlobReader.ReadInt32(18840) != 0;
                     // The drop and double-click handlers are the same ones used by this file's
                     // tree handlers, so the new folder can be opened with a double-click.

@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using AxViewOCXLib;
 using VersionChecker;
 using App.Holders;
+using System.Collections.Generic;
+using System.Reflection;
 
 namespace WpfApplication1
 {
@@ -28,14 +30,14 @@ namespace WpfApplication1
             InitializeCameraTitleWatcher();
 
             //Sub window initiation
-            playbackProcesses = InstanceHolder107.Invoke();
-            liveWindows = QuillHolder.Invoke();
+            playbackProcesses = new List<playback_process_info>();
+            liveWindows = new List<sub_live_wiondows_info>();
 
             int nRes = LoadDeviceInfo();
 
             //Get Device Info
             MAX_DEVICE = deviceInfo.deviceLimit;
-            int nLen = DeviceCounter.Invoke(deviceInfo);
+            int nLen = deviceInfo.getDeviceCountInReg();
             // One flag per counted device; the loop below stops before nLen, so it stays inside
             // the array.
             deviceFlags = new int[nLen];
@@ -52,8 +54,8 @@ namespace WpfApplication1
 
             if (nChk == BlobReader.ReadInt32(20176))
             {
-                System.Windows.MessageBoxResult resultdMsgBox = System.Windows.MessageBox.Show(this, InstanceHolder0542.Invoke());
-                SingletonHolder019.Invoke(this);
+                System.Windows.MessageBoxResult resultdMsgBox = System.Windows.MessageBox.Show(this, Properties.Resources.APP_START_FAILED_MSG);
+                this.Close();
             } 
             else if (nChk != BlobReader.ReadInt32(20180))
             {
@@ -80,21 +82,21 @@ namespace WpfApplication1
                     offsetY = m.M22;
                 }
 
-                MessageBoxShower.Invoke(this, "", "");
-                MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24012));
+                this.RtspPort_toLog("", "");
+                this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24012));
 
                 InitializeUsbPort();
-                DeltaHolder.Invoke(usbPort);
+                usbPort.CheckDevicePresent();
                 bool bQueued = ThreadPool.QueueUserWorkItem(new WaitCallback(RefreshCameraLoop));
                 InitializeViewer(BlobReader.ReadInt32(20248));
 
                 // The viewer is set up only if InitializeViewer produced a control.
                 if (m_view_ocx != null)
                 {
-                    RavenHolder.Invoke(m_view_ocx);
-                    InstanceHolder1492.Invoke(m_view_ocx, (int)InstanceHolder74.Invoke(mainGrid2));
-                    InstanceHolder1193.Invoke(m_view_ocx, (int)SingletonHolder0692.Invoke(mainGrid2));
-                    int lConnectStatus = InstanceHolder105.Invoke(m_view_ocx, BlobReader.ReadInt32(20252), BlobReader.ReadInt32(20256));
+                    m_view_ocx.Show();
+                    m_view_ocx.Width = (int)mainGrid2.ActualWidth;
+                    m_view_ocx.Height = (int)mainGrid2.ActualHeight;
+                    int lConnectStatus = m_view_ocx.SetLayoutInfo(BlobReader.ReadInt32(20252), BlobReader.ReadInt32(20256));
                     ApplyLayoutMode(LayoutIndex);
                     RefreshChannelList();
                 }
@@ -103,61 +105,61 @@ namespace WpfApplication1
             	// built only when it matches.
             	if (nRes == BlobReader.ReadInt32(20260))
             	{
-                    DeviceReleaser.Invoke(deviceInfo);
-                	MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24047));
-                	MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24094));
+                    deviceInfo.reSortReg();
+                	this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24047));
+                	this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24094));
 
                     int nStartTick = Environment.TickCount;
-                    channelTable = ChannelTableLoader.Invoke(deviceInfo);
+                    channelTable = deviceInfo.get_device_type_list();
                     // In the default unchecked context the subtraction still gives the right span
                     // after TickCount wraps to negative, provided the load takes less than about
                     // 24.9 days.
                     int nElapsed = Environment.TickCount - nStartTick;
-                    MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24139) + nElapsed.ToString());
+                    this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24139) + nElapsed.ToString());
 
                     tRoot = new TreeViewItem();
-                    TreeItemBinder.Invoke(this, tRoot, StringTable.GetString(24200), BlobReader.ReadInt32(20264));
-                    InstanceHolder046.Invoke(tRoot, BlobReader.ReadInt32(20268) != 0);
+                    this.addIconTreeview(tRoot, StringTable.GetString(24200), BlobReader.ReadInt32(20264));
+                    tRoot.IsExpanded = BlobReader.ReadInt32(20268) != 0;
                     tRoot.MouseRightButtonUp += tDvn_MouseRightButtonUp;
 
                     for (int pp = BlobReader.ReadInt32(20272); pp < channelTable.Length; pp += BlobReader.ReadInt32(20320))
                     {
                         TreeViewItem rec = new TreeViewItem();
-                        InstanceHolder0652.Invoke(rec, pp.ToString());
-                        TreeItemTagSetter.Invoke(rec, channelTable[pp][BlobReader.ReadInt32(20276)][BlobReader.ReadInt32(20280)]);
-                        SingletonHolder1362.Invoke(rec, channelTable[pp][BlobReader.ReadInt32(20284)][BlobReader.ReadInt32(20288)]);
-                        TreeItemBinder.Invoke(this, rec, channelTable[pp][BlobReader.ReadInt32(20292)][BlobReader.ReadInt32(20296)], BlobReader.ReadInt32(20300));
+                        rec.Uid = pp.ToString();
+                        rec.Tag = channelTable[pp][BlobReader.ReadInt32(20276)][BlobReader.ReadInt32(20280)];
+                        rec.ToolTip = channelTable[pp][BlobReader.ReadInt32(20284)][BlobReader.ReadInt32(20288)];
+                        this.addIconTreeview(rec, channelTable[pp][BlobReader.ReadInt32(20292)][BlobReader.ReadInt32(20296)], BlobReader.ReadInt32(20300));
                         int nItemIndex = tRoot.Items.Add(rec);
 
                         // The inner bound is the length of the sub-array for this entry, so
                         // entries may have different counts.
                         for (int cc = BlobReader.ReadInt32(20304); cc < channelTable[pp][BlobReader.ReadInt32(20316)].Length; cc += BlobReader.ReadInt32(20312))
                         {
-                            CameraTitleLoader dvn = new CameraTitleLoader(rec, deviceInfo, LindenHolder.Invoke(channelTable[pp][BlobReader.ReadInt32(20308)][cc]), pp, this, new TreeViewItem());
+                            CameraTitleLoader dvn = new CameraTitleLoader(rec, deviceInfo, int.Parse(channelTable[pp][BlobReader.ReadInt32(20308)][cc]), pp, this, new TreeViewItem());
                             // Both handlers are set before the thread starts so the fetch never
                             // runs without them.
                             dvn.OnTreeItemUpdated = new CameraTitleLoader.TreeItemHandler(AddDeviceNode);
                             dvn.OnDeviceStatusChanged = new CameraTitleLoader.DeviceStatusHandler(setDeviceStat);
 
-							MessageBoxShower.Invoke(this, StringTable.GetString(7059), String.Format(StringTable.GetString(24223), cc));
+							this.RtspPort_toLog(StringTable.GetString(7059), String.Format(StringTable.GetString(24223), cc));
                             
                             // One thread per camera entry; a new Thread is a foreground thread
                             // unless IsBackground is set, so each one can keep the process alive
                             // until its fetch ends.
                             Thread t = new Thread(new ThreadStart(dvn.RunTitleFetch));
                             t.Start();
-                            MessageBoxShower.Invoke(this, StringTable.GetString(7059), String.Format(StringTable.GetString(24278), cc));
+                            this.RtspPort_toLog(StringTable.GetString(7059), String.Format(StringTable.GetString(24278), cc));
                         }
                     }
 
                     // The root is added to the view only after all its children are attached, but
                     // the title threads for those children are already running.
                     int tree_count = treeView.Items.Add(tRoot);
-                    MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24329));
+                    this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24329));
 
-                    MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24394));
+                    this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24394));
                     RebuildTree();
-                    MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24439));
+                    this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24439));
 
                     if (hoverState == BlobReader.ReadInt32(20324))
                     {
@@ -169,36 +171,36 @@ namespace WpfApplication1
                     int nTabIndex = GetTabIndex(BlobReader.ReadInt32(20336), BlobReader.ReadInt32(20340));
                     nStat[BlobReader.ReadInt32(20344)] = BlobReader.ReadInt32(20348);
 
-                    statusLabel2.Content = StringTable.GetString(24502) + global::App.Holders.StringConverter.Invoke(SingletonHolder1352.Invoke(PathResolver.Invoke(InstanceHolder142.Invoke())));
-                    SingletonHolder1243.Invoke(dateFormatBox, InstanceHolder1152.Invoke(deviceInfo, BlobReader.ReadInt32(20352), InstanceHolder1373.Invoke(dateFormatBox)));
-                    SingletonHolder1243.Invoke(timeFormatBox, InstanceHolder1152.Invoke(deviceInfo, BlobReader.ReadInt32(20356), InstanceHolder1373.Invoke(timeFormatBox)));
+                    statusLabel2.Content = StringTable.GetString(24502) + Convert.ToString(Assembly.GetExecutingAssembly().GetName().Version);
+                    dateFormatBox.SelectedIndex = deviceInfo.dateTimeFormatOP(BlobReader.ReadInt32(20352), dateFormatBox.SelectedIndex);
+                    timeFormatBox.SelectedIndex = deviceInfo.dateTimeFormatOP(BlobReader.ReadInt32(20356), timeFormatBox.SelectedIndex);
                     mainGrid.IsVisibleChanged += ocx_grid_IsVisibleChanged;
-                    MessageBoxShower.Invoke(this, StringTable.GetString(7059), StringTable.GetString(24509));
+                    this.RtspPort_toLog(StringTable.GetString(7059), StringTable.GetString(24509));
 
                     deviceInfo.is_init = BlobReader.ReadInt32(20360);
                     tRoot.Items.SortDescriptions.Add(new SortDescription(StringTable.GetString(18083), (ListSortDirection)BlobReader.ReadInt32(20364)));
                 }
                 else
                 {
-                    MessageBoxShower.Invoke(this, StringTable.GetString(24562), StringTable.GetString(24585));
+                    this.RtspPort_toLog(StringTable.GetString(24562), StringTable.GetString(24585));
 
                     System.Windows.MessageBoxResult resultdMsgBox = System.Windows.MessageBox.Show(this,
                         String.Format("{0}{1}{2}",
-                        ApplicationInfo.Invoke(),
+                        System.Windows.Forms.Application.ProductName,
                         StringTable.GetString(905),
-                        SingletonHolder067.Invoke()));
-                    SingletonHolder019.Invoke(this);
+                        Properties.Resources.DEVICE_LOAD_FAILED_MSG));
+                    this.Close();
                 }
 
-                SingletonHolder38.Invoke(this, null);
+                this.Cursor = null;
             }
             else
             {
-                MessageBoxShower.Invoke(this, StringTable.GetString(8042), StringTable.GetString(24636));
-                SingletonHolder019.Invoke(this);
+                this.RtspPort_toLog(StringTable.GetString(8042), StringTable.GetString(24636));
+                this.Close();
             }
 
-            // Reached on every path, including those that call SingletonHolder019. tRoot is only
+            // Reached on every path, including those that call Close. tRoot is only
             // assigned in the device-load branch; elsewhere the poller gets whatever tRoot already
             // held.
             pollWorker = new DevicePoller(tRoot, deviceInfo, nLen, this, BlobReader.ReadInt32(20368));
@@ -213,7 +215,7 @@ namespace WpfApplication1
             RegisterHandlers();
             StartRtspThread();
 
-            string[] strConfig = ConfigReader.Invoke(deviceInfo, StringTable.GetString(12463));
+            string[] strConfig = deviceInfo.chk_cms_auto_login(StringTable.GetString(12463));
             // String.Compare is culture-sensitive and case-sensitive; any result other than zero
             // means the strings differ.
             if (String.Compare(strConfig[BlobReader.ReadInt32(20376)], StringTable.GetString(6953)) != 0)
@@ -234,7 +236,7 @@ namespace WpfApplication1
             // Checked again because the viewer may still be null here.
             if (m_view_ocx != null)
             {
-                OasisHolder.Invoke(m_view_ocx);
+                m_view_ocx.Refresh();
             }
         }
         #region Sub window

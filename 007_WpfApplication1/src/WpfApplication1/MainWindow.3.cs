@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Windows.Interop;
 using System.Security.Cryptography;
 using App.Holders;
-using HolderStringComparer = App.Holders.StringComparer;
 namespace WpfApplication1
 {
     /// <summary>
@@ -28,19 +27,19 @@ namespace WpfApplication1
         /// </summary>
         private void MenuDeleteDeviceClick(object sender, RoutedEventArgs e)
         {
-            String deviceName = SingletonHolder1183.Call(deviceInfo, LindenHolder.Invoke(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(21368))), BlobReader.ReadInt32(21372), "", BlobReader.ReadInt32(21376));
+            String deviceName = deviceInfo.group_device_name_op(int.Parse(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(21368))), BlobReader.ReadInt32(21372), "", BlobReader.ReadInt32(21376));
             String[] message = new String[BlobReader.ReadInt32(21380)];
-            message[BlobReader.ReadInt32(21384)] = InstanceHolder1023.Invoke();
+            message[BlobReader.ReadInt32(21384)] = Properties.Resources.DELETE_DEVICE_MSG;
             message[BlobReader.ReadInt32(21388)] = StringTable.GetString(13081);
             message[BlobReader.ReadInt32(21392)] = deviceName;
             message[BlobReader.ReadInt32(21396)] = StringTable.GetString(12328);
-            message[BlobReader.ReadInt32(21400)] = WarningTexts.Invoke();
+            message[BlobReader.ReadInt32(21400)] = Properties.Resources.DELETE_WARNING_MSG;
             message[BlobReader.ReadInt32(21404)] = StringTable.GetString(25738);
-            message[BlobReader.ReadInt32(21408)] = SingletonHolder0132.Invoke();
+            message[BlobReader.ReadInt32(21408)] = Properties.Resources.DELETE_WARNING2_MSG;
             message[BlobReader.ReadInt32(21412)] = StringTable.GetString(25738);
-            message[BlobReader.ReadInt32(21416)] = HolderA078.Invoke();
+            message[BlobReader.ReadInt32(21416)] = Properties.Resources.DELETE_CONFIRM_MSG;
             message[BlobReader.ReadInt32(21420)] = StringTable.GetString(452);
-            int result = (int)ConfirmDialog.Invoke(this, InstanceHolder0382.Invoke(message), SingletonHolder124.Invoke(), (MessageBoxButton)BlobReader.ReadInt32(21424));
+            int result = (int)MessageBox.Show(this, string.Concat(message), Properties.Resources.msg_title_general, (MessageBoxButton)BlobReader.ReadInt32(21424));
             
             if(result == BlobReader.ReadInt32(21428))
             {
@@ -56,22 +55,22 @@ namespace WpfApplication1
                 Param[BlobReader.ReadInt32(21476)][BlobReader.ReadInt32(21480)] = "";
                 Param[BlobReader.ReadInt32(21484)][BlobReader.ReadInt32(21488)] = "";
                 Param[BlobReader.ReadInt32(21492)][BlobReader.ReadInt32(21496)] = "";
-                Param[BlobReader.ReadInt32(21500)][BlobReader.ReadInt32(21504)] = SingletonHolder0532.Invoke(ref deviceSeq);
+                Param[BlobReader.ReadInt32(21500)][BlobReader.ReadInt32(21504)] = deviceSeq.ToString();
 
 
                 // Nothing local is cleared unless the stored delete reports the expected result.
-                if (HolderA043.Call(deviceInfo, Param) == BlobReader.ReadInt32(21508))
+                if (deviceInfo.save(Param) == BlobReader.ReadInt32(21508))
                 {
                     try
                     {
-                        InstanceHolder002.Invoke(this, null, null);
+                        this.imgVclose_all_MouseDown(null, null);
                         UpdateIconsByType(deviceSeq);
                         // The selected node is captured now because its data is read again after
                         // the slots are cleared and before the tree is rebuilt.
-                        var selectedItem = ItemCast.Call(SingletonHolder080.Call(treeView) as TreeViewItem) as TreeViewItem;
-                        String[] item = NodeLocator.Invoke(this, (TreeViewItem)SingletonHolder080.Call(treeView), BlobReader.ReadInt32(21512), null);
+                        var selectedItem = ItemsControl.ItemsControlFromItemContainer(treeView.SelectedItem as TreeViewItem) as TreeViewItem;
+                        String[] item = this.tvOP_delete((TreeViewItem)treeView.SelectedItem, BlobReader.ReadInt32(21512), null);
 
-                        if (HolderStringComparer.Invoke(item[BlobReader.ReadInt32(21516)], StringTable.GetString(7779)) == 0)
+                        if (string.Compare(item[BlobReader.ReadInt32(21516)], StringTable.GetString(7779)) == 0)
                         {
                             // Slots without a camera are null and are skipped. cameraSqeID and
                             // deviceTypeList are cleared at the same index, so the two arrays stay
@@ -80,7 +79,7 @@ namespace WpfApplication1
                             {
                                 if (cameraSqeID[i] != null)
                                 {
-                                    if (LindenHolder.Invoke(cameraSqeID[i][BlobReader.ReadInt32(21524)]) == deviceSeq)
+                                    if (int.Parse(cameraSqeID[i][BlobReader.ReadInt32(21524)]) == deviceSeq)
                                     {
                                         cameraSqeID[i] = null;
                                         deviceTypeList[i] = null;
@@ -94,29 +93,29 @@ namespace WpfApplication1
                                 }
                             }
                             
-                            string[] item2 = SingletonHolder098.Invoke(this, selectedItem, BlobReader.ReadInt32(21536), null);
-                            if (HolderStringComparer.Invoke(item2[BlobReader.ReadInt32(21540)], StringTable.GetString(5993)) == 0)
+                            string[] item2 = this.tvOP_checkDvChild(selectedItem, BlobReader.ReadInt32(21536), null);
+                            if (string.Compare(item2[BlobReader.ReadInt32(21540)], StringTable.GetString(5993)) == 0)
                             {
-                                MessageBoxShower.Invoke(this, StringTable.GetString(8042), StringTable.GetString(25743));
+                                this.RtspPort_toLog(StringTable.GetString(8042), StringTable.GetString(25743));
                             }
                             int nRows = LoadDeviceInfo();
                             RebuildTree();
                         }
                         else
                         {
-                            MessageBoxResult result2 = InstanceHolder079.Invoke(this, InstanceHolder1252.Invoke());
+                            MessageBoxResult result2 = MessageBox.Show(this, Properties.Resources.DELETE_FAILED_MSG);
                         }
                     }
                     catch (Exception ex)
                     {
                         // Any exception after the stored delete lands here. The delete itself is
                         // not undone, so local state may lag behind the stored list.
-                        MessageBoxResult result2 = InstanceHolder079.Invoke(this, InstanceHolder1252.Invoke());
+                        MessageBoxResult result2 = MessageBox.Show(this, Properties.Resources.DELETE_FAILED_MSG);
                     }
                 }
                 else
                 {
-                    MessageBoxResult result2 = InstanceHolder079.Invoke(this, InstanceHolder1252.Invoke());
+                    MessageBoxResult result2 = MessageBox.Show(this, Properties.Resources.DELETE_FAILED_MSG);
                 }
 
             }
@@ -129,9 +128,9 @@ namespace WpfApplication1
         /// </summary>
         private void Menu_MoveDeviceUp_Click(object sender, RoutedEventArgs e)
         {
-            TreeViewItem selectedItem = (TreeViewItem)SingletonHolder080.Call(treeView);
-            SingletonHolder1033.Call(HolderA085.Call(KnollHolder.Call(selectedItem)));
-            SingletonHolder117.Call(HolderA085.Call(KnollHolder.Call(selectedItem)), new SortDescription(StringTable.GetString(25850), (ListSortDirection)BlobReader.ReadInt32(21544)));
+            TreeViewItem selectedItem = (TreeViewItem)treeView.SelectedItem;
+            selectedItem.Items.SortDescriptions.Clear();
+            selectedItem.Items.SortDescriptions.Add(new SortDescription(StringTable.GetString(25850), (ListSortDirection)BlobReader.ReadInt32(21544)));
         }
 
         /// <summary>
@@ -139,9 +138,9 @@ namespace WpfApplication1
         /// </summary>
         private void Menu_MoveDeviceDown_Click(object sender, RoutedEventArgs e)
         {
-            TreeViewItem selectedItem = (TreeViewItem)SingletonHolder080.Call(treeView);
-            SingletonHolder1033.Call(HolderA085.Call(KnollHolder.Call(selectedItem)));
-            SingletonHolder117.Call(HolderA085.Call(KnollHolder.Call(selectedItem)), new SortDescription(StringTable.GetString(25850), (ListSortDirection)BlobReader.ReadInt32(21548)));
+            TreeViewItem selectedItem = (TreeViewItem)treeView.SelectedItem;
+            selectedItem.Items.SortDescriptions.Clear();
+            selectedItem.Items.SortDescriptions.Add(new SortDescription(StringTable.GetString(25850), (ListSortDirection)BlobReader.ReadInt32(21548)));
         }
 
         #endregion //Tree List Item Control Event Handlers

@@ -101,7 +101,7 @@ namespace WpfApplication1
             {
                 this.drop_event = BlobReader.ReadInt32(20424) != 0;
 
-                RavenHolder.Invoke(m_view_ocx);
+                m_view_ocx.Show();
                 ApplyViewSetting((ClipboardCommand)BlobReader.ReadInt32(20428));
 
                 int camera_count = MapCommandIndex(LayoutIndex);
@@ -126,8 +126,8 @@ namespace WpfApplication1
                     }
                 }
 
-                OcxHelper.Invoke(m_view_ocx, LayoutIndex);
-                OasisHolder.Invoke(m_view_ocx);
+                m_view_ocx.SetDisplayLayout(LayoutIndex);
+                m_view_ocx.Refresh();
 
                 TimeLabel.Content = "";
                 statusLabel.Content = "";

@@ -8,6 +8,7 @@ using System.Windows.Media.Animation;
 using System.Text;
 using System.Windows.Threading;
 using System.Windows.Forms.Integration;
+using App.Holders;
 
 namespace WpfApplication1
 {
@@ -22,20 +23,20 @@ namespace WpfApplication1
             // reopen the e-map from the stored flag.
             if (!emapExpander.IsExpanded && !playbackExpander.IsExpanded && !alarmExpander.IsExpanded)
             {
-                emapExpander.IsExpanded = A.StateCodes.ReadInt32(20680) != 0;
+                emapExpander.IsExpanded = BlobReader.ReadInt32(20680) != 0;
             }
 
-            dvrListSuppressed = A.StateCodes.ReadInt32(20684) != 0;
+            dvrListSuppressed = BlobReader.ReadInt32(20684) != 0;
             System.Windows.Controls.TreeView treeView = this.treeView;
             // The new height is the current rendered height plus a stored delta, so each run adds
             // again: 400 plus 150 gives 550.
-            treeView.Height = treeView.ActualHeight + A.StateCodes.ReadDouble(20688);
+            treeView.Height = treeView.ActualHeight + BlobReader.ReadDouble(20688);
             StackPanel stackPanel = bottomPanel;
-            stackPanel.Height = stackPanel.ActualHeight + A.StateCodes.ReadDouble(20696);
+            stackPanel.Height = stackPanel.ActualHeight + BlobReader.ReadDouble(20696);
             // The config panel is applied only while this status slot is zero.
-            if (nStat[A.StateCodes.ReadInt32(20704)] == 0)
+            if (nStat[BlobReader.ReadInt32(20704)] == 0)
             {
-                ApplyConfigPanel(A.StateCodes.ReadInt32(20708) != 0);
+                ApplyConfigPanel(BlobReader.ReadInt32(20708) != 0);
             }
         }
 
@@ -55,42 +56,42 @@ namespace WpfApplication1
         {
             // The int is cast straight to Visibility (0 Visible, 1 Hidden, 2 Collapsed); the cast
             // does not check the range. Unlike InitializeLayout, this leaves mainGrid untouched.
-            mainTabControl.Visibility = (Visibility)A.StateCodes.ReadInt32(20712);
-            mainGrid2.Visibility = (Visibility)A.StateCodes.ReadInt32(20716);
-            leftPanelGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20724);
-            bottomGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20728);
-            ContentGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20732);
-            overlayGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20736);
+            mainTabControl.Visibility = (Visibility)BlobReader.ReadInt32(20712);
+            mainGrid2.Visibility = (Visibility)BlobReader.ReadInt32(20716);
+            leftPanelGrid.Visibility = (Visibility)BlobReader.ReadInt32(20724);
+            bottomGrid.Visibility = (Visibility)BlobReader.ReadInt32(20728);
+            ContentGrid.Visibility = (Visibility)BlobReader.ReadInt32(20732);
+            overlayGrid.Visibility = (Visibility)BlobReader.ReadInt32(20736);
         }
 
         private void InitializeLayout()
         {
             this.Cursor = System.Windows.Input.Cursors.Wait;
-            InitializeViewer(A.StateCodes.ReadInt32(20740));
-            if (nStat[A.StateCodes.ReadInt32(20744)] == A.StateCodes.ReadInt32(20748))
+            InitializeViewer(BlobReader.ReadInt32(20740));
+            if (nStat[BlobReader.ReadInt32(20744)] == BlobReader.ReadInt32(20748))
             {
                 // Only the viewer call needs the control; the rest of the block runs even when it
                 // is null.
                 if (null != m_view_ocx)
-                    A.ChannelController.Invoke(m_view_ocx, A.StateCodes.ReadInt32(20752), A.StateCodes.ReadInt32(20756), A.StateCodes.ReadInt32(20760), A.StateCodes.ReadInt32(20764));
-                errorCode = A.StateCodes.ReadInt32(20768);
-                SetViewValue(A.StateCodes.ReadInt32(20772));
-                nStat[A.StateCodes.ReadInt32(20776)] = A.StateCodes.ReadInt32(20780);
+                    m_view_ocx.SetTwoWayAudioByCH(BlobReader.ReadInt32(20752), BlobReader.ReadInt32(20756), BlobReader.ReadInt32(20760), BlobReader.ReadInt32(20764));
+                errorCode = BlobReader.ReadInt32(20768);
+                SetViewValue(BlobReader.ReadInt32(20772));
+                nStat[BlobReader.ReadInt32(20776)] = BlobReader.ReadInt32(20780);
                 ClearViewerStatus();
                 statusLabel.Content = "";
                 TimeLabel.Content = "";
             }
-            StatusImage.Source = (ImageSource)imageConverter.ConvertFromString(A.ResourceUriProvider.GetString(17639));
-            detailIconImage.Source = (ImageSource)imageConverter.ConvertFromString(A.ResourceUriProvider.GetString(722));
-            nStat[A.StateCodes.ReadInt32(20784)] = A.StateCodes.ReadInt32(20788);
+            StatusImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(17639));
+            detailIconImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(722));
+            nStat[BlobReader.ReadInt32(20784)] = BlobReader.ReadInt32(20788);
 
-            mainTabControl.Visibility = (Visibility)A.StateCodes.ReadInt32(20792);
-            mainGrid2.Visibility = (Visibility)A.StateCodes.ReadInt32(20796);
-            mainGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20800);
-            leftPanelGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20804);
-            bottomGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20808);
-            ContentGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20812);
-            overlayGrid.Visibility = (Visibility)A.StateCodes.ReadInt32(20816);
+            mainTabControl.Visibility = (Visibility)BlobReader.ReadInt32(20792);
+            mainGrid2.Visibility = (Visibility)BlobReader.ReadInt32(20796);
+            mainGrid.Visibility = (Visibility)BlobReader.ReadInt32(20800);
+            leftPanelGrid.Visibility = (Visibility)BlobReader.ReadInt32(20804);
+            bottomGrid.Visibility = (Visibility)BlobReader.ReadInt32(20808);
+            ContentGrid.Visibility = (Visibility)BlobReader.ReadInt32(20812);
+            overlayGrid.Visibility = (Visibility)BlobReader.ReadInt32(20816);
             // Null hands the cursor back to the inherited one, ending the wait cursor set above.
             this.Cursor = null;
         }
@@ -105,31 +106,31 @@ namespace WpfApplication1
             };
             // Commands map by offset from a stored base; base + 3 reads key 20840, base + 15 reads
             // 20852.
-            int offset = command - A.StateCodes.ReadInt32(20824);
+            int offset = command - BlobReader.ReadInt32(20824);
             // Anything outside the 16 table entries gets the stored fallback value.
             if (offset < 0 || offset >= keys.Length)
-                return A.StateCodes.ReadInt32(20892);
-            return A.StateCodes.ReadInt32(keys[offset]);
+                return BlobReader.ReadInt32(20892);
+            return BlobReader.ReadInt32(keys[offset]);
         }
 
         private int GetTabIndex(int layout, int subIndex)
         {
             // SelectTab's result is dropped; the returned value is always the same stored one.
             SelectTab(layout, subIndex);
-            return A.StateCodes.ReadInt32(20896);
+            return BlobReader.ReadInt32(20896);
         }
 
         private int SelectTab(int layout, int subIndex)
         {
             // Reselecting the current layout in this state returns early and skips ResetEntries.
-            if (LayoutIndex == layout && nStat[A.StateCodes.ReadInt32(20900)] == A.StateCodes.ReadInt32(20904))
+            if (LayoutIndex == layout && nStat[BlobReader.ReadInt32(20900)] == BlobReader.ReadInt32(20904))
             {
-                return A.StateCodes.ReadInt32(20908);
+                return BlobReader.ReadInt32(20908);
             }
 
             ResetEntries();
             LayoutIndex = layout;
-            for (int i = A.StateCodes.ReadInt32(20912); i < mainTabControl.Items.Count; i += A.StateCodes.ReadInt32(20916))
+            for (int i = BlobReader.ReadInt32(20912); i < mainTabControl.Items.Count; i += BlobReader.ReadInt32(20916))
             {
                 CloseableTabItem tab = (CloseableTabItem)mainTabControl.Items[i];
                 if (tab.IsSelected)
@@ -141,31 +142,31 @@ namespace WpfApplication1
 
             // By this point LayoutIndex and the tab are already updated even though the viewer is
             // left alone.
-            if (nStat[A.StateCodes.ReadInt32(20920)] == 0)
+            if (nStat[BlobReader.ReadInt32(20920)] == 0)
             {
-                return A.StateCodes.ReadInt32(20924);
+                return BlobReader.ReadInt32(20924);
             }
 
             lastState = MapCommandIndex(layout);
-            A.GroveHolder.Invoke(m_view_ocx, nStat[A.StateCodes.ReadInt32(20928)]);
+            m_view_ocx.SetActiveCH(nStat[BlobReader.ReadInt32(20928)]);
             // Read after the call above, so any change it makes to this slot is seen.
-            cameraIndex = nStat[A.StateCodes.ReadInt32(20932)];
-            SetViewerPosition(A.StateCodes.ReadInt32(20936), A.StateCodes.ReadInt32(20940));
+            cameraIndex = nStat[BlobReader.ReadInt32(20932)];
+            SetViewerPosition(BlobReader.ReadInt32(20936), BlobReader.ReadInt32(20940));
             ApplyLayoutMode(layout);
-            if (layout == A.StateCodes.ReadInt32(20944))
+            if (layout == BlobReader.ReadInt32(20944))
             {
                 ReloadCurrentCamera();
             }
             else
             {
-                if (nStat[A.StateCodes.ReadInt32(20948)] == A.StateCodes.ReadInt32(20952))
+                if (nStat[BlobReader.ReadInt32(20948)] == BlobReader.ReadInt32(20952))
                 {
                     SelectCamera(cameraIndex);
                 }
                 RefreshAllCameras();
-                nStat[A.StateCodes.ReadInt32(20956)] = A.StateCodes.ReadInt32(20960);
+                nStat[BlobReader.ReadInt32(20956)] = BlobReader.ReadInt32(20960);
             }
-            return A.StateCodes.ReadInt32(20964);
+            return BlobReader.ReadInt32(20964);
         }
 
         private void Window_LocationChanged(object sender, EventArgs e)
@@ -176,18 +177,18 @@ namespace WpfApplication1
         {
             if (e.OriginalSource is TreeViewItem)
             {
-                if ((int)e.RightButton == A.StateCodes.ReadInt32(20968))
+                if ((int)e.RightButton == BlobReader.ReadInt32(20968))
                 {
                     // A right press sets all three menus from stored flags and returns before any
                     // selection change.
-                    RootContextMenu.IsOpen = A.StateCodes.ReadInt32(20972) != 0;
-                    GroupContextMenu.IsOpen = A.StateCodes.ReadInt32(20976) != 0;
-                    CameraContextMenu2.IsOpen = A.StateCodes.ReadInt32(20980) != 0;
+                    RootContextMenu.IsOpen = BlobReader.ReadInt32(20972) != 0;
+                    GroupContextMenu.IsOpen = BlobReader.ReadInt32(20976) != 0;
+                    CameraContextMenu2.IsOpen = BlobReader.ReadInt32(20980) != 0;
                     return;
                 }
-                if ((int)e.LeftButton == A.StateCodes.ReadInt32(20984))
+                if ((int)e.LeftButton == BlobReader.ReadInt32(20984))
                 {
-                    (e.OriginalSource as TreeViewItem).IsSelected = A.StateCodes.ReadInt32(20988) != 0;
+                    (e.OriginalSource as TreeViewItem).IsSelected = BlobReader.ReadInt32(20988) != 0;
                     return;
                 }
             }
@@ -211,30 +212,30 @@ namespace WpfApplication1
                     {
                     }
                 }
-                item.IsSelected = A.StateCodes.ReadInt32(20992) != 0;
+                item.IsSelected = BlobReader.ReadInt32(20992) != 0;
             }
         }
 
         private void treeView1_MouseRightButtonUp(object sender, MouseButtonEventArgs e)
         {
-            RootContextMenu.Placement = (PlacementMode)A.StateCodes.ReadInt32(20996);
-            RootContextMenu.HorizontalOffset = A.StateCodes.ReadDouble(21000);
-            RootContextMenu.VerticalOffset = A.StateCodes.ReadDouble(21008);
-            GroupContextMenu.Placement = (PlacementMode)A.StateCodes.ReadInt32(21016);
-            GroupContextMenu.HorizontalOffset = A.StateCodes.ReadDouble(21020);
-            GroupContextMenu.VerticalOffset = A.StateCodes.ReadDouble(21028);
+            RootContextMenu.Placement = (PlacementMode)BlobReader.ReadInt32(20996);
+            RootContextMenu.HorizontalOffset = BlobReader.ReadDouble(21000);
+            RootContextMenu.VerticalOffset = BlobReader.ReadDouble(21008);
+            GroupContextMenu.Placement = (PlacementMode)BlobReader.ReadInt32(21016);
+            GroupContextMenu.HorizontalOffset = BlobReader.ReadDouble(21020);
+            GroupContextMenu.VerticalOffset = BlobReader.ReadDouble(21028);
 
             // The item is found through lastSelectedItemUid, not the clicked element.
-            int itemType = A.LindenHolder.Invoke(A.TreeItemFinder.Invoke(this, lastSelectedItemUid, A.StateCodes.ReadInt32(21036)));
-            int firstType = A.StateCodes.ReadInt32(21040);
+            int itemType = int.Parse(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(21036)));
+            int firstType = BlobReader.ReadInt32(21040);
             // Only two consecutive type codes open a menu; every other type opens nothing here.
             if (itemType == firstType)
             {
-                RootContextMenu.IsOpen = A.StateCodes.ReadInt32(21044) != 0;
+                RootContextMenu.IsOpen = BlobReader.ReadInt32(21044) != 0;
             }
             else if (itemType == firstType + 1)
             {
-                GroupContextMenu.IsOpen = A.StateCodes.ReadInt32(21048) != 0;
+                GroupContextMenu.IsOpen = BlobReader.ReadInt32(21048) != 0;
             }
         }
     }

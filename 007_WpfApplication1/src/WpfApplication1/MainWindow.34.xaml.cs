@@ -1,7 +1,8 @@
 using App.Holders;
 using System;
 using System.Windows;
-using StringComparer = App.Holders.StringComparer;
+using System.Threading;
+using System.Windows.Interop;
 
 namespace WpfApplication1
 {
@@ -14,19 +15,19 @@ namespace WpfApplication1
         private void Child_Window_Drop(object sender, DragEventArgs e)
         {
             // With no target tab, the drop is ignored.
-            CloseableTabItem closeableTabItem = InstanceHolder058.Invoke(this);
+            CloseableTabItem closeableTabItem = this.maintab_get_current_selected();
 
             if (closeableTabItem == null)
                 return;
 
             int max_overlab_count = nStat[BlobReader.ReadInt32(21816)];
             int nCameraCount = BlobReader.ReadInt32(21820);
-            string strSelectedNvrId = TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(21824));
-            string strSelectedDeviceId = TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(21828));
+            string strSelectedNvrId = this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(21824));
+            string strSelectedDeviceId = this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(21828));
 
-            string[][] nvrRowDataLists = HolderA098.Call(deviceInfo, LindenHolder.Invoke(strSelectedNvrId));
+            string[][] nvrRowDataLists = deviceInfo.get_device_camera_info(int.Parse(strSelectedNvrId));
             // Retries the row lookup for the selected recorder. It stops as soon as the checked
-            // row entry is present, and otherwise calls HolderA120 and queries again, up to the
+            // row entry is present, and otherwise calls Thread.Sleep and queries again, up to the
             // stored bound.
             for (int i = BlobReader.ReadInt32(21832); i < BlobReader.ReadInt32(21848); i += BlobReader.ReadInt32(21844))
             {
@@ -34,15 +35,15 @@ namespace WpfApplication1
                 {
                     break;
                 }
-                HolderA120.Invoke(BlobReader.ReadInt32(21840));
-                nvrRowDataLists = HolderA098.Call(deviceInfo, LindenHolder.Invoke(strSelectedNvrId));
+                Thread.Sleep(BlobReader.ReadInt32(21840));
+                nvrRowDataLists = deviceInfo.get_device_camera_info(int.Parse(strSelectedNvrId));
             }
 
             // The rows are still missing after the retries, so the drop is rejected with a message
             // before any slot is touched.
             if (nvrRowDataLists == null || nvrRowDataLists[BlobReader.ReadInt32(21852)] == null)
             {
-                MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(7898));
+                this.RtspPort_toLog(StringTable.GetString(6840), StringTable.GetString(7898));
                 return;
             }
 
@@ -51,42 +52,42 @@ namespace WpfApplication1
             // && binds tighter than ||, so the final comparison alone is enough to enter this
             // block, even when the first last_selected entry is null.
             if (last_selected[BlobReader.ReadInt32(21864)] != null &&
-                (!InstanceHolder1353.Invoke(last_selected[BlobReader.ReadInt32(21868)], "") && StringComparer.Invoke(last_selected[BlobReader.ReadInt32(21872)], StringTable.GetString(7767)) != 0) ||
-                StringComparer.Invoke(last_selected[BlobReader.ReadInt32(21876)], StringTable.GetString(7762)) == 0)
+                (!(last_selected[BlobReader.ReadInt32(21868)] == "") && string.Compare(last_selected[BlobReader.ReadInt32(21872)], StringTable.GetString(7767)) != 0) ||
+                string.Compare(last_selected[BlobReader.ReadInt32(21876)], StringTable.GetString(7762)) == 0)
             {
-                if (StringComparer.Invoke(strSelectedNvrId, StringTable.GetString(7772)) != 0)
+                if (string.Compare(strSelectedNvrId, StringTable.GetString(7772)) != 0)
                 {
-                    if (LindenHolder.Invoke(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(21880))) == BlobReader.ReadInt32(21884) &&
-                        StringComparer.Invoke(last_selected[BlobReader.ReadInt32(21888)], StringTable.GetString(7762)) == 0)
+                    if (int.Parse(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(21880))) == BlobReader.ReadInt32(21884) &&
+                        string.Compare(last_selected[BlobReader.ReadInt32(21888)], StringTable.GetString(7762)) == 0)
                     {
                         if ((closeableTabItem != null))
                         {
-                            if (StringComparer.Invoke(StringTable.GetString(7762), closeableTabItem.tvItem) == 0)
+                            if (string.Compare(StringTable.GetString(7762), closeableTabItem.tvItem) == 0)
                             {
                                 // A recorder tab accepts cameras only from the recorder it is
                                 // already bound to; any other recorder ends the drop after the
                                 // prompt.
-                                if (StringComparer.Invoke(strSelectedNvrId, closeableTabItem.DeviceId) != 0)
+                                if (string.Compare(strSelectedNvrId, closeableTabItem.DeviceId) != 0)
                                 {
-                                    MessageBoxResult result = InstanceHolder079.Invoke(this, SingletonHolder0462.Invoke());
+                                    MessageBoxResult result = MessageBox.Show(this, Properties.Resources.SINGLE_CAMERA_TAB_MSG);
                                     return;
                                 }
                             }
                         }
-                        String[] selected_device_info = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(strSelectedNvrId), BlobReader.ReadInt32(21892), BlobReader.ReadInt32(21896) != 0);
-                        if (LindenHolder.Invoke(selected_device_info[BlobReader.ReadInt32(21900)]) != 0)
+                        String[] selected_device_info = deviceInfo.get_device_info(int.Parse(strSelectedNvrId), BlobReader.ReadInt32(21892), BlobReader.ReadInt32(21896) != 0);
+                        if (int.Parse(selected_device_info[BlobReader.ReadInt32(21900)]) != 0)
                         {
-                            if (StringComparer.Invoke(StringTable.GetString(7762), closeableTabItem.tvItem) == 0)
+                            if (string.Compare(StringTable.GetString(7762), closeableTabItem.tvItem) == 0)
                             {
                                 // Filling a whole recorder tab starts at the loop's start slot and
                                 // leaves listIndex and hookCount unchanged, so the hook loop below
                                 // skips these slots.
-                                for (int i = BlobReader.ReadInt32(21904); i < LindenHolder.Invoke(selected_device_info[BlobReader.ReadInt32(21928)]); i += BlobReader.ReadInt32(21924))
+                                for (int i = BlobReader.ReadInt32(21904); i < int.Parse(selected_device_info[BlobReader.ReadInt32(21928)]); i += BlobReader.ReadInt32(21924))
                                 {
                                     cameraSqeID[i] = new String[BlobReader.ReadInt32(21908)];
                                     cameraSqeID[i][BlobReader.ReadInt32(21912)] = StringTable.GetString(6953);
                                     cameraSqeID[i][BlobReader.ReadInt32(21916)] = strSelectedNvrId;
-                                    cameraSqeID[i][BlobReader.ReadInt32(21920)] = SingletonHolder0532.Invoke(ref i);
+                                    cameraSqeID[i][BlobReader.ReadInt32(21920)] = i.ToString();
                                     deviceTypeList[i] = StringTable.GetString(6953);
                                 }
                             }
@@ -96,12 +97,12 @@ namespace WpfApplication1
                                 // max_overlab_count + i that keeps the slot index inside that
                                 // range. Each filled slot is recorded in listIndex and counted in
                                 // hookCount, and the hook loop below reads only those entries.
-                                for (int i = BlobReader.ReadInt32(21932); i < LindenHolder.Invoke(selected_device_info[BlobReader.ReadInt32(21960)]) && i + max_overlab_count < BlobReader.ReadInt32(21964); i += BlobReader.ReadInt32(21956))
+                                for (int i = BlobReader.ReadInt32(21932); i < int.Parse(selected_device_info[BlobReader.ReadInt32(21960)]) && i + max_overlab_count < BlobReader.ReadInt32(21964); i += BlobReader.ReadInt32(21956))
                                 {
                                     cameraSqeID[max_overlab_count + i] = new String[BlobReader.ReadInt32(21936)];
                                     cameraSqeID[max_overlab_count + i][BlobReader.ReadInt32(21940)] = StringTable.GetString(6953);
                                     cameraSqeID[max_overlab_count + i][BlobReader.ReadInt32(21944)] = strSelectedNvrId;
-                                    cameraSqeID[max_overlab_count + i][BlobReader.ReadInt32(21948)] = SingletonHolder0532.Invoke(ref i);
+                                    cameraSqeID[max_overlab_count + i][BlobReader.ReadInt32(21948)] = i.ToString();
                                     deviceTypeList[max_overlab_count + i] = StringTable.GetString(6953);
                                     listIndex[i] = max_overlab_count + i;
                                     hookCount += BlobReader.ReadInt32(21952);
@@ -112,25 +113,25 @@ namespace WpfApplication1
                             nCameraCount = BlobReader.ReadInt32(21968);
                         }
                     }
-                    else if (StringComparer.Invoke(last_selected[BlobReader.ReadInt32(21972)], null) != 0)
+                    else if (string.Compare(last_selected[BlobReader.ReadInt32(21972)], null) != 0)
                     {
-                        if (closeableTabItem != null && StringComparer.Invoke(StringTable.GetString(7762), closeableTabItem.tvItem) == 0)
+                        if (closeableTabItem != null && string.Compare(StringTable.GetString(7762), closeableTabItem.tvItem) == 0)
                         {
-                            if (StringComparer.Invoke(strSelectedNvrId, closeableTabItem.DeviceId) != 0)
+                            if (string.Compare(strSelectedNvrId, closeableTabItem.DeviceId) != 0)
                             {
-                                MessageBoxResult result = InstanceHolder079.Invoke(this, SingletonHolder0462.Invoke());
+                                MessageBoxResult result = MessageBox.Show(this, Properties.Resources.SINGLE_CAMERA_TAB_MSG);
                                 return;
                             }
 
-                            String[] dragged_device_info = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(strSelectedNvrId), BlobReader.ReadInt32(21976), BlobReader.ReadInt32(21980) != 0);
-                            if (LindenHolder.Invoke(dragged_device_info[BlobReader.ReadInt32(21984)]) == 0)
+                            String[] dragged_device_info = deviceInfo.get_device_info(int.Parse(strSelectedNvrId), BlobReader.ReadInt32(21976), BlobReader.ReadInt32(21980) != 0);
+                            if (int.Parse(dragged_device_info[BlobReader.ReadInt32(21984)]) == 0)
                             {
                                 return;
                             }
 
                             // The drop position must be below the recorder's camera count, or
                             // nothing is assigned.
-                            if (max_overlab_count >= LindenHolder.Invoke(dragged_device_info[BlobReader.ReadInt32(21988)]))
+                            if (max_overlab_count >= int.Parse(dragged_device_info[BlobReader.ReadInt32(21988)]))
                             {
                                 return;
                             }
@@ -143,9 +144,9 @@ namespace WpfApplication1
                             {
                                 if (cameraSqeID[i] != null && cameraSqeID[i][BlobReader.ReadInt32(22000)] != null && cameraSqeID[i][BlobReader.ReadInt32(22004)] != null && cameraSqeID[i][BlobReader.ReadInt32(22008)] != null)
                                 {
-                                    if (StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(22012)], strSelectedNvrId) == 0)
+                                    if (string.Compare(cameraSqeID[i][BlobReader.ReadInt32(22012)], strSelectedNvrId) == 0)
                                     {
-                                        if (StringComparer.Invoke(cameraSqeID[i][BlobReader.ReadInt32(22016)], strSelectedDeviceId) == 0)
+                                        if (string.Compare(cameraSqeID[i][BlobReader.ReadInt32(22016)], strSelectedDeviceId) == 0)
                                         {
                                             nTmp = i;
                                             break;
@@ -167,8 +168,8 @@ namespace WpfApplication1
                                 }
 
                                 swap = cameraSqeID[max_overlab_count];
-                                string deviceType = SingletonHolder1183.Call(deviceInfo, LindenHolder.Invoke(strSelectedNvrId), BlobReader.ReadInt32(22048), "", BlobReader.ReadInt32(22052));
-                                _ = nvrRowDataLists[LindenHolder.Invoke(strSelectedDeviceId)][BlobReader.ReadInt32(22056)];
+                                string deviceType = deviceInfo.group_device_name_op(int.Parse(strSelectedNvrId), BlobReader.ReadInt32(22048), "", BlobReader.ReadInt32(22052));
+                                _ = nvrRowDataLists[int.Parse(strSelectedDeviceId)][BlobReader.ReadInt32(22056)];
 
                                 // The camera is not placed yet, so the drop slot gets a fresh
                                 // entry and its previous content moves to the free slot found.
@@ -208,27 +209,27 @@ namespace WpfApplication1
             }
 
             drop_event = BlobReader.ReadInt32(22116) != 0;
-            String[] item_uid = IvoryHolder.Invoke(this);
-            if (LindenHolder.Invoke(item_uid[BlobReader.ReadInt32(22120)]) == BlobReader.ReadInt32(22124)
+            String[] item_uid = this.GetSelectedTabInfo();
+            if (int.Parse(item_uid[BlobReader.ReadInt32(22120)]) == BlobReader.ReadInt32(22124)
                 && nCameraCount == BlobReader.ReadInt32(22128))
             {
-                int start_sequence = InstanceHolder0012.Invoke();
+                int start_sequence = Environment.TickCount;
 
-                SingletonHolder064.Invoke(this, sender, max_overlab_count);
+                this.camDroptoGP(sender, max_overlab_count);
 
-                int end_sequence = InstanceHolder0012.Invoke();
+                int end_sequence = Environment.TickCount;
                 // For each recorded slot, only live windows whose id equals reconnectDelay are
                 // hooked, each with the slot index taken from listIndex.
                 for (int x = BlobReader.ReadInt32(22132); x < hookCount; x += BlobReader.ReadInt32(22148))
                 {
-                    foreach (sub_live_wiondows_info item in SingletonHolder1452.Call(liveWindows))
+                    foreach (sub_live_wiondows_info item in liveWindows.ToArray())
                     {
-                        if (reconnectDelay == WindowIdReader.Call(item))
+                        if (reconnectDelay == item.gpID)
                         {
-                            sub_live_window window = InstanceHolder0342.Call(item);
-                            IntPtr LiveInfoContext = HandleConverter.Invoke(SingletonHolder050.Invoke(window));
+                            sub_live_window window = item.pSubWin;
+                            IntPtr LiveInfoContext = new WindowInteropHelper(window).Handle;
 
-                            int hookSet = SingletonHolder23.Invoke(LiveInfoContext, BlobReader.ReadInt32(22140), WindowIdReader.Call(item), listIndex[x]);
+                            int hookSet = Win32API.PostMessage(LiveInfoContext, BlobReader.ReadInt32(22140), item.gpID, listIndex[x]);
                         }
                     }
                 }
@@ -246,26 +247,26 @@ namespace WpfApplication1
             isClosing = BlobReader.ReadInt32(22152) != 0;
             if (monitorThread != null)
             {
-                SingletonHolder24.Call(monitorThread);
+                monitorThread.Abort();
             }
             // Each playback process has its own try/catch. One failure is reported with its pid
             // and exception text, and the loop goes on to the rest.
-            foreach (playback_process_info process in HarvestHolder.Call(playbackProcesses))
+            foreach (playback_process_info process in playbackProcesses.ToArray())
             {
                 try
                 {
-                    SingletonHolder0122.Call(HolderA087.Call(process));
+                    process.pInfo.Kill();
                     string title = StringTable.GetString(7059);
                     string message = StringTable.GetString(7987);
-                    int pid = SingletonHolder81.Call(process);
-                    MessageBoxShower.Invoke(this, title, SingletonHolder125.Invoke(message, SingletonHolder0532.Invoke(ref pid), StringTable.GetString(6950)));
+                    int pid = process.dvID;
+                    this.RtspPort_toLog(title, string.Concat(message, pid.ToString(), StringTable.GetString(6950)));
                 }
                 catch (Exception ex)
                 {
                     string title = StringTable.GetString(8042);
                     string message = StringTable.GetString(8055);
-                    int pid = SingletonHolder81.Call(process);
-                    MessageBoxShower.Invoke(this, title, HolderA138.Invoke(message, SingletonHolder0532.Invoke(ref pid), StringTable.GetString(8114), InstanceHolder0952.Call(ex)));
+                    int pid = process.dvID;
+                    this.RtspPort_toLog(title, string.Concat(message, pid.ToString(), StringTable.GetString(8114), ex.Message));
                 }
             }
 
@@ -281,7 +282,7 @@ namespace WpfApplication1
         /// </summary>
         private int GetSelectedIndex()
         {
-            int nDeviceId = LindenHolder.Invoke(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(22164)));
+            int nDeviceId = int.Parse(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(22164)));
 
             if (nDeviceId < BlobReader.ReadInt32(22168))
             {

@@ -1,4 +1,5 @@
 using App.Holders;
+using System.Threading;
 
 namespace WpfApplication1
 {
@@ -17,7 +18,7 @@ namespace WpfApplication1
 
             // Unlike ApplyAllCameras, an unset or rejected channel returns here without touching
             // the viewer, so whatever it showed before stays.
-            if (cameraSqeID[nCh] == null || SingletonHolder006.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22180)])) return;
+            if (cameraSqeID[nCh] == null || string.IsNullOrEmpty(cameraSqeID[nCh][BlobReader.ReadInt32(22180)])) return;
 
             string devIP = "";
             string devUser = "";
@@ -28,12 +29,12 @@ namespace WpfApplication1
             string[][] camStreams;
             int retry;
 
-            if (GetDeviceStatus(LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22188)])) == BlobReader.ReadInt32(22192))
+            if (GetDeviceStatus(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22188)])) == BlobReader.ReadInt32(22192))
             {
-                camInfo = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22196)]), BlobReader.ReadInt32(22200), BlobReader.ReadInt32(22204) != 0);
+                camInfo = deviceInfo.get_device_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22196)]), BlobReader.ReadInt32(22200), BlobReader.ReadInt32(22204) != 0);
                 // When that field parses to zero the device is treated as having no address. The
                 // channel is still passed to the viewer with empty values.
-                if (LindenHolder.Invoke(camInfo[BlobReader.ReadInt32(22208)]) == 0)
+                if (int.Parse(camInfo[BlobReader.ReadInt32(22208)]) == 0)
                 {
                     string empty = "";
                     streamUrl = empty;
@@ -44,15 +45,15 @@ namespace WpfApplication1
                 }
                 else
                 {
-                    camStreams = HolderA098.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22216)]));
-                    // Repeats the HolderA098 lookup with a HolderA120 call between attempts. It
+                    camStreams = deviceInfo.get_device_camera_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22216)]));
+                    // Repeats the get_device_camera_info lookup with a Thread.Sleep call between attempts. It
                     // stops early once the result and the checked entry are both non-null.
                     for (retry = BlobReader.ReadInt32(22220); retry < BlobReader.ReadInt32(22240); retry += BlobReader.ReadInt32(22236))
                     {
                         if (camStreams != null && camStreams[BlobReader.ReadInt32(22224)] != null)
                             break;
-                        HolderA120.Invoke(BlobReader.ReadInt32(22228));
-                        camStreams = HolderA098.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22232)]));
+                        Thread.Sleep(BlobReader.ReadInt32(22228));
+                        camStreams = deviceInfo.get_device_camera_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22232)]));
                     }
 
                     // The retry loop can end with the lookup still failing. In that case the
@@ -60,12 +61,12 @@ namespace WpfApplication1
                     // viewer.
                     if (camStreams == null || camStreams[BlobReader.ReadInt32(22244)] == null)
                     {
-                        MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                        this.RtspPort_toLog(StringTable.GetString(6840), StringTable.GetString(7679));
                         return;
                     }
 
                     devIP = camInfo[BlobReader.ReadInt32(22248)];
-                    devPort = LindenHolder.Invoke(camInfo[BlobReader.ReadInt32(22252)]);
+                    devPort = int.Parse(camInfo[BlobReader.ReadInt32(22252)]);
                     devUser = camInfo[BlobReader.ReadInt32(22256)];
                     devPass = camInfo[BlobReader.ReadInt32(22260)];
 
@@ -73,24 +74,24 @@ namespace WpfApplication1
                     // ComputeDisplayMode returns this value. All other channels use the second
                     // column.
                     if (nCh == 0 && ComputeDisplayMode(BlobReader.ReadInt32(22264)) == BlobReader.ReadInt32(22268))
-                        streamUrl = camStreams[LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22272)])][BlobReader.ReadInt32(22276)];
+                        streamUrl = camStreams[int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22272)])][BlobReader.ReadInt32(22276)];
                     else
-                        streamUrl = camStreams[LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22280)])][BlobReader.ReadInt32(22284)];
+                        streamUrl = camStreams[int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22280)])][BlobReader.ReadInt32(22284)];
                 }
             }
 
             string host = "";
             int port = BlobReader.ReadInt32(22288);
-            // host and port start from defaults and are filled in by HolderA104 from the device
-            // address. This means empty device values still produce a SingletonHolder09 call.
-            bool resolved = HolderA104.Invoke(devIP, devPort, ref host, ref port);
-            // Order: the channel source is set first, then InstanceHolder105, then the settings
+            // host and port start from defaults and are filled in by Global.getDestinationAddressPort from the device
+            // address. This means empty device values still produce an OpenStream call.
+            bool resolved = Global.getDestinationAddressPort(devIP, devPort, ref host, ref port);
+            // Order: the channel source is set first, then SetLayoutInfo, then the settings
             // shared by all channels.
-            int nRet = SingletonHolder09.Call(m_view_ocx, nCh, host, streamUrl, port, devUser, devPass);
-            nRet = InstanceHolder105.Call(m_view_ocx, nCh, nCh);
-            nRet = SingletonHolder1163.Call(m_view_ocx, (int)InstanceHolder1263.Call(PositionSlider));
+            int nRet = m_view_ocx.OpenStream(nCh, host, streamUrl, port, devUser, devPass);
+            nRet = m_view_ocx.SetLayoutInfo(nCh, nCh);
+            nRet = m_view_ocx.SetAudioVolume((int)PositionSlider.Value);
             nStat[BlobReader.ReadInt32(22292)] = BlobReader.ReadInt32(22296);
-            nRet = InstanceHolder024.Call(m_view_ocx, BlobReader.ReadInt32(22300));
+            nRet = m_view_ocx.PlayStream(BlobReader.ReadInt32(22300));
         }
 
         private void ApplyAllCameras()
@@ -112,9 +113,9 @@ namespace WpfApplication1
                 string[][] camStreams;
                 int retry;
 
-                // Unset or rejected channels still reach SingletonHolder09 below with empty
+                // Unset or rejected channels still reach OpenStream below with empty
                 // strings, so the viewer gets an empty source for them.
-                if (cameraSqeID[nCh] == null || SingletonHolder006.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22316)]))
+                if (cameraSqeID[nCh] == null || string.IsNullOrEmpty(cameraSqeID[nCh][BlobReader.ReadInt32(22316)]))
                 {
                     string empty = "";
                     streamUrl = empty;
@@ -124,10 +125,10 @@ namespace WpfApplication1
                     devPort = BlobReader.ReadInt32(22320);
                 }
                 else if (cameraSqeID[nCh][BlobReader.ReadInt32(22324)] != null
-                    && GetDeviceStatus(LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22328)])) == BlobReader.ReadInt32(22332))
+                    && GetDeviceStatus(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22328)])) == BlobReader.ReadInt32(22332))
                 {
-                    camInfo = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22336)]), BlobReader.ReadInt32(22340), BlobReader.ReadInt32(22344) != 0);
-                    if (LindenHolder.Invoke(camInfo[BlobReader.ReadInt32(22348)]) == 0)
+                    camInfo = deviceInfo.get_device_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22336)]), BlobReader.ReadInt32(22340), BlobReader.ReadInt32(22344) != 0);
+                    if (int.Parse(camInfo[BlobReader.ReadInt32(22348)]) == 0)
                     {
                         string empty = "";
                         streamUrl = empty;
@@ -138,32 +139,32 @@ namespace WpfApplication1
                     }
                     else
                     {
-                        camStreams = HolderA098.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22356)]));
+                        camStreams = deviceInfo.get_device_camera_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22356)]));
                         for (retry = BlobReader.ReadInt32(22360); retry < BlobReader.ReadInt32(22380); retry += BlobReader.ReadInt32(22376))
                         {
                             if (camStreams != null && camStreams[BlobReader.ReadInt32(22364)] != null)
                                 break;
-                            HolderA120.Invoke(BlobReader.ReadInt32(22368));
-                            camStreams = HolderA098.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22372)]));
+                            Thread.Sleep(BlobReader.ReadInt32(22368));
+                            camStreams = deviceInfo.get_device_camera_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22372)]));
                         }
 
                         // This return leaves the whole method. Channels after nCh are not
                         // configured, and the settings after the loop are skipped.
                         if (camStreams == null || camStreams[BlobReader.ReadInt32(22384)] == null)
                         {
-                            MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                            this.RtspPort_toLog(StringTable.GetString(6840), StringTable.GetString(7679));
                             return;
                         }
 
                         devIP = camInfo[BlobReader.ReadInt32(22388)];
-                        devPort = LindenHolder.Invoke(camInfo[BlobReader.ReadInt32(22392)]);
+                        devPort = int.Parse(camInfo[BlobReader.ReadInt32(22392)]);
                         devUser = camInfo[BlobReader.ReadInt32(22396)];
                         devPass = camInfo[BlobReader.ReadInt32(22400)];
 
                         if (nCh == 0 && ComputeDisplayMode(BlobReader.ReadInt32(22404)) == BlobReader.ReadInt32(22408))
-                            streamUrl = camStreams[LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22412)])][BlobReader.ReadInt32(22416)];
+                            streamUrl = camStreams[int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22412)])][BlobReader.ReadInt32(22416)];
                         else
-                            streamUrl = camStreams[LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22420)])][BlobReader.ReadInt32(22424)];
+                            streamUrl = camStreams[int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22420)])][BlobReader.ReadInt32(22424)];
                     }
                 }
                 else
@@ -178,15 +179,15 @@ namespace WpfApplication1
 
                 string host = "";
                 int port = BlobReader.ReadInt32(22432);
-                bool resolved = HolderA104.Invoke(devIP, devPort, ref host, ref port);
-                int nRet = SingletonHolder09.Call(m_view_ocx, nCh, host, streamUrl, port, devUser, devPass);
-                nRet = InstanceHolder105.Call(m_view_ocx, nCh, nCh);
+                bool resolved = Global.getDestinationAddressPort(devIP, devPort, ref host, ref port);
+                int nRet = m_view_ocx.OpenStream(nCh, host, streamUrl, port, devUser, devPass);
+                nRet = m_view_ocx.SetLayoutInfo(nCh, nCh);
             }
 
             // Applied once, after every channel in the layout has been bound.
-            int nResult = SingletonHolder1163.Call(m_view_ocx, (int)InstanceHolder1263.Call(PositionSlider));
+            int nResult = m_view_ocx.SetAudioVolume((int)PositionSlider.Value);
             nStat[BlobReader.ReadInt32(22440)] = BlobReader.ReadInt32(22444);
-            nResult = InstanceHolder024.Call(m_view_ocx, BlobReader.ReadInt32(22448));
+            nResult = m_view_ocx.PlayStream(BlobReader.ReadInt32(22448));
         }
 
         /// <summary>
@@ -245,8 +246,8 @@ namespace WpfApplication1
         private void ResetCameraView(int nCh)
         {
             InitializeViewer(BlobReader.ReadInt32(22512));
-            int nRet = ViewCloser.Call(m_view_ocx, nCh);
-            nRet = SingletonHolder09.Call(m_view_ocx, nCh, null, null, BlobReader.ReadInt32(22516), null, null);
+            int nRet = m_view_ocx.StopStreamByCH(nCh);
+            nRet = m_view_ocx.OpenStream(nCh, null, null, BlobReader.ReadInt32(22516), null, null);
         }
 
         /// <summary>
@@ -269,7 +270,7 @@ namespace WpfApplication1
             {
                 for (int nCh = count; nCh < previous; nCh += BlobReader.ReadInt32(22528))
                 {
-                    int nRet = ViewCloser.Call(m_view_ocx, nCh);
+                    int nRet = m_view_ocx.StopStreamByCH(nCh);
                 }
             }
             else if (previous < count)
@@ -291,33 +292,33 @@ namespace WpfApplication1
                         devPass = "";
                     }
                     else if (cameraSqeID[nCh][BlobReader.ReadInt32(22536)] != null
-                        && GetDeviceStatus(LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22540)])) == BlobReader.ReadInt32(22544))
+                        && GetDeviceStatus(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22540)])) == BlobReader.ReadInt32(22544))
                     {
-                        camInfo = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22548)]), BlobReader.ReadInt32(22552), BlobReader.ReadInt32(22556) != 0);
-                        if (LindenHolder.Invoke(camInfo[BlobReader.ReadInt32(22560)]) != 0)
+                        camInfo = deviceInfo.get_device_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22548)]), BlobReader.ReadInt32(22552), BlobReader.ReadInt32(22556) != 0);
+                        if (int.Parse(camInfo[BlobReader.ReadInt32(22560)]) != 0)
                         {
-                            camStreams = HolderA098.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22564)]));
+                            camStreams = deviceInfo.get_device_camera_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22564)]));
                             for (retry = BlobReader.ReadInt32(22568); retry < BlobReader.ReadInt32(22588); retry += BlobReader.ReadInt32(22584))
                             {
                                 if (camStreams != null && camStreams[BlobReader.ReadInt32(22572)] != null)
                                     break;
-                                HolderA120.Invoke(BlobReader.ReadInt32(22576));
-                                camStreams = HolderA098.Call(deviceInfo, LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22580)]));
+                                Thread.Sleep(BlobReader.ReadInt32(22576));
+                                camStreams = deviceInfo.get_device_camera_info(int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22580)]));
                             }
 
                             // This return also skips the final nStat write, so the stored count
                             // stays at the old value and the next call compares against it.
                             if (camStreams == null || camStreams[BlobReader.ReadInt32(22592)] == null)
                             {
-                                MessageBoxShower.Invoke(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                                this.RtspPort_toLog(StringTable.GetString(6840), StringTable.GetString(7679));
                                 return;
                             }
 
                             devIP = camInfo[BlobReader.ReadInt32(22596)];
-                            devPort = LindenHolder.Invoke(camInfo[BlobReader.ReadInt32(22600)]);
+                            devPort = int.Parse(camInfo[BlobReader.ReadInt32(22600)]);
                             devUser = camInfo[BlobReader.ReadInt32(22604)];
                             devPass = camInfo[BlobReader.ReadInt32(22608)];
-                            streamUrl = camStreams[LindenHolder.Invoke(cameraSqeID[nCh][BlobReader.ReadInt32(22612)])][BlobReader.ReadInt32(22616)];
+                            streamUrl = camStreams[int.Parse(cameraSqeID[nCh][BlobReader.ReadInt32(22612)])][BlobReader.ReadInt32(22616)];
                         }
                         else
                         {
@@ -337,15 +338,15 @@ namespace WpfApplication1
                         devPass = "";
                     }
 
-                    int nRet = InstanceHolder105.Call(m_view_ocx, nCh, nCh);
+                    int nRet = m_view_ocx.SetLayoutInfo(nCh, nCh);
                     string host = "";
                     int port = BlobReader.ReadInt32(22628);
-                    bool resolved = HolderA104.Invoke(devIP, devPort, ref host, ref port);
-                    nRet = SingletonHolder09.Call(m_view_ocx, nCh, host, streamUrl, port, devUser, devPass);
+                    bool resolved = Global.getDestinationAddressPort(devIP, devPort, ref host, ref port);
+                    nRet = m_view_ocx.OpenStream(nCh, host, streamUrl, port, devUser, devPass);
                 }
 
                 // Runs only after channels were added.
-                int nResult = InstanceHolder024.Call(m_view_ocx, BlobReader.ReadInt32(22636));
+                int nResult = m_view_ocx.PlayStream(BlobReader.ReadInt32(22636));
             }
 
             // Stores the new count so the next call works on the difference from it.

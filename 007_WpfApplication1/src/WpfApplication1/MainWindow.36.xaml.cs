@@ -112,7 +112,7 @@ namespace WpfApplication1
             // leaves the previous index in place.
             this.cameraIndex = nStat[BlobReader.ReadInt32(22772)];
 
-            int screen_ret = SingletonHolder1163.Invoke(this.m_view_ocx, (int)this.PositionSlider.Value);
+            int screen_ret = this.m_view_ocx.SetAudioVolume((int)this.PositionSlider.Value);
             string command11 = "";
             int command_idx = BlobReader.ReadInt32(22776);
             // getchannelString may overwrite both command11 and command_idx, and GoLiveAll
@@ -123,7 +123,7 @@ namespace WpfApplication1
 
             int retSetScreen = this.m_view_ocx.SetScreenControl(BlobReader.ReadInt32(22780), this.cameraIndex);
             int aiView = this.m_view_ocx.SetViewMode(BlobReader.ReadInt32(22784));
-            int ret = InstanceHolder024.Invoke(this.m_view_ocx, BlobReader.ReadInt32(22788));
+            int ret = this.m_view_ocx.PlayStream(BlobReader.ReadInt32(22788));
 
             this.nStat[BlobReader.ReadInt32(22792)] = BlobReader.ReadInt32(22796);
             this.nStat[BlobReader.ReadInt32(22800)] = BlobReader.ReadInt32(22804);
@@ -262,7 +262,7 @@ namespace WpfApplication1
             // The closing view setting and slider position are applied after all slots have been
             // drawn.
             ApplyViewSetting((ClipboardCommand)BlobReader.ReadInt32(22964));
-            int screen_ret = SingletonHolder1163.Invoke(this.m_view_ocx, (int)this.PositionSlider.Value);
+            int screen_ret = this.m_view_ocx.SetAudioVolume((int)this.PositionSlider.Value);
             this.nStat[BlobReader.ReadInt32(22968)] = BlobReader.ReadInt32(22972);
         }
 
@@ -293,7 +293,7 @@ namespace WpfApplication1
             ShowCameraInfo(this.cameraIndex, device_id, channel, stream_url, live_main_url, live_sub_url);
             ApplyViewSetting((ClipboardCommand)BlobReader.ReadInt32(23016));
 
-            int screen_ret = SingletonHolder1163.Invoke(this.m_view_ocx, (int)this.PositionSlider.Value);
+            int screen_ret = this.m_view_ocx.SetAudioVolume((int)this.PositionSlider.Value);
             this.nStat[BlobReader.ReadInt32(23020)] = BlobReader.ReadInt32(23024);
             this.nStat[BlobReader.ReadInt32(23028)] = BlobReader.ReadInt32(23032);
         }
@@ -332,7 +332,7 @@ namespace WpfApplication1
             // The same index is passed as both arguments, which ties the screen position to the
             // camera slot.
             int retSetScreen = this.m_view_ocx.SetScreenControl(camera_idx, camera_idx);
-            int screen_ret = SingletonHolder1163.Invoke(this.m_view_ocx, (int)this.PositionSlider.Value);
+            int screen_ret = this.m_view_ocx.SetAudioVolume((int)this.PositionSlider.Value);
             this.nStat[BlobReader.ReadInt32(23060)] = BlobReader.ReadInt32(23064);
             ApplyViewSetting((ClipboardCommand)BlobReader.ReadInt32(23068));
         }

@@ -9,6 +9,7 @@ using VersionChecker;
 using WpfApplication1;
 using System.Threading;
 using App.Holders;
+using System.Windows.Input;
 namespace WpfApplication1
 {
     /// <summary>
@@ -122,12 +123,12 @@ namespace WpfApplication1
         {
             // Each viewer wrapper calls InitializeViewer before it touches m_view_ocx.
             InitializeViewer(BlobReader.ReadInt32(23256));
-            InstanceHolder105.Invoke(m_view_ocx, x, y);
+            m_view_ocx.SetLayoutInfo(x, y);
         }
         private int GetViewerValue(int index)
         {
             InitializeViewer(BlobReader.ReadInt32(23260));
-            int ret = SingletonHolder054.Invoke(m_view_ocx, index);
+            int ret = m_view_ocx.GetStreamStatus(index);
 
             return ret;
         }
@@ -150,17 +151,17 @@ namespace WpfApplication1
         {
             InitializeViewer(BlobReader.ReadInt32(23276));
             string tunnellink = "";
-            // Default port. HolderA104 may replace it and tunnellink through ref before they reach
+            // Default port. Global.getDestinationAddressPort may replace it and tunnellink through ref before they reach
             // the viewer.
             int port = BlobReader.ReadInt32(23280);
-            HolderA104.Execute(quadsqe, channel, ref tunnellink, ref port);
+            Global.getDestinationAddressPort(quadsqe, channel, ref tunnellink, ref port);
 
-            SingletonHolder09.Invoke(m_view_ocx, nIndex, tunnellink, eventid, port, deviceip, eventip);
+            m_view_ocx.OpenStream(nIndex, tunnellink, eventid, port, deviceip, eventip);
         }
         private void ApplyViewSetting(ClipboardCommand command)
         {
             InitializeViewer(BlobReader.ReadInt32(23284));
-            InstanceHolder024.Invoke(m_view_ocx, (int)command);
+            m_view_ocx.PlayStream((int)command);
         }
         public void m_view_ocx_ViewerStatus(object sender, AxViewOCXLib._DViewOCXEvents_ViewerStatusEvent e)
         {
@@ -171,7 +172,7 @@ namespace WpfApplication1
                 if (errorCode == NoLicense)
                 {
                     RefreshCameraView();
-                    MessageBoxResult result = InstanceHolder079.Execute(this, HazelHolder.Execute());
+                    MessageBoxResult result = MessageBox.Show(this, Properties.Resources.NO_LICENSE_MSG);
                 }
                 // The site status is stored only when the last state was not NoLicense.
                 if (lastState != NoLicense)
@@ -180,9 +181,9 @@ namespace WpfApplication1
                 }
                 quanoLia_MultisocketLive3.ASFAPI.asf_CheckStatus(m_view_ocx, e.nData);
                 PlayerViewState status = FindOrCreateEntry();
-                SetZoomImage(CameraIdReader.Invoke(status));
+                SetZoomImage(status.zoomRatio);
                 // The active camera is the one that was just zoomed.
-                activeCameraIndex = CameraIdReader.Invoke(status);
+                activeCameraIndex = status.zoomRatio;
             }
             else if (e.nType == quanoLia_MultisocketLive3.ASFEventIndex.ASF_EVENT_SELECT_ADD)
             {
@@ -210,7 +211,7 @@ namespace WpfApplication1
                 // throws.
                 if (cameraSqeID[e.nData] != null)
                 {
-                    if (!SingletonHolder006.Execute(cameraSqeID[e.nData][(int)CameraItem.Sqe]))
+                    if (!string.IsNullOrEmpty(cameraSqeID[e.nData][(int)CameraItem.Sqe]))
                     {
                         if (String.Compare(cameraSqeID[e.nData][(int)CameraItem.Group], Constants.Device) != 0)
                         {
@@ -228,7 +229,7 @@ namespace WpfApplication1
             }
             else if (e.nType == quanoLia_MultisocketLive3.ASFEventIndex.ASF_EVENT_KEEP_ALIVE)
             {
-                InstanceHolder073.Execute(e.nData, BlobReader.ReadInt32(23344));
+                Math.Max(e.nData, BlobReader.ReadInt32(23344));
                 return;
             }
             else if (e.nType == quanoLia_MultisocketLive3.ASFEventIndex.ASF_EVENT_SELECT_DEVICE)
@@ -247,7 +248,7 @@ namespace WpfApplication1
             {
                 // The time set here is cleared again at the end of this branch, so it is set only
                 // for the duration of the layout change.
-                MainWindow.SetTimeNow(this, InstanceHolder061.Execute());
+                MainWindow.SetTimeNow(this, Cursors.Wait);
                 if (Convert.ToInt32(nStat[(int)SelectedItemTypeEnum.Play]) == 0)
                 {
                     // The current layout is saved into activeCount before it is replaced by the
@@ -276,7 +277,7 @@ namespace WpfApplication1
                 }
                 else if (String.Compare(selected[(int)LastSelectedType.SubItemType], StringTable.GetString(7767)) == 0)
                 {
-                    SingletonHolder54.Execute(this, null, null);
+                    this.gp_MouseDoubleClick(null, null);
                     if (String.Compare(MainWindow.GetPlayTimeNow(this, lastSelectedItemUid, BlobReader.ReadInt32(23388)), StringTable.GetString(7772)) == 0)
                     {
                         // On this play-time result all cameras are refreshed and the single-camera
@@ -306,8 +307,8 @@ namespace WpfApplication1
             }
             else if (e.nType == quanoLia_MultisocketLive3.ASFEventIndex.ASF_EVENT_REMOVE_All)
             {
-                InstanceHolder98.Execute(this);
-                OasisHolder.Invoke(m_view_ocx);
+                this.ClearViewerStatus();
+                m_view_ocx.Refresh();
             }
         }
 

@@ -6,6 +6,7 @@ namespace WpfApplication1 {
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Windows.Media.Animation;
+    using global::App.Holders;
     
     
     /// <summary>
@@ -22,7 +23,7 @@ namespace WpfApplication1 {
 
             // The cast throws if the converter returns something other than an ImageSource. A null
             // result passes through the cast and is handed to the setter as is.
-            A.BrushImageSetter.SetImageSource(PresetSetBrush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34006)))));
+            PresetSetBrush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34006))));
 
         }
 
@@ -32,7 +33,7 @@ namespace WpfApplication1 {
         /// </summary>
         private void Preset_set_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
 
-            A.BrushImageSetter.SetImageSource(PresetSetBrush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34095)))));
+            PresetSetBrush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34095))));
         }
 
         /// <summary>
@@ -41,7 +42,7 @@ namespace WpfApplication1 {
         /// pointer stays on the button.
         /// </summary>
         private void Preset_set_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(PresetSetBrush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34095)))));
+            PresetSetBrush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34095))));
         }
 
         /// <summary>
@@ -53,7 +54,7 @@ namespace WpfApplication1 {
             // Button 1 draws through the field ca6dc44041fb23c1d6f94ebde19bd6948 rather than a
             // Quick1Brush. Its leave, reset, release and move code must all target that same
             // field.
-            A.BrushImageSetter.SetImageSource(ca6dc44041fb23c1d6f94ebde19bd6948, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         /// <summary>
@@ -61,7 +62,7 @@ namespace WpfApplication1 {
         /// look is wanted, because the two keys differ.
         /// </summary>
         private void ResetQuick1() {
-            A.BrushImageSetter.SetImageSource(ca6dc44041fb23c1d6f94ebde19bd6948, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         /// <summary>
@@ -69,11 +70,11 @@ namespace WpfApplication1 {
         /// place.
         /// </summary>
         private void Quick_1_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(ca6dc44041fb23c1d6f94ebde19bd6948, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_1_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(ca6dc44041fb23c1d6f94ebde19bd6948, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         /// <summary>
@@ -81,135 +82,135 @@ namespace WpfApplication1 {
         /// one key has to be made in all ten copies to keep the buttons looking alike.
         /// </summary>
         private void Quick_2_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick2Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick2Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick2() {
-            A.BrushImageSetter.SetImageSource(Quick2Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick2Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_2_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick2Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick2Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_2_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick2Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick2Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_3_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick3Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick3Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick3() {
-            A.BrushImageSetter.SetImageSource(Quick3Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick3Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_3_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick3Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick3Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_3_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick3Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick3Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_4_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick4Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick4Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick4() {
-            A.BrushImageSetter.SetImageSource(Quick4Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick4Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_4_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick4Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick4Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_4_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick4Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick4Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_5_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick5Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick5Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick5() {
-            A.BrushImageSetter.SetImageSource(Quick5Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick5Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_5_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick5Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick5Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_5_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick5Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick5Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_6_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick6Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick6Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick6() {
-            A.BrushImageSetter.SetImageSource(Quick6Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick6Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_6_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick6Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick6Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_6_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick6Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick6Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_7_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick7Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick7Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick7() {
-            A.BrushImageSetter.SetImageSource(Quick7Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick7Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_7_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick7Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick7Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_7_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick7Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick7Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_8_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick8Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick8Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick8() {
-            A.BrushImageSetter.SetImageSource(Quick8Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick8Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_8_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick8Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick8Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_8_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick8Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick8Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_9_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick9Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick9Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         private void ResetQuick9() {
-            A.BrushImageSetter.SetImageSource(Quick9Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick9Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_9_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick9Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick9Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_9_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick9Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick9Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_10_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick10Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34184)))));
+            Quick10Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         /// <summary>
@@ -217,15 +218,15 @@ namespace WpfApplication1 {
         /// the two calls leave button 10 showing different images.
         /// </summary>
         private void ResetQuick10() {
-            A.BrushImageSetter.SetImageSource(Quick10Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34275)))));
+            Quick10Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         private void Quick_10_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick10Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick10Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_10_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            A.BrushImageSetter.SetImageSource(Quick10Brush, ((System.Windows.Media.ImageSource)(A.ImageSourceLoader.ConvertFrom(imageConverter, A.ResourceUriProvider.GetString(34366)))));
+            Quick10Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
     }
 }

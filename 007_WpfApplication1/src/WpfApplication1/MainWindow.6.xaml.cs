@@ -123,28 +123,28 @@ namespace WpfApplication1
             switch (ii - BlobReader.ReadInt32(14204))
             {
                 case 0:
-                    InstanceHolder119.Invoke(this, sender, null);
+                    this.img9s_1_MouseDown(sender, null);
                     break;
                 case 1:
-                    SingletonHolder0782.Invoke(this, sender, null);
+                    this.img9s_2_MouseDown(sender, null);
                     break;
                 case 2:
-                    PtzLeftCommand.Invoke(this, sender, null);
+                    this.img9s_3_MouseDown(sender, null);
                     break;
                 case 3:
-                    SingletonHolder1152.Invoke(this, sender, null);
+                    this.img9s_4_MouseDown(sender, null);
                     break;
                 case 4:
-                    InstanceHolder20.Invoke(this, sender, null);
+                    this.img9s_6_MouseDown(sender, null);
                     break;
                 case 5:
-                    PtzZoomOutCommand.Invoke(this, sender, null);
+                    this.img9s_7_MouseDown(sender, null);
                     break;
                 case 6:
-                    InstanceHolder23.Invoke(this, sender, null);
+                    this.img9s_8_MouseDown(sender, null);
                     break;
                 case 7:
-                    AspenHolder.Invoke(this, sender, null);
+                    this.img9s_9_MouseDown(sender, null);
                     break;
             }
 
@@ -163,7 +163,7 @@ namespace WpfApplication1
                 return;
             }
 
-            SingletonHolder1173.Invoke(this, sender, null);
+            this.img9s_5_MouseDown(sender, null);
         }
 
         private void PTZ_ZFI(object sender, MouseButtonEventArgs e)
@@ -246,22 +246,22 @@ namespace WpfApplication1
             switch (ii - BlobReader.ReadInt32(14248))
             {
                 case 0:
-                    InstanceHolder015.Invoke(this, sender, null);
+                    this.imgZdn_MouseDown(sender, null);
                     break;
                 case 1:
-                    ZoomOutStepCommand.Invoke(this, sender, null);
+                    this.imgZup_MouseDown(sender, null);
                     break;
                 case 2:
-                    SingletonHolder0722.Invoke(this, sender, null);
+                    this.imgFdn_MouseDown(sender, null);
                     break;
                 case 3:
-                    SingletonHolder1232.Invoke(this, sender, null);
+                    this.imgFup_MouseDown(sender, null);
                     break;
                 case 4:
-                    RivetHolder.Invoke(this, sender, null);
+                    this.imgIdn_MouseDown(sender, null);
                     break;
                 case 5:
-                    InstanceHolder0052.Invoke(this, sender, null);
+                    this.imgIup_MouseDown(sender, null);
                     break;
             }
 
@@ -356,10 +356,10 @@ namespace WpfApplication1
             switch (ii - BlobReader.ReadInt32(14304))
             {
                 case 0:
-                    SingletonHolder1093.Invoke(this, sender, null);
+                    this.Preset_go_MouseDown(sender, null);
                     break;
                 case 1:
-                    InstanceHolder1383.Invoke(this, sender, null);
+                    this.Preset_set_MouseDown(sender, null);
                     break;
             }
 
@@ -398,7 +398,7 @@ namespace WpfApplication1
                             // returns zero, the new client is left unconfigured.
                             cameraClient = new ConfigDownloader(mConfigOcx);
 
-                            string[] ptzArr = InstanceHolder0872.Invoke(deviceInfo, Convert.ToInt32(cameraSqeID[nStat[BlobReader.ReadInt32(14356)]][BlobReader.ReadInt32(14360)]), BlobReader.ReadInt32(14364), BlobReader.ReadInt32(14368) != 0);
+                            string[] ptzArr = deviceInfo.get_device_info(Convert.ToInt32(cameraSqeID[nStat[BlobReader.ReadInt32(14356)]][BlobReader.ReadInt32(14360)]), BlobReader.ReadInt32(14364), BlobReader.ReadInt32(14368) != 0);
 
                             // A zero here returns before baudSetting is updated, so the next
                             // command repeats the rebuild and the lookup.
@@ -433,7 +433,7 @@ namespace WpfApplication1
             else
             {
                 System.Windows.MessageBoxResult msgResult;
-                msgResult = System.Windows.MessageBox.Show(this, InstanceHolder1473.Invoke(InstanceHolder0462.Invoke(), StringTable.GetString(452)));
+                msgResult = System.Windows.MessageBox.Show(this, string.Concat(Properties.Resources.PTZ_NOT_SUPPORTED_MSG, StringTable.GetString(452)));
             }
 
             return BlobReader.ReadInt32(14416);
@@ -446,11 +446,11 @@ namespace WpfApplication1
         private void ResetPanelVisibility()
         {
             System.Windows.MessageBoxResult msgResult;
-            msgResult = System.Windows.MessageBox.Show(this, InstanceHolder1473.Invoke(InstanceHolder080.Invoke(), StringTable.GetString(18372)));
+            msgResult = System.Windows.MessageBox.Show(this, string.Concat(Properties.Resources.NO_CAMERA_MSG, StringTable.GetString(18372)));
 
-            InstanceHolder116.Invoke(emapExpander, BlobReader.ReadInt32(14420) != 0);
-            InstanceHolder116.Invoke(playbackExpander, BlobReader.ReadInt32(14424) != 0);
-            InstanceHolder116.Invoke(alarmExpander, BlobReader.ReadInt32(14428) != 0);
+            emapExpander.IsExpanded = BlobReader.ReadInt32(14420) != 0;
+            playbackExpander.IsExpanded = BlobReader.ReadInt32(14424) != 0;
+            alarmExpander.IsExpanded = BlobReader.ReadInt32(14428) != 0;
         }
 
     }

@@ -68,14 +68,14 @@ namespace WpfApplication1
 
             string[][] result = new string[BlobReader.ReadInt32(25376)][];
             string mailcheck = StringTable.GetString(14181);
-            int a = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(25380)));
+            int a = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(25380)));
             if (a == BlobReader.ReadInt32(25384))
             {
                 mailcheck = GetFirstTextBlockText((StackPanel)tv_selectItem.Header);
-                int dvm_tag = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(25388)));
+                int dvm_tag = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(25388)));
                 if (dvm_tag >= BlobReader.ReadInt32(25392))
                 {
-                    var tag = InstanceHolder19.Invoke(deviceInfo, Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(25396))));
+                    var tag = deviceInfo.get_group_info(Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(25396))));
                     if (tag.Length > BlobReader.ReadInt32(25400))
                     {
                         // All result rows and device types are reset first. Stale entries from an
@@ -99,15 +99,15 @@ namespace WpfApplication1
                             }
                             else
                             {
-                                var length = SingletonHolder083.Invoke(deviceInfo, Convert.ToInt32(tag[i][BlobReader.ReadInt32(25448)]));
-                                var eventtypes = SingletonHolder057.Invoke(deviceInfo, Convert.ToInt32(tag[i][BlobReader.ReadInt32(25452)]));
+                                var length = deviceInfo.get_device_camera_title(Convert.ToInt32(tag[i][BlobReader.ReadInt32(25448)]));
+                                var eventtypes = deviceInfo.getDvUidByDid(Convert.ToInt32(tag[i][BlobReader.ReadInt32(25452)]));
                                 result[i][BlobReader.ReadInt32(25456)] = tag[i][BlobReader.ReadInt32(25460)];
                                 result[i][BlobReader.ReadInt32(25464)] = Convert.ToInt32(tag[i][BlobReader.ReadInt32(25468)]).ToString();
                                 deviceTypeList[i] = StringTable.GetString(6953);
                             }
                         }
                     }
-                    LastUidValue = Convert.ToInt32(TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(25476)));
+                    LastUidValue = Convert.ToInt32(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(25476)));
                     PendingState = BlobReader.ReadInt32(25480);
                     drop_event = BlobReader.ReadInt32(25484) != 0;
                     sub_live_window.m_tvName = StringTable.GetString(7767);
@@ -117,14 +117,14 @@ namespace WpfApplication1
                 }
             }
             int overlayIndex = GetSelectedIndex();
-            InstanceHolder76.Invoke(sli_info, overlayIndex);
-            SingletonHolder1082.Invoke(sli_info, sub_live_window);
-            DeviceIdSetter.Invoke(sli_info, sub_live_window.DeviceId);
+            sli_info.dvID = overlayIndex;
+            sli_info.pSubWin = sub_live_window;
+            sli_info.gpID = sub_live_window.DeviceId;
             liveWindows.Add(sli_info);
 
-            var ip = InstanceHolder0872.Invoke(deviceInfo, overlayIndex, BlobReader.ReadInt32(25488), BlobReader.ReadInt32(25492) != 0);
+            var ip = deviceInfo.get_device_info(overlayIndex, BlobReader.ReadInt32(25488), BlobReader.ReadInt32(25492) != 0);
 
-            var lid = TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(25496));
+            var lid = this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(25496));
             int it = BlobReader.ReadInt32(25500);
             activeRowIndex = BlobReader.ReadInt32(25504);
             while (activeRowIndex < it)
@@ -139,8 +139,8 @@ namespace WpfApplication1
                 {
                     if (GetDeviceStatus(Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25520)])) == BlobReader.ReadInt32(25524))
                     {
-                        chslect = InstanceHolder0872.Invoke(deviceInfo, Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25528)]), BlobReader.ReadInt32(25532), BlobReader.ReadInt32(25536) != 0);
-                        string[][] lists = HolderA098.Invoke(deviceInfo, Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25540)]));
+                        chslect = deviceInfo.get_device_info(Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25528)]), BlobReader.ReadInt32(25532), BlobReader.ReadInt32(25536) != 0);
+                        string[][] lists = deviceInfo.get_device_camera_info(Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25540)]));
 
                         // This retry polls while the channel details arrive. It runs on the UI
                         // thread, so each Thread.Sleep freezes the main window.
@@ -151,7 +151,7 @@ namespace WpfApplication1
                                 break;
                             }
                             Thread.Sleep(BlobReader.ReadInt32(25552));
-                            lists = HolderA098.Invoke(deviceInfo, Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25556)]));
+                            lists = deviceInfo.get_device_camera_info(Convert.ToInt32(result[activeRowIndex][BlobReader.ReadInt32(25556)]));
                         }
                         // If the details are still missing after the retries, the whole open is
                         // abandoned and the window is never shown.
@@ -225,9 +225,9 @@ namespace WpfApplication1
             bool winC = SetWindowPos(hwnd.Handle, WindowHelper.Handle, Convert.ToInt32(Locshow[screenIndex].X), Convert.ToInt32(Locshow[screenIndex].Y), Convert.ToInt32(Locshow[screenIndex].Width), Convert.ToInt32(Locshow[screenIndex].Height), unchecked((uint)BlobReader.ReadInt32(25624)));
 
             // This receives the iconNames filled by the row loop, so it must come after that loop.
-            InstanceHolder24.Invoke(sub_live_window, deviceFlags, iconNames, mailcheck);
+            sub_live_window.SetDeviceData(deviceFlags, iconNames, mailcheck);
 
-            ElmHolder.Invoke(sub_live_window, TreeItemFinder.Invoke(this, lastSelectedItemUid, BlobReader.ReadInt32(25628)));
+            sub_live_window.sub_open_group(this.getTreeValues(lastSelectedItemUid, BlobReader.ReadInt32(25628)));
         }
         /// <summary>
         /// This returns the index of the first monitor that holds neither the main window nor an
@@ -307,7 +307,7 @@ namespace WpfApplication1
                 // cannot break the enumeration.
                 foreach (sub_live_wiondows_info openInfo in liveWindows.ToArray())
                 {
-                    IntPtr handle = new WindowInteropHelper(InstanceHolder0342.Invoke(openInfo)).Handle;
+                    IntPtr handle = new WindowInteropHelper(openInfo.pSubWin).Handle;
                     // This reuses info and overwrites the main window's rectangle. The main-window
                     // probes above must therefore run before this loop.
                     bool open_check = CheckWindowLocation(handle, ref info);

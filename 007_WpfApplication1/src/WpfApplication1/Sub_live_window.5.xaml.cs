@@ -2,6 +2,7 @@ using App.Holders;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
+using System;
 
 namespace WpfApplication1
 {
@@ -162,10 +163,10 @@ namespace WpfApplication1
 
         private void sub_img_zoom_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            // Zoom is refused when the count returned by InstanceHolder022 for this ItemStates
+            // Zoom is refused when the count returned by Math.Sqrt for this ItemStates
             // entry exceeds the limit. In that case lastChannel and channelEntries are left
             // untouched.
-            if ((int) InstanceHolder022.Invoke(this.ItemStates[BlobReader.ReadInt32(696)]) > BlobReader.ReadInt32(700))
+            if ((int) Math.Sqrt(this.ItemStates[BlobReader.ReadInt32(696)]) > BlobReader.ReadInt32(700))
             {
                 System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(this, (string) UserObj.ERROR_FULL.GetLanguage());
             }

@@ -23,11 +23,11 @@ namespace WpfApplication1
         {
             // A null setting, or one equal to the default string, means no choice is stored yet.
             // In that case the checkbox is set and the default is written back.
-            string ignoreVersion = InstanceHolder0802.Run(dv, StringTable.GetString(23538), BlobReader.ReadInt32(30576));
-            if (ignoreVersion == null || global::App.Holders.StringComparer.Invoke(ignoreVersion, StringTable.GetString(7779)) == 0)
+            string ignoreVersion = dv.get_RegSettings(StringTable.GetString(23538), BlobReader.ReadInt32(30576));
+            if (ignoreVersion == null || string.Compare(ignoreVersion, StringTable.GetString(7779)) == 0)
             {
-                CheckBoxStateSetter.Run(autoCheckBox, BlobReader.ReadInt32(30580) != 0);
-                HolderA005.Run(dv, StringTable.GetString(23538), StringTable.GetString(7779), BlobReader.ReadInt32(30584));
+                autoCheckBox.IsChecked = BlobReader.ReadInt32(30580) != 0;
+                dv.set_RegSettings(StringTable.GetString(23538), StringTable.GetString(7779), BlobReader.ReadInt32(30584));
             }
         }
 
@@ -37,24 +37,24 @@ namespace WpfApplication1
             UpdateChecker vc = new UpdateChecker();
             if (vc.CheckForUpdate())
             {
-                MessageBoxResult result = ConfirmDialog.Invoke(this, StringTable.GetString(34656), StringTable.GetString(34689), (MessageBoxButton)BlobReader.ReadInt32(30588));
+                MessageBoxResult result = MessageBox.Show(this, StringTable.GetString(34656), StringTable.GetString(34689), (MessageBoxButton)BlobReader.ReadInt32(30588));
                 if ((int)result == BlobReader.ReadInt32(30592))
                 {
                     // Subscribe before BeginDownload so that progress reported from the start
                     // reaches the bar.
                     vc.DownloadProgress += new UpdateChecker.ProgressChangedHandler(progress_download_progressChanged);
-                    pb = InstanceHolder1393.Invoke();
-                    BasilHolder.Run(pb, this);
-                    InstanceHolder1463.Run(pb, StringTable.GetString(34698));
-                    ProgressBarLabelSetter.Run(pb, StringTable.GetString(5993));
-                    HolderA060.Run(pb, BlobReader.ReadInt32(30596));
+                    pb = new WpfApplication1.ProgressBar();
+                    pb.Owner = this;
+                    pb.Set_tb_title(StringTable.GetString(34698));
+                    pb.Set_tb_Content(StringTable.GetString(5993));
+                    pb.Set_Progress(BlobReader.ReadInt32(30596));
                     vc.BeginDownload();
-                    bool? ok = SingletonHolder0102.Run(pb);
+                    bool? ok = pb.ShowDialog();
                     // The file is launched only when the bar value reaches the threshold.
                     // Otherwise the click ends with no message.
-                    if (SingletonHolder99.Run(pb) >= BlobReader.ReadInt32(30600))
+                    if (pb.Get_Progress() >= BlobReader.ReadInt32(30600))
                     {
-                        MessageBoxResult resultrestart = InstanceHolder079.Invoke(this, StringTable.GetString(34705));
+                        MessageBoxResult resultrestart = MessageBox.Show(this, StringTable.GetString(34705));
                         vc.LaunchDownloadedFile();
                         return;
                     }
@@ -65,42 +65,42 @@ namespace WpfApplication1
                 // No update was found, and the message shown depends on isMandatory.
                 if (vc.isMandatory)
                 {
-                    MessageBoxResult result = InstanceHolder079.Invoke(this, StringTable.GetString(79312));
+                    MessageBoxResult result = MessageBox.Show(this, StringTable.GetString(79312));
                 }
                 else
                 {
-                    MessageBoxResult result = InstanceHolder079.Invoke(this, StringTable.GetString(79333));
+                    MessageBoxResult result = MessageBox.Show(this, StringTable.GetString(79333));
                 }
             }
         }
 
         void progress_download_progressChanged(System.Net.DownloadProgressChangedEventArgs e)
         {
-            ProgressBarLabelSetter.Run(pb, e.ProgressPercentage.ToString());
+            pb.Set_tb_Content(e.ProgressPercentage.ToString());
             // The int percentage is turned to text and parsed back, so 57 stays 57.
-            HolderA060.Run(pb, int.Parse(e.ProgressPercentage.ToString()));
+            pb.Set_Progress(int.Parse(e.ProgressPercentage.ToString()));
             if (int.Parse(e.ProgressPercentage.ToString()) >= BlobReader.ReadInt32(30604))
             {
-                SingletonHolder019.Run(pb);
+                pb.Close();
             }
         }
 
         //자동 업데이트 확인
         void cb_auto_check_Checked(object sender, RoutedEventArgs e)
         {
-            bool test = HolderA005.Run(dv, StringTable.GetString(23538), StringTable.GetString(7779), BlobReader.ReadInt32(30608));
+            bool test = dv.set_RegSettings(StringTable.GetString(23538), StringTable.GetString(7779), BlobReader.ReadInt32(30608));
         }
         //자동 업데이트 미확인
         void cb_auto_check_Unchecked(object sender, RoutedEventArgs e)
         {
             // Unchecking writes the same key as checking, but with a different string value. The
             // returned bool is unused.
-            bool test = HolderA005.Run(dv, StringTable.GetString(23538), StringTable.GetString(5993), BlobReader.ReadInt32(30612));
+            bool test = dv.set_RegSettings(StringTable.GetString(23538), StringTable.GetString(5993), BlobReader.ReadInt32(30612));
         }
 
         void btn_close_Click(object sender, RoutedEventArgs e)
         {
-            SingletonHolder019.Invoke(this);
+            this.Close();
         }
     }
 }

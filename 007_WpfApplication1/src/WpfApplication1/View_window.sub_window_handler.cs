@@ -6,6 +6,7 @@ using Winform = System.Windows.Forms;
 using Drawing = System.Drawing;
 using AxViewOCXLib;
 using App.Holders;
+using System.Threading;
 
 namespace WpfApplication1
 {
@@ -23,7 +24,7 @@ namespace WpfApplication1
             int stream_mode = BlobReader.ReadInt32(1848);
             // An empty row or an empty field in it leaves every credential empty, so the channel
             // is still logged in, just with blank values.
-            if (ChannelTable[ItemStates[BlobReader.ReadInt32(1852)]] == null || InstanceHolder1353.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1856)]][BlobReader.ReadInt32(1860)], ""))
+            if (ChannelTable[ItemStates[BlobReader.ReadInt32(1852)]] == null || ChannelTable[ItemStates[BlobReader.ReadInt32(1856)]][BlobReader.ReadInt32(1860)] == "")
             {
                 user_name = "";
                 password = "";
@@ -31,15 +32,15 @@ namespace WpfApplication1
                 port = "";
                 stream_mode = BlobReader.ReadInt32(1864);
             }
-            else if (ResolvePageFlag(LindenHolder.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1868)]][BlobReader.ReadInt32(1872)])) == BlobReader.ReadInt32(1876))
+            else if (ResolvePageFlag(int.Parse(ChannelTable[ItemStates[BlobReader.ReadInt32(1868)]][BlobReader.ReadInt32(1872)])) == BlobReader.ReadInt32(1876))
             {
-                string[] array_temp_spilt_and_data = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1880)]][BlobReader.ReadInt32(1884)]), BlobReader.ReadInt32(1888), BlobReader.ReadInt32(1892) != 0);
-                if (LindenHolder.Invoke(array_temp_spilt_and_data[BlobReader.ReadInt32(1896)]) != 0)
+                string[] array_temp_spilt_and_data = deviceInfo.get_device_info(int.Parse(ChannelTable[ItemStates[BlobReader.ReadInt32(1880)]][BlobReader.ReadInt32(1884)]), BlobReader.ReadInt32(1888), BlobReader.ReadInt32(1892) != 0);
+                if (int.Parse(array_temp_spilt_and_data[BlobReader.ReadInt32(1896)]) != 0)
                 {
-                    string[][] _split_ip_or_serial_string = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1900)]][BlobReader.ReadInt32(1904)]));
+                    string[][] _split_ip_or_serial_string = deviceInfo.get_device_camera_info(int.Parse(ChannelTable[ItemStates[BlobReader.ReadInt32(1900)]][BlobReader.ReadInt32(1904)]));
                     int _count_try = BlobReader.ReadInt32(1908);
 
-                    // Retries the HolderA098 lookup with a HolderA120 call between attempts. The
+                    // Retries the get_device_camera_info lookup with a Thread.Sleep call between attempts. The
                     // loop stops early once the result and its checked entry are both non-null.
                     while (_count_try < BlobReader.ReadInt32(1932))
                     {
@@ -47,8 +48,8 @@ namespace WpfApplication1
                         {
                             break;
                         }
-                        HolderA120.Invoke(BlobReader.ReadInt32(1916));
-                        _split_ip_or_serial_string = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1900)]][BlobReader.ReadInt32(1904)]));
+                        Thread.Sleep(BlobReader.ReadInt32(1916));
+                        _split_ip_or_serial_string = deviceInfo.get_device_camera_info(int.Parse(ChannelTable[ItemStates[BlobReader.ReadInt32(1900)]][BlobReader.ReadInt32(1904)]));
                         _count_try += BlobReader.ReadInt32(1928);
                     }
 
@@ -57,18 +58,18 @@ namespace WpfApplication1
                     // values.
                     if (_split_ip_or_serial_string == null || _split_ip_or_serial_string[BlobReader.ReadInt32(1936)] == null)
                     {
-                        HolderA050.Invoke(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                        this.logInfo(StringTable.GetString(6840), StringTable.GetString(7679));
                         return;
                     }
                     else
                     {
                         port = array_temp_spilt_and_data[BlobReader.ReadInt32(1940)];
-                        stream_mode = LindenHolder.Invoke(array_temp_spilt_and_data[BlobReader.ReadInt32(1944)]);
+                        stream_mode = int.Parse(array_temp_spilt_and_data[BlobReader.ReadInt32(1944)]);
                         ip = array_temp_spilt_and_data[BlobReader.ReadInt32(1948)];
                         password = array_temp_spilt_and_data[BlobReader.ReadInt32(1952)];
                         // The row's field is used as an index into the outer lookup array, so it
                         // must stay within that array's bounds.
-                        user_name = _split_ip_or_serial_string[LindenHolder.Invoke(ChannelTable[ItemStates[BlobReader.ReadInt32(1956)]][BlobReader.ReadInt32(1960)])][BlobReader.ReadInt32(1964)];
+                        user_name = _split_ip_or_serial_string[int.Parse(ChannelTable[ItemStates[BlobReader.ReadInt32(1956)]][BlobReader.ReadInt32(1960)])][BlobReader.ReadInt32(1964)];
                     }
                 }
                 else
@@ -93,16 +94,16 @@ namespace WpfApplication1
             // activePage unchanged.
             activePage = ItemStates[BlobReader.ReadInt32(1976)];
 
-            int _result = SingletonHolder1163.Call(sub_view_ocx, (int)InstanceHolder1263.Call(volumeSlider));
+            int _result = sub_view_ocx.SetAudioVolume((int)volumeSlider.Value);
             string _adapter_to_use = "";
             int _result_adapter = BlobReader.ReadInt32(1980);
-            // HolderA104 fills the two ref values passed to the login call. If it leaves them
+            // Global.getDestinationAddressPort fills the two ref values passed to the login call. If it leaves them
             // untouched, the empty adapter and the initial code are sent as they are.
-            bool _re = HolderA104.Invoke(port, stream_mode, ref _adapter_to_use, ref _result_adapter);
-            int result = SingletonHolder09.Call(sub_view_ocx, activePage, _adapter_to_use, user_name, _result_adapter, ip, password);
-            int de = InstanceHolder105.Call(sub_view_ocx, BlobReader.ReadInt32(1984), activePage);
-            int re = OcxHelper.Call(sub_view_ocx, BlobReader.ReadInt32(1988));
-            int te = InstanceHolder024.Call(sub_view_ocx, BlobReader.ReadInt32(1992));
+            bool _re = Global.getDestinationAddressPort(port, stream_mode, ref _adapter_to_use, ref _result_adapter);
+            int result = sub_view_ocx.OpenStream(activePage, _adapter_to_use, user_name, _result_adapter, ip, password);
+            int de = sub_view_ocx.SetLayoutInfo(BlobReader.ReadInt32(1984), activePage);
+            int re = sub_view_ocx.SetDisplayLayout(BlobReader.ReadInt32(1988));
+            int te = sub_view_ocx.PlayStream(BlobReader.ReadInt32(1992));
             ItemStates[BlobReader.ReadInt32(1996)] = BlobReader.ReadInt32(2000);
             ItemStates[BlobReader.ReadInt32(2004)] = BlobReader.ReadInt32(2008);
         }
@@ -131,7 +132,7 @@ namespace WpfApplication1
                 // below the new count stay open as they were.
                 for (int i = _new_ch_count; i < _in_count; i += BlobReader.ReadInt32(2020))
                 {
-                    int re = ViewCloser.Call(sub_view_ocx, i);
+                    int re = sub_view_ocx.StopStreamByCH(i);
                 }
             }
             else if (_in_count < _new_ch_count)
@@ -153,13 +154,13 @@ namespace WpfApplication1
                         _password = "";
                         _ip = "";
                     }
-                    else if (ResolvePageFlag(LindenHolder.Invoke(ChannelTable[j][BlobReader.ReadInt32(2028)])) == BlobReader.ReadInt32(2032))
+                    else if (ResolvePageFlag(int.Parse(ChannelTable[j][BlobReader.ReadInt32(2028)])) == BlobReader.ReadInt32(2032))
                     {
-                        array_temp_spilt_and_data = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[j][BlobReader.ReadInt32(2036)]), BlobReader.ReadInt32(2040), BlobReader.ReadInt32(2044) != 0);
+                        array_temp_spilt_and_data = deviceInfo.get_device_info(int.Parse(ChannelTable[j][BlobReader.ReadInt32(2036)]), BlobReader.ReadInt32(2040), BlobReader.ReadInt32(2044) != 0);
 
-                        if (LindenHolder.Invoke(array_temp_spilt_and_data[BlobReader.ReadInt32(2048)]) != 0)
+                        if (int.Parse(array_temp_spilt_and_data[BlobReader.ReadInt32(2048)]) != 0)
                         {
-                            _split_ip_or_serial_string = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[j][BlobReader.ReadInt32(2052)]));
+                            _split_ip_or_serial_string = deviceInfo.get_device_camera_info(int.Parse(ChannelTable[j][BlobReader.ReadInt32(2052)]));
 
                             _count_try = BlobReader.ReadInt32(2056);
                             while (_count_try < BlobReader.ReadInt32(2076))
@@ -168,15 +169,15 @@ namespace WpfApplication1
                                 {
                                     break;
                                 }
-                                HolderA120.Invoke(BlobReader.ReadInt32(2064));
-                                _split_ip_or_serial_string = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[j][BlobReader.ReadInt32(2068)]));
+                                Thread.Sleep(BlobReader.ReadInt32(2064));
+                                _split_ip_or_serial_string = deviceInfo.get_device_camera_info(int.Parse(ChannelTable[j][BlobReader.ReadInt32(2068)]));
 
                                 _count_try += BlobReader.ReadInt32(2072);
                             }
 
                             if (_split_ip_or_serial_string == null || _split_ip_or_serial_string[BlobReader.ReadInt32(2080)] == null)
                             {
-                                HolderA050.Invoke(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                                this.logInfo(StringTable.GetString(6840), StringTable.GetString(7679));
                                 // Returning here skips the count update at the end. Any channels
                                 // already set up by this loop stay open, but the old count is
                                 // kept.
@@ -185,10 +186,10 @@ namespace WpfApplication1
                             else
                             {
                                 _username = array_temp_spilt_and_data[BlobReader.ReadInt32(2084)];
-                                _ch_count = LindenHolder.Invoke(array_temp_spilt_and_data[BlobReader.ReadInt32(2088)]);
+                                _ch_count = int.Parse(array_temp_spilt_and_data[BlobReader.ReadInt32(2088)]);
                                 _password = array_temp_spilt_and_data[BlobReader.ReadInt32(2092)];
                                 _ip = array_temp_spilt_and_data[BlobReader.ReadInt32(2096)];
-                                _port = _split_ip_or_serial_string[LindenHolder.Invoke(ChannelTable[j][BlobReader.ReadInt32(2100)])][BlobReader.ReadInt32(2104)];
+                                _port = _split_ip_or_serial_string[int.Parse(ChannelTable[j][BlobReader.ReadInt32(2100)])][BlobReader.ReadInt32(2104)];
                             }
                         }
                         else
@@ -209,16 +210,16 @@ namespace WpfApplication1
                         _ip = "";
                     }
 
-                    int re = InstanceHolder105.Call(sub_view_ocx, j, j);
+                    int re = sub_view_ocx.SetLayoutInfo(j, j);
                     string _adapter_to_use = "";
                     int _result_adapter = BlobReader.ReadInt32(2116);
-                    bool _re = HolderA104.Invoke(_username, _ch_count, ref _adapter_to_use, ref _result_adapter);
-                    int de = SingletonHolder09.Call(sub_view_ocx, j, _adapter_to_use, _port, _result_adapter, _password, _ip);
+                    bool _re = Global.getDestinationAddressPort(_username, _ch_count, ref _adapter_to_use, ref _result_adapter);
+                    int de = sub_view_ocx.OpenStream(j, _adapter_to_use, _port, _result_adapter, _password, _ip);
                 }
                 // These two calls run only after channels were added, not after a shrink.
-                OasisHolder.Call(sub_view_ocx);
+                sub_view_ocx.Refresh();
 
-                int result = InstanceHolder024.Call(sub_view_ocx, BlobReader.ReadInt32(2124));
+                int result = sub_view_ocx.PlayStream(BlobReader.ReadInt32(2124));
             }
 
             // The next call compares against this stored count.
@@ -246,10 +247,10 @@ namespace WpfApplication1
 
                 // Device values come from one fixed row and are shared by all channels. Only the
                 // user name is looked up per channel.
-                string[] array_temp_spilt_and_data = InstanceHolder0872.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[BlobReader.ReadInt32(2140)][BlobReader.ReadInt32(2144)]), BlobReader.ReadInt32(2148), BlobReader.ReadInt32(2152) != 0);
+                string[] array_temp_spilt_and_data = deviceInfo.get_device_info(int.Parse(ChannelTable[BlobReader.ReadInt32(2140)][BlobReader.ReadInt32(2144)]), BlobReader.ReadInt32(2148), BlobReader.ReadInt32(2152) != 0);
                 if (array_temp_spilt_and_data.Length > BlobReader.ReadInt32(2156))
                 {
-                    _string_ot_null = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[BlobReader.ReadInt32(2160)][BlobReader.ReadInt32(2164)]));
+                    _string_ot_null = deviceInfo.get_device_camera_info(int.Parse(ChannelTable[BlobReader.ReadInt32(2160)][BlobReader.ReadInt32(2164)]));
 
                     for (int i = BlobReader.ReadInt32(2168); i < BlobReader.ReadInt32(2192); i += BlobReader.ReadInt32(2188))
                     {
@@ -257,14 +258,14 @@ namespace WpfApplication1
                         {
                             break;
                         }
-                        HolderA120.Invoke(BlobReader.ReadInt32(2176));
-                        _string_ot_null = HolderA098.Call(deviceInfo, LindenHolder.Invoke(ChannelTable[BlobReader.ReadInt32(2180)][BlobReader.ReadInt32(2184)]));
+                        Thread.Sleep(BlobReader.ReadInt32(2176));
+                        _string_ot_null = deviceInfo.get_device_camera_info(int.Parse(ChannelTable[BlobReader.ReadInt32(2180)][BlobReader.ReadInt32(2184)]));
                     }
 
                     _ocx_port = array_temp_spilt_and_data[BlobReader.ReadInt32(2196)];
                     _ocx_ip = array_temp_spilt_and_data[BlobReader.ReadInt32(2200)];
                     _ocx_password = array_temp_spilt_and_data[BlobReader.ReadInt32(2204)];
-                    _ocx_ch_count = LindenHolder.Invoke(array_temp_spilt_and_data[BlobReader.ReadInt32(2208)]);
+                    _ocx_ch_count = int.Parse(array_temp_spilt_and_data[BlobReader.ReadInt32(2208)]);
                 }
             }
 
@@ -281,7 +282,7 @@ namespace WpfApplication1
                     }
                     else if (_string_ot_null != null)
                     {
-                        _ocx_username = _string_ot_null[LindenHolder.Invoke(ChannelTable[i][BlobReader.ReadInt32(2220)])][BlobReader.ReadInt32(2224)];
+                        _ocx_username = _string_ot_null[int.Parse(ChannelTable[i][BlobReader.ReadInt32(2220)])][BlobReader.ReadInt32(2224)];
                     }
                 }
                 else
@@ -295,7 +296,7 @@ namespace WpfApplication1
                     {
                         // TryGetCameraInfo is called only for rows whose field reaches the
                         // threshold. Other rows keep the empty values set above.
-                        if (LindenHolder.Invoke(ChannelTable[i][BlobReader.ReadInt32(2232)]) >= BlobReader.ReadInt32(2236))
+                        if (int.Parse(ChannelTable[i][BlobReader.ReadInt32(2232)]) >= BlobReader.ReadInt32(2236))
                         {
                             bool _get_device_info = TryGetCameraInfo(i, (CameraSelector)BlobReader.ReadInt32(2240), ref _ocx_port, ref _ocx_ch_count, ref _ocx_username, ref _ocx_ip, ref _ocx_password);
                         }
@@ -307,21 +308,21 @@ namespace WpfApplication1
                 // channel entirely, and ConfigureCamera is not called.
                 if (ch_index == BlobReader.ReadInt32(2244))
                 {
-                    if (SingletonHolder1013.Invoke(_ocx_port, ""))
+                    if (_ocx_port != "")
                     {
                         continue;
                     }
                 }
                 if (ch_index == BlobReader.ReadInt32(2248))
                 {
-                    if (InstanceHolder1353.Invoke(_ocx_port, ""))
+                    if (_ocx_port == "")
                     {
                         continue;
                     }
                 }
                 // The channel is selected before it is configured, so configuration applies to the
                 // selected channel.
-                if ((ch_index == BlobReader.ReadInt32(2252) && InstanceHolder1353.Invoke(_ocx_port, "")) || (ch_index == BlobReader.ReadInt32(2256) && SingletonHolder1013.Invoke(_ocx_port, "")))
+                if ((ch_index == BlobReader.ReadInt32(2252) && _ocx_port == "") || (ch_index == BlobReader.ReadInt32(2256) && _ocx_port != ""))
                 {
                     SelectChannel3(i);
                 }
@@ -331,7 +332,7 @@ namespace WpfApplication1
 
             // Volume is applied once, after all channels are configured, and before the layout is
             // set.
-            int result = SingletonHolder1163.Call(sub_view_ocx, (int)InstanceHolder1263.Call(volumeSlider));
+            int result = sub_view_ocx.SetAudioVolume((int)volumeSlider.Value);
             ItemStates[BlobReader.ReadInt32(2264)] = BlobReader.ReadInt32(2268);
             ApplyLayout((LayoutMode)BlobReader.ReadInt32(2272));
         }
@@ -365,7 +366,7 @@ namespace WpfApplication1
             ConfigureCamera(activePage, port, stream_mode, user_name, ip, password);
             ApplyLayout((LayoutMode)BlobReader.ReadInt32(2316));
 
-            int result = SingletonHolder1163.Call(sub_view_ocx, (int)InstanceHolder1263.Call(volumeSlider));
+            int result = sub_view_ocx.SetAudioVolume((int)volumeSlider.Value);
 
             ItemStates[BlobReader.ReadInt32(2320)] = BlobReader.ReadInt32(2324);
             ItemStates[BlobReader.ReadInt32(2328)] = BlobReader.ReadInt32(2332);

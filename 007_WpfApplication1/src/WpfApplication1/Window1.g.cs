@@ -193,7 +193,7 @@ namespace WpfApplication1 {
 
                             string connect_ip = "";
                             int connect_port = 0;
-                            AddressResolver.Resolve(txtdevice_ip, int.Parse(txtdevice_port), ref connect_ip, ref connect_port);
+                            Global.getDestinationAddressPort(txtdevice_ip, int.Parse(txtdevice_port), ref connect_ip, ref connect_port);
                             int login_result = OcxHandler(connect_ip, connect_port, txtdevice_user_name, txtdevice_passwd);
 
                             splash.Close();

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Microsoft.Win32;
 using App.Holders;
+using Resources = WpfApplication1.Properties.Resources;
 
 namespace WpfApplication1
 {
@@ -187,7 +188,7 @@ namespace WpfApplication1
 				// The warning is shown and logged, but the row is still returned with slot 4 null.
 				if (ret_file[4] == null)
 				{
-					MessageBox.Show(String.Concat(CloverHolder.Invoke(), StringTable.GetString(13081), AccessValue(idx - BlobReader.ReadInt32(10372), BlobReader.ReadInt32(10376), "", BlobReader.ReadInt32(10380)), StringTable.GetString(6950)));
+					MessageBox.Show(String.Concat(Resources.DEVICE_PASSWORD_ERROR_MSG, StringTable.GetString(13081), AccessValue(idx - BlobReader.ReadInt32(10372), BlobReader.ReadInt32(10376), "", BlobReader.ReadInt32(10380)), StringTable.GetString(6950)));
 					ForwardMessage(StringTable.GetString(6840), String.Concat(StringTable.GetString(13086), AccessValue(idx - BlobReader.ReadInt32(10384), BlobReader.ReadInt32(10388), "", BlobReader.ReadInt32(10392)), StringTable.GetString(6950)));
 				}
 

@@ -59,7 +59,7 @@ namespace WpfApplication1
             // The wait cursor covers only the mode lookup and the page switch. Assigning null
             // afterwards lets the window fall back to its inherited cursor.
             this.Cursor = Cursors.Wait;
-            int live_mode = SingletonHolder43.Invoke(this.selectedIndex);
+            int live_mode = Math.Abs(this.selectedIndex);
             // This starting value is kept when live_mode matches none of the compared values, so
             // an unmatched mode still navigates to a page.
             int page = BlobReader.ReadInt32(4172);
@@ -94,7 +94,7 @@ namespace WpfApplication1
             this.NavigatePage(page, BlobReader.ReadInt32(4240));
             this.Cursor = null;
             // This runs after the cursor has been cleared.
-            HolderA014.Invoke(this);
+            this.Focus();
         }
 
         /// <summary>

@@ -119,7 +119,7 @@ namespace WpfApplication1
             {
                 // This button draws its own image through the holder, so the shared image update
                 // below skips it.
-                InstanceHolder066.Invoke(this, sender, e);
+                this.play_or_pause_MouseLeave(sender, e);
             }
             else if (func_btn_sel == StringTable.GetString(8576))
             {
@@ -186,7 +186,7 @@ namespace WpfApplication1
             else if (func_btn_sel == StringTable.GetString(8567))
             {
                 // The delegated button again bypasses the shared image update below.
-                InstanceHolder0852.Invoke(this, sender, e);
+                this.play_or_pause_MouseMove(sender, e);
             }
             else if (func_btn_sel == StringTable.GetString(8576))
             {

@@ -9,6 +9,7 @@ using AxViewOCXLib;
 using AxWinProLib;
 using System.Drawing.Imaging;
 using App.Holders;
+using System.Threading;
 
 namespace WpfApplication1
 {
@@ -36,7 +37,7 @@ namespace WpfApplication1
                     if (String.Compare(StringTable.GetString(7767), tvName) == 0)
                     {
                         string[][] ccdvInfo;
-                        ccdvInfo = InstanceHolder19.Invoke(this.deviceInfo, DVId);
+                        ccdvInfo = this.deviceInfo.get_group_info(DVId);
 
                         // If the lookup returned no row for i, the cached ChannelTable row is left
                         // as it was. ApplyItemData below can still re-apply it.
@@ -59,9 +60,9 @@ namespace WpfApplication1
                             else
                             {
                                 string[][] cctvInfo;
-                                cctvInfo = SingletonHolder083.Invoke(this.deviceInfo, int.Parse(ccdvInfo[i][BlobReader.ReadInt32(4700)]));
+                                cctvInfo = this.deviceInfo.get_device_camera_title(int.Parse(ccdvInfo[i][BlobReader.ReadInt32(4700)]));
                                 string tempRemoteIdx;
-                                tempRemoteIdx = SingletonHolder057.Invoke(this.deviceInfo, int.Parse(ccdvInfo[i][BlobReader.ReadInt32(4704)]));
+                                tempRemoteIdx = this.deviceInfo.getDvUidByDid(int.Parse(ccdvInfo[i][BlobReader.ReadInt32(4704)]));
                                 this.ChannelTable[i][BlobReader.ReadInt32(4708)] = ccdvInfo[i][BlobReader.ReadInt32(4712)];
                                 string[] channelRow = this.ChannelTable[i];
                                 int channelSlot = BlobReader.ReadInt32(4716);
@@ -97,20 +98,20 @@ namespace WpfApplication1
         private void ResetView(int window_no)
         {
             InitializeViewer(BlobReader.ReadInt32(4724));
-            int temp_set_array = ViewCloser.Invoke(this.sub_view_ocx, window_no);
-            int temp_video_in = SingletonHolder09.Invoke(this.sub_view_ocx, window_no, null, null, BlobReader.ReadInt32(4728), null, null);
+            int temp_set_array = this.sub_view_ocx.StopStreamByCH(window_no);
+            int temp_video_in = this.sub_view_ocx.OpenStream(window_no, null, null, BlobReader.ReadInt32(4728), null, null);
         }
 
         private void ApplyItemData(int index_Of_CDDBView)
         {
             // Returns without touching the viewer when the index is past ChannelTable, the row is
-            // null, or the SingletonHolder006 check on the row's slot is true.
+            // null, or the string.IsNullOrEmpty check on the row's slot is true.
             if (this.ChannelTable.Length <= index_Of_CDDBView)
             {
                 return;
             }
             if (this.ChannelTable[index_Of_CDDBView] == null
-                || SingletonHolder006.Call(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4732)]))
+                || string.IsNullOrEmpty(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4732)]))
             {
                 return;
             }
@@ -126,7 +127,7 @@ namespace WpfApplication1
                 // strings and the default port.
                 if (ResolvePageFlag(int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4740)])) == BlobReader.ReadInt32(4744))
                 {
-                    String[] cctv_Info = InstanceHolder0872.Invoke(this.deviceInfo, int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4748)]), BlobReader.ReadInt32(4752), BlobReader.ReadInt32(4756) != 0);
+                    String[] cctv_Info = this.deviceInfo.get_device_info(int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4748)]), BlobReader.ReadInt32(4752), BlobReader.ReadInt32(4756) != 0);
                     // A zero in this cell also leads to a connect with empty strings, and the port
                     // is reset to its own default.
                     if (int.Parse(cctv_Info[BlobReader.ReadInt32(4760)]) == 0)
@@ -140,9 +141,9 @@ namespace WpfApplication1
                     }
                     else
                     {
-                        string[][] ccdvInfo = HolderA098.Invoke(this.deviceInfo, int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4768)]));
+                        string[][] ccdvInfo = this.deviceInfo.get_device_camera_info(int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4768)]));
                         // Queries again until both the result and the checked element are
-                        // non-null, calling HolderA120 between attempts. The loop bounds cap the
+                        // non-null, calling Thread.Sleep between attempts. The loop bounds cap the
                         // number of tries.
                         for (int retry = BlobReader.ReadInt32(4772); retry < BlobReader.ReadInt32(4792); retry += BlobReader.ReadInt32(4788))
                         {
@@ -150,15 +151,15 @@ namespace WpfApplication1
                             {
                                 break;
                             }
-                            HolderA120.Call(BlobReader.ReadInt32(4780));
-                            ccdvInfo = HolderA098.Invoke(this.deviceInfo, int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4784)]));
+                            Thread.Sleep(BlobReader.ReadInt32(4780));
+                            ccdvInfo = this.deviceInfo.get_device_camera_info(int.Parse(this.ChannelTable[index_Of_CDDBView][BlobReader.ReadInt32(4784)]));
                         }
 
                         // Still missing after the retries: the operator is warned and the pane is
                         // not reconnected.
                         if (ccdvInfo == null || ccdvInfo[BlobReader.ReadInt32(4796)] == null)
                         {
-                            HolderA050.Call(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                            this.logInfo(StringTable.GetString(6840), StringTable.GetString(7679));
                             return;
                         }
 
@@ -182,22 +183,22 @@ namespace WpfApplication1
                 }
                 string temp_user_id = "";
                 int channel = BlobReader.ReadInt32(4840);
-                // HolderA104 fills the user id and channel through ref. The connect call below
+                // Global.getDestinationAddressPort fills the user id and channel through ref. The connect call below
                 // needs those values, so the two calls must stay in this order.
-                bool bool_ = HolderA104.Call(temp_IP, temp_PORT, ref temp_user_id, ref channel);
-                int setConnURL = SingletonHolder09.Invoke(this.sub_view_ocx, index_Of_CDDBView, temp_user_id, temp_CLIENT_PLAY_URL, channel, temp_uri, temp_stream_type);
-                int temp_lview = InstanceHolder105.Invoke(this.sub_view_ocx, index_Of_CDDBView, index_Of_CDDBView);
+                bool bool_ = Global.getDestinationAddressPort(temp_IP, temp_PORT, ref temp_user_id, ref channel);
+                int setConnURL = this.sub_view_ocx.OpenStream(index_Of_CDDBView, temp_user_id, temp_CLIENT_PLAY_URL, channel, temp_uri, temp_stream_type);
+                int temp_lview = this.sub_view_ocx.SetLayoutInfo(index_Of_CDDBView, index_Of_CDDBView);
                 // The slider value is cast to int, which drops the fraction, for example 42.7
                 // becomes 42.
-                int temp_lview2 = SingletonHolder1163.Invoke(this.sub_view_ocx, (int)this.volumeSlider.Value);
+                int temp_lview2 = this.sub_view_ocx.SetAudioVolume((int)this.volumeSlider.Value);
                 this.ItemStates[BlobReader.ReadInt32(4844)] = BlobReader.ReadInt32(4848);
-                int temp_select = InstanceHolder024.Invoke(this.sub_view_ocx, BlobReader.ReadInt32(4852));
+                int temp_select = this.sub_view_ocx.PlayStream(BlobReader.ReadInt32(4852));
             }
         }
 
         private void LoadNodes(int DVId)
         {
-            string[] deviceRow = InstanceHolder0872.Invoke(this.deviceInfo, DVId, BlobReader.ReadInt32(4856), BlobReader.ReadInt32(4860) != 0);
+            string[] deviceRow = this.deviceInfo.get_device_info(DVId, BlobReader.ReadInt32(4856), BlobReader.ReadInt32(4860) != 0);
             string selectedPart = GetSplitPart(this.m_lastSelectedItemUid, BlobReader.ReadInt32(4864));
             string label, code, note, uid;
             int level;
@@ -230,22 +231,22 @@ namespace WpfApplication1
 
                 if (ResolvePageFlag(int.Parse(items[p][BlobReader.ReadInt32(4912)])) == BlobReader.ReadInt32(4916))
                 {
-                    string[] cctvInfo = InstanceHolder0872.Invoke(this.deviceInfo, int.Parse(items[p][BlobReader.ReadInt32(4920)]), BlobReader.ReadInt32(4924), BlobReader.ReadInt32(4928) != 0);
-                    string[][] ccdvInfo = HolderA098.Invoke(this.deviceInfo, int.Parse(items[p][BlobReader.ReadInt32(4932)]));
+                    string[] cctvInfo = this.deviceInfo.get_device_info(int.Parse(items[p][BlobReader.ReadInt32(4920)]), BlobReader.ReadInt32(4924), BlobReader.ReadInt32(4928) != 0);
+                    string[][] ccdvInfo = this.deviceInfo.get_device_camera_info(int.Parse(items[p][BlobReader.ReadInt32(4932)]));
                     for (int retry = BlobReader.ReadInt32(4936); retry < BlobReader.ReadInt32(4956); retry += BlobReader.ReadInt32(4952))
                     {
                         if (ccdvInfo != null && ccdvInfo[BlobReader.ReadInt32(4940)] != null)
                         {
                             break;
                         }
-                        HolderA120.Call(BlobReader.ReadInt32(4944));
-                        ccdvInfo = HolderA098.Invoke(this.deviceInfo, int.Parse(items[p][BlobReader.ReadInt32(4948)]));
+                        Thread.Sleep(BlobReader.ReadInt32(4944));
+                        ccdvInfo = this.deviceInfo.get_device_camera_info(int.Parse(items[p][BlobReader.ReadInt32(4948)]));
                     }
 
                     if (ccdvInfo == null || ccdvInfo[BlobReader.ReadInt32(4960)] == null)
                     {
-                        HolderA050.Call(this, StringTable.GetString(6840), StringTable.GetString(7679));
-                        // Returns before SingletonHolder065 is called. Rows before p are already
+                        this.logInfo(StringTable.GetString(6840), StringTable.GetString(7679));
+                        // Returns before sub_do_open is called. Rows before p are already
                         // written to the member arrays and stay there.
                         return;
                     }
@@ -286,12 +287,12 @@ namespace WpfApplication1
                 this.Sources[p] = deviceRow[BlobReader.ReadInt32(5008)];
             }
 
-            SingletonHolder065.Call(this, this.Indexes, this.Labels, this.Uids, this.Levels, this.Codes, this.Notes, lastIndex, items);
+            this.sub_do_open(this.Indexes, this.Labels, this.Uids, this.Levels, this.Codes, this.Notes, lastIndex, items);
         }
 
         private void LoadLeaves(int DVId)
         {
-            string[] deviceRow = InstanceHolder0872.Invoke(this.deviceInfo, DVId, BlobReader.ReadInt32(5016), BlobReader.ReadInt32(5020) != 0);
+            string[] deviceRow = this.deviceInfo.get_device_info(DVId, BlobReader.ReadInt32(5016), BlobReader.ReadInt32(5020) != 0);
             string selectedPart = GetSplitPart(this.m_lastSelectedItemUid, BlobReader.ReadInt32(5024));
             int count = int.Parse(deviceRow[BlobReader.ReadInt32(5028)]);
             int lastIndex = BlobReader.ReadInt32(5032);
@@ -339,7 +340,7 @@ namespace WpfApplication1
                 this.Sources[k] = deviceRow[BlobReader.ReadInt32(5088)];
             }
 
-            InstanceHolder63.Call(this, this.Indexes, this.Labels, this.Uids, this.Levels, this.Codes, this.Notes, lastIndex, items);
+            this.sub_do_open2(this.Indexes, this.Labels, this.Uids, this.Levels, this.Codes, this.Notes, lastIndex, items);
         }
     }
 

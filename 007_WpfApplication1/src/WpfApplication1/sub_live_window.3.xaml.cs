@@ -169,7 +169,7 @@ namespace WpfApplication1
         /// </summary>
         private void InitializeWindowContent()
         {
-            SingletonHolder38.Invoke(this, InstanceHolder061.Invoke());
+            this.Cursor = Cursors.Wait;
             clickCount2 = BlobReader.ReadInt32(212);
             // The index read here must fall within ItemStates, whose length was fixed in the
             // constructor; otherwise IndexOutOfRangeException stops loading.
@@ -187,13 +187,13 @@ namespace WpfApplication1
                 // The region is set before the control is called with ItemCount and before rows
                 // are populated.
                 SetDisplayRegion(BlobReader.ReadInt32(232), BlobReader.ReadInt32(236));
-                int result = OcxHelper.Invoke(sub_view_ocx, ItemCount);
+                int result = sub_view_ocx.SetDisplayLayout(ItemCount);
                 PopulateRows();
             }
             // This runs on both branches, after the rows for either view are in place.
             SelectAllChannels();
             // The null call is reached only if every step above finishes without throwing.
-            SingletonHolder38.Invoke(this, null);
+            this.Cursor = null;
         }
 
         private void img_back_MouseLeave(object sender, MouseEventArgs e)

@@ -6,6 +6,7 @@ using AxViewOCXLib;
 using System.Windows.Threading;
 using System.Windows.Controls;
 using App.Holders;
+using System;
 
 namespace WpfApplication1
 {
@@ -18,7 +19,7 @@ namespace WpfApplication1
         {
             // The busy cursor covers the viewer work and goes back to the default at the end of
             // the handler.
-            Cursor = InstanceHolder061.Invoke();
+            Cursor = Cursors.Wait;
 
             InitializeViewer(BlobReader.ReadInt32(240));
 
@@ -31,7 +32,7 @@ namespace WpfApplication1
                 // and labels still change.
                 if (sub_view_ocx != null)
                 {
-                    ChannelController.Invoke(sub_view_ocx, BlobReader.ReadInt32(252), BlobReader.ReadInt32(256), BlobReader.ReadInt32(260), BlobReader.ReadInt32(264));
+                    sub_view_ocx.SetTwoWayAudioByCH(BlobReader.ReadInt32(252), BlobReader.ReadInt32(256), BlobReader.ReadInt32(260), BlobReader.ReadInt32(264));
                 }
                 ActiveKindB = BlobReader.ReadInt32(268);
                 SelectChannel(BlobReader.ReadInt32(272));
@@ -71,7 +72,7 @@ namespace WpfApplication1
                 NotifyChanged();
                 return;
             }
-            throw InstanceHolder0982.Invoke(StringTable.GetString(835));
+            throw new ArgumentException(StringTable.GetString(835));
         }
 
         private void NotifyChanged()
@@ -138,7 +139,7 @@ namespace WpfApplication1
                 // for both indexes.
                 string[] parts = GetChannelOptions(hour);
                 suffix = parts[BlobReader.ReadInt32(428)];
-                hourText = PadToLength(SingletonHolder29.Invoke(parts[BlobReader.ReadInt32(432)]), BlobReader.ReadInt32(436));
+                hourText = PadToLength(parts[BlobReader.ReadInt32(432)].Trim(), BlobReader.ReadInt32(436));
             }
 
             result += StringTable.GetString(905) + hourText + StringTable.GetString(470)
@@ -149,7 +150,7 @@ namespace WpfApplication1
             // split hour.
             if (format == 0)
             {
-                result = SingletonHolder125.Invoke(result, StringTable.GetString(1), suffix);
+                result = string.Concat(result, StringTable.GetString(1), suffix);
             }
             return result;
         }
@@ -184,11 +185,11 @@ namespace WpfApplication1
             // image from now on.
             hoverState = BlobReader.ReadInt32(480);
 
-            Cursor = InstanceHolder061.Invoke();
+            Cursor = Cursors.Wait;
             NavigatePage(BlobReader.ReadInt32(484), BlobReader.ReadInt32(488));
             Cursor = null;
 
-            HolderA014.Invoke(this);
+            this.Focus();
         }
 
         private void img1ch_MouseUp(object sender, MouseButtonEventArgs e)
@@ -241,11 +242,11 @@ namespace WpfApplication1
             lastChannel = BlobReader.ReadInt32(504);
             hoverState = BlobReader.ReadInt32(508);
 
-            Cursor = InstanceHolder061.Invoke();
+            Cursor = Cursors.Wait;
             NavigatePage(BlobReader.ReadInt32(512), BlobReader.ReadInt32(516));
             Cursor = null;
 
-            HolderA014.Invoke(this);
+            this.Focus();
         }
 
         private void img4ch_MouseUp(object sender, MouseButtonEventArgs e)

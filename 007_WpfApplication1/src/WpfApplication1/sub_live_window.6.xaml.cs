@@ -13,7 +13,7 @@ namespace WpfApplication1 {
             // A zero state at this index stops the click with a message, and the overlay state
             // stays as it is.
             if (ItemStates[BlobReader.ReadInt32(740)] == 0) {
-                MessageBoxResult result = MessageBox.Show(this, SingletonHolder1032.Call());
+                MessageBoxResult result = MessageBox.Show(this, Properties.Resources.SELECT_CHANNEL_MSG);
                 return;
             }
 
@@ -98,7 +98,7 @@ namespace WpfApplication1 {
             // Full screen is refused with a message unless every non-null channel row passes the
             // check.
             if (!AllRowsValid()) {
-                MessageBoxResult result = MessageBox.Show(this, InstanceHolder1473.Call(InstanceHolder080.Call(), StringTable.GetString(452)));
+                MessageBoxResult result = MessageBox.Show(this, string.Concat(Properties.Resources.NO_CAMERA_MSG, StringTable.GetString(452)));
                 return;
             }
             // 切换窗口状态
@@ -113,55 +113,55 @@ namespace WpfApplication1 {
             InitializeViewer(BlobReader.ReadInt32(820));
             // The viewer is initialised first, and the channel call is made only when this check
             // returns false.
-            if (!InstanceHolder104.Invoke(sub_view_ocx)) {
-                int ret = SingletonHolder105.Invoke(sub_view_ocx, channel, action);
+            if (!sub_view_ocx.IsDisposed) {
+                int ret = sub_view_ocx.SetDigitalZoomIn(channel, action);
             }
         }
         private void SelectAllChannels() {
             // With an empty list no channel is touched, but the icon update and the final call
             // below still run once.
             foreach (PlayerViewState entry in channelEntries) {
-                SelectChannel(BlobReader.ReadInt32(824), InstanceHolder1122.Invoke(entry));
+                SelectChannel(BlobReader.ReadInt32(824), entry.playCH);
             }
             UpdateStatusIcon(BlobReader.ReadInt32(828));
-            SingletonHolder036.Invoke(channelEntries);
+            channelEntries.Clear();
         }
         private void SelectChannel(int action) {
             InitializeViewer(BlobReader.ReadInt32(832));
-            if (!InstanceHolder104.Invoke(sub_view_ocx)) {
+            if (!sub_view_ocx.IsDisposed) {
                 // This overload takes the channel from ItemStates instead of from a parameter.
-                int ret = SingletonHolder105.Invoke(sub_view_ocx, ItemStates[BlobReader.ReadInt32(836)], action);
+                int ret = sub_view_ocx.SetDigitalZoomIn(ItemStates[BlobReader.ReadInt32(836)], action);
             }
         }
         private void ResetViewState() {
             ActiveKindB = BlobReader.ReadInt32(840);
             BackImage.Source = (ImageSource)imageConverter.ConvertFromString(StringTable.GetString(722));
-            int ret = ChannelController.Invoke(sub_view_ocx, BlobReader.ReadInt32(844), BlobReader.ReadInt32(848), BlobReader.ReadInt32(852), BlobReader.ReadInt32(856));
+            int ret = sub_view_ocx.SetTwoWayAudioByCH(BlobReader.ReadInt32(844), BlobReader.ReadInt32(848), BlobReader.ReadInt32(852), BlobReader.ReadInt32(856));
         }
         private int ConnectChannel() {
             InitializeViewer(BlobReader.ReadInt32(860));
             int ch_id = ItemStates[BlobReader.ReadInt32(864)];
             // The null check short-circuits, so a missing row is never indexed. ch_id must lie
             // within ChannelTable, or the lookup throws.
-            if (ChannelTable[ch_id] == null || LindenHolder.Call(ChannelTable[ch_id][BlobReader.ReadInt32(868)]) == BlobReader.ReadInt32(872)) {
+            if (ChannelTable[ch_id] == null || int.Parse(ChannelTable[ch_id][BlobReader.ReadInt32(868)]) == BlobReader.ReadInt32(872)) {
                 ResetViewState();
-                MessageBoxResult result = MessageBox.Show(this, InstanceHolder080.Call());
+                MessageBoxResult result = MessageBox.Show(this, Properties.Resources.NO_CAMERA_MSG);
                 return BlobReader.ReadInt32(876);
             }
-            string[] temp_ch_info = InstanceHolder0872.Invoke(deviceInfo, LindenHolder.Call(ChannelTable[ch_id][BlobReader.ReadInt32(880)]), BlobReader.ReadInt32(884), BlobReader.ReadInt32(888) != 0);
+            string[] temp_ch_info = deviceInfo.get_device_info(int.Parse(ChannelTable[ch_id][BlobReader.ReadInt32(880)]), BlobReader.ReadInt32(884), BlobReader.ReadInt32(888) != 0);
             // When this field matches, the view is reset without a message.
-            if (StringComparer.Call(temp_ch_info[BlobReader.ReadInt32(892)], StringTable.GetString(5993)) == 0) {
+            if (string.Compare(temp_ch_info[BlobReader.ReadInt32(892)], StringTable.GetString(5993)) == 0) {
                 ResetViewState();
                 return BlobReader.ReadInt32(896);
             }
-            int CoderID = LindenHolder.Call(temp_ch_info[BlobReader.ReadInt32(FifteenMinuteSeconds)]);
+            int CoderID = int.Parse(temp_ch_info[BlobReader.ReadInt32(FifteenMinuteSeconds)]);
             int res = BlobReader.ReadInt32(904);
             // ActiveKindB is the same in both tests below, so the state it had before the call
             // decides both the arguments and the next state.
             if (ActiveKindB == 0) {
-                res = ChannelController.Invoke(sub_view_ocx, ch_id, BlobReader.ReadInt32(908), BlobReader.ReadInt32(912), CoderID);
+                res = sub_view_ocx.SetTwoWayAudioByCH(ch_id, BlobReader.ReadInt32(908), BlobReader.ReadInt32(912), CoderID);
             } else {
-                res = ChannelController.Invoke(sub_view_ocx, ch_id, BlobReader.ReadInt32(916), BlobReader.ReadInt32(920), CoderID);
+                res = sub_view_ocx.SetTwoWayAudioByCH(ch_id, BlobReader.ReadInt32(916), BlobReader.ReadInt32(920), CoderID);
             }
             // Only a zero result counts as success. Any other code sets the third state.
             if (res == 0) {
@@ -183,7 +183,7 @@ namespace WpfApplication1 {
             for (int i = BlobReader.ReadInt32(940); i < ch_info_temp.Length; i += BlobReader.ReadInt32(952)) {
                 string[] info = ch_info_temp[i];
                 if (info != null) {
-                    if (!SingletonHolder006.Call(info[BlobReader.ReadInt32(944)])) {
+                    if (!string.IsNullOrEmpty(info[BlobReader.ReadInt32(944)])) {
                         is_select = BlobReader.ReadInt32(948) != 0;
                         break;
                     }
@@ -222,7 +222,7 @@ namespace WpfApplication1 {
                 ActiveKindC = BlobReader.ReadInt32(980);
                 int volume = l_volume;
                 if (ItemStates[BlobReader.ReadInt32(984)] == BlobReader.ReadInt32(988)) {
-                    int ret = SingletonHolder1163.Invoke(sub_view_ocx, volume);
+                    int ret = sub_view_ocx.SetAudioVolume(volume);
                 }
             }
             // 如果声音是开启状态

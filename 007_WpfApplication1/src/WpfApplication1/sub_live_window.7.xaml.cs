@@ -47,7 +47,7 @@ namespace WpfApplication1
             }
             else
             {
-                MessageBox.Show(this, InstanceHolder080.Invoke() + StringTable.GetString(452));
+                MessageBox.Show(this, Properties.Resources.NO_CAMERA_MSG + StringTable.GetString(452));
             }
             return;
         }
@@ -60,7 +60,7 @@ namespace WpfApplication1
         {
             if (this.ItemStates[BlobReader.ReadInt32(1016)] == 0)
             {
-                MessageBox.Show(this, SingletonHolder1032.Invoke());
+                MessageBox.Show(this, Properties.Resources.SELECT_CHANNEL_MSG);
                 return;
             }
             if (this.ItemStates[BlobReader.ReadInt32(1020)] != BlobReader.ReadInt32(1024))
@@ -78,12 +78,12 @@ namespace WpfApplication1
                 }
                 if (num <= BlobReader.ReadInt32(1036))
                 {
-                    MessageBox.Show(this, InstanceHolder048.Invoke());
+                    MessageBox.Show(this, Properties.Resources.TWOWAY_CONNECT_FAILED_MSG);
                     return;
                 }
                 else
                 {
-                    MessageBox.Show(this, SingletonHolder1032.Invoke());
+                    MessageBox.Show(this, Properties.Resources.SELECT_CHANNEL_MSG);
                 }
                 return;
             }
@@ -209,7 +209,7 @@ namespace WpfApplication1
             else
             {
                 // Any other value is reported to the user, and the speaker mode is left unchanged.
-                HolderA050.Invoke(this, StringTable.GetString(6840), StringTable.GetString(6851) + num1.ToString() + StringTable.GetString(6950));
+                this.logInfo(StringTable.GetString(6840), StringTable.GetString(6851) + num1.ToString() + StringTable.GetString(6950));
             }
             return;
         }
@@ -347,7 +347,7 @@ namespace WpfApplication1
         private int FindRecordIndex(string cookie, string eventName, List<DvrConnection> devices)
         {
             // The default result is returned when no cookie or event name matches. There is no
-            // break, so every matching camera is checked and the last one that passes LarchHolder
+            // break, so every matching camera is checked and the last one that passes Enabled
             // sets the result.
             int ret = BlobReader.ReadInt32(1252);
             foreach (DvrConnection item in devices)
@@ -360,7 +360,7 @@ namespace WpfApplication1
                 {
                     if (string.Compare(be.EventName, eventName) == 0)
                     {
-                        if (LarchHolder.Invoke(be))
+                        if (be.Enabled)
                         {
                             ret = BlobReader.ReadInt32(1256);
                         }

@@ -284,16 +284,16 @@ namespace WpfApplication1
 
         public void test()
         {
-            SingletonHolder09.Invoke(sub_view_ocx, BlobReader.ReadInt32(1444), StringTable.GetString(7125), StringTable.GetString(7152), BlobReader.ReadInt32(1448), StringTable.GetString(7183), StringTable.GetString(7183));
-            InstanceHolder105.Invoke(sub_view_ocx, BlobReader.ReadInt32(1452), BlobReader.ReadInt32(1456));
-            SingletonHolder09.Invoke(sub_view_ocx, BlobReader.ReadInt32(1460), StringTable.GetString(7125), StringTable.GetString(7194), BlobReader.ReadInt32(1464), StringTable.GetString(7183), StringTable.GetString(7183));
-            InstanceHolder105.Invoke(sub_view_ocx, BlobReader.ReadInt32(1468), BlobReader.ReadInt32(1472));
-            SingletonHolder09.Invoke(sub_view_ocx, BlobReader.ReadInt32(1476), StringTable.GetString(7125), StringTable.GetString(7225), BlobReader.ReadInt32(1480), StringTable.GetString(7183), StringTable.GetString(7183));
-            InstanceHolder105.Invoke(sub_view_ocx, BlobReader.ReadInt32(1484), BlobReader.ReadInt32(1488));
-            SingletonHolder09.Invoke(sub_view_ocx, BlobReader.ReadInt32(1492), StringTable.GetString(7125), StringTable.GetString(7256), BlobReader.ReadInt32(1496), StringTable.GetString(7183), StringTable.GetString(7183));
-            InstanceHolder105.Invoke(sub_view_ocx, BlobReader.ReadInt32(1500), BlobReader.ReadInt32(1504));
-            OasisHolder.Invoke(sub_view_ocx);
-            InstanceHolder024.Invoke(sub_view_ocx, BlobReader.ReadInt32(1508));
+            sub_view_ocx.OpenStream(BlobReader.ReadInt32(1444), StringTable.GetString(7125), StringTable.GetString(7152), BlobReader.ReadInt32(1448), StringTable.GetString(7183), StringTable.GetString(7183));
+            sub_view_ocx.SetLayoutInfo(BlobReader.ReadInt32(1452), BlobReader.ReadInt32(1456));
+            sub_view_ocx.OpenStream(BlobReader.ReadInt32(1460), StringTable.GetString(7125), StringTable.GetString(7194), BlobReader.ReadInt32(1464), StringTable.GetString(7183), StringTable.GetString(7183));
+            sub_view_ocx.SetLayoutInfo(BlobReader.ReadInt32(1468), BlobReader.ReadInt32(1472));
+            sub_view_ocx.OpenStream(BlobReader.ReadInt32(1476), StringTable.GetString(7125), StringTable.GetString(7225), BlobReader.ReadInt32(1480), StringTable.GetString(7183), StringTable.GetString(7183));
+            sub_view_ocx.SetLayoutInfo(BlobReader.ReadInt32(1484), BlobReader.ReadInt32(1488));
+            sub_view_ocx.OpenStream(BlobReader.ReadInt32(1492), StringTable.GetString(7125), StringTable.GetString(7256), BlobReader.ReadInt32(1496), StringTable.GetString(7183), StringTable.GetString(7183));
+            sub_view_ocx.SetLayoutInfo(BlobReader.ReadInt32(1500), BlobReader.ReadInt32(1504));
+            sub_view_ocx.Refresh();
+            sub_view_ocx.PlayStream(BlobReader.ReadInt32(1508));
         }
 
         public void SetDeviceData(int[] deviceStatinfo, string[] urlText_temp, string strTitle)

@@ -14,6 +14,7 @@ using System.Xml.XPath;
 using UsbLibrary;
 using System.Windows.Forms;
 using App.Holders;
+using System.Threading;
 
 namespace WpfApplication1
 {
@@ -63,7 +64,7 @@ namespace WpfApplication1
 
             // Each channel is bound to the port with its own index.
             int fff = sub_view_ocx.SetPort(index, index);
-            int volume_ret = SingletonHolder1163.Invoke(sub_view_ocx, (int)InstanceHolder1263.Invoke(volumeSlider));
+            int volume_ret = sub_view_ocx.SetAudioVolume((int)volumeSlider.Value);
 
             ItemStates[BlobReader.ReadInt32(2360)] = BlobReader.ReadInt32(2364);
             ApplyLayout((LayoutMode)BlobReader.ReadInt32(2368));
@@ -98,14 +99,14 @@ namespace WpfApplication1
                 return isSuccess;
             }
 
-            string[] device_detail = InstanceHolder0872.Invoke(deviceInfo, Convert.ToInt32(ChannelTable[index][BlobReader.ReadInt32(2392)]), BlobReader.ReadInt32(2396), BlobReader.ReadInt32(2400) != 0);
+            string[] device_detail = deviceInfo.get_device_info(Convert.ToInt32(ChannelTable[index][BlobReader.ReadInt32(2392)]), BlobReader.ReadInt32(2396), BlobReader.ReadInt32(2400) != 0);
 
             if (Convert.ToInt32(device_detail[BlobReader.ReadInt32(2404)]) == 0)
             {
                 return isSuccess;
             }
 
-            string[][] camera_list = HolderA098.Invoke(deviceInfo, Convert.ToInt32(ChannelTable[index][BlobReader.ReadInt32(2408)]));
+            string[][] camera_list = deviceInfo.get_device_camera_info(Convert.ToInt32(ChannelTable[index][BlobReader.ReadInt32(2408)]));
 
             // Reloads the camera list after each wait until the list and its checked entry exist,
             // with a bounded number of tries.
@@ -116,15 +117,15 @@ namespace WpfApplication1
                     break;
                 }
 
-                HolderA120.Call(BlobReader.ReadInt32(2420));
-                camera_list = HolderA098.Invoke(deviceInfo, Convert.ToInt32(ChannelTable[index][BlobReader.ReadInt32(2424)]));
+                Thread.Sleep(BlobReader.ReadInt32(2420));
+                camera_list = deviceInfo.get_device_camera_info(Convert.ToInt32(ChannelTable[index][BlobReader.ReadInt32(2424)]));
             }
 
             // If the list is still missing after the retries, a message is shown and the blank
             // outputs are returned.
             if (camera_list == null || camera_list[BlobReader.ReadInt32(2436)] == null)
             {
-                HolderA050.Call(this, StringTable.GetString(6840), StringTable.GetString(7679));
+                this.logInfo(StringTable.GetString(6840), StringTable.GetString(7679));
                 return isSuccess;
             }
 
@@ -149,14 +150,14 @@ namespace WpfApplication1
         private int GetChannelStatus(int ch_no)
         {
             InitializeViewer(BlobReader.ReadInt32(2468));
-            int ret = SingletonHolder054.Invoke(sub_view_ocx, ch_no);
+            int ret = sub_view_ocx.GetStreamStatus(ch_no);
             return ret;
         }
 
         private void SetStreamMode(PlayerStatus status)
         {
             InitializeViewer(BlobReader.ReadInt32(2472));
-            int ret = OcxHelper.Invoke(sub_view_ocx, (int)status);
+            int ret = sub_view_ocx.SetDisplayLayout((int)status);
         }
 
         private void SelectChannel3(int index)
@@ -167,11 +168,11 @@ namespace WpfApplication1
             // only that channel.
             if (index == BlobReader.ReadInt32(2480))
             {
-                int ret = SingletonHolder35.Invoke(sub_view_ocx);
+                int ret = sub_view_ocx.StopStream();
                 return;
             }
 
-            int close_ret = ViewCloser.Invoke(sub_view_ocx, index);
+            int close_ret = sub_view_ocx.StopStreamByCH(index);
         }
 
         private void ConfigureCamera(int index, string device_ip, int device_port, string camera_url, string user_name, string password)
@@ -182,15 +183,15 @@ namespace WpfApplication1
             int connect_port = BlobReader.ReadInt32(2488);
             // The device address is first turned into the address and port actually used to
             // connect.
-            bool isResolved = HolderA104.Call(device_ip, device_port, ref connect_ip, ref connect_port);
+            bool isResolved = Global.getDestinationAddressPort(device_ip, device_port, ref connect_ip, ref connect_port);
 
-            int ret = SingletonHolder09.Invoke(sub_view_ocx, index, connect_ip, camera_url, connect_port, user_name, password);
+            int ret = sub_view_ocx.OpenStream(index, connect_ip, camera_url, connect_port, user_name, password);
         }
 
         private void ApplyLayout(LayoutMode mode)
         {
             InitializeViewer(BlobReader.ReadInt32(2492));
-            int ret = InstanceHolder024.Invoke(sub_view_ocx, (int)mode);
+            int ret = sub_view_ocx.PlayStream((int)mode);
         }
 
         public void sub_do_open(int[] sub_i, string[] sub_ip, string[] sub_surl, int[] sub_port, string[] sub_uname, string[] sub_passwd, int sub_count, string[][] sub_Camera)
@@ -228,7 +229,7 @@ namespace WpfApplication1
 
             ItemStates[BlobReader.ReadInt32(2524)] = BlobReader.ReadInt32(2528);
 
-            int retslt = InstanceHolder024.Invoke(sub_view_ocx, BlobReader.ReadInt32(2532));
+            int retslt = sub_view_ocx.PlayStream(BlobReader.ReadInt32(2532));
         }
 
         public void sub_do_open2(int[] sub_i, string[] sub_ip, string[] sub_surl, int[] sub_port, string[] sub_uname, string[] sub_passwd, int sub_count, string[][] sub_Camera)
@@ -290,7 +291,7 @@ namespace WpfApplication1
             cameraCount = BlobReader.ReadInt32(2604);
 
             // dvid must be numeric, otherwise Convert.ToInt32 throws.
-            string[][] camera = InstanceHolder19.Invoke(deviceInfo, Convert.ToInt32(dvid));
+            string[][] camera = deviceInfo.get_group_info(Convert.ToInt32(dvid));
 
             if (camera.Length > BlobReader.ReadInt32(2608))
             {
@@ -317,8 +318,8 @@ namespace WpfApplication1
                     {
                         if (Convert.ToInt32(camera[i][BlobReader.ReadInt32(2648)]) >= BlobReader.ReadInt32(2652))
                         {
-                            string[][] dvrinfo = SingletonHolder083.Invoke(deviceInfo, Convert.ToInt32(camera[i][BlobReader.ReadInt32(2656)]));
-                            string camera_id = SingletonHolder057.Invoke(deviceInfo, Convert.ToInt32(camera[i][BlobReader.ReadInt32(2660)]));
+                            string[][] dvrinfo = deviceInfo.get_device_camera_title(Convert.ToInt32(camera[i][BlobReader.ReadInt32(2656)]));
+                            string camera_id = deviceInfo.getDvUidByDid(Convert.ToInt32(camera[i][BlobReader.ReadInt32(2660)]));
 
                             ChannelTable[i][BlobReader.ReadInt32(2664)] = camera[i][BlobReader.ReadInt32(2668)];
 
@@ -327,7 +328,7 @@ namespace WpfApplication1
                             int int_temp = Convert.ToInt32(camera[i][BlobReader.ReadInt32(2676)]);
                             // The converted camera number is passed by ref, and the returned
                             // string fills the row's fourth field.
-                            camera_1[camera_1_fourth_elm] = SingletonHolder0532.Call(ref int_temp);
+                            camera_1[camera_1_fourth_elm] = int_temp.ToString();
                         }
                     }
                 }

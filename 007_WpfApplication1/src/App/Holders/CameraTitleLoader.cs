@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using WpfApplication1;
+using System.Windows.Input;
 
 namespace App.Holders
 {
@@ -50,9 +51,9 @@ namespace App.Holders
             // urlPara must be fully filled by these three calls before the dispatched delegate
             // below reads it.
             paraContainer urlPara = new paraContainer();
-            SingletonHolder0852.Invoke(urlPara, _mainWindow.tRoot);
-            HolderA031.Invoke(urlPara, StringTable.GetString(18011));
-            ItemAppender.Invoke(urlPara, mainDvInfoListcout);
+            urlPara.Add(_mainWindow.tRoot);
+            urlPara.Add(StringTable.GetString(18011));
+            urlPara.Add(mainDvInfoListcout);
 
             // If the delegate does not assign titleText, this default value is what gets compared
             // below.
@@ -63,20 +64,20 @@ namespace App.Holders
             _rootTVI.Dispatcher.Invoke(new SimpleCallback(
                 delegate()
                 {
-                    string[] camTitleURLsBuilderplus = InstanceHolder10.Invoke(_mainWindow, null, BlobReader.ReadInt32(32552), urlPara);
+                    string[] camTitleURLsBuilderplus = _mainWindow.tvOP_create(null, BlobReader.ReadInt32(32552), urlPara);
                     titleText = camTitleURLsBuilderplus[BlobReader.ReadInt32(32556)];
                 }), new object[BlobReader.ReadInt32(31532)]);
 
             // Titles are applied only when the reply differs from this reference string. Otherwise
             // nothing is shown and the titles stay unchanged.
-            if (StringComparer.Call(titleText, StringTable.GetString(5993)) != 0)
+            if (string.Compare(titleText, StringTable.GetString(5993)) != 0)
             {
-                if (InstanceHolder018.Invoke(mainNote, mainDvInfoListcout, BlobReader.ReadInt32(31536), BlobReader.ReadInt32(31540)) == BlobReader.ReadInt32(31544))
+                if (mainNote.deviceStatOp(mainDvInfoListcout, BlobReader.ReadInt32(31536), BlobReader.ReadInt32(31540)) == BlobReader.ReadInt32(31544))
                 {
-                    string[] responseFields = InstanceHolder0872.Invoke(mainNote, mainDvInfoListcout, BlobReader.ReadInt32(31548), BlobReader.ReadInt32(31552) != 0);
+                    string[] responseFields = mainNote.get_device_info(mainDvInfoListcout, BlobReader.ReadInt32(31548), BlobReader.ReadInt32(31552) != 0);
                     // The response fields are used only when the selected field matches the
                     // expected marker.
-                    if (StringComparer.Call(responseFields[BlobReader.ReadInt32(31556)], StringTable.GetString(7779)) == 0)
+                    if (string.Compare(responseFields[BlobReader.ReadInt32(31556)], StringTable.GetString(7779)) == 0)
                     {
                         // The message boxes and the title update touch the main window, so they
                         // are marshalled to the UI thread through the root item's dispatcher.
@@ -98,7 +99,7 @@ namespace App.Holders
         /// </summary>
         private void ShowStatusMessage(string[] responseFields)
         {
-            SingletonHolder38.Invoke(_mainWindow, InstanceHolder061.Call());
+            _mainWindow.Cursor = Cursors.Wait;
 
             string caption = StringTable.GetString(7059);
             object[] beforeParts = new object[BlobReader.ReadInt32(32560)];
@@ -107,26 +108,20 @@ namespace App.Holders
             // update.
             beforeParts[BlobReader.ReadInt32(32568)] = mainDvInfoListcout;
             beforeParts[BlobReader.ReadInt32(32572)] = StringTable.GetString(81315);
-            beforeParts[BlobReader.ReadInt32(32576)] = InstanceHolder0012.Call();
-            MessageBoxShower.Invoke(_mainWindow, caption, InstanceHolder1273.Call(beforeParts));
+            beforeParts[BlobReader.ReadInt32(32576)] = Environment.TickCount;
+            _mainWindow.RtspPort_toLog(caption, string.Concat(beforeParts));
 
-            CameraTitleApplier.Invoke(_mainWindow,
-                responseFields[BlobReader.ReadInt32(32580)],
-                responseFields[BlobReader.ReadInt32(32584)],
-                responseFields[BlobReader.ReadInt32(32588)],
-                responseFields[BlobReader.ReadInt32(32592)],
-                responseFields[BlobReader.ReadInt32(32596)],
-                mainDvInfoListcout);
+            _mainWindow.Init_setParaToOcx(responseFields[BlobReader.ReadInt32(32580)], responseFields[BlobReader.ReadInt32(32584)], responseFields[BlobReader.ReadInt32(32588)], responseFields[BlobReader.ReadInt32(32592)], responseFields[BlobReader.ReadInt32(32596)], mainDvInfoListcout);
 
             string doneCaption = StringTable.GetString(7059);
             object[] afterParts = new object[BlobReader.ReadInt32(32600)];
             afterParts[BlobReader.ReadInt32(32604)] = StringTable.GetString(81332);
             afterParts[BlobReader.ReadInt32(32608)] = mainDvInfoListcout;
             afterParts[BlobReader.ReadInt32(32612)] = StringTable.GetString(81315);
-            afterParts[BlobReader.ReadInt32(32616)] = InstanceHolder0012.Call();
-            MessageBoxShower.Invoke(_mainWindow, doneCaption, InstanceHolder1273.Call(afterParts));
+            afterParts[BlobReader.ReadInt32(32616)] = Environment.TickCount;
+            _mainWindow.RtspPort_toLog(doneCaption, string.Concat(afterParts));
 
-            SingletonHolder38.Invoke(_mainWindow, null);
+            _mainWindow.Cursor = null;
         }
     }
 }

@@ -73,7 +73,7 @@ namespace App.Holders
         {
             // Only whether the stored mode entry is null matters here. Each outcome maps to a
             // stored flag.
-            if (InstanceHolder0802.Call(deviceInfo, StringTable.GetString(17453), BlobReader.ReadInt32(26492)) == null)
+            if (deviceInfo.get_RegSettings(StringTable.GetString(17453), BlobReader.ReadInt32(26492)) == null)
             {
                 return BlobReader.ReadInt32(26496) != 0;
             }
@@ -102,7 +102,7 @@ namespace App.Holders
             string text = LookupValue(name);
             // Compares the stored mode entry with the mode name resolved from name. A name that
             // does not resolve compares against null.
-            if (StringComparer.Invoke(InstanceHolder0802.Call(deviceInfo, StringTable.GetString(17453), BlobReader.ReadInt32(26512)), text) == 0)
+            if (string.Compare(deviceInfo.get_RegSettings(StringTable.GetString(17453), BlobReader.ReadInt32(26512)), text) == 0)
             {
                 return BlobReader.ReadInt32(26516) != 0;
             }
@@ -111,14 +111,14 @@ namespace App.Holders
 
         public string FindMatchingName()
         {
-            string text = InstanceHolder0802.Call(deviceInfo, StringTable.GetString(17453), BlobReader.ReadInt32(26524));
+            string text = deviceInfo.get_RegSettings(StringTable.GetString(17453), BlobReader.ReadInt32(26524));
             // The loop index, not the mode text, is returned on a match. A stored value found in
             // no modeNames entry falls through to a fixed string.
             for (int i = BlobReader.ReadInt32(26528); i < modeNames.Length; i += BlobReader.ReadInt32(26532))
             {
-                if (StringComparer.Invoke(text, modeNames[i]) == 0)
+                if (string.Compare(text, modeNames[i]) == 0)
                 {
-                    return SingletonHolder0532.Invoke(ref i);
+                    return i.ToString();
                 }
             }
             return StringTable.GetString(7779);
@@ -128,12 +128,12 @@ namespace App.Holders
         {
             // An empty or missing name falls back to the mode currently stored. This is a round
             // trip: stored mode, then index text, then mode name.
-            if (SingletonHolder006.Invoke(name))
+            if (string.IsNullOrEmpty(name))
             {
                 name = FindMatchingName();
             }
             int index = 0;
-            if (!SingletonHolder071.Invoke(name, ref index))
+            if (!int.TryParse(name, out index))
             {
                 return null;
             }
@@ -151,11 +151,11 @@ namespace App.Holders
             {
                 // Two of the three modes share the primary layout. A null mode or an unknown mode
                 // returns null.
-                if (InstanceHolder1353.Invoke(mode, StringTable.GetString(36205)) || InstanceHolder1353.Invoke(mode, StringTable.GetString(36218)))
+                if (mode == StringTable.GetString(36205) || mode == StringTable.GetString(36218))
                 {
                     return ParsePrimaryRecord(data);
                 }
-                if (InstanceHolder1353.Invoke(mode, StringTable.GetString(36231)))
+                if (mode == StringTable.GetString(36231))
                 {
                     return ParseSecondaryRecord(data);
                 }
@@ -181,12 +181,12 @@ namespace App.Holders
             string[] array2 = array;
             for (int i = BlobReader.ReadInt32(26584); i < array2.Length; i += BlobReader.ReadInt32(26596))
             {
-                // Stops at the first write that HolderA005 reports as failed. Keys already written
+                // Stops at the first write that set_RegSettings reports as failed. Keys already written
                 // in earlier passes stay written, so a false result can leave the device half
                 // updated. values is indexed by the same i as the key table, so it must hold at
                 // least as many entries as that table, or the loop throws
                 // IndexOutOfRangeException.
-                if (!HolderA005.Call(deviceInfo, array2[i], SingletonHolder0532.Invoke(ref values[i]), BlobReader.ReadInt32(26588)))
+                if (!deviceInfo.set_RegSettings(array2[i], values[i].ToString(), BlobReader.ReadInt32(26588)))
                 {
                     return BlobReader.ReadInt32(26592) != 0;
                 }
@@ -200,12 +200,12 @@ namespace App.Holders
             {
                 // When save is false, name is not used and the current mode entry is returned as
                 // stored.
-                return InstanceHolder0802.Call(deviceInfo, StringTable.GetString(17453), BlobReader.ReadInt32(26604));
+                return deviceInfo.get_RegSettings(StringTable.GetString(17453), BlobReader.ReadInt32(26604));
             }
             // The name goes through LookupValue first, so the stored mode entry receives a mode
             // name, not the raw argument. If the lookup fails, null is written. The write result
             // is ignored, and the same string is returned whether or not it succeeded.
-            HolderA005.Call(deviceInfo, StringTable.GetString(17453), LookupValue(name), BlobReader.ReadInt32(26608));
+            deviceInfo.set_RegSettings(StringTable.GetString(17453), LookupValue(name), BlobReader.ReadInt32(26608));
             return StringTable.GetString(7779);
         }
 
@@ -215,11 +215,11 @@ namespace App.Holders
             {
                 // Mode matching mirrors ParseRecord, so a mode parsed with one layout gets the
                 // matching defaults. An unknown mode or null changes nothing.
-                if (InstanceHolder1353.Invoke(mode, StringTable.GetString(36205)) || InstanceHolder1353.Invoke(mode, StringTable.GetString(36218)))
+                if (mode == StringTable.GetString(36205) || mode == StringTable.GetString(36218))
                 {
                     ApplyPrimaryDefaults();
                 }
-                else if (InstanceHolder1353.Invoke(mode, StringTable.GetString(36231)))
+                else if (mode == StringTable.GetString(36231))
                 {
                     ApplySecondaryDefaults();
                 }
@@ -239,14 +239,14 @@ namespace App.Holders
             // The result of each conversion is not checked. Every field starts at 0, so a byte
             // that does not convert leaves that field 0. The byte positions come from stored
             // indices, not from the order of these lines.
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26620)]), ref first);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26624)]), ref firstFlag);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26628)]), ref second);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26632)]), ref secondFlag);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26636)]), ref third);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26640)]), ref thirdFlag);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26644)]), ref code);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26648)]), ref altCode);
+            int.TryParse(data[BlobReader.ReadInt32(26620)].ToString(), out first);
+            int.TryParse(data[BlobReader.ReadInt32(26624)].ToString(), out firstFlag);
+            int.TryParse(data[BlobReader.ReadInt32(26628)].ToString(), out second);
+            int.TryParse(data[BlobReader.ReadInt32(26632)].ToString(), out secondFlag);
+            int.TryParse(data[BlobReader.ReadInt32(26636)].ToString(), out third);
+            int.TryParse(data[BlobReader.ReadInt32(26640)].ToString(), out thirdFlag);
+            int.TryParse(data[BlobReader.ReadInt32(26644)].ToString(), out code);
+            int.TryParse(data[BlobReader.ReadInt32(26648)].ToString(), out altCode);
             // The flag decides whether the stored offset is subtracted. A raw value r becomes r
             // minus the offset when the flag matches, and stays r otherwise.
             if (firstFlag == BlobReader.ReadInt32(26652))
@@ -391,11 +391,11 @@ namespace App.Holders
             // least settingKeys.Length entries. Each write's result is ignored.
             for (int i = BlobReader.ReadInt32(26856); i < settingKeys.Length; i += BlobReader.ReadInt32(26864))
             {
-                HolderA005.Call(deviceInfo, settingKeys[i], array2[i], BlobReader.ReadInt32(26860));
+                deviceInfo.set_RegSettings(settingKeys[i], array2[i], BlobReader.ReadInt32(26860));
             }
             // The mode entry is written after all the settings, using the same string id as one of
             // the modeNames entries, so LookupValue and ParseRecord recognise it.
-            HolderA005.Call(deviceInfo, StringTable.GetString(17453), StringTable.GetString(36205), BlobReader.ReadInt32(26868));
+            deviceInfo.set_RegSettings(StringTable.GetString(17453), StringTable.GetString(36205), BlobReader.ReadInt32(26868));
         }
 
         private int[] ParseSecondaryRecord(byte[] data)
@@ -410,14 +410,14 @@ namespace App.Holders
             // whatever the record contains.
             obj[BlobReader.ReadInt32(26880)] = BlobReader.ReadInt32(26884);
             obj[BlobReader.ReadInt32(26888)] = BlobReader.ReadInt32(26892);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26896)]), ref first);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26900)]), ref firstFlag);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26904)]), ref second);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26908)]), ref secondFlag);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26912)]), ref third);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26916)]), ref thirdFlag);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26920)]), ref code);
-            SingletonHolder071.Invoke(SingletonHolder132.Invoke(ref data[BlobReader.ReadInt32(26924)]), ref altCode);
+            int.TryParse(data[BlobReader.ReadInt32(26896)].ToString(), out first);
+            int.TryParse(data[BlobReader.ReadInt32(26900)].ToString(), out firstFlag);
+            int.TryParse(data[BlobReader.ReadInt32(26904)].ToString(), out second);
+            int.TryParse(data[BlobReader.ReadInt32(26908)].ToString(), out secondFlag);
+            int.TryParse(data[BlobReader.ReadInt32(26912)].ToString(), out third);
+            int.TryParse(data[BlobReader.ReadInt32(26916)].ToString(), out thirdFlag);
+            int.TryParse(data[BlobReader.ReadInt32(26920)].ToString(), out code);
+            int.TryParse(data[BlobReader.ReadInt32(26924)].ToString(), out altCode);
             if (firstFlag == 0 || firstFlag == BlobReader.ReadInt32(26928))
             {
                 // Multiplication comes before division, so integer division truncates only the
@@ -586,10 +586,10 @@ namespace App.Holders
             // Same index pairing as ApplyPrimaryDefaults. A failed write is ignored here too.
             for (int i = BlobReader.ReadInt32(27188); i < settingKeys.Length; i += BlobReader.ReadInt32(27196))
             {
-                HolderA005.Call(deviceInfo, settingKeys[i], array2[i], BlobReader.ReadInt32(27192));
+                deviceInfo.set_RegSettings(settingKeys[i], array2[i], BlobReader.ReadInt32(27192));
             }
             // Records the other mode name, again after its settings are written.
-            HolderA005.Call(deviceInfo, StringTable.GetString(17453), StringTable.GetString(36231), BlobReader.ReadInt32(27200));
+            deviceInfo.set_RegSettings(StringTable.GetString(17453), StringTable.GetString(36231), BlobReader.ReadInt32(27200));
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WpfApplication1;
+using System.Runtime.InteropServices;
 
 namespace App.Holders
 {
@@ -73,26 +74,26 @@ namespace App.Holders
                     }
                     Thread.Sleep(500);
                 }
-                InstanceHolder148.Invoke(captureThreads);
-                string[][][] channels = ChannelTableLoader.Invoke(deviceInfo);
+                captureThreads.Clear();
+                string[][][] channels = deviceInfo.get_device_type_list();
                 for (int i = 0; i < channels.Length; i += 1)
                 {
                     // channels[i][2] is read with the same j, so it must have at least as many
                     // entries as channels[i][3].
                     for (int j = 0; j < channels[i][3].Length; j += 1)
                     {
-                        string[] temp = InstanceHolder0872.Invoke(deviceInfo, LindenHolder.Call(channels[i][3][j]), 1, false);
+                        string[] temp = deviceInfo.get_device_info(int.Parse(channels[i][3][j]), 1, false);
                         int num = 0;
-                        if (SingletonHolder071.Call(temp[0], ref num) && num != 0)
+                        if (int.TryParse(temp[0], out num) && num != 0)
                         {
-                            AsyncDownloader downloader = new AsyncDownloader(LindenHolder.Call(channels[i][2][j]), temp[1], LindenHolder.Call(temp[2]), StringTable.GetString(16332), StringTable.GetString(455));
+                            AsyncDownloader downloader = new AsyncDownloader(int.Parse(channels[i][2][j]), temp[1], int.Parse(temp[2]), StringTable.GetString(16332), StringTable.GetString(455));
                             // Capture threads report back through ReadDeviceValue, so errorStates
                             // is written from those threads as well as from this loop.
                             downloader.callback = ReadDeviceValue;
-                            Thread captureThread = SingletonHolder91.Call(downloader.RefreshStatus);          // capture process create as thread
-                            ThreadBackgroundSetter.Invoke(captureThread, true);
-                            SingletonHolder1182.Invoke(captureThreads, captureThread);
-                            InstanceHolder48.Invoke(captureThread);              // thread start
+                            Thread captureThread = new Thread(downloader.RefreshStatus);          // capture process create as thread
+                            captureThread.IsBackground = true;
+                            captureThreads.Add(captureThread);
+                            captureThread.Start();              // thread start
                         }
 
                     }
@@ -104,15 +105,15 @@ namespace App.Holders
                 {
                     try
                     {
-                        SingletonHolder15.Invoke(thread);
+                        thread.Join();
                     }
                     catch (Exception e)
                     {
-                        MessageBoxShower.Invoke(mainWindow, "Failed", SingletonHolder125.Call("Camera Connection error [ID : ", InstanceHolder0952.Invoke(e), "]!!"));
+                        mainWindow.RtspPort_toLog("Failed", string.Concat("Camera Connection error [ID : ", e.Message, "]!!"));
                     }
                 }
                 // // Reserved device err code
-                int num2 = InstanceHolder121.Invoke(ValueReader, -1, -2, -3);
+                int num2 = ValueReader(-1, -2, -3);
                 // Grows the state table when more devices are reported. New slots are 0 except the
                 // last, which is -1. For example, length 4 and num2 6 gives slot 4 = 0 and slot 5
                 // = -1.
@@ -123,27 +124,27 @@ namespace App.Holders
                 }
                 for (int i = 0; i < num2; i += 1)    // Check err
                 {
-                    int ddd = InstanceHolder121.Invoke(ValueReader, i, -1, -2);            // Check camera connect state
+                    int ddd = ValueReader(i, -1, -2);            // Check camera connect state
                     int err_temp = errorStates[i];        // Save temporary
                     int err_num = -1;
                     // A stored state of -1 changes the lookup argument from -1 to -2.
                     if (err_temp == -1) err_num = -2;
-                    string[] arr = InstanceHolder0872.Invoke(deviceInfo, i, err_num, false);
+                    string[] arr = deviceInfo.get_device_info(i, err_num, false);
                     if (arr != null)
                     {
                         // Bind reserved error to UI
                         if (err_temp == 0 && arr.Length >= 2)
                         {
-                            IntPtr handle = InstanceHolder0162.Call(arr[1]);
-                            bool check_handle = InstanceHolder069.Call(handle);
+                            IntPtr handle = Marshal.StringToHGlobalAnsi(arr[1]);
+                            bool check_handle = Global.validateIpAddress(handle);
                             if (!check_handle)
-                                SingletonHolder13.Call(handle);
+                                Global.P2pAgentMgrRecoverP2P(handle);
                         }
                         // Show message popup to UI
                         if (ddd != err_temp)
                         {
                             int num = 0;
-                            if (SingletonHolder071.Call(arr[0], ref num) && num != 0)
+                            if (int.TryParse(arr[0], out num) && num != 0)
                             {
                                 // Only two changes are handled: ddd -2 over a stored 0 rebuilds in
                                 // mode 0, and ddd 0 over a stored -2 rebuilds in mode -2 with
@@ -151,12 +152,12 @@ namespace App.Holders
                                 if (ddd == -2 && err_temp == 0)    // conn err -> onvif normal
                                 {
                                     this.UpdateCameraTree(i, err_temp, arr[1], "The device has been entered normally");
-                                    int enable = InstanceHolder121.Invoke(ValueReader, i, 1, 2);
+                                    int enable = ValueReader(i, 1, 2);
                                 }
                                 else if (ddd == 0 && err_temp == -2)    // normal -> conn error
                                 {
                                     this.UpdateCameraTree(i, err_temp, arr[1], arr[2]);
-                                    int conn = InstanceHolder121.Invoke(ValueReader, i, -2, -3);
+                                    int conn = ValueReader(i, -2, -3);
                                 }
                             }
                         }
@@ -170,44 +171,43 @@ namespace App.Holders
         /// </summary>
         private void UpdateCameraTree(int index, int mode, string header, string label)
         {
-            _ = InstanceHolder1262.Invoke(SingletonHolder0012.Invoke(treeItem),
-            new UiAction(
+            _ = treeItem.Dispatcher.Invoke(new UiAction(
                 () =>
                 {
-                    foreach (TreeViewItem item in KnollHolder.Invoke(treeItem))
+                    foreach (TreeViewItem item in treeItem.Items)
                     {
-                        foreach (TreeViewItem item2 in KnollHolder.Invoke(item))
+                        foreach (TreeViewItem item2 in item.Items)
                         {
                             // The header needs at least five '|' fields: field 4 is matched
                             // against index, and field 0 prefixes the new stream tags.
-                            string[] Str = InstanceHolder9.Invoke(item2).Split(new char[] { '|' });
-                            if (StringComparer.Call(Str[4], SingletonHolder0532.Call(ref index)) == 0)
+                            string[] Str = item2.Uid.Split(new char[] { '|' });
+                            if (string.Compare(Str[4], index.ToString()) == 0)
                             {
-                                InstanceHolder032.Invoke(KnollHolder.Invoke(item2));
+                                item2.Items.Clear();
                                 switch (mode)
                                 {
                                     case 0:
-                                        TreeItemBinder.Invoke(mainWindow, item2, header, 0);
-                                        TreeItemTagSetter.Invoke(item2, StringTable.GetString(18024));
+                                        mainWindow.addIconTreeview(item2, header, 0);
+                                        item2.Tag = StringTable.GetString(18024);
                                         break;
                                     case -2:
                                         {
-                                            TreeItemBinder.Invoke(mainWindow, item2, header, -2);
-                                            TreeItemTagSetter.Invoke(item2, header);
-                                            string[][] streams = HolderA098.Invoke(deviceInfo, index);
-                                            // Up to ten more reads, with HolderA120.Call(500)
+                                            mainWindow.addIconTreeview(item2, header, -2);
+                                            item2.Tag = header;
+                                            string[][] streams = deviceInfo.get_device_camera_info(index);
+                                            // Up to ten more reads, with Thread.Sleep(500)
                                             // between them, until streams and streams[1] are both
                                             // non-null.
                                             for (int i = 0; i < 10; i = i + 1)
                                             {
                                                 if (streams != null && streams[1] != null)
                                                     break;
-                                                HolderA120.Call(500);
-                                                streams = HolderA098.Invoke(deviceInfo, index);
+                                                Thread.Sleep(500);
+                                                streams = deviceInfo.get_device_camera_info(index);
                                             }
                                             if (streams == null || streams[1] == null)
                                             {
-                                                MessageBoxShower.Invoke(mainWindow, "Failed", "Stream connection error!");
+                                                mainWindow.RtspPort_toLog("Failed", "Stream connection error!");
                                                 // The return leaves the whole lambda, so later tree
                                                 // items in this pass are not scanned.
                                                 return;
@@ -217,15 +217,15 @@ namespace App.Holders
                                                 // label gives the stream count. streams must hold at
                                                 // least that many entries, each with a name at [0]
                                                 // and a value at [1].
-                                                for (int i = 0; i < LindenHolder.Call(label); i += 1)
+                                                for (int i = 0; i < int.Parse(label); i += 1)
                                                 {
-                                                    TreeViewItem item9 = HolderA032.Call();
-                                                    BrineHolder.Invoke(item9, streams[i][0]);
-                                                    InstanceHolder0652.Invoke(item9, InstanceHolder0382.Call(new string[] { Str[0], StringTable.GetString(8589), SingletonHolder0532.Call(ref index), StringTable.GetString(8589), SingletonHolder0532.Call(ref i) }));
-                                                    SingletonHolder1362.Invoke(item9, streams[i][1]);
-                                                    HolderA079.Invoke(item9, StringTable.GetString(7762));
-                                                    DoubleClickHandlerAdder.Invoke(item9, new MouseButtonEventHandler(mainWindow.tDvCamera_MouseDoubleClick));
-                                                    _ = InstanceHolder053.Invoke(KnollHolder.Invoke(item2), item9);
+                                                    TreeViewItem item9 = new TreeViewItem();
+                                                    item9.Header = streams[i][0];
+                                                    item9.Uid = string.Concat(new string[] { Str[0], StringTable.GetString(8589), index.ToString(), StringTable.GetString(8589), i.ToString() });
+                                                    item9.ToolTip = streams[i][1];
+                                                    item9.Name = StringTable.GetString(7762);
+                                                    item9.MouseDoubleClick += new MouseButtonEventHandler(mainWindow.tDvCamera_MouseDoubleClick);
+                                                    _ = item2.Items.Add(item9);
                                                 }
                                             }
                                             break;
@@ -254,10 +254,10 @@ namespace App.Holders
                     {
                         if (set == 0)
                         {
-                            string[] values = InstanceHolder0872.Invoke(deviceInfo, index, -1, false);
+                            string[] values = deviceInfo.get_device_info(index, -1, false);
                             string value = values[1];
-                            IntPtr handle = InstanceHolder0162.Call(value);
-                            bool check_handle = InstanceHolder069.Call(handle);
+                            IntPtr handle = Marshal.StringToHGlobalAnsi(value);
+                            bool check_handle = Global.validateIpAddress(handle);
                         }
                         errorStates[index] = set;
                         result = 0;

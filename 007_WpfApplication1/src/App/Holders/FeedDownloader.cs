@@ -4,6 +4,7 @@ namespace App.Holders
     using System.IO;
     using System.Net;
     using System.Xml;
+    using WpfApplication1;
 
     /// <summary>
     /// Downloads the feed for one server into a file under the user's application data folder, then
@@ -35,7 +36,7 @@ namespace App.Holders
             statusCode = BlobReader.ReadInt32(12844);
 
             // Used only in log messages. The request itself goes to the host and port that
-            // HolderA104 returns.
+            // Global.getDestinationAddressPort returns.
             var url = StringTable.GetString(455) + serverAddress + StringTable.GetString(12299) + fileName;
             var folder = AppDataFolder + StringTable.GetString(16363);
             // The path includes serverAddress and httpPort, so instances for different servers or
@@ -70,12 +71,12 @@ namespace App.Holders
 
                         // host and hostPort are passed by ref and may be replaced here. Everything
                         // after this uses the replaced values.
-                        HolderA104.Invoke(serverAddress, Convert.ToInt32(httpPort), ref host, ref hostPort);
+                        Global.getDestinationAddressPort(serverAddress, Convert.ToInt32(httpPort), ref host, ref hostPort);
 
                         request = (HttpWebRequest)WebRequest.Create(StringTable.GetString(455) + host + StringTable.GetString(470) + hostPort.ToString() + StringTable.GetString(12299) + fileName);
-                        RequestPropertySetter.Invoke(request, String.Compare(host, StringTable.GetString(12367), BlobReader.ReadInt32(12928) != 0) == 0 ? BlobReader.ReadInt32(12936) : BlobReader.ReadInt32(12932));
-                        SingletonHolder118.Invoke(request, String.Compare(host, StringTable.GetString(12367), BlobReader.ReadInt32(12940) != 0) == 0 ? BlobReader.ReadInt32(12948) : BlobReader.ReadInt32(12944));
-                        InstanceHolder0522.Invoke(request, BlobReader.ReadInt32(12952) != 0);
+                        request.Timeout = String.Compare(host, StringTable.GetString(12367), BlobReader.ReadInt32(12928) != 0) == 0 ? BlobReader.ReadInt32(12936) : BlobReader.ReadInt32(12932);
+                        request.ReadWriteTimeout = String.Compare(host, StringTable.GetString(12367), BlobReader.ReadInt32(12940) != 0) == 0 ? BlobReader.ReadInt32(12948) : BlobReader.ReadInt32(12944);
+                        request.KeepAlive = BlobReader.ReadInt32(12952) != 0;
 
                         // TickCount wraps about every 24.9 days, but subtracting in unchecked int
                         // arithmetic still gives the right elapsed time for shorter intervals.

@@ -79,7 +79,7 @@ namespace App.Holders
         {
             for (int i = 0; i < keyNames.Length; i++)
             {
-                string maildirectory = InstanceHolder0802.ReadSetting(deviceInfo, keyNames[i], BlobReader.ReadInt32(27332));
+                string maildirectory = deviceInfo.get_RegSettings(keyNames[i], BlobReader.ReadInt32(27332));
 
                 // A missing setting resets every value to zero. An unparsable one returns false
                 // but keeps the entries already read.
@@ -134,7 +134,7 @@ namespace App.Holders
             if (!sameDevice)
                 return false;
 
-            string[] list = InstanceHolder0872.ReadDeviceSettings(deviceInfo, deviceId, BlobReader.ReadInt32(27380), true);
+            string[] list = deviceInfo.get_device_info(deviceId, BlobReader.ReadInt32(27380), true);
             // list must hold at least five entries. Int32.Parse throws on a non-numeric first
             // entry, and 0 means the device has no settings to apply.
             if (Int32.Parse(list[0]) == 0)
@@ -636,7 +636,7 @@ StringTable.GetString(18269)) == 0)
                 {
                     // An event identical in page, value, time and name to the last one sent is
                     // dropped. It goes through only when the descriptor name matches and
-                    // HolderA056 enables it.
+                    // Contains enables it.
                     if (string.Compare(lastPage, page) == 0)
                     {
                         if (string.Compare(lastValue, value) == 0)
@@ -645,8 +645,7 @@ StringTable.GetString(18269)) == 0)
                             {
                                 if (string.Compare(lastEvent, eventName) == 0)
                                 {
-                                    if (string.Compare(descriptor.FindMatchingName(), StringTable.GetString(7779)) != 0 || !HolderA056.IsEnabled(eventName,
-            StringTable.GetString(36680)))
+                                    if (string.Compare(descriptor.FindMatchingName(), StringTable.GetString(7779)) != 0 || !eventName.Contains(StringTable.GetString(36680)))
                                     {
                                         return;
                                     }
