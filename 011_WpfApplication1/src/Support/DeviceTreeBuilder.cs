@@ -47,7 +47,7 @@ namespace Support
 		{
 			// ApplyUpdate is not called directly but handed to a dispatcher obtained from
 			// tempDeviceItem.
-			DispatcherInvoker.InvokeOn(DispatcherProvider.InvokeOn(this.tempDeviceItem), new UpdateAction(this.ApplyUpdate), new object[0]);
+			this.tempDeviceItem.Dispatcher.Invoke(new UpdateAction(this.ApplyUpdate), new object[0]);
 		}
 		
 		/// <summary>
@@ -62,23 +62,23 @@ namespace Support
 				EmbeddedStrings.ReadString(55777),
 				this.deviceId,
 				EmbeddedStrings.ReadString(55852),
-				Holder053.Invoke()
+				DateTime.Now
 			};
-			Token81.InvokeOn(owner, command, ArgsPacker.Invoke(requestArgs));
+			owner.logInfo(command, string.Concat(requestArgs));
 
 			// A new request is built on every refresh, filled with the tree root and deviceId.
-			paraContainer request = SingletonHolder122.Invoke();
-			Token12.InvokeOn(request, this.mainWindow.tRoot);
-			SingletonHolder014.InvokeOn(request, EmbeddedStrings.ReadString(16416));
-			SingletonHolder1192.InvokeOn(request, this.deviceId);
+			paraContainer request = new paraContainer();
+			request.tRoot = this.mainWindow.tRoot;
+			request.headName = EmbeddedStrings.ReadString(16416);
+			request.dvid = this.deviceId;
 
-			string[] result = SingletonHolder0932.InvokeOn(this.mainWindow, null, EmbeddedData.ReadInt32(17360), request);
+			string[] result = this.mainWindow.tvOP_create(null, EmbeddedData.ReadInt32(17360), request);
 			// Only one element of the reply is read; a shorter reply array throws here.
-			if (StringComparer.Invoke(result[EmbeddedData.ReadInt32(17364)], EmbeddedStrings.ReadString(200)) == EmbeddedData.ReadInt32(17368))
+			if (string.Compare(result[EmbeddedData.ReadInt32(17364)], EmbeddedStrings.ReadString(200)) == EmbeddedData.ReadInt32(17368))
 			{
 				// This extra message goes out only when the comparison matches; the closing
 				// notification is sent either way.
-				Token81.InvokeOn(this.mainWindow, EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(55869));
+				this.mainWindow.logInfo(EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(55869));
 			}
 
 			MainWindow target = this.mainWindow;
@@ -88,9 +88,9 @@ namespace Support
 				EmbeddedStrings.ReadString(55932),
 				this.deviceId,
 				EmbeddedStrings.ReadString(55852),
-				Holder053.Invoke()
+				DateTime.Now
 			};
-			Token81.InvokeOn(target, reloadCommand, ArgsPacker.Invoke(reloadArgs));
+			target.logInfo(reloadCommand, string.Concat(reloadArgs));
 		}
 	}
 }

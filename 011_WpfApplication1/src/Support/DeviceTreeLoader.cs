@@ -25,7 +25,7 @@ namespace Support
             this.rootItem = rootItem;
             // One known-state slot per device counted at construction; later growth is handled in
             // RunRefreshLoop.
-            int count = SingletonHolder0532.Invoke(this.deviceInfo);
+            int count = this.deviceInfo.getDeviceCountInReg();
             knownStates = new int[count];
             for (int i = EmbeddedData.ReadInt32(244); i < count; i += EmbeddedData.ReadInt32(252))
             {
@@ -41,7 +41,7 @@ namespace Support
             {
                 // interval is in milliseconds; the default 10000 polls every 10 s.
                 Thread.Sleep(interval);
-                int count = SingletonHolder0532.Invoke(deviceInfo);
+                int count = deviceInfo.getDeviceCountInReg();
                 // Only growth is handled. If the count drops, the arrays keep their length and the
                 // loop below reads only the first count entries.
                 if (count > knownStates.Length)
@@ -80,14 +80,14 @@ namespace Support
 
                 for (int index = EmbeddedData.ReadInt32(60); index < count; index += EmbeddedData.ReadInt32(96))
                 {
-                    int state = DeviceStateReader.Invoke(deviceInfo, index, EmbeddedData.ReadInt32(64), EmbeddedData.ReadInt32(68));
+                    int state = deviceInfo.deviceStatOp(index, EmbeddedData.ReadInt32(64), EmbeddedData.ReadInt32(68));
                     if (state == EmbeddedData.ReadInt32(72))
                     {
-                        Token81.Invoke(mainWindow, EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(41));
+                        mainWindow.logInfo(EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(41));
                     }
                     else
                     {
-                        string[] fields = Holder112.Invoke(deviceInfo, index, EmbeddedData.ReadInt32(76), EmbeddedData.ReadInt32(80) != 0);
+                        string[] fields = deviceInfo.get_device_info(index, EmbeddedData.ReadInt32(76), EmbeddedData.ReadInt32(80) != 0);
                         // When this field doesn't match, the name is passed as null, which
                         // string.Compare treats as different from any stored non-null name.
                         if (string.Compare(fields[EmbeddedData.ReadInt32(84)], EmbeddedStrings.ReadString(106)) == 0)
@@ -99,7 +99,7 @@ namespace Support
                         }
                         else
                         {
-                            Token81.Invoke(mainWindow, EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(109));
+                            mainWindow.logInfo(EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(109));
                             UpdateDeviceState(index, state, null);
                         }
                     }
@@ -145,7 +145,7 @@ namespace Support
             {
                 if (state == EmbeddedData.ReadInt32(116))
                 {
-                    Holder051.Invoke(mainWindow, deviceIndex, EmbeddedData.ReadInt32(120));
+                    mainWindow.setDeviceStat(deviceIndex, EmbeddedData.ReadInt32(120));
                     ApplyStatus(EmbeddedData.ReadInt32(124), deviceIndex);
                     return;
                 }
@@ -153,13 +153,13 @@ namespace Support
                 // other change of state produces no tree update.
                 if (state == 0 && knownState == EmbeddedData.ReadInt32(128))
                 {
-                    Holder051.Invoke(mainWindow, deviceIndex, EmbeddedData.ReadInt32(132));
+                    mainWindow.setDeviceStat(deviceIndex, EmbeddedData.ReadInt32(132));
                     ApplyStatus(EmbeddedData.ReadInt32(136), deviceIndex);
                     return;
                 }
                 if (state == EmbeddedData.ReadInt32(140) && knownState == 0)
                 {
-                    Holder051.Invoke(mainWindow, deviceIndex, EmbeddedData.ReadInt32(144));
+                    mainWindow.setDeviceStat(deviceIndex, EmbeddedData.ReadInt32(144));
                     ApplyStatus(EmbeddedData.ReadInt32(148), deviceIndex);
                 }
             }
@@ -182,7 +182,7 @@ namespace Support
 
         private void RebuildDeviceSubtree(int deviceIndex)
         {
-            string[] fields = Holder112.Invoke(deviceInfo, deviceIndex, EmbeddedData.ReadInt32(156), EmbeddedData.ReadInt32(160) != 0);
+            string[] fields = deviceInfo.get_device_info(deviceIndex, EmbeddedData.ReadInt32(156), EmbeddedData.ReadInt32(160) != 0);
             // Convert.ToInt32 gives 0 for null. A non-numeric value throws FormatException here,
             // outside the try below, and ends the refresh loop.
             if (Convert.ToInt32(fields[EmbeddedData.ReadInt32(164)]) == 0)
@@ -209,7 +209,7 @@ namespace Support
             string text = null;
             foreach (object child in panel.Children)
             {
-                if (SingletonHolder0822.Invoke(Token09.Invoke(child), EmbeddedStrings.ReadString(166)) > EmbeddedData.ReadInt32(176))
+                if (child.ToString().IndexOf(EmbeddedStrings.ReadString(166)) > EmbeddedData.ReadInt32(176))
                 {
                     text = ((TextBlock)child).Text;
                 }
@@ -238,20 +238,20 @@ namespace Support
             // selection.
             rootItem.Items.Clear();
             mainWindow.lastSelectedItemUid = selectedUid;
-            string[][][] groups = Token36.Invoke(deviceInfo);
+            string[][][] groups = deviceInfo.get_device_type_list();
             for (int group = EmbeddedData.ReadInt32(188); group < groups.Length; group += EmbeddedData.ReadInt32(240))
             {
                 TreeViewItem groupItem = new TreeViewItem();
-                Token01.Invoke(mainWindow, groupItem, groups[group][EmbeddedData.ReadInt32(192)][EmbeddedData.ReadInt32(196)], EmbeddedData.ReadInt32(200));
+                mainWindow.addIconTreeview(groupItem, groups[group][EmbeddedData.ReadInt32(192)][EmbeddedData.ReadInt32(196)], EmbeddedData.ReadInt32(200));
                 // A group's Uid is its index in the groups array, the same index handed to each
                 // builder.
                 groupItem.Uid = group.ToString();
-                Holder054.Invoke(groupItem, groups[group][EmbeddedData.ReadInt32(204)][EmbeddedData.ReadInt32(208)]);
+                groupItem.ToolTip = groups[group][EmbeddedData.ReadInt32(204)][EmbeddedData.ReadInt32(208)];
                 Device_info[] devices = new Device_info[groups[group][EmbeddedData.ReadInt32(212)].Length];
                 for (int device = EmbeddedData.ReadInt32(216); device < groups[group][EmbeddedData.ReadInt32(232)].Length; device += EmbeddedData.ReadInt32(228))
                 {
-                    devices[device] = DeviceInfoFactory.Invoke(EmbeddedData.ReadInt32(220));
-                    Holder011.Invoke(devices[device]);
+                    devices[device] = new Device_info(EmbeddedData.ReadInt32(220));
+                    devices[device].load();
                     DeviceTreeBuilder builder = new DeviceTreeBuilder(groupItem, devices[device], Convert.ToInt32(groups[group][EmbeddedData.ReadInt32(224)][device]), group, mainWindow, new TreeViewItem());
                     // Each device is filled in on its own thread, and none is joined. This method
                     // returns before the device items exist, and their completion order is not
@@ -266,7 +266,7 @@ namespace Support
 
         private void ApplyIpAndRebuild(int deviceIndex)
         {
-            SingletonHolder042.Invoke(mainWindow, deviceIndex);
+            mainWindow.chk_using_device(deviceIndex);
             RebuildTree();
         }
 
@@ -279,7 +279,7 @@ namespace Support
             {
                 foreach (TreeViewItem deviceItem in groupItem.Items)
                 {
-                    string[] fields = Holder112.Invoke(deviceInfo, deviceIndex, EmbeddedData.ReadInt32(17680), EmbeddedData.ReadInt32(17684) != 0);
+                    string[] fields = deviceInfo.get_device_info(deviceIndex, EmbeddedData.ReadInt32(17680), EmbeddedData.ReadInt32(17684) != 0);
                     string uid = deviceItem.Uid;
                     // The split must stay in step with how device Uids are composed in
                     // BuildChildItems and by the builders.
@@ -313,8 +313,8 @@ namespace Support
                             // Removing a handler that isn't attached does nothing, so repeated
                             // offline updates leave none behind.
                             deviceItem.MouseDoubleClick -= new MouseButtonEventHandler(mainWindow.tDvt_MouseDoubleClick);
-                            Holder054.Invoke(deviceItem, EmbeddedStrings.ReadString(16429));
-                            Token01.Invoke(mainWindow, deviceItem, fields[EmbeddedData.ReadInt32(17716)], EmbeddedData.ReadInt32(17720));
+                            deviceItem.ToolTip = EmbeddedStrings.ReadString(16429);
+                            mainWindow.addIconTreeview(deviceItem, fields[EmbeddedData.ReadInt32(17716)], EmbeddedData.ReadInt32(17720));
                             deviceItem.Items.Clear();
                         }
                         catch (Exception)
@@ -325,10 +325,10 @@ namespace Support
                     if (status == EmbeddedData.ReadInt32(17724))
                     {
                         deviceItem.MouseDoubleClick += new MouseButtonEventHandler(mainWindow.tDvt_MouseDoubleClick);
-                        Holder054.Invoke(deviceItem, fields[EmbeddedData.ReadInt32(17728)]);
-                        Token01.Invoke(mainWindow, deviceItem, fields[EmbeddedData.ReadInt32(17732)], EmbeddedData.ReadInt32(17736));
+                        deviceItem.ToolTip = fields[EmbeddedData.ReadInt32(17728)];
+                        mainWindow.addIconTreeview(deviceItem, fields[EmbeddedData.ReadInt32(17732)], EmbeddedData.ReadInt32(17736));
                         deviceItem.Items.Clear();
-                        string[][] rows = RowGroupReader.Invoke(deviceInfo, deviceIndex);
+                        string[][] rows = deviceInfo.get_device_camera_info(deviceIndex);
                         // Only one entry of rows is checked for null. An exception in the loop
                         // below ends this update and is absorbed by ApplyStatus.
                         if (rows[EmbeddedData.ReadInt32(17740)] != null)
@@ -337,10 +337,10 @@ namespace Support
                             while (row < Convert.ToInt32(fields[EmbeddedData.ReadInt32(17760)]))
                             {
                                 TreeViewItem child = new TreeViewItem();
-                                Holder026.Invoke(child, rows[row][EmbeddedData.ReadInt32(17748)]);
+                                child.Header = rows[row][EmbeddedData.ReadInt32(17748)];
                                 child.Uid = EmbeddedStrings.ReadString(3020) + deviceIndex.ToString() + EmbeddedStrings.ReadString(1940) + row.ToString();
-                                Token70.Invoke(child, rows[row][EmbeddedData.ReadInt32(17752)]);
-                                SingletonHolder008.Invoke(child, EmbeddedStrings.ReadString(16411));
+                                child.Tag = rows[row][EmbeddedData.ReadInt32(17752)];
+                                child.Name = EmbeddedStrings.ReadString(16411);
                                 child.MouseDoubleClick += new MouseButtonEventHandler(mainWindow.tDvCamera_MouseDoubleClick);
                                 deviceItem.Items.Add(child);
                                 row += EmbeddedData.ReadInt32(17756);
@@ -349,7 +349,7 @@ namespace Support
                     }
                     else
                     {
-                        Token81.Invoke(mainWindow, EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(56646));
+                        mainWindow.logInfo(EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(56646));
                     }
                 }
             }
@@ -391,26 +391,26 @@ namespace Support
                 matchedItem = new TreeViewItem();
                 int position = root.Items.Count;
                 matchedItem.Uid = position.ToString();
-                Token01.Invoke(mainWindow, matchedItem, targetName, EmbeddedData.ReadInt32(17768));
-                Holder054.Invoke(matchedItem, targetName);
+                mainWindow.addIconTreeview(matchedItem, targetName, EmbeddedData.ReadInt32(17768));
+                matchedItem.ToolTip = targetName;
                 root.Items.Add(matchedItem);
             }
             TreeViewItem deviceItem = new TreeViewItem();
-            Holder051.Invoke(mainWindow, deviceIndex, EmbeddedData.ReadInt32(17776));
-            Token01.Invoke(mainWindow, deviceItem, fields[EmbeddedData.ReadInt32(17780)], EmbeddedData.ReadInt32(17784));
+            mainWindow.setDeviceStat(deviceIndex, EmbeddedData.ReadInt32(17776));
+            mainWindow.addIconTreeview(deviceItem, fields[EmbeddedData.ReadInt32(17780)], EmbeddedData.ReadInt32(17784));
             deviceItem.Uid = matchedItem.Uid + EmbeddedStrings.ReadString(1940) + deviceIndex.ToString();
-            Token70.Invoke(deviceItem, fields[EmbeddedData.ReadInt32(17788)]);
-            SingletonHolder008.Invoke(deviceItem, EmbeddedStrings.ReadString(16411));
-            Holder054.Invoke(deviceItem, fields[EmbeddedData.ReadInt32(17792)]);
+            deviceItem.Tag = fields[EmbeddedData.ReadInt32(17788)];
+            deviceItem.Name = EmbeddedStrings.ReadString(16411);
+            deviceItem.ToolTip = fields[EmbeddedData.ReadInt32(17792)];
             deviceItem.MouseDoubleClick += new MouseButtonEventHandler(mainWindow.tDvt_MouseDoubleClick);
-            string[][] rows = RowGroupReader.Invoke(deviceInfo, deviceIndex);
+            string[][] rows = deviceInfo.get_device_camera_info(deviceIndex);
             int row = EmbeddedData.ReadInt32(17796);
             // The channel count comes from fields, not rows.Length, so rows must hold at least
             // that many entries or indexing throws.
             while (row < Convert.ToInt32(fields[EmbeddedData.ReadInt32(17836)]))
             {
                 TreeViewItem child = new TreeViewItem();
-                Holder026.Invoke(child, rows[row][EmbeddedData.ReadInt32(17800)]);
+                child.Header = rows[row][EmbeddedData.ReadInt32(17800)];
                 string[] uidParts = new string[EmbeddedData.ReadInt32(17804)];
                 uidParts[EmbeddedData.ReadInt32(17808)] = matchedItem.Uid;
                 uidParts[EmbeddedData.ReadInt32(17812)] = EmbeddedStrings.ReadString(1940);
@@ -418,15 +418,15 @@ namespace Support
                 uidParts[EmbeddedData.ReadInt32(17820)] = EmbeddedStrings.ReadString(1940);
                 uidParts[EmbeddedData.ReadInt32(17824)] = row.ToString();
                 child.Uid = string.Concat(uidParts);
-                Token70.Invoke(child, rows[row][EmbeddedData.ReadInt32(17828)]);
-                SingletonHolder008.Invoke(child, EmbeddedStrings.ReadString(16411));
+                child.Tag = rows[row][EmbeddedData.ReadInt32(17828)];
+                child.Name = EmbeddedStrings.ReadString(16411);
                 child.MouseDoubleClick += new MouseButtonEventHandler(mainWindow.tDvCamera_MouseDoubleClick);
                 deviceItem.Items.Add(child);
                 row += EmbeddedData.ReadInt32(17832);
             }
             matchedItem.Items.Add(deviceItem);
             root.Items.SortDescriptions.Add(new SortDescription(EmbeddedStrings.ReadString(185), (ListSortDirection)EmbeddedData.ReadInt32(17840)));
-            SingletonHolder103.Invoke(matchedItem, EmbeddedData.ReadInt32(17844) != 0);
+            matchedItem.IsExpanded = EmbeddedData.ReadInt32(17844) != 0;
         }
     }
 }

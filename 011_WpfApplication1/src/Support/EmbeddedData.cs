@@ -2,6 +2,8 @@ namespace Support
 {
     using System;
     using System.IO;
+    using System.Reflection;
+    using System.Text;
 
     /// <summary>
     /// The static constructor reads the whole resource once, before first use, and every Read
@@ -19,9 +21,9 @@ namespace Support
                 // The resource name is kept as Base64 text and decoded into a string before the
                 // stream is opened.
                 string resourceName = "Q01TUGxheSU=";
-                byte[] nameBytes = Base64Bytes.Call(resourceName);
-                resourceName = SingletonHolder031.Invoke(SingletonHolder0892.Call(), nameBytes, 0, nameBytes.Length);
-                Stream resourceStream = ResourceStreamOpener.Invoke(AssemblyProvider.Call(), resourceName);
+                byte[] nameBytes = Convert.FromBase64String(resourceName);
+                resourceName = Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
+                Stream resourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
                 payload = ByteArrayReader.ReadStreamBytes(97L, resourceStream);
             }
         }
@@ -32,22 +34,22 @@ namespace Support
 
         internal static int ReadInt32(int offset)
         {
-            return Holder060.Call(payload, offset);
+            return BitConverter.ToInt32(payload, offset);
         }
 
         internal static long ReadInt64(int offset)
         {
-            return Int64Reader.Call(payload, offset);
+            return BitConverter.ToInt64(payload, offset);
         }
 
         internal static float ReadSingle(int offset)
         {
-            return SingleReader.Call(payload, offset);
+            return BitConverter.ToSingle(payload, offset);
         }
 
         internal static double ReadDouble(int offset)
         {
-            return Token67.Call(payload, offset);
+            return BitConverter.ToDouble(payload, offset);
         }
 
         /// <summary>
@@ -86,7 +88,7 @@ namespace Support
                 return;
             }
 
-            SingletonHolder0382.Call(payload, offset, target, 0, length);
+            Array.Copy(payload, offset, target, 0, length);
         }
     }
 }

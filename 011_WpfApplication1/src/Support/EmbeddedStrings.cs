@@ -1,6 +1,9 @@
 namespace Support
 {
     using System.IO;
+    using System;
+    using System.Reflection;
+    using System.Text;
 
     /// <summary>
     /// Uses the same loading scheme as EmbeddedData, but reads a separate resource.
@@ -14,9 +17,9 @@ namespace Support
             if (payload == null)
             {
                 string resourceName = "Q01TUGxheSQ=";
-                byte[] nameBytes = Base64Bytes.Call(resourceName);
-                resourceName = SingletonHolder031.Invoke(SingletonHolder0892.Call(), nameBytes, 0, nameBytes.Length);
-                Stream resourceStream = ResourceStreamOpener.Invoke(AssemblyProvider.Call(), resourceName);
+                byte[] nameBytes = Convert.FromBase64String(resourceName);
+                resourceName = Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
+                Stream resourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
                 payload = ByteArrayReader.ReadStreamBytes(97L, resourceStream);
             }
         }
@@ -59,8 +62,8 @@ namespace Support
                 return string.Empty;
             }
 
-            string text = SingletonHolder031.Invoke(SingletonHolder1242.Call(), payload, offset, length);
-            return SingletonHolder0562.Call(text);
+            string text = Encoding.UTF8.GetString(payload, offset, length);
+            return string.Intern(text);
         }
     }
 }

@@ -27,18 +27,17 @@ namespace Support
 
         public void WriteValue(string section, string key, string value)
         {
-            // The value passes through StringEncoder before it is written, so the file holds the
-            // encoded form.
-            long result = WritePrivateProfileString(section, key, StringEncoder.Call(value), filePath);
+            // The value is written to the file as given.
+            long result = WritePrivateProfileString(section, key, value.ToString(), filePath);
         }
 
         public string ReadValue(string section, string key)
         {
-            StringBuilder builder = SingletonHolder0412.Invoke(EmbeddedData.ReadInt32(0xC68));
+            StringBuilder builder = new StringBuilder(EmbeddedData.ReadInt32(0xC68));
             // A missing key yields the "" default. The size passed must not exceed the builder's
             // capacity, and longer values are cut to fit.
             int length = GetPrivateProfileString(section, key, "", builder, EmbeddedData.ReadInt32(0xC6C), filePath);
-            return Token09.Call(builder);
+            return builder.ToString();
         }
 
         public string FilePath

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Text;
 
 namespace Support {
     /// <summary>
@@ -16,13 +17,13 @@ namespace Support {
             return Unscramble(text);
         }
         private string Scramble(string plainText) {
-            byte[] plainBytes = Holder033.c84388c5b6a6fa17a9a37c6153b8efcc9(Holder146.c4b4115dd4790e53f534b5dc9b0835ef0(), plainText);
-            string base64 = SingletonHolder099.c4b4115dd4790e53f534b5dc9b0835ef0(plainBytes);
-            byte[] base64Bytes = Holder033.c84388c5b6a6fa17a9a37c6153b8efcc9(Holder146.c4b4115dd4790e53f534b5dc9b0835ef0(), base64);
+            byte[] plainBytes = Encoding.UTF8.GetBytes(plainText);
+            string base64 = Convert.ToBase64String(plainBytes);
+            byte[] base64Bytes = Encoding.UTF8.GetBytes(base64);
             int index = EmbeddedData.ReadInt32(16908);
             int probe = EmbeddedData.ReadInt32(16912);
             int found = EmbeddedData.ReadInt32(16916);
-            int slotCount = SingletonHolder015.c84388c5b6a6fa17a9a37c6153b8efcc9(base64);
+            int slotCount = base64.Length;
             // The slot count comes from the Base64 length by integer division, an added constant
             // and a multiplier. The output length therefore grows in steps rather than with each
             // character.
@@ -30,7 +31,7 @@ namespace Support {
             int[] used = new int[slotCount];
             byte[] buffer = new byte[slotCount * EmbeddedData.ReadInt32(16932)];
             int slot = EmbeddedData.ReadInt32(16936);
-            Random random = SingletonHolder038.c4b4115dd4790e53f534b5dc9b0835ef0();
+            Random random = new Random();
             index = EmbeddedData.ReadInt32(16940);
             for (; index < slotCount; index += EmbeddedData.ReadInt32(16948)) {
                 used[index] = EmbeddedData.ReadInt32(16944);
@@ -39,14 +40,14 @@ namespace Support {
             // The buffer is filled with random bytes first, so companion bytes and unused slots
             // look like the data bytes.
             for (; index < slotCount * EmbeddedData.ReadInt32(16968); index += EmbeddedData.ReadInt32(16964)) {
-                buffer[index] = Holder019.c4b4115dd4790e53f534b5dc9b0835ef0(RandomInt.c84388c5b6a6fa17a9a37c6153b8efcc9(random, EmbeddedData.ReadInt32(16956), EmbeddedData.ReadInt32(16960)));
+                buffer[index] = Convert.ToByte(random.Next(EmbeddedData.ReadInt32(16956), EmbeddedData.ReadInt32(16960)));
             }
             index = EmbeddedData.ReadInt32(16972);
             for (; index < slotCount; index += EmbeddedData.ReadInt32(17156)) {
                 // If a random slot is taken, probing runs forward to the end and then from the
                 // start. Each pass marks one slot and there are slotCount passes, so every slot is
                 // used exactly once.
-                slot = RandomInt.c84388c5b6a6fa17a9a37c6153b8efcc9(random, EmbeddedData.ReadInt32(16976), slotCount - EmbeddedData.ReadInt32(16980));
+                slot = random.Next(EmbeddedData.ReadInt32(16976), slotCount - EmbeddedData.ReadInt32(16980));
                 if (used[slot] != 0) {
                     found = EmbeddedData.ReadInt32(16984);
                     probe = slot;
@@ -73,9 +74,9 @@ namespace Support {
                     // The position is split into a quotient and a remainder, each added into bits
                     // cleared by the mask before it. The quotient must fit the bits left clear, or
                     // Unscramble reads a wrong target.
-                    buffer[slot * EmbeddedData.ReadInt32(17028) + EmbeddedData.ReadInt32(17032)] += Holder019.c4b4115dd4790e53f534b5dc9b0835ef0(index / EmbeddedData.ReadInt32(17036));
+                    buffer[slot * EmbeddedData.ReadInt32(17028) + EmbeddedData.ReadInt32(17032)] += Convert.ToByte(index / EmbeddedData.ReadInt32(17036));
                     buffer[slot * EmbeddedData.ReadInt32(17040) + EmbeddedData.ReadInt32(17044)] &= (byte)EmbeddedData.ReadInt32(17048);
-                    buffer[slot * EmbeddedData.ReadInt32(17052) + EmbeddedData.ReadInt32(17056)] += Holder019.c4b4115dd4790e53f534b5dc9b0835ef0(index % EmbeddedData.ReadInt32(17060));
+                    buffer[slot * EmbeddedData.ReadInt32(17052) + EmbeddedData.ReadInt32(17056)] += Convert.ToByte(index % EmbeddedData.ReadInt32(17060));
                     // Which marker bit is set depends on the data byte's remainder. Unscramble
                     // tests the same remainder to pick the bit that shows a slot is real.
                     if (base64Bytes[index] % EmbeddedData.ReadInt32(17072) == 0) {
@@ -91,7 +92,7 @@ namespace Support {
                     buffer[slot * EmbeddedData.ReadInt32(17144) + EmbeddedData.ReadInt32(17148)] -= (byte)EmbeddedData.ReadInt32(17152);
                 }
             }
-            string result = SingletonHolder0312.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder137.c4b4115dd4790e53f534b5dc9b0835ef0(buffer), EmbeddedStrings.ReadString(4165), "");
+            string result = BitConverter.ToString(buffer).Replace(EmbeddedStrings.ReadString(4165), "");
             return result;
         }
         private string Unscramble(string encoded) {
@@ -100,7 +101,7 @@ namespace Support {
             int target = EmbeddedData.ReadInt32(17164);
             // Input too short for one slot gives zero and returns null, the same as a Base64
             // failure.
-            int count = SingletonHolder015.c84388c5b6a6fa17a9a37c6153b8efcc9(encoded) / EmbeddedData.ReadInt32(17168);
+            int count = encoded.Length / EmbeddedData.ReadInt32(17168);
             if (count == 0) {
                 return null;
             }
@@ -112,9 +113,9 @@ namespace Support {
             }
             index = EmbeddedData.ReadInt32(17188);
             for (; index < count * EmbeddedData.ReadInt32(17208); index += EmbeddedData.ReadInt32(17204)) {
-                hexPair = Holder032.c84388c5b6a6fa17a9a37c6153b8efcc9(encoded, index * EmbeddedData.ReadInt32(17192), EmbeddedData.ReadInt32(17196));
+                hexPair = encoded.Substring(index * EmbeddedData.ReadInt32(17192), EmbeddedData.ReadInt32(17196));
                 // A non-hex pair throws here, since only the Base64 step below is inside the try.
-                pairs[index] = Holder019.c4b4115dd4790e53f534b5dc9b0835ef0(SingletonHolder0762.c4b4115dd4790e53f534b5dc9b0835ef0(hexPair, (NumberStyles)EmbeddedData.ReadInt32(17200)));
+                pairs[index] = Convert.ToByte(int.Parse(hexPair, (NumberStyles)EmbeddedData.ReadInt32(17200)));
             }
             index = EmbeddedData.ReadInt32(17212);
             for (; index < count; index += EmbeddedData.ReadInt32(17316)) {
@@ -132,16 +133,16 @@ namespace Support {
                     plainBytes[target] = pairs[index * EmbeddedData.ReadInt32(17312)];
                 }
             }
-            string decoded = Holder104.c84388c5b6a6fa17a9a37c6153b8efcc9(Holder146.c4b4115dd4790e53f534b5dc9b0835ef0(), plainBytes);
+            string decoded = Encoding.UTF8.GetString(plainBytes);
             char[] trimChars = new char[EmbeddedData.ReadInt32(17320)];
-            string base64 = SingletonHolder0792.c84388c5b6a6fa17a9a37c6153b8efcc9(decoded, trimChars);
+            string base64 = decoded.Trim(trimChars);
             string result = "";
             try {
                 // Callers must treat null as failure, since both this failure and short input
                 // return null.
-                result = Holder104.c84388c5b6a6fa17a9a37c6153b8efcc9(Holder146.c4b4115dd4790e53f534b5dc9b0835ef0(), Base64Bytes.c4b4115dd4790e53f534b5dc9b0835ef0(base64));
+                result = Encoding.UTF8.GetString(Convert.FromBase64String(base64));
             } catch (Exception ex) {
-                LogError(EmbeddedStrings.ReadString(30), StringFormatter.c4b4115dd4790e53f534b5dc9b0835ef0(EmbeddedStrings.ReadString(17934), SingletonHolder051.c84388c5b6a6fa17a9a37c6153b8efcc9(ex)));
+                LogError(EmbeddedStrings.ReadString(30), string.Concat(EmbeddedStrings.ReadString(17934), ex.ToString()));
                 return null;
             }
             return result;

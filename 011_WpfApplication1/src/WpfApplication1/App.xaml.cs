@@ -25,19 +25,19 @@ namespace WpfApplication1
                 // index and its threshold together.
                 if (e.Args.Count() >= EmbeddedData.ReadInt32(16860))
                 {
-                    SingletonHolder130.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder124.c4b4115dd4790e53f534b5dc9b0835ef0(this), EmbeddedStrings.ReadString(11138), e.Args[EmbeddedData.ReadInt32(16864)]);
-                    SingletonHolder130.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder124.c4b4115dd4790e53f534b5dc9b0835ef0(this), EmbeddedStrings.ReadString(11171), e.Args[EmbeddedData.ReadInt32(16868)]);
+                    this.Properties[EmbeddedStrings.ReadString(11138)] = e.Args[EmbeddedData.ReadInt32(16864)];
+                    this.Properties[EmbeddedStrings.ReadString(11171)] = e.Args[EmbeddedData.ReadInt32(16868)];
                     // With too few arguments, the third label gets a stored number instead of an
                     // argument, and the optional entries are skipped.
                     if (e.Args.Count() < EmbeddedData.ReadInt32(16872))
                     {
-                        SingletonHolder130.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder124.c4b4115dd4790e53f534b5dc9b0835ef0(this), EmbeddedStrings.ReadString(11192), EmbeddedData.ReadInt32(16876));
+                        this.Properties[EmbeddedStrings.ReadString(11192)] = EmbeddedData.ReadInt32(16876);
                         return;
                     }
                     if (e.Args.Count() >= EmbeddedData.ReadInt32(16880))
-                        SingletonHolder130.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder124.c4b4115dd4790e53f534b5dc9b0835ef0(this), EmbeddedStrings.ReadString(11192), e.Args[EmbeddedData.ReadInt32(16884)]);
+                        this.Properties[EmbeddedStrings.ReadString(11192)] = e.Args[EmbeddedData.ReadInt32(16884)];
                     if (e.Args.Count() >= EmbeddedData.ReadInt32(16888))
-                        SingletonHolder130.c84388c5b6a6fa17a9a37c6153b8efcc9(SingletonHolder124.c4b4115dd4790e53f534b5dc9b0835ef0(this), EmbeddedStrings.ReadString(10105), e.Args[EmbeddedData.ReadInt32(16892)]);
+                        this.Properties[EmbeddedStrings.ReadString(10105)] = e.Args[EmbeddedData.ReadInt32(16892)];
                 }
             }
         }

@@ -4,6 +4,7 @@ using Microsoft.Win32;
 using System.Net.NetworkInformation;
 
 using Support;
+using Resources = WpfApplication1.Properties.Resources;
 
 namespace WpfApplication1
 {
@@ -195,7 +196,7 @@ namespace WpfApplication1
                     // load still continues.
                     if (info[EmbeddedData.ReadInt32(900)] == null)
                     {
-                        MessageBox.Show(MessagePrefix.Get() + EmbeddedStrings.ReadString(827) + ProcessValue(index - EmbeddedData.ReadInt32(904), EmbeddedData.ReadInt32(908), "", EmbeddedData.ReadInt32(912)) + EmbeddedStrings.ReadString(832));
+                        MessageBox.Show(Resources.decodeErrorPrefix + EmbeddedStrings.ReadString(827) + ProcessValue(index - EmbeddedData.ReadInt32(904), EmbeddedData.ReadInt32(908), "", EmbeddedData.ReadInt32(912)) + EmbeddedStrings.ReadString(832));
                         ForwardNotification(EmbeddedStrings.ReadString(30), EmbeddedStrings.ReadString(835) + ProcessValue(index - EmbeddedData.ReadInt32(916), EmbeddedData.ReadInt32(920), "", EmbeddedData.ReadInt32(924)) + EmbeddedStrings.ReadString(832));
                     }
                     info[EmbeddedData.ReadInt32(928)] = mykey.GetValue(EmbeddedStrings.ReadString(784)).ToString();

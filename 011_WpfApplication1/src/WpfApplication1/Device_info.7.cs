@@ -26,7 +26,7 @@ namespace WpfApplication1
             {
                 subKeyPath = EmbeddedStrings.ReadString(0x775);
             }
-            RegistryKey key = Holder035.Call(baseKey, StringFormatter.Invoke(subKeyPath, SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(0x132), (object)deviceIndex)));
+            RegistryKey key = baseKey.OpenSubKey(string.Concat(subKeyPath, string.Format(EmbeddedStrings.ReadString(0x132), (object)deviceIndex)));
             // A missing key gives a new array rather than null, so callers never have to
             // null-check the result.
             if (key == null)
@@ -37,7 +37,7 @@ namespace WpfApplication1
             {
                 // The same empty-value test as in deviceStatOp and getDvUidByDid, so all three
                 // treat that device the same way.
-                if (StringEquality.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x221))), ""))
+                if (key.GetValue(EmbeddedStrings.ReadString(0x221)).ToString() == "")
                 {
                     int[] emptySlots = new int[EmbeddedData.ReadInt32(0xB4C)];
                     emptySlots[EmbeddedData.ReadInt32(0xB50)] = EmbeddedData.ReadInt32(0xB54);
@@ -48,7 +48,7 @@ namespace WpfApplication1
                 slots[EmbeddedData.ReadInt32(0xB64)] = EmbeddedData.ReadInt32(0xB68);
                 return slots;
             }
-            if (StringEquality.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x789))), ""))
+            if (key.GetValue(EmbeddedStrings.ReadString(0x789)).ToString() == "")
             {
                 int[] emptyGroupSlots = new int[EmbeddedData.ReadInt32(0xB6C)];
                 emptyGroupSlots[EmbeddedData.ReadInt32(0xB70)] = EmbeddedData.ReadInt32(0xB74);
@@ -65,7 +65,7 @@ namespace WpfApplication1
         /// </summary>
         public bool set_DvSettings(int dvID, string regKey, string value, bool encrypt = false)
         {
-            RegistryKey key = Holder098.Call(baseKey, StringFormatter.Invoke(EmbeddedStrings.ReadString(0x218), SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(0x132), (object)(dvID + EmbeddedData.ReadInt32(0xB8C)))), EmbeddedData.ReadInt32(0xB90) != 0);
+            RegistryKey key = baseKey.OpenSubKey(string.Concat(EmbeddedStrings.ReadString(0x218), string.Format(EmbeddedStrings.ReadString(0x132), (object)(dvID + EmbeddedData.ReadInt32(0xB8C)))), EmbeddedData.ReadInt32(0xB90) != 0);
             if (key == null)
             {
                 // A missing key and a failed write each return their own stored flag instead of
@@ -78,7 +78,7 @@ namespace WpfApplication1
             }
             try
             {
-                RegistryWriter.Call(key, regKey, value, (RegistryValueKind)EmbeddedData.ReadInt32(0xB98));
+                key.SetValue(regKey, value, (RegistryValueKind)EmbeddedData.ReadInt32(0xB98));
                 return EmbeddedData.ReadInt32(0xB9C) != 0;
             }
             catch (Exception)
@@ -93,7 +93,7 @@ namespace WpfApplication1
         public int deviceStatOp(int dvId, int type, int stat = 0)
         {
             int result = EmbeddedData.ReadInt32(0xBA4);
-            RegistryKey key = Holder098.Call(baseKey, StringFormatter.Invoke(EmbeddedStrings.ReadString(0x218), SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(0x132), (object)(dvId + EmbeddedData.ReadInt32(0xBA8)))), EmbeddedData.ReadInt32(0xBAC) != 0);
+            RegistryKey key = baseKey.OpenSubKey(string.Concat(EmbeddedStrings.ReadString(0x218), string.Format(EmbeddedStrings.ReadString(0x132), (object)(dvId + EmbeddedData.ReadInt32(0xBA8)))), EmbeddedData.ReadInt32(0xBAC) != 0);
             if (key == null)
             {
                 return result;
@@ -102,20 +102,20 @@ namespace WpfApplication1
             {
                 try
                 {
-                    string s = Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x5F6)));
+                    string s = key.GetValue(EmbeddedStrings.ReadString(0x5F6)).ToString();
                     // An empty marker value returns its own code before the status text is looked
                     // at.
-                    if (StringEquality.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x221))), ""))
+                    if (key.GetValue(EmbeddedStrings.ReadString(0x221)).ToString() == "")
                     {
                         return EmbeddedData.ReadInt32(0xBB0);
                     }
-                    // Empty text and the one marker string share a code, so StateMarkerNine never
+                    // Empty text and the one marker string share a code, so Convert.ToInt32 never
                     // has to parse them.
-                    if (Support.StringComparer.Invoke(s, "") == 0 || Support.StringComparer.Invoke(s, EmbeddedStrings.ReadString(0xCB)) == 0)
+                    if (string.Compare(s, "") == 0 || string.Compare(s, EmbeddedStrings.ReadString(0xCB)) == 0)
                     {
                         return EmbeddedData.ReadInt32(0xBB4);
                     }
-                    return StateMarkerNine.Invoke(s);
+                    return Convert.ToInt32(s);
                 }
                 catch (Exception)
                 {
@@ -126,7 +126,7 @@ namespace WpfApplication1
             {
                 try
                 {
-                    RegistryWriter.Call(key, EmbeddedStrings.ReadString(0x5F6), (object)stat, (RegistryValueKind)EmbeddedData.ReadInt32(0xBC0));
+                    key.SetValue(EmbeddedStrings.ReadString(0x5F6), (object)stat, (RegistryValueKind)EmbeddedData.ReadInt32(0xBC0));
                     return EmbeddedData.ReadInt32(0xBC4);
                 }
                 catch (Exception)
@@ -139,19 +139,19 @@ namespace WpfApplication1
 
         public string getDvUidByDid(int did)
         {
-            RegistryKey key = Holder098.Call(baseKey, StringFormatter.Invoke(EmbeddedStrings.ReadString(0x218), SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(0x132), (object)(did + EmbeddedData.ReadInt32(0xBCC)))), EmbeddedData.ReadInt32(0xBD0) != 0);
-            if (SingletonHolder132.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x221)))))
+            RegistryKey key = baseKey.OpenSubKey(string.Concat(EmbeddedStrings.ReadString(0x218), string.Format(EmbeddedStrings.ReadString(0x132), (object)(did + EmbeddedData.ReadInt32(0xBCC)))), EmbeddedData.ReadInt32(0xBD0) != 0);
+            if (string.IsNullOrEmpty(key.GetValue(EmbeddedStrings.ReadString(0x221)).ToString()))
             {
                 return null;
             }
             // Scans the value names for the uid entry, because reading a missing value cannot be
             // told apart from an empty one.
             int num = EmbeddedData.ReadInt32(0xBD4);
-            string[] array = SingletonHolder107.Call(key);
+            string[] array = key.GetValueNames();
             for (int i = EmbeddedData.ReadInt32(0xBD8); i < array.Length; i += EmbeddedData.ReadInt32(0xBE0))
             {
                 string text = array[i];
-                if (Support.StringComparer.Invoke(text, EmbeddedStrings.ReadString(0x549)) == 0)
+                if (string.Compare(text, EmbeddedStrings.ReadString(0x549)) == 0)
                 {
                     num = EmbeddedData.ReadInt32(0xBDC);
                     break;
@@ -161,9 +161,9 @@ namespace WpfApplication1
             // return the same string.
             if (num == 0)
             {
-                RegistryWriter.Call(key, EmbeddedStrings.ReadString(0x549), GenerateMachineId(), (RegistryValueKind)EmbeddedData.ReadInt32(0xBE4));
+                key.SetValue(EmbeddedStrings.ReadString(0x549), GenerateMachineId(), (RegistryValueKind)EmbeddedData.ReadInt32(0xBE4));
             }
-            return Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x549)));
+            return key.GetValue(EmbeddedStrings.ReadString(0x549)).ToString();
         }
         /// <summary>
         /// Walks device keys from a stored start index until the first missing key. A gap in the
@@ -175,12 +175,12 @@ namespace WpfApplication1
             string[] result = null;
             while (true)
             {
-                RegistryKey key = Holder098.Call(baseKey, StringFormatter.Invoke(EmbeddedStrings.ReadString(0x218), SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(0x132), (object)num)), EmbeddedData.ReadInt32(0xBEC) != 0);
+                RegistryKey key = baseKey.OpenSubKey(string.Concat(EmbeddedStrings.ReadString(0x218), string.Format(EmbeddedStrings.ReadString(0x132), (object)num)), EmbeddedData.ReadInt32(0xBEC) != 0);
                 if (key == null)
                 {
                     break;
                 }
-                if (Support.StringComparer.Invoke(Token09.Call(Token43.Call(key, EmbeddedStrings.ReadString(0x549))), dvuid) == 0)
+                if (string.Compare(key.GetValue(EmbeddedStrings.ReadString(0x549)).ToString(), dvuid) == 0)
                 {
                     // The index is shifted back to the caller-side numbering before the values are
                     // read.
@@ -189,7 +189,7 @@ namespace WpfApplication1
                     int deviceId = num - EmbeddedData.ReadInt32(0xC00);
                     // The device id, as text, replaces the element at a fixed distance from the
                     // end of the returned array.
-                    result[result.Length - EmbeddedData.ReadInt32(0xBFC)] = IntFormatter.Invoke(ref deviceId);
+                    result[result.Length - EmbeddedData.ReadInt32(0xBFC)] = deviceId.ToString();
                     break;
                 }
                 num += EmbeddedData.ReadInt32(0xC04);
@@ -203,12 +203,12 @@ namespace WpfApplication1
         /// </summary>
         private string GenerateMachineId()
         {
-            MD5 service = Md5Factory.Invoke();
-            Encoding uTF = Holder146.Invoke();
-            DateTime now = Holder047.Invoke();
-            long valueToHash = SingletonHolder054.Invoke(ref now);
-            byte[] bytes = SingletonHolder1462.Call(service, Holder033.Call(uTF, SingletonHolder076.Invoke(ref valueToHash)));
-            return SingletonHolder099.Invoke(bytes);
+            MD5 service = new MD5CryptoServiceProvider();
+            Encoding uTF = Encoding.UTF8;
+            DateTime now = DateTime.Now;
+            long valueToHash = now.ToFileTimeUtc();
+            byte[] bytes = service.ComputeHash(uTF.GetBytes(valueToHash.ToString()));
+            return Convert.ToBase64String(bytes);
         }
 
         /// <summary>
@@ -217,10 +217,10 @@ namespace WpfApplication1
         /// </summary>
         public string get_RegSettings(string regKey, int encrypt = 0)
         {
-            RegistryKey key = Holder098.Call(baseKey, EmbeddedStrings.ReadString(0xCE4), EmbeddedData.ReadInt32(0xC08) != 0);
+            RegistryKey key = baseKey.OpenSubKey(EmbeddedStrings.ReadString(0xCE4), EmbeddedData.ReadInt32(0xC08) != 0);
             try
             {
-                string text = Token09.Call(Token43.Call(key, regKey));
+                string text = key.GetValue(regKey).ToString();
                 if (text == null)
                 {
                     return null;
@@ -243,7 +243,7 @@ namespace WpfApplication1
         /// </summary>
         public bool set_RegSettings(string regKey, string value, int encrypt = 0)
         {
-            RegistryKey key = Holder098.Call(baseKey, EmbeddedStrings.ReadString(0xCE4), EmbeddedData.ReadInt32(0xC10) != 0);
+            RegistryKey key = baseKey.OpenSubKey(EmbeddedStrings.ReadString(0xCE4), EmbeddedData.ReadInt32(0xC10) != 0);
             string text;
             if (encrypt == EmbeddedData.ReadInt32(0xC14))
             {
@@ -255,7 +255,7 @@ namespace WpfApplication1
             }
             try
             {
-                RegistryWriter.Call(key, regKey, text, (RegistryValueKind)EmbeddedData.ReadInt32(0xC18));
+                key.SetValue(regKey, text, (RegistryValueKind)EmbeddedData.ReadInt32(0xC18));
                 return EmbeddedData.ReadInt32(0xC1C) != 0;
             }
             catch (Exception)
@@ -277,12 +277,12 @@ namespace WpfApplication1
                 int num = EmbeddedData.ReadInt32(0xC28);
                 while (true)
                 {
-                    string text = DeviceNameReader.Invoke(this, num, EmbeddedStrings.ReadString(0x401), EmbeddedData.ReadInt32(0xC2C));
+                    string text = this.get_RegDV(num, EmbeddedStrings.ReadString(0x401), EmbeddedData.ReadInt32(0xC2C));
                     if (text == null)
                     {
                         break;
                     }
-                    if (Support.StringComparer.Invoke(text, name) == 0)
+                    if (string.Compare(text, name) == 0)
                     {
                         result = (EmbeddedData.ReadInt32(0xC30) != 0);
                     }
@@ -295,12 +295,12 @@ namespace WpfApplication1
                 int num2 = EmbeddedData.ReadInt32(0xC3C);
                 while (true)
                 {
-                    string text2 = Holder126.Invoke(this, num2, EmbeddedStrings.ReadString(0x8EA), EmbeddedData.ReadInt32(0xC40));
+                    string text2 = this.get_RegGP(num2, EmbeddedStrings.ReadString(0x8EA), EmbeddedData.ReadInt32(0xC40));
                     if (text2 == null)
                     {
                         break;
                     }
-                    if (Support.StringComparer.Invoke(text2, name) == 0)
+                    if (string.Compare(text2, name) == 0)
                     {
                         result = (EmbeddedData.ReadInt32(0xC44) != 0);
                     }

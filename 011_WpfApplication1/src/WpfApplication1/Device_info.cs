@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 
 
 using System.Windows.Controls;
+using System;
 
 
 
@@ -557,13 +558,13 @@ namespace WpfApplication1
 
             // The settings file is looked up in the application directory, not the current working
             // directory.
-            resourceText = new Support.IniFile(Support.StringFormatter.Combine(c, Support.EmbeddedStrings.ReadString(208)));
+            resourceText = new Support.IniFile(string.Concat(c, Support.EmbeddedStrings.ReadString(208)));
 
             string d = resourceText.ReadValue(Support.EmbeddedStrings.ReadString(231), Support.EmbeddedStrings.ReadString(242));
 
             // resourceText is kept whichever way this test goes. Only the returned code differs,
             // and load uses that code to decide whether later calls do any work.
-            if (Support.StringEquality.AreEqual(d, ""))
+            if (d == "")
 
             {
 
@@ -613,7 +614,7 @@ namespace WpfApplication1
 
             string[] b = new string[Support.EmbeddedData.ReadInt32(500)];
 
-            string c = Support.StringFormatter.Combine(Support.EmbeddedStrings.ReadString(291), Support.SingletonHolder0812.Format(Support.EmbeddedStrings.ReadString(306), deviceId));
+            string c = string.Concat(Support.EmbeddedStrings.ReadString(291), string.Format(Support.EmbeddedStrings.ReadString(306), deviceId));
 
             b[Support.EmbeddedData.ReadInt32(504)] = Support.EmbeddedStrings.ReadString(106);
 
@@ -645,13 +646,13 @@ namespace WpfApplication1
 
             // This section name must be built the same way as in ReadIniDeviceInfo, or the count
             // and the camera keys come from a different section than the device fields.
-            string d = Support.StringFormatter.Combine(Support.EmbeddedStrings.ReadString(291), Support.SingletonHolder0812.Format(Support.EmbeddedStrings.ReadString(306), deviceId));
+            string d = string.Concat(Support.EmbeddedStrings.ReadString(291), string.Format(Support.EmbeddedStrings.ReadString(306), deviceId));
 
             // The camera count is read from the same key that ReadIniDeviceInfo returns as its
             // last field, so both methods must keep naming that key.
             string countText = resourceText.ReadValue(d, Support.EmbeddedStrings.ReadString(392));
 
-            int e = string.IsNullOrEmpty(countText) ? 0 : Support.StateMarkerNine.ToInt(countText);
+            int e = string.IsNullOrEmpty(countText) ? 0 : Convert.ToInt32(countText);
 
             b = new string[e][];
 
@@ -664,15 +665,15 @@ namespace WpfApplication1
 
                 // The key suffix is formatted from the loop value c, not from the row number in b,
                 // so keys in the file follow the loop's own numbering.
-                string f = Support.SingletonHolder0812.Format(Support.EmbeddedStrings.ReadString(409), c);
+                string f = string.Format(Support.EmbeddedStrings.ReadString(409), c);
 
                 b[c - Support.EmbeddedData.ReadInt32(536)] = new string[Support.EmbeddedData.ReadInt32(540)];
 
-                b[c - Support.EmbeddedData.ReadInt32(544)][Support.EmbeddedData.ReadInt32(548)] = resourceText.ReadValue(d, Support.StringFormatter.Combine(Support.EmbeddedStrings.ReadString(422), f));
+                b[c - Support.EmbeddedData.ReadInt32(544)][Support.EmbeddedData.ReadInt32(548)] = resourceText.ReadValue(d, string.Concat(Support.EmbeddedStrings.ReadString(422), f));
 
-                b[c - Support.EmbeddedData.ReadInt32(552)][Support.EmbeddedData.ReadInt32(556)] = resourceText.ReadValue(d, Support.StringFormatter.Combine(Support.EmbeddedStrings.ReadString(441), f));
+                b[c - Support.EmbeddedData.ReadInt32(552)][Support.EmbeddedData.ReadInt32(556)] = resourceText.ReadValue(d, string.Concat(Support.EmbeddedStrings.ReadString(441), f));
 
-                b[c - Support.EmbeddedData.ReadInt32(560)][Support.EmbeddedData.ReadInt32(564)] = resourceText.ReadValue(d, Support.StringFormatter.Combine(Support.EmbeddedStrings.ReadString(462), f));
+                b[c - Support.EmbeddedData.ReadInt32(560)][Support.EmbeddedData.ReadInt32(564)] = resourceText.ReadValue(d, string.Concat(Support.EmbeddedStrings.ReadString(462), f));
 
             }
 

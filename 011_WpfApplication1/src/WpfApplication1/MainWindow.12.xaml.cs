@@ -20,24 +20,24 @@ namespace WpfApplication1
         {
             if (RowCounts[EmbeddedData.ReadInt32(10784)] == 0)
             {
-                Size previousSize = SingletonHolder0492.Call(e);
-                double previousValue = Holder121.Invoke(ref previousSize);
-                Size newSize = SizeReader.Call(e);
-                if (previousValue != Holder121.Invoke(ref newSize))
+                Size previousSize = e.PreviousSize;
+                double previousValue = previousSize.Width;
+                Size newSize = e.NewSize;
+                if (previousValue != newSize.Width)
                 {
-                    Holder141.Invoke(this, null, null);
+                    this.Video_grid_SizeChanged(null, null);
                 }
             }
             else
             {
                 if (RowCounts[EmbeddedData.ReadInt32(10788)] == EmbeddedData.ReadInt32(10792))
                 {
-                    Size previousSize = SingletonHolder0492.Call(e);
-                    double previousValue = Holder121.Invoke(ref previousSize);
-                    Size newSize = SizeReader.Call(e);
-                    if (previousValue != Holder121.Invoke(ref newSize))
+                    Size previousSize = e.PreviousSize;
+                    double previousValue = previousSize.Width;
+                    Size newSize = e.NewSize;
+                    if (previousValue != newSize.Width)
                     {
-                        Holder141.Invoke(this, null, null);
+                        this.Video_grid_SizeChanged(null, null);
                     }
                 }
             }
@@ -56,7 +56,7 @@ namespace WpfApplication1
                 AutoPlayNext_parameter = e.nData;
 
                 bannerText = EmbeddedStrings.ReadString(200);
-                StateMarkerFourteen.Invoke(EmbeddedData.ReadDouble(10644), new Action(DispatchPendingCommand));
+                MainWindow.setTimeout(EmbeddedData.ReadDouble(10644), new Action(DispatchPendingCommand));
             }
             else if (e.nType == EmbeddedData.ReadInt32(10652))
             {
@@ -76,50 +76,46 @@ namespace WpfApplication1
                     RowCounts[EmbeddedData.ReadInt32(10664)] = e.nData;
                     activeChannel = RowCounts[EmbeddedData.ReadInt32(10668)];
                 }
-                SingletonHolder1442.Call(m_view_ocx, e.nData);
+                m_view_ocx.SetActiveCH(e.nData);
                 closure.currentItem = FindOrCreateRecord();
                 // The closure runs through the window's dispatcher. channelId is read only
                 // afterwards, from the item the closure was given.
-                DispatcherInvoker.Call(DispatcherProvider.Invoke(this),
-                    new PortChangedCallback(closure.Execute),
-                    new object[EmbeddedData.ReadInt32(10672)]);
-                channelId = ChannelIdReader.Call(closure.currentItem);
+                this.Dispatcher.Invoke(new PortChangedCallback(closure.Execute), new object[EmbeddedData.ReadInt32(10672)]);
+                channelId = closure.currentItem.checkZoom;
                 return;
             }
 
             if (e.nType == EmbeddedData.ReadInt32(10676))
             {
-                Token38.Call(StatusLabel, "");
+                StatusLabel.Content = "";
                 return;
             }
 
             if (e.nType == EmbeddedData.ReadInt32(10680))
             {
-                string text = Holder080.Invoke(e.nData, EmbeddedData.ReadInt32(10684));
-                string suffix = StringFormatter.Invoke(EmbeddedStrings.ReadString(9667), Holder143.Invoke());
-                Token38.Call(StatusLabel, StringFormatter.Invoke(
-                    JoinIndexedParts(SingletonHolder047.Call(text), EmbeddedData.ReadInt32(10688)), suffix));
+                string text = Convert.ToString(e.nData, EmbeddedData.ReadInt32(10684));
+                string suffix = string.Concat(EmbeddedStrings.ReadString(9667), Properties.Resources.statusSuffixText);
+                StatusLabel.Content = string.Concat(JoinIndexedParts(text.ToCharArray(), EmbeddedData.ReadInt32(10688)), suffix);
                 return;
             }
 
             if (e.nType == EmbeddedData.ReadInt32(10692))
             {
-                string text = Holder080.Invoke(e.nData, EmbeddedData.ReadInt32(10696));
-                string prefix = StringFormatter.Invoke(SingletonHolder129.Invoke(), EmbeddedStrings.ReadString(9667));
-                Token38.Call(ResultLabel, StringFormatter.Invoke(prefix,
-                    JoinIndexedParts(SingletonHolder047.Call(text), EmbeddedData.ReadInt32(10700))));
+                string text = Convert.ToString(e.nData, EmbeddedData.ReadInt32(10696));
+                string prefix = string.Concat(Properties.Resources.resultPrefixText, EmbeddedStrings.ReadString(9667));
+                ResultLabel.Content = string.Concat(prefix, JoinIndexedParts(text.ToCharArray(), EmbeddedData.ReadInt32(10700)));
                 return;
             }
 
             if (e.nType == EmbeddedData.ReadInt32(10704))
             {
-                Token38.Call(ResultLabel, "");
+                ResultLabel.Content = "";
                 return;
             }
 
             if (e.nType == EmbeddedData.ReadInt32(10708))
             {
-                Holder113.Invoke(this, null, null);
+                this.img_back_MouseDown(null, null);
                 return;
             }
 
@@ -131,12 +127,12 @@ namespace WpfApplication1
                 {
                     return;
                 }
-                SingletonHolder082.Invoke(this, DefaultContent.Invoke());
+                this.Cursor = Cursors.Wait;
                 // A zero entry recomputes selectedValue and switches to a fixed layout. Otherwise
                 // the stored selectedValue is restored.
                 if (RowCounts[EmbeddedData.ReadInt32(10716)] == 0)
                 {
-                    selectedValue = (int)SingletonHolder0012.Invoke(RowCounts[EmbeddedData.ReadInt32(10720)]);
+                    selectedValue = (int)Math.Sqrt(RowCounts[EmbeddedData.ReadInt32(10720)]);
                     SwitchLayout(EmbeddedData.ReadInt32(10724));
                 }
                 else
@@ -145,7 +141,7 @@ namespace WpfApplication1
                 }
                 // This undoes the call made before the layout switch. Keep any new early return
                 // out from between the two.
-                SingletonHolder082.Invoke(this, null);
+                this.Cursor = null;
                 return;
             }
         }
@@ -165,14 +161,14 @@ namespace WpfApplication1
                 int tempLeft = EmbeddedData.ReadInt32(10732);
                 for (int i = chCharsTemp.Length - EmbeddedData.ReadInt32(10736); i >= EmbeddedData.ReadInt32(10760); i -= EmbeddedData.ReadInt32(10756))
                 {
-                    if (StateMarkerNine.Invoke(SingletonHolder1202.Invoke(chCharsTemp[i])) == EmbeddedData.ReadInt32(10740))
+                    if (Convert.ToInt32(char.ToString(chCharsTemp[i])) == EmbeddedData.ReadInt32(10740))
                     {
-                        temp2 = SingletonHolder0622.Invoke(temp2, TEMP, SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(409), tempLeft));
+                        temp2 = string.Concat(temp2, TEMP, string.Format(EmbeddedStrings.ReadString(409), tempLeft));
                         // The separator is added only while the index has not reached the end of
                         // the backward scan.
                         if (i - EmbeddedData.ReadInt32(10744) >= EmbeddedData.ReadInt32(10748))
                         {
-                            temp2 = StringFormatter.Invoke(temp2, EmbeddedStrings.ReadString(11120));
+                            temp2 = string.Concat(temp2, EmbeddedStrings.ReadString(11120));
                         }
                     }
                     tempLeft += EmbeddedData.ReadInt32(10752);
@@ -182,13 +178,13 @@ namespace WpfApplication1
             {
                 for (int j = EmbeddedData.ReadInt32(10764); j < chCharsTemp.Length; j += EmbeddedData.ReadInt32(10780))
                 {
-                    if (StateMarkerNine.Invoke(SingletonHolder1202.Invoke(chCharsTemp[j])) == EmbeddedData.ReadInt32(10768))
+                    if (Convert.ToInt32(char.ToString(chCharsTemp[j])) == EmbeddedData.ReadInt32(10768))
                     {
                         // The forward mode reports the index plus a fixed offset instead.
-                        temp2 = SingletonHolder0622.Invoke(temp2, TEMP, SingletonHolder0812.Invoke(EmbeddedStrings.ReadString(409), j + EmbeddedData.ReadInt32(10772)));
+                        temp2 = string.Concat(temp2, TEMP, string.Format(EmbeddedStrings.ReadString(409), j + EmbeddedData.ReadInt32(10772)));
                         if (j < chCharsTemp.Length - EmbeddedData.ReadInt32(10776))
                         {
-                            temp2 = StringFormatter.Invoke(temp2, EmbeddedStrings.ReadString(11120));
+                            temp2 = string.Concat(temp2, EmbeddedStrings.ReadString(11120));
                         }
                     }
                 }
@@ -201,12 +197,12 @@ namespace WpfApplication1
             // The sender must be a Window. The index read from it must be valid for CameraTable,
             // NameLabels, DetailBlocks and ItemNames, which are cleared together for that slot.
             Window win_temp = (Window)sender;
-            int TEMP = StateMarkerNine.Invoke(SingletonHolder102.Call(win_temp));
+            int TEMP = Convert.ToInt32(win_temp.Title);
             CameraTable[TEMP] = new string[EmbeddedData.ReadInt32(10796)];
-            Token93.Call(this.NameLabels[TEMP], null);
-            Token93.Call(this.DetailBlocks[TEMP], null);
+            this.NameLabels[TEMP].Text = null;
+            this.DetailBlocks[TEMP].Text = null;
             ItemNames[TEMP] = null;
-            Holder023.Invoke(this);
+            this.RebuildView();
         }
 
         /// <summary>
@@ -215,7 +211,7 @@ namespace WpfApplication1
         /// </summary>
         private string GetSplitPart(string intInput, int position)
         {
-            if (intInput == null || Support.StringComparer.Invoke(intInput, "") == 0)
+            if (intInput == null || string.Compare(intInput, "") == 0)
             {
                 return EmbeddedStrings.ReadString(11125);
             }
@@ -223,7 +219,7 @@ namespace WpfApplication1
             string[] firstSplit;
             char[] charTempInput = new char[EmbeddedData.ReadInt32(10800)];
             charTempInput[EmbeddedData.ReadInt32(10804)] = (char)EmbeddedData.ReadInt32(10808);
-            firstSplit = StringSplitter.Call(TEMP, charTempInput);
+            firstSplit = TEMP.Split(charTempInput);
             // Each branch handles one exact part count. Position offset 3 returns a fixed string
             // rather than a split part.
             if (firstSplit.Length == EmbeddedData.ReadInt32(10812))

@@ -11,6 +11,7 @@ using System.Globalization;
 using Microsoft.Win32;
 using Support;
 using WpfApplication1;
+using System.Threading;
 
 namespace WpfApplication1
 {
@@ -23,17 +24,17 @@ namespace WpfApplication1
 		/// </summary>
 		private int ApplyPageSettings()
 		{
-			string a1 = Holder102.Invoke();
-			string a2 = (string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11138));
-			int workingMode = StateMarkerNine.Invoke(a2);
-			string mDownLoadDir = (string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11171));
+			string a1 = Environment.CurrentDirectory;
+			string a2 = (string)Application.Current.Properties[EmbeddedStrings.ReadString(11138)];
+			int workingMode = Convert.ToInt32(a2);
+			string mDownLoadDir = (string)Application.Current.Properties[EmbeddedStrings.ReadString(11171)];
 			if (a2 == null && mDownLoadDir == null)
 				return EmbeddedData.ReadInt32(11472);
-			if (StateMarkerNine.Invoke(Holder041.Call(deviceInfo, mDownLoadDir)) != EmbeddedData.ReadInt32(11476))
+			if (Convert.ToInt32(deviceInfo.chk_appkey(mDownLoadDir)) != EmbeddedData.ReadInt32(11476))
 				return EmbeddedData.ReadInt32(11480);
-			if (Support.StringComparer.Invoke((string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11192)), EmbeddedStrings.ReadString(203)) == 0)
+			if (string.Compare((string)Application.Current.Properties[EmbeddedStrings.ReadString(11192)], EmbeddedStrings.ReadString(203)) == 0)
 				return EmbeddedData.ReadInt32(11484);
-			if (!IntParser.Invoke((string)SingletonHolder1152.Call(SingletonHolder124.Call(Holder067.Invoke()), EmbeddedStrings.ReadString(11192)), ref channelNumber))
+			if (!int.TryParse((string)Application.Current.Properties[EmbeddedStrings.ReadString(11192)], out channelNumber))
 				return EmbeddedData.ReadInt32(11488);
 
 			CultureInfo culture;
@@ -41,42 +42,42 @@ namespace WpfApplication1
 			// one, falls back to the same name as case 0.
 			switch (workingMode)
 			{
-				case 0: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11219)); break;
-				case 1: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11230)); break;
-				case 2: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11241)); break;
-				case 3: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11252)); break;
-				case 4: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11263)); break;
-				case 5: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11274)); break;
-				case 6: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11285)); break;
-				case 7: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11296)); break;
-				case 8: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11307)); break;
-				case 9: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11318)); break;
-				case 10: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11329)); break;
-				case 11: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11340)); break;
-				case 12: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11345)); break;
-				case 13: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11356)); break;
-				case 14: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11367)); break;
-				case 15: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11378)); break;
-				case 16: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11389)); break;
-				case 17: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11400)); break;
-				case 18: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11411)); break;
-				case 19: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11422)); break;
-				case 20: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11433)); break;
-				case 21: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11444)); break;
-				case 22: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11455)); break;
-				default: culture = Holder007.Invoke(EmbeddedStrings.ReadString(11219)); break;
+				case 0: culture = new CultureInfo(EmbeddedStrings.ReadString(11219)); break;
+				case 1: culture = new CultureInfo(EmbeddedStrings.ReadString(11230)); break;
+				case 2: culture = new CultureInfo(EmbeddedStrings.ReadString(11241)); break;
+				case 3: culture = new CultureInfo(EmbeddedStrings.ReadString(11252)); break;
+				case 4: culture = new CultureInfo(EmbeddedStrings.ReadString(11263)); break;
+				case 5: culture = new CultureInfo(EmbeddedStrings.ReadString(11274)); break;
+				case 6: culture = new CultureInfo(EmbeddedStrings.ReadString(11285)); break;
+				case 7: culture = new CultureInfo(EmbeddedStrings.ReadString(11296)); break;
+				case 8: culture = new CultureInfo(EmbeddedStrings.ReadString(11307)); break;
+				case 9: culture = new CultureInfo(EmbeddedStrings.ReadString(11318)); break;
+				case 10: culture = new CultureInfo(EmbeddedStrings.ReadString(11329)); break;
+				case 11: culture = new CultureInfo(EmbeddedStrings.ReadString(11340)); break;
+				case 12: culture = new CultureInfo(EmbeddedStrings.ReadString(11345)); break;
+				case 13: culture = new CultureInfo(EmbeddedStrings.ReadString(11356)); break;
+				case 14: culture = new CultureInfo(EmbeddedStrings.ReadString(11367)); break;
+				case 15: culture = new CultureInfo(EmbeddedStrings.ReadString(11378)); break;
+				case 16: culture = new CultureInfo(EmbeddedStrings.ReadString(11389)); break;
+				case 17: culture = new CultureInfo(EmbeddedStrings.ReadString(11400)); break;
+				case 18: culture = new CultureInfo(EmbeddedStrings.ReadString(11411)); break;
+				case 19: culture = new CultureInfo(EmbeddedStrings.ReadString(11422)); break;
+				case 20: culture = new CultureInfo(EmbeddedStrings.ReadString(11433)); break;
+				case 21: culture = new CultureInfo(EmbeddedStrings.ReadString(11444)); break;
+				case 22: culture = new CultureInfo(EmbeddedStrings.ReadString(11455)); break;
+				default: culture = new CultureInfo(EmbeddedStrings.ReadString(11219)); break;
 			}
 
 			// The culture is applied when the first lookup returns null or when the comparison
 			// call returns false. Otherwise it is left as it is.
-			if (SingletonHolder0992.Invoke() == null)
-				SingletonHolder109.Invoke(culture);
-			else if (!Holder003.Call(SingletonHolder0992.Invoke(), culture))
-				SingletonHolder109.Invoke(culture);
-			string dcpPath = Holder102.Invoke();
-			string timeFilePath = Holder055.Invoke();
-			SingletonHolder0162.Call(SingletonHolder092.Invoke(), culture);
-			Token65.Call(SingletonHolder092.Invoke(), culture);
+			if (Properties.Resources.Culture == null)
+				Properties.Resources.Culture = culture;
+			else if (!Properties.Resources.Culture.Equals(culture))
+				Properties.Resources.Culture = culture;
+			string dcpPath = Environment.CurrentDirectory;
+			string timeFilePath = System.Windows.Forms.Application.StartupPath;
+			Thread.CurrentThread.CurrentCulture = culture;
+			Thread.CurrentThread.CurrentUICulture = culture;
 			LoadResourceStrings();
 
 			return EmbeddedData.ReadInt32(11492);
@@ -86,61 +87,61 @@ namespace WpfApplication1
 			TextBox tb = (TextBox)sender;
 			try
 			{
-				int val = StateMarkerNine.Invoke(SingletonHolder1132.Call(tb));
+				int val = Convert.ToInt32(tb.Text);
 				if (val < EmbeddedData.ReadInt32(11496))
 				{
-					TextBoxHelper.Call(tb, EmbeddedStrings.ReadString(106));
-					Token35.Call(tb);
+					tb.Text = EmbeddedStrings.ReadString(106);
+					tb.SelectAll();
 					return;
 				}
-				int val2 = StateMarkerNine.Invoke(SingletonHolder1132.Call(tb));
-				TextBoxHelper.Call(tb, IntFormatter.Invoke(ref val2));
+				int val2 = Convert.ToInt32(tb.Text);
+				tb.Text = val2.ToString();
 			}
 			catch (Exception)
 			{
-				TextBoxHelper.Call(tb, EmbeddedStrings.ReadString(106));
-				Token35.Call(tb);
+				tb.Text = EmbeddedStrings.ReadString(106);
+				tb.SelectAll();
 			}
 		}
 
 		private void page_value_KeyDown(object sender, KeyEventArgs e)
 		{
-			if ((int)SingletonHolder019.Call(e) == EmbeddedData.ReadInt32(11500))
+			if ((int)e.Key == EmbeddedData.ReadInt32(11500))
 			{
-				DockPanel page_value = Holder131.Invoke();
-				SingletonHolder008.Call(page_value, EmbeddedStrings.ReadString(11466));
-				SingletonHolder0302.Invoke(this, page_value, null);
+				DockPanel page_value = new DockPanel();
+				page_value.Name = EmbeddedStrings.ReadString(11466);
+				this.page_btn_click(page_value, null);
 			}
 		}
 
 		private void callArchivePlayer(object sender, RoutedEventArgs e)
 		{
 			int ret = EmbeddedData.ReadInt32(11504);
-			ProcessStartInfo process = SingletonHolder1332.Invoke(archivePlayerPath);
-			SingletonHolder0292.Call(process, EmbeddedData.ReadInt32(11508) != 0);
+			ProcessStartInfo process = new ProcessStartInfo(archivePlayerPath);
+			process.UseShellExecute = EmbeddedData.ReadInt32(11508) != 0;
 			try
 			{
 				// A new process is started only when ret ends up equal to the compared value. The
 				// branch that brings an existing child's window forward leaves ret unchanged.
 				if (childProcess != null)
 				{
-					if (Holder100.Call(childProcess))
+					if (childProcess.HasExited)
 						ret = EmbeddedData.ReadInt32(11512);
 					else
 					{
-						IntPtr window = Holder068.Call(childProcess);
-						int width = ShowWindow(SingletonHolder034.Invoke(ref window), EmbeddedData.ReadInt32(11516));
-						bool b = SetForegroundWindow(Holder068.Call(childProcess));
+						IntPtr window = childProcess.MainWindowHandle;
+						int width = ShowWindow(window.ToInt32(), EmbeddedData.ReadInt32(11516));
+						bool b = SetForegroundWindow(childProcess.MainWindowHandle);
 					}
 				}
 				else
 					ret = EmbeddedData.ReadInt32(11520);
 				if (ret == EmbeddedData.ReadInt32(11524))
-					childProcess = SingletonHolder0522.Invoke(process);
+					childProcess = Process.Start(process);
 			}
 			catch (Exception)
 			{
-				MessageBoxResult result = SingletonHolder1382.Invoke(Holder097.Invoke());
+				MessageBoxResult result = MessageBox.Show(Properties.Resources.archivePlayerError);
 			}
 		}
 
@@ -154,7 +155,7 @@ namespace WpfApplication1
 
 		private void Window_StateChanged(object sender, EventArgs e)
 		{
-			if ((int)SingletonHolder020.Invoke(this) == 0 || (int)SingletonHolder020.Invoke(this) == EmbeddedData.ReadInt32(11528))
+			if ((int)this.WindowState == 0 || (int)this.WindowState == EmbeddedData.ReadInt32(11528))
 			{
 				if (RowCounts[EmbeddedData.ReadInt32(11532)] == 0)
 				{
@@ -164,15 +165,15 @@ namespace WpfApplication1
 					for (i = EmbeddedData.ReadInt32(11548); i < EmbeddedData.ReadInt32(11556); i += EmbeddedData.ReadInt32(11552))
 					{
 						if (ChildWindows[i] != null)
-							SingletonHolder1362.Call(ChildWindows[i]);
+							ChildWindows[i].Hide();
 					}
 				}
 				else if ((int)mLastState != EmbeddedData.ReadInt32(11560) && m_view_ocx != null)
-					SingletonHolder0772.Call(m_view_ocx);
+					m_view_ocx.Refresh();
 			}
 			// This is stored after the checks above, so the comparison with mLastState always sees
 			// the state from before this change.
-			mLastState = SingletonHolder020.Invoke(this);
+			mLastState = this.WindowState;
 		}
 
 		private int HandleDeviceCode(int retCode)
@@ -186,27 +187,27 @@ namespace WpfApplication1
 				// Controls are reset before the message is shown, so the views are already cleared
 				// while it is open.
 				ResetDeviceControls();
-				MessageBoxResult result = SingletonHolder1382.Invoke(Holder049.Invoke());
+				MessageBoxResult result = MessageBox.Show(Properties.Resources.connectErrorMessage);
 			}
 			else if (retCode == EmbeddedData.ReadInt32(11576))
 			{
 				ResetDeviceControls();
-				MessageBoxResult result2 = SingletonHolder1382.Invoke(SingletonHolder0422.Invoke());
+				MessageBoxResult result2 = MessageBox.Show(Properties.Resources.loginErrorMessage);
 			}
 			return EmbeddedData.ReadInt32(11580);
 		}
 
 		private void ResetDeviceControls()
 		{
-			Token40.Call(expanderPlayback, EmbeddedData.ReadInt32(11584) != 0);
-			Token40.Call(detailsExpander, EmbeddedData.ReadInt32(11588) != 0);
-			Token40.Call(expanderSettings, EmbeddedData.ReadInt32(11592) != 0);
-			SingletonHolder082.Invoke(this, null);
+			expanderPlayback.IsExpanded = EmbeddedData.ReadInt32(11584) != 0;
+			detailsExpander.IsExpanded = EmbeddedData.ReadInt32(11588) != 0;
+			expanderSettings.IsExpanded = EmbeddedData.ReadInt32(11592) != 0;
+			this.Cursor = null;
 		}
 
 		public void chk_using_device(int did)
 		{
-			int ret = StateMarkerNine.Invoke(GetSplitPart(lastSelectedItemUid, EmbeddedData.ReadInt32(11596)));
+			int ret = Convert.ToInt32(GetSplitPart(lastSelectedItemUid, EmbeddedData.ReadInt32(11596)));
 			// Nothing happens when the id parsed from the selected item equals this value or
 			// belongs to a different device.
 			if (ret != EmbeddedData.ReadInt32(11600))
@@ -214,22 +215,22 @@ namespace WpfApplication1
 				if (ret == did)
 				{
 					RefreshView();
-					Holder148.Call(VideoAreaGrid, (Visibility)EmbeddedData.ReadInt32(11604));
-					Holder148.Call(detailGrid, (Visibility)EmbeddedData.ReadInt32(11608));
-					Holder148.Call(bottomGrid, (Visibility)EmbeddedData.ReadInt32(11612));
-					Holder148.Call(PlaybackGrid, (Visibility)EmbeddedData.ReadInt32(11616));
-					Holder148.Call(LayoutGrid, (Visibility)EmbeddedData.ReadInt32(11620));
-					Holder148.Call(OverlayCanvas, (Visibility)EmbeddedData.ReadInt32(11624));
-					Holder148.Call(mainTabs, (Visibility)EmbeddedData.ReadInt32(11628));
+					VideoAreaGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(11604);
+					detailGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(11608);
+					bottomGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(11612);
+					PlaybackGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(11616);
+					LayoutGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(11620);
+					OverlayCanvas.Visibility = (Visibility)EmbeddedData.ReadInt32(11624);
+					mainTabs.Visibility = (Visibility)EmbeddedData.ReadInt32(11628);
 					ResetDeviceControls();
 					int positions = UpdateVideoWindowPositions();
-					SingletonHolder071.Call(ItemsAccessor.Call(mainTabs));
+					mainTabs.Items.Clear();
 					// The loop is bounded by NameLabels but also indexes DetailBlocks, so
 					// DetailBlocks must be at least as long.
 					for (int i = EmbeddedData.ReadInt32(11632); i < NameLabels.Length; i += EmbeddedData.ReadInt32(11636))
 					{
-						Token93.Call(NameLabels[i], "");
-						Token93.Call(DetailBlocks[i], "");
+						NameLabels[i].Text = "";
+						DetailBlocks[i].Text = "";
 					}
 				}
 			}
@@ -246,29 +247,29 @@ namespace WpfApplication1
 			// one.
 			for (i = EmbeddedData.ReadInt32(11644); i < CameraTable.Length; i += EmbeddedData.ReadInt32(11652))
 			{
-				Token93.Call(NameLabels[i], "");
-				Token93.Call(DetailBlocks[i], "");
+				NameLabels[i].Text = "";
+				DetailBlocks[i].Text = "";
 				CameraTable[i] = new string[EmbeddedData.ReadInt32(11648)];
 			}
 			string a = selection;
-			if (a != null && StringEquality.Invoke(a, EmbeddedStrings.ReadString(2331)))
+			if (a != null && a == EmbeddedStrings.ReadString(2331))
 			{
-				StateMarkerOne.Invoke(this, null, null);
+				this.img4ch_MouseDown(null, null);
 				ApplyViewState2(EmbeddedData.ReadInt32(11656));
 			}
-			else if (a != null && (StringEquality.Invoke(a, EmbeddedStrings.ReadString(11479)) || StringEquality.Invoke(a, EmbeddedStrings.ReadString(11482))))
+			else if (a != null && (a == EmbeddedStrings.ReadString(11479) || a == EmbeddedStrings.ReadString(11482)))
 			{
-				SingletonHolder075.Invoke(this, null, null);
+				this.img9ch_MouseDown(null, null);
 				ApplyViewState2(EmbeddedData.ReadInt32(11660));
 			}
-			else if (a != null && StringEquality.Invoke(a, EmbeddedStrings.ReadString(11485)))
+			else if (a != null && a == EmbeddedStrings.ReadString(11485))
 			{
-				StateMarkerThree.Invoke(this, null, null);
+				this.img16ch_MouseDown(null, null);
 				ApplyViewState2(EmbeddedData.ReadInt32(11664));
 			}
 			else
 			{
-				StateMarkerOne.Invoke(this, null, null);
+				this.img4ch_MouseDown(null, null);
 				ApplyViewState2(EmbeddedData.ReadInt32(11668));
 			}
 			g_bActivation = EmbeddedData.ReadInt32(11672) != 0;

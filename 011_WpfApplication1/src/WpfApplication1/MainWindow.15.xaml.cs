@@ -15,7 +15,7 @@ namespace WpfApplication1
             // entries.
             for (int i = EmbeddedData.ReadInt32(12516); i < channelMode; i += EmbeddedData.ReadInt32(12520))
             {
-                SingletonHolder1362.Invoke(ChildWindows[i]);
+                ChildWindows[i].Hide();
             }
             // WPF rejects a Visibility value outside the enum with ArgumentException, so each
             // stored number must be a valid member.
@@ -97,11 +97,11 @@ namespace WpfApplication1
             // stride of 4 give 2 rows. Every record that is kept must hold all the offset fields
             // read below, or indexing throws.
             rows = new System.String[data_count / EmbeddedData.ReadInt32(12664)][];
-            int font_style = SingletonHolder1452.Invoke(deviceInfo, EmbeddedData.ReadInt32(12668), EmbeddedData.ReadInt32(12672));
-            int org_dev_id = SingletonHolder1452.Invoke(deviceInfo, EmbeddedData.ReadInt32(12676), EmbeddedData.ReadInt32(12680));
-            // The view control must be initialized before SingletonHolder043 receives m_view_ocx.
+            int font_style = deviceInfo.dateTimeFormatOP(EmbeddedData.ReadInt32(12668), EmbeddedData.ReadInt32(12672));
+            int org_dev_id = deviceInfo.dateTimeFormatOP(EmbeddedData.ReadInt32(12676), EmbeddedData.ReadInt32(12680));
+            // The view control must be initialized before SetDateTimeFormat receives m_view_ocx.
             InitializeViewOcx();
-            int ocx_result = SingletonHolder043.Invoke(m_view_ocx, font_style, org_dev_id);
+            int ocx_result = m_view_ocx.SetDateTimeFormat(font_style, org_dev_id);
             int i;
             for (i = EmbeddedData.ReadInt32(12684); i + EmbeddedData.ReadInt32(12940) <= data_count; i += EmbeddedData.ReadInt32(12940))
             {

@@ -10,6 +10,8 @@ using System.Windows.Markup;
 using System.Windows.Interop;
 using System.Windows.Ink;
 using Support;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
 
 namespace WpfApplication1
 {
@@ -65,7 +67,7 @@ namespace WpfApplication1
 		private ComboBox CreateNumberComboBox(int count, int size, Thickness margin, string format = "{0:00}")
 		{
 			ComboBox comboBox = new ComboBox();
-			ComboItemsSetter.c84388c5b6a6fa17a9a37c6153b8efcc9(comboBox, size);
+			comboBox.Width = size;
 			comboBox.Margin = margin;
 			for (int i = EmbeddedData.ReadInt32(14000); i < count; i += EmbeddedData.ReadInt32(14004))
 			{
@@ -93,7 +95,7 @@ namespace WpfApplication1
 		private void rb_checked(object sender, RoutedEventArgs e)
 		{
 			RadioButton r = (RadioButton)(sender);
-			string d = SingletonHolder009.c84388c5b6a6fa17a9a37c6153b8efcc9(r).ToString();
+			string d = r.Uid.ToString();
 			string[] s = new string[Convert.ToInt32(deviceCode)];
 			int p = EmbeddedData.ReadInt32(14036);
 			for (; p < Convert.ToInt32(deviceCode); p += EmbeddedData.ReadInt32(14040))
@@ -117,7 +119,7 @@ namespace WpfApplication1
 
 		private void ShowRedLetterDays()
 		{
-			string[] settings = Holder112.c84388c5b6a6fa17a9a37c6153b8efcc9(deviceInfo, channelNumber, EmbeddedData.ReadInt32(14048), EmbeddedData.ReadInt32(14052) != 0);
+			string[] settings = deviceInfo.get_device_info(channelNumber, EmbeddedData.ReadInt32(14048), EmbeddedData.ReadInt32(14052) != 0);
 			string address = settings[EmbeddedData.ReadInt32(14056)];
 			string user = settings[EmbeddedData.ReadInt32(14060)];
 			string password = settings[EmbeddedData.ReadInt32(14064)];
@@ -125,7 +127,7 @@ namespace WpfApplication1
 			int port = Convert.ToInt32(settings[EmbeddedData.ReadInt32(14068)]);
 			string resolvedAddress = "";
 			int resolvedPort = EmbeddedData.ReadInt32(14072);
-			Token45.c4b4115dd4790e53f534b5dc9b0835ef0(address, port, ref resolvedAddress, ref resolvedPort);
+			Global.getDestinationAddressPort(address, port, ref resolvedAddress, ref resolvedPort);
 			// A zero result ends the method before any day is marked, leaving the calendar as it
 			// was.
 			if (HandleDeviceCode(QueryConfigItem(resolvedAddress, resolvedPort, user, password)) == 0)
@@ -133,19 +135,19 @@ namespace WpfApplication1
 				return;
 			}
 			int configItem = EmbeddedData.ReadInt32(14076);
-			RedLetterDayConverter converter = Token77.c4b4115dd4790e53f534b5dc9b0835ef0();
-			SingletonHolder1392.c84388c5b6a6fa17a9a37c6153b8efcc9(converter);
+			RedLetterDayConverter converter = new RedLetterDayConverter();
+			converter.clearDict();
 			for (int k = EmbeddedData.ReadInt32(14080); k < EmbeddedData.ReadInt32(14140); k += EmbeddedData.ReadInt32(14136))
 			{
 				if (k == EmbeddedData.ReadInt32(14084))
 				{
 					configItem = EmbeddedData.ReadInt32(14088);
-					configValue = SingletonHolder111.c4b4115dd4790e53f534b5dc9b0835ef0(configItem);
+					configValue = new VariantWrapper(configItem);
 					string[] yearMonth = new string[EmbeddedData.ReadInt32(14092)];
 					yearMonth[EmbeddedData.ReadInt32(14096)] = Calendar.DisplayDate.Year.ToString();
 					int month = Calendar.DisplayDate.Month - EmbeddedData.ReadInt32(14104) + k;
 					yearMonth[EmbeddedData.ReadInt32(14100)] = month.ToString();
-					dateArray = SingletonHolder111.c4b4115dd4790e53f534b5dc9b0835ef0(yearMonth);
+					dateArray = new VariantWrapper(yearMonth);
 					int count = GetConfigItem(dateCount);
 					string[] dates = (string[])dateArray;
 					for (int o = EmbeddedData.ReadInt32(14108); o < count; o += EmbeddedData.ReadInt32(14132))
@@ -157,7 +159,7 @@ namespace WpfApplication1
 							Convert.ToInt32(dates[o * EmbeddedData.ReadInt32(14112)]),
 							Convert.ToInt32(dates[o * EmbeddedData.ReadInt32(14116) + EmbeddedData.ReadInt32(14120)]),
 							Convert.ToInt32(dates[o * EmbeddedData.ReadInt32(14124) + EmbeddedData.ReadInt32(14128)]));
-						SingletonHolder086.c84388c5b6a6fa17a9a37c6153b8efcc9(converter, day, EmbeddedStrings.ReadString(11609));
+						converter.setDict(day, EmbeddedStrings.ReadString(11609));
 					}
 				}
 			}
@@ -166,7 +168,7 @@ namespace WpfApplication1
 			// Assigning an unchanged DisplayDate raises no property change, so the date is moved
 			// by the helper and then restored from the saved copy. refreshStage is set before each
 			// assignment so it holds the current stage while change handlers run.
-			Calendar.DisplayDate = SingletonHolder1372.c4b4115dd4790e53f534b5dc9b0835ef0(ref displayDate, EmbeddedData.ReadInt32(14148));
+			Calendar.DisplayDate = displayDate.AddMonths(EmbeddedData.ReadInt32(14148));
 			refreshStage = EmbeddedData.ReadInt32(14152);
 			Calendar.DisplayDate = displayDate;
 		}
@@ -179,11 +181,11 @@ namespace WpfApplication1
 				// throws InvalidCastException.
 				case 1:
 				RadioButton rdq = (RadioButton)(sender);
-				string r0 = SingletonHolder009.c84388c5b6a6fa17a9a37c6153b8efcc9(rdq);
+				string r0 = rdq.Uid;
 				break;
 				case 2:
 				CheckBox qcb = (CheckBox)(sender);
-				string r1 = SingletonHolder009.c84388c5b6a6fa17a9a37c6153b8efcc9(qcb);
+				string r1 = qcb.Uid;
 				break;
 				default:
 					break;
@@ -194,11 +196,11 @@ namespace WpfApplication1
 		private void search_btn_Click(object sender, RoutedEventArgs e)
 		{
 			infoLabelThree.Content = "";
-			SingletonHolder082.c4b4115dd4790e53f534b5dc9b0835ef0(this, DefaultContent.c4b4115dd4790e53f534b5dc9b0835ef0());
-			Holder082.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
-			Holder006.c4b4115dd4790e53f534b5dc9b0835ef0(this, null, null);
+			this.Cursor = Cursors.Wait;
+			this.DoCheckBoxClick(null, null);
+			this.ApplyChannelSelection(null, null);
 			refresh_combobox();
-			SingletonHolder082.c4b4115dd4790e53f534b5dc9b0835ef0(this, null);
+			this.Cursor = null;
 		}
 
 
@@ -213,7 +215,7 @@ namespace WpfApplication1
 				PlaybackGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(14160);
 				mainTabs.Visibility = (Visibility)EmbeddedData.ReadInt32(14164);
 				bottomGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(14168);
-				ViewReset.c4b4115dd4790e53f534b5dc9b0835ef0();
+				System.Windows.Forms.Application.DoEvents();
 				pageNames[EmbeddedData.ReadInt32(14172)] = qerr;
 				RowCounts[EmbeddedData.ReadInt32(14176)] = EmbeddedData.ReadInt32(14180);
 				// Only at this tab count is the tab at the fixed index replaced, and only when its

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Runtime.InteropServices;
 
 namespace WpfApplication1
 {
@@ -14,21 +15,21 @@ namespace WpfApplication1
         {
             // The view control is initialised before anything else here touches it.
             InitializeViewOcx();
-            Support.Holder093.Invoke(Support.DefaultContent.Invoke());
-            Support.SingletonHolder0202.Invoke(this, Support.EmbeddedData.ReadInt32(14216) != 0);
+            Mouse.OverrideCursor = Cursors.Wait;
+            this.IsEnabled = Support.EmbeddedData.ReadInt32(14216) != 0;
             ApplyLayout();
-            Support.ViewReset.Invoke();
+            System.Windows.Forms.Application.DoEvents();
             connectionState = Support.EmbeddedData.ReadInt32(14220);
 
             // settings is read once and indexed several times below, so it must be long enough for
             // every index used.
-            string[] settings = Support.Holder112.Run(deviceInfo, channelNumber, Support.EmbeddedData.ReadInt32(14224), Support.EmbeddedData.ReadInt32(14228) != 0);
+            string[] settings = deviceInfo.get_device_info(channelNumber, Support.EmbeddedData.ReadInt32(14224), Support.EmbeddedData.ReadInt32(14228) != 0);
             ApplyDeviceSelection(settings[Support.EmbeddedData.ReadInt32(14232)]);
             RefreshView();
             displayMode = Support.EmbeddedData.ReadInt32(14236);
             pageNames[Support.EmbeddedData.ReadInt32(14240)] = settings[Support.EmbeddedData.ReadInt32(14244)];
 
-            Support.Token93.Run(durationText, settings[Support.EmbeddedData.ReadInt32(14248)]);
+            durationText.Text = settings[Support.EmbeddedData.ReadInt32(14248)];
             ClearResults();
             ShowPageControls();
             deviceCode = settings[Support.EmbeddedData.ReadInt32(14252)];
@@ -39,24 +40,24 @@ namespace WpfApplication1
 
             // This is passed last, so DispatchPendingCommand is handed over only after the
             // controls and labels have been filled.
-            Support.StateMarkerFourteen.Invoke(Support.EmbeddedData.ReadDouble(14256), new System.Action(DispatchPendingCommand));
+            MainWindow.setTimeout(Support.EmbeddedData.ReadDouble(14256), new System.Action(DispatchPendingCommand));
         }
 
         private void ClearWindowState()
         {
             // These calls undo the two setup steps in InitializeWindow in reverse order.
-            Support.SingletonHolder0202.Invoke(this, Support.EmbeddedData.ReadInt32(14264) != 0);
-            Support.Holder093.Invoke(null);
+            this.IsEnabled = Support.EmbeddedData.ReadInt32(14264) != 0;
+            Mouse.OverrideCursor = null;
         }
 
         public void tDvt_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             // Both expanders change only when the parsed part of the last selected item's uid
             // matches; otherwise a double-click does nothing.
-            if (Support.StateMarkerNine.Invoke(GetSplitPart(lastSelectedItemUid, Support.EmbeddedData.ReadInt32(14268))) == Support.EmbeddedData.ReadInt32(14272))
+            if (Convert.ToInt32(GetSplitPart(lastSelectedItemUid, Support.EmbeddedData.ReadInt32(14268))) == Support.EmbeddedData.ReadInt32(14272))
             {
-                Support.Token40.Run(expanderPlayback, Support.EmbeddedData.ReadInt32(14276) != 0);
-                Support.Token40.Run(detailsExpander, Support.EmbeddedData.ReadInt32(14280) != 0);
+                expanderPlayback.IsExpanded = Support.EmbeddedData.ReadInt32(14276) != 0;
+                detailsExpander.IsExpanded = Support.EmbeddedData.ReadInt32(14280) != 0;
             }
         }
 
@@ -80,26 +81,26 @@ namespace WpfApplication1
             // ticks is stored before the call that takes it by reference, so lastTicks keeps the
             // value as received even if the callee changes it.
             lastTicks = ticks;
-            string text = Support.SingletonHolder076.Invoke(ref ticks);
+            string text = ticks.ToString();
             pageNames[Support.EmbeddedData.ReadInt32(14320)] = text;
             RefreshPage(count);
         }
 
         private void LoadPageRows()
         {
-            string[] settings = Support.Holder112.Run(deviceInfo, channelNumber, Support.EmbeddedData.ReadInt32(14324), Support.EmbeddedData.ReadInt32(14328) != 0);
-            string[][] rows = Support.RowGroupReader.Run(deviceInfo, channelNumber);
+            string[] settings = deviceInfo.get_device_info(channelNumber, Support.EmbeddedData.ReadInt32(14324), Support.EmbeddedData.ReadInt32(14328) != 0);
+            string[][] rows = deviceInfo.get_device_camera_info(channelNumber);
             int index = Support.EmbeddedData.ReadInt32(14332);
             // The bound is re-read from settings on every pass. CameraTable, NameLabels,
             // DetailBlocks, ItemNames and each rows entry must hold at least that many items.
-            while (index < Support.StateMarkerNine.Invoke(settings[Support.EmbeddedData.ReadInt32(14364)]))
+            while (index < Convert.ToInt32(settings[Support.EmbeddedData.ReadInt32(14364)]))
             {
                 CameraTable[index] = new string[Support.EmbeddedData.ReadInt32(14336)];
                 CameraTable[index][Support.EmbeddedData.ReadInt32(14340)] = Support.EmbeddedStrings.ReadString(203);
-                CameraTable[index][Support.EmbeddedData.ReadInt32(14344)] = Support.IntFormatter.Invoke(ref channelNumber);
-                CameraTable[index][Support.EmbeddedData.ReadInt32(14348)] = Support.IntFormatter.Invoke(ref index);
-                Support.Token93.Run(NameLabels[index], settings[Support.EmbeddedData.ReadInt32(14352)]);
-                Support.Token93.Run(DetailBlocks[index], rows[index][Support.EmbeddedData.ReadInt32(14356)]);
+                CameraTable[index][Support.EmbeddedData.ReadInt32(14344)] = channelNumber.ToString();
+                CameraTable[index][Support.EmbeddedData.ReadInt32(14348)] = index.ToString();
+                NameLabels[index].Text = settings[Support.EmbeddedData.ReadInt32(14352)];
+                DetailBlocks[index].Text = rows[index][Support.EmbeddedData.ReadInt32(14356)];
                 ItemNames[index] = Support.EmbeddedStrings.ReadString(203);
                 index += Support.EmbeddedData.ReadInt32(14360);
             }
@@ -107,7 +108,7 @@ namespace WpfApplication1
 
         private int ReadConfigValue(int index)
         {
-            return Support.SingletonHolder016.Run(mConfigOcx, index, ref configValue, ref dateArray);
+            return mConfigOcx.SearchRecordData(index, ref configValue, ref dateArray);
         }
 
         /// <summary>
@@ -118,7 +119,7 @@ namespace WpfApplication1
         internal void page_btn_click(object sender, RoutedEventArgs e)
         {
             DockPanel panel = (DockPanel)sender;
-            string tag = Support.TagReader.Run(panel);
+            string tag = panel.Name;
 
             // The page count is the quotient rounded up: one more is added when there is a
             // remainder, so a quotient of 2 with a remainder becomes 3. It is taken before any
@@ -130,10 +131,10 @@ namespace WpfApplication1
                 row += Support.EmbeddedData.ReadInt32(14384);
             }
             int k = Support.EmbeddedData.ReadInt32(14388);
-            configValue = Support.SingletonHolder111.Invoke((object)k);
+            configValue = new VariantWrapper((object)k);
 
-            string str = Support.TagReader.Run(panel);
-            if (str != null && Support.StringEquality.Invoke(str, Support.EmbeddedStrings.ReadString(11699)))
+            string str = panel.Name;
+            if (str != null && str == Support.EmbeddedStrings.ReadString(11699))
             {
                 columnIndexes[Support.EmbeddedData.ReadInt32(14392)] = Support.EmbeddedData.ReadInt32(14396);
                 if (columnIndexes[Support.EmbeddedData.ReadInt32(14400)] >= Support.EmbeddedData.ReadInt32(14404))
@@ -144,9 +145,9 @@ namespace WpfApplication1
                 {
                     columnIndexes[Support.EmbeddedData.ReadInt32(14416)] = columnIndexes[Support.EmbeddedData.ReadInt32(14420)];
                 }
-                Support.TextBoxHelper.Run(PageTextBox, Support.EmbeddedStrings.ReadString(106));
+                PageTextBox.Text = Support.EmbeddedStrings.ReadString(106);
             }
-            else if (str != null && Support.StringEquality.Invoke(str, Support.EmbeddedStrings.ReadString(11710)))
+            else if (str != null && str == Support.EmbeddedStrings.ReadString(11710))
             {
                 columnIndexes[Support.EmbeddedData.ReadInt32(14424)] = columnIndexes[Support.EmbeddedData.ReadInt32(14428)] - Support.EmbeddedData.ReadInt32(14432);
                 columnIndexes[Support.EmbeddedData.ReadInt32(14436)] = columnIndexes[Support.EmbeddedData.ReadInt32(14440)] - Support.EmbeddedData.ReadInt32(14444);
@@ -163,15 +164,15 @@ namespace WpfApplication1
                 {
                     num3 += Support.EmbeddedData.ReadInt32(14488);
                 }
-                Support.TextBoxHelper.Run(PageTextBox, Support.SingletonHolder072.Invoke(num3));
+                PageTextBox.Text = Convert.ToString(num3);
             }
-            else if (str != null && Support.StringEquality.Invoke(str, Support.EmbeddedStrings.ReadString(11466)))
+            else if (str != null && str == Support.EmbeddedStrings.ReadString(11466))
             {
                 // When this check fails, columnIndexes is left unchanged, but the query and row
                 // rebuild after the branches still run.
-                if (Support.Holder128.Invoke(Support.SingletonHolder1132.Run(PageTextBox), ""))
+                if (PageTextBox.Text != "")
                 {
-                    int num2 = Support.IntParser2.Invoke(Support.Token09.Run(Support.SingletonHolder1132.Run(PageTextBox)));
+                    int num2 = int.Parse(PageTextBox.Text.ToString());
                     // A typed page is clamped to the lower bound and to the rounded-up count in
                     // row before the start and end entries are worked out from it.
                     if (num2 <= Support.EmbeddedData.ReadInt32(14492))
@@ -186,10 +187,10 @@ namespace WpfApplication1
                     // the two always describe the same page.
                     columnIndexes[Support.EmbeddedData.ReadInt32(14500)] = Support.EmbeddedData.ReadInt32(14504) + (num2 - Support.EmbeddedData.ReadInt32(14508)) * Support.EmbeddedData.ReadInt32(14512);
                     columnIndexes[Support.EmbeddedData.ReadInt32(14516)] = num2 * Support.EmbeddedData.ReadInt32(14520);
-                    Support.TextBoxHelper.Run(PageTextBox, Support.SingletonHolder072.Invoke(num2));
+                    PageTextBox.Text = Convert.ToString(num2);
                 }
             }
-            else if (str != null && Support.StringEquality.Invoke(str, Support.EmbeddedStrings.ReadString(11727)))
+            else if (str != null && str == Support.EmbeddedStrings.ReadString(11727))
             {
                 columnIndexes[Support.EmbeddedData.ReadInt32(14524)] = columnIndexes[Support.EmbeddedData.ReadInt32(14528)] + Support.EmbeddedData.ReadInt32(14532);
                 columnIndexes[Support.EmbeddedData.ReadInt32(14536)] = columnIndexes[Support.EmbeddedData.ReadInt32(14540)] + Support.EmbeddedData.ReadInt32(14544);
@@ -204,9 +205,9 @@ namespace WpfApplication1
                 {
                     num4 += Support.EmbeddedData.ReadInt32(14580);
                 }
-                Support.TextBoxHelper.Run(PageTextBox, Support.SingletonHolder072.Invoke(num4));
+                PageTextBox.Text = Convert.ToString(num4);
             }
-            else if (str != null && Support.StringEquality.Invoke(str, Support.EmbeddedStrings.ReadString(11744)))
+            else if (str != null && str == Support.EmbeddedStrings.ReadString(11744))
             {
                 if (columnIndexes[Support.EmbeddedData.ReadInt32(14584)] >= Support.EmbeddedData.ReadInt32(14588))
                 {
@@ -219,7 +220,7 @@ namespace WpfApplication1
                     columnIndexes[Support.EmbeddedData.ReadInt32(14612)] = Support.EmbeddedData.ReadInt32(14616);
                 }
                 columnIndexes[Support.EmbeddedData.ReadInt32(14620)] = columnIndexes[Support.EmbeddedData.ReadInt32(14624)];
-                Support.TextBoxHelper.Run(PageTextBox, Support.SingletonHolder072.Invoke(row));
+                PageTextBox.Text = Convert.ToString(row);
             }
             else
             {
@@ -235,18 +236,18 @@ namespace WpfApplication1
             }
 
             string[] obj = new string[Support.EmbeddedData.ReadInt32(14660)];
-            obj[Support.EmbeddedData.ReadInt32(14664)] = Support.IntFormatter.Invoke(ref columnIndexes[Support.EmbeddedData.ReadInt32(14668)]);
-            obj[Support.EmbeddedData.ReadInt32(14672)] = Support.IntFormatter.Invoke(ref columnIndexes[Support.EmbeddedData.ReadInt32(14676)]);
+            obj[Support.EmbeddedData.ReadInt32(14664)] = columnIndexes[Support.EmbeddedData.ReadInt32(14668)].ToString();
+            obj[Support.EmbeddedData.ReadInt32(14672)] = columnIndexes[Support.EmbeddedData.ReadInt32(14676)].ToString();
             string[] d = obj;
             // dateArray must be rebuilt from the two formatted indexes before ReadConfigValue,
             // which passes it by reference together with configValue set above.
-            dateArray = Support.SingletonHolder111.Invoke(d);
+            dateArray = new VariantWrapper(d);
             columnIndexes[Support.EmbeddedData.ReadInt32(14680)] = ReadConfigValue(valueIndex);
             ClearResults();
 
             // Only modes 0, 1 and 2 rebuild rows; any other value skips them, yet the page
             // controls are still updated.
-            switch (Support.StateMarkerSixteen.Run(modeComboBox))
+            switch (modeComboBox.SelectedIndex)
             {
                 case 0:
                     PopulateRows();

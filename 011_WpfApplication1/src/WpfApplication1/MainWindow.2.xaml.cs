@@ -110,10 +110,10 @@ namespace WpfApplication1
 
         private void BuildArchivePanel()
         {
-            string[] info = Support.Holder112.Apply(deviceInfo, deviceId, EmbeddedData.ReadInt32(3492), EmbeddedData.ReadInt32(3496) != 0);
+            string[] info = deviceInfo.get_device_info(deviceId, EmbeddedData.ReadInt32(3492), EmbeddedData.ReadInt32(3496) != 0);
             // channelCount is overwritten from the device info on every rebuild, so the sizes
             // below follow the device rather than the value set at construction.
-            channelCount = Support.StateMarkerTwelve.Invoke(info[EmbeddedData.ReadInt32(3500)]);
+            channelCount = Convert.ToInt32(info[EmbeddedData.ReadInt32(3500)]);
             // Any exception is swallowed here; if RemoveRange throws, the three Clear calls are
             // skipped and the items built below are appended to the old ones.
             try
@@ -129,9 +129,9 @@ namespace WpfApplication1
 
             // archiveChannels and channelCheckBoxes get this same length, so one channel index
             // addresses both.
-            archiveChannels = new string[Support.SingletonHolder101.Invoke(channelCount)];
+            archiveChannels = new string[Math.Abs(channelCount)];
             int index = EmbeddedData.ReadInt32(3508);
-            while (index < Support.SingletonHolder101.Invoke(channelCount))
+            while (index < Math.Abs(channelCount))
             {
                 archiveChannels[index] = EmbeddedStrings.ReadString(200);
                 index += EmbeddedData.ReadInt32(3512);
@@ -142,7 +142,7 @@ namespace WpfApplication1
 
             // DateTime.Now is read once so every selector below is seeded from the same instant.
             DateTime now = DateTime.Now;
-            DateTime baseTime = Support.SingletonHolder021.Invoke(ref now, new TimeSpan(EmbeddedData.ReadInt32(3528), EmbeddedData.ReadInt32(3532), EmbeddedData.ReadInt32(3536)));
+            DateTime baseTime = now.Add(new TimeSpan(EmbeddedData.ReadInt32(3528), EmbeddedData.ReadInt32(3532), EmbeddedData.ReadInt32(3536)));
 
             // The bound and step are read again on every pass; the step must be positive or the
             // loop never ends.
@@ -155,7 +155,7 @@ namespace WpfApplication1
                 item.Tag = dateValue.ToString();
                 // An item is preselected only when it equals the value taken from baseTime; if
                 // none matches, the list starts with nothing selected.
-                if (Support.Token17.Invoke(ref baseTime) == dateValue)
+                if (baseTime.Hour == dateValue)
                 {
                     item.IsSelected = EmbeddedData.ReadInt32(3544) != 0;
                 }
@@ -172,11 +172,11 @@ namespace WpfApplication1
                 endItem.Content = string.Format(EmbeddedStrings.ReadString(409), (object)rangeValue);
                 startItem.Tag = rangeValue.ToString();
                 endItem.Tag = rangeValue.ToString();
-                if (Support.SingletonHolder091.Invoke(ref baseTime) == rangeValue)
+                if (baseTime.Minute == rangeValue)
                 {
                     startItem.IsSelected = EmbeddedData.ReadInt32(3560) != 0;
                 }
-                if (Support.SingletonHolder0192.Invoke(ref baseTime) == rangeValue)
+                if (baseTime.Second == rangeValue)
                 {
                     endItem.IsSelected = EmbeddedData.ReadInt32(3564) != 0;
                 }
@@ -184,16 +184,16 @@ namespace WpfApplication1
                 secondComboBox.Items.Add(endItem);
             }
 
-            channelCheckBoxes = new CheckBox[Support.SingletonHolder101.Invoke(channelCount)];
+            channelCheckBoxes = new CheckBox[Math.Abs(channelCount)];
             int channel = EmbeddedData.ReadInt32(3576);
-            while (channel < Support.SingletonHolder101.Invoke(channelCount))
+            while (channel < Math.Abs(channelCount))
             {
                 channelCheckBoxes[channel] = new CheckBox();
                 channelCheckBoxes[channel].Content = string.Format(EmbeddedStrings.ReadString(409), (object)(channel + EmbeddedData.ReadInt32(3580)));
                 // WPF rejects a Name that is not a valid identifier, so the prefix must keep the
                 // formatted result one.
-                channelCheckBoxes[channel].Name = Support.StringFormatter.Invoke(EmbeddedStrings.ReadString(5196), string.Format(EmbeddedStrings.ReadString(409), (object)(channel + EmbeddedData.ReadInt32(3584))));
-                Support.ComboItemsSetter.Apply(channelCheckBoxes[channel], EmbeddedData.ReadDouble(3588));
+                channelCheckBoxes[channel].Name = string.Concat(EmbeddedStrings.ReadString(5196), string.Format(EmbeddedStrings.ReadString(409), (object)(channel + EmbeddedData.ReadInt32(3584))));
+                channelCheckBoxes[channel].Width = EmbeddedData.ReadDouble(3588);
                 // Tag keeps the zero-based array index, while Content and Name carry the number
                 // with an offset added.
                 channelCheckBoxes[channel].Tag = channel.ToString();
@@ -210,14 +210,14 @@ namespace WpfApplication1
             openButton.Content = resourceText07;
             openButton.Margin = new Thickness(EmbeddedData.ReadDouble(OneHourInSeconds));
             openButton.Click += new RoutedEventHandler(archive_bto_Click);
-            Support.ComboItemsSetter.Apply(openButton, EmbeddedData.ReadDouble(3608));
+            openButton.Width = EmbeddedData.ReadDouble(3608);
             optionsPanel.Children.Add(openButton);
 
             Button closeButton = new Button();
             closeButton.Name = EmbeddedStrings.ReadString(5238);
             closeButton.Content = resourceText08;
             closeButton.Margin = new Thickness(EmbeddedData.ReadDouble(3616));
-            Support.ComboItemsSetter.Apply(closeButton, EmbeddedData.ReadDouble(3624));
+            closeButton.Width = EmbeddedData.ReadDouble(3624);
             closeButton.Click += new RoutedEventHandler(archive_btc_Click);
             optionsPanel.Children.Add(closeButton);
 
@@ -229,20 +229,20 @@ namespace WpfApplication1
                 archiveInitialized = EmbeddedData.ReadInt32(3632);
                 Button searchButton = new Button();
                 searchButton.Content = resourceText09;
-                Support.ComboItemsSetter.Apply(searchButton, EmbeddedData.ReadDouble(3636));
+                searchButton.Width = EmbeddedData.ReadDouble(3636);
                 searchButton.Margin = new Thickness(EmbeddedData.ReadDouble(3644));
                 searchButton.Click += new RoutedEventHandler(archiveSearch_btn_Click);
                 searchPanel.Children.Add(searchButton);
                 detailGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(3652);
                 SetupGridColumns();
             }
-            Support.Holder073.Invoke(this, null, null);
+            this.archive_bto_Click(null, null);
         }
 
         private int CalculateWeight(int value)
         {
             // The cast to int truncates toward zero: 2.9 becomes 2 and -2.9 becomes -2.
-            return (int)Support.WeightCalculator.Invoke(EmbeddedData.ReadDouble(3656), value);
+            return (int)Math.Pow(EmbeddedData.ReadDouble(3656), value);
         }
     }
 }

@@ -102,7 +102,7 @@ namespace WpfApplication1
                 UpdateStateImages(EmbeddedData.ReadInt32(15112));
                 pendingAction = EmbeddedData.ReadInt32(15116);
                 command = EmbeddedData.ReadInt32(15120);
-                SingletonHolder0102.Invoke(m_view_ocx, pauseCommandId);
+                m_view_ocx.PlayStream(pauseCommandId);
             }
             else if (state == EmbeddedData.ReadInt32(15124))
             {
@@ -110,7 +110,7 @@ namespace WpfApplication1
                 statusLabel.Content = busyStatusText;
                 UpdateStateImages(EmbeddedData.ReadInt32(15132));
                 pendingAction = EmbeddedData.ReadInt32(15136);
-                SingletonHolder0102.Invoke(m_view_ocx, resumeCommandId);
+                m_view_ocx.PlayStream(resumeCommandId);
                 command = EmbeddedData.ReadInt32(15140);
             }
             else
@@ -119,11 +119,11 @@ namespace WpfApplication1
                 statusLabel.Content = defaultStatusText;
                 UpdateStateImages(EmbeddedData.ReadInt32(15148));
                 pendingAction = EmbeddedData.ReadInt32(15152);
-                SingletonHolder0102.Invoke(m_view_ocx, pauseCommandId);
+                m_view_ocx.PlayStream(pauseCommandId);
                 command = EmbeddedData.ReadInt32(15156);
             }
             // Runs for every branch, so it always follows the branch's pause or resume command.
-            SingletonHolder0102.Invoke(m_view_ocx, command);
+            m_view_ocx.PlayStream(command);
         }
 
         /// <summary>
@@ -144,12 +144,12 @@ namespace WpfApplication1
             // Overwritten here no matter what the earlier check found, so the check above only
             // decides pendingAction.
             isBusy = EmbeddedData.ReadInt32(15164) != 0;
-            SingletonHolder0102.Invoke(m_view_ocx, pauseCommandId);
+            m_view_ocx.PlayStream(pauseCommandId);
             // A forced call always ends with stop and returns, so SyncPlaybackStateAlt never runs
             // for it.
             if (pendingAction == 0 || force)
             {
-                SingletonHolder0102.Invoke(m_view_ocx, stopCommandId);
+                m_view_ocx.PlayStream(stopCommandId);
                 return;
             }
             // Any other non-zero pendingAction ends here with only the pause sent.
@@ -173,12 +173,12 @@ namespace WpfApplication1
                 }
             }
             isBusy = EmbeddedData.ReadInt32(15176) != 0;
-            SingletonHolder0102.Invoke(m_view_ocx, resumeCommandId);
+            m_view_ocx.PlayStream(resumeCommandId);
             // As in UpdatePlayState, force or an empty pendingAction ends with stop and skips
             // SyncPlaybackStateAlt.
             if (pendingAction == 0 || force)
             {
-                SingletonHolder0102.Invoke(m_view_ocx, stopCommandId);
+                m_view_ocx.PlayStream(stopCommandId);
                 return;
             }
             if (pendingAction == EmbeddedData.ReadInt32(15180))

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Support;
+using System.Windows.Input;
 
 
 namespace WpfApplication1
@@ -20,7 +21,7 @@ namespace WpfApplication1
         {
             int previousAction = pendingAction;
             if (!isBusy) {
-                SingletonHolder0102.Invoke(m_view_ocx, pauseCommandId);
+                m_view_ocx.PlayStream(pauseCommandId);
                 int action = pendingAction;
                 // Cases are offsets from a base value read from embedded data, so reordering or
                 // renumbering the stored values changes which branch runs. Actions that match no
@@ -29,7 +30,7 @@ namespace WpfApplication1
                     case 0:
                         frameDelay = EmbeddedData.ReadInt32(15240);
                         pendingAction = EmbeddedData.ReadInt32(15244);
-                        Token38.Invoke(statusLabel, resourceText32);
+                        statusLabel.Content = resourceText32;
                         UpdateStateImages(EmbeddedData.ReadInt32(15248));
                         break;
                     case 1:
@@ -39,19 +40,19 @@ namespace WpfApplication1
                     case 3:
                         frameDelay = EmbeddedData.ReadInt32(15228);
                         pendingAction = EmbeddedData.ReadInt32(15232);
-                        Token38.Invoke(statusLabel, resourceText31);
+                        statusLabel.Content = resourceText31;
                         UpdateStateImages(EmbeddedData.ReadInt32(15236));
                         break;
                     case 4:
                         pendingAction = EmbeddedData.ReadInt32(15216);
-                        Token38.Invoke(statusLabel, readyStatusText);
+                        statusLabel.Content = readyStatusText;
                         frameDelay = EmbeddedData.ReadInt32(15220);
                         UpdateStateImages(EmbeddedData.ReadInt32(15224));
                         break;
                     case 6:
                         frameDelay = EmbeddedData.ReadInt32(15204);
                         pendingAction = EmbeddedData.ReadInt32(15208);
-                        Token38.Invoke(statusLabel, resourceText28);
+                        statusLabel.Content = resourceText28;
                         UpdateStateImages(EmbeddedData.ReadInt32(15212));
                         break;
                     default:
@@ -60,19 +61,19 @@ namespace WpfApplication1
                         if (action == EmbeddedData.ReadInt32(15188)) {
                             frameDelay = EmbeddedData.ReadInt32(15192);
                             pendingAction = EmbeddedData.ReadInt32(15196);
-                            Token38.Invoke(statusLabel, resourceText29);
+                            statusLabel.Content = resourceText29;
                             UpdateStateImages(EmbeddedData.ReadInt32(15200));
                         }
                         break;
                 }
             } else {
-                SingletonHolder0102.Invoke(m_view_ocx, resumeCommandId);
+                m_view_ocx.PlayStream(resumeCommandId);
                 int action = pendingAction;
                 switch (action - EmbeddedData.ReadInt32(15252)) {
                     case 0:
                         frameDelay = EmbeddedData.ReadInt32(15284);
                         pendingAction = EmbeddedData.ReadInt32(15288);
-                        Token38.Invoke(statusLabel, busyStatusText);
+                        statusLabel.Content = busyStatusText;
                         UpdateStateImages(EmbeddedData.ReadInt32(15292));
                         break;
                     case 1:
@@ -80,14 +81,14 @@ namespace WpfApplication1
                     case 2:
                         frameDelay = EmbeddedData.ReadInt32(15272);
                         pendingAction = EmbeddedData.ReadInt32(15276);
-                        Token38.Invoke(statusLabel, resourceText34);
+                        statusLabel.Content = resourceText34;
                         UpdateStateImages(EmbeddedData.ReadInt32(15280));
                         break;
                     default:
                         if (action == EmbeddedData.ReadInt32(15256)) {
                             frameDelay = EmbeddedData.ReadInt32(15260);
                             pendingAction = EmbeddedData.ReadInt32(15264);
-                            Token38.Invoke(statusLabel, resourceText35);
+                            statusLabel.Content = resourceText35;
                             UpdateStateImages(EmbeddedData.ReadInt32(15268));
                         }
                         break;
@@ -96,7 +97,7 @@ namespace WpfApplication1
             // Skipping the send when nothing changed keeps a repeated call from issuing the same
             // player command twice.
             if (previousAction != pendingAction) {
-                SingletonHolder0102.Invoke(m_view_ocx, pendingAction);
+                m_view_ocx.PlayStream(pendingAction);
             }
         }
 
@@ -108,64 +109,64 @@ namespace WpfApplication1
         {
             int previousAction = pendingAction;
             if (!isBusy) {
-                SingletonHolder0102.Invoke(m_view_ocx, pauseCommandId);
+                m_view_ocx.PlayStream(pauseCommandId);
                 switch (pendingAction - EmbeddedData.ReadInt32(15296)) {
                     case 0:
                         frameDelay = EmbeddedData.ReadInt32(15300);
                         pendingAction = EmbeddedData.ReadInt32(15304);
-                        Token38.Invoke(statusLabel, resourceText31);
+                        statusLabel.Content = resourceText31;
                         UpdateStateImages(EmbeddedData.ReadInt32(15308));
                         break;
                     case 2:
                         pendingAction = EmbeddedData.ReadInt32(15312);
                         frameDelay = EmbeddedData.ReadInt32(15316);
-                        Token38.Invoke(statusLabel, readyStatusText);
+                        statusLabel.Content = readyStatusText;
                         UpdateStateImages(EmbeddedData.ReadInt32(15320));
                         break;
                     case 5:
                         frameDelay = EmbeddedData.ReadInt32(15324);
                         pendingAction = EmbeddedData.ReadInt32(15328);
-                        Token38.Invoke(statusLabel, resourceText28);
+                        statusLabel.Content = resourceText28;
                         UpdateStateImages(EmbeddedData.ReadInt32(15332));
                         break;
                     case 6:
                         frameDelay = EmbeddedData.ReadInt32(15336);
                         pendingAction = EmbeddedData.ReadInt32(15340);
-                        Token38.Invoke(statusLabel, resourceText29);
+                        statusLabel.Content = resourceText29;
                         UpdateStateImages(EmbeddedData.ReadInt32(15344));
                         break;
                     case 8:
                         frameDelay = EmbeddedData.ReadInt32(15348);
                         pendingAction = EmbeddedData.ReadInt32(15352);
-                        Token38.Invoke(statusLabel, resourceText30);
+                        statusLabel.Content = resourceText30;
                         UpdateStateImages(EmbeddedData.ReadInt32(15356));
                         break;
                 }
             } else {
-                SingletonHolder0102.Invoke(m_view_ocx, resumeCommandId);
+                m_view_ocx.PlayStream(resumeCommandId);
                 switch (pendingAction - EmbeddedData.ReadInt32(15360)) {
                     case 0:
                         frameDelay = EmbeddedData.ReadInt32(15364);
                         pendingAction = EmbeddedData.ReadInt32(15368);
-                        Token38.Invoke(statusLabel, resourceText34);
+                        statusLabel.Content = resourceText34;
                         UpdateStateImages(EmbeddedData.ReadInt32(15372));
                         break;
                     case 1:
                         frameDelay = EmbeddedData.ReadInt32(15376);
                         pendingAction = EmbeddedData.ReadInt32(15380);
-                        Token38.Invoke(statusLabel, resourceText35);
+                        statusLabel.Content = resourceText35;
                         UpdateStateImages(EmbeddedData.ReadInt32(15384));
                         break;
                     case 3:
                         frameDelay = EmbeddedData.ReadInt32(15388);
                         pendingAction = EmbeddedData.ReadInt32(15392);
-                        Token38.Invoke(statusLabel, resourceText36);
+                        statusLabel.Content = resourceText36;
                         UpdateStateImages(EmbeddedData.ReadInt32(15396));
                         break;
                 }
             }
             if (previousAction != pendingAction) {
-                SingletonHolder0102.Invoke(m_view_ocx, pendingAction);
+                m_view_ocx.PlayStream(pendingAction);
             }
         }
 
@@ -178,9 +179,9 @@ namespace WpfApplication1
             isBusy = EmbeddedData.ReadInt32(15400) != 0;
             pendingAction = EmbeddedData.ReadInt32(15404);
             UpdateStateImages(EmbeddedData.ReadInt32(15408));
-            Token38.Invoke(statusLabel, readyStatusText);
-            SingletonHolder0102.Invoke(m_view_ocx, pauseCommandId);
-            SingletonHolder0102.Invoke(m_view_ocx, EmbeddedData.ReadInt32(15412));
+            statusLabel.Content = readyStatusText;
+            m_view_ocx.PlayStream(pauseCommandId);
+            m_view_ocx.PlayStream(EmbeddedData.ReadInt32(15412));
         }
 
         private void StepBackward()
@@ -233,13 +234,13 @@ namespace WpfApplication1
         {
             RefreshView();
             RowCounts[EmbeddedData.ReadInt32(15472)] = EmbeddedData.ReadInt32(15476);
-            Holder148.Invoke(PlaybackGrid, (Visibility)EmbeddedData.ReadInt32(15480));
-            Holder148.Invoke(mainTabs, (Visibility)EmbeddedData.ReadInt32(15484));
-            Holder148.Invoke(LayoutGrid, (Visibility)EmbeddedData.ReadInt32(15488));
-            Holder148.Invoke(VideoAreaGrid, (Visibility)EmbeddedData.ReadInt32(15492));
-            Holder148.Invoke(bottomGrid, (Visibility)EmbeddedData.ReadInt32(15496));
-            Holder148.Invoke(detailGrid, (Visibility)EmbeddedData.ReadInt32(15500));
-            Holder075.Execute(this, null, null);
+            PlaybackGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(15480);
+            mainTabs.Visibility = (Visibility)EmbeddedData.ReadInt32(15484);
+            LayoutGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(15488);
+            VideoAreaGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(15492);
+            bottomGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(15496);
+            detailGrid.Visibility = (Visibility)EmbeddedData.ReadInt32(15500);
+            this.Video_grid_SizeChanged(null, null);
         }
 
         /// <summary>
@@ -251,16 +252,16 @@ namespace WpfApplication1
         {
             string command = bannerText;
             if (command != null) {
-                if (StringEquality.Execute(command, EmbeddedStrings.ReadString(200))) {
+                if (command == EmbeddedStrings.ReadString(200)) {
                     // Each callback is handed to the window's dispatcher rather than called here,
                     // because this method can run off the UI thread.
-                    SingletonHolder121.Invoke(DispatcherProvider.Execute(this), new DispatcherCallback(OnAutoPlayNext), new object[EmbeddedData.ReadInt32(15504)]);
-                } else if (StringEquality.Execute(command, EmbeddedStrings.ReadString(106))) {
-                    SingletonHolder121.Invoke(DispatcherProvider.Execute(this), new DispatcherCallback(NavigateToNext), new object[EmbeddedData.ReadInt32(15508)]);
-                } else if (StringEquality.Execute(command, EmbeddedStrings.ReadString(11132))) {
-                    SingletonHolder121.Invoke(DispatcherProvider.Execute(this), new DispatcherCallback(NavigateToPrevious), new object[EmbeddedData.ReadInt32(15512)]);
-                } else if (StringEquality.Execute(command, EmbeddedStrings.ReadString(5327))) {
-                    SingletonHolder121.Invoke(DispatcherProvider.Execute(this), new DispatcherCallback(ClearWindowState), new object[EmbeddedData.ReadInt32(15516)]);
+                    this.Dispatcher.BeginInvoke(new DispatcherCallback(OnAutoPlayNext), new object[EmbeddedData.ReadInt32(15504)]);
+                } else if (command == EmbeddedStrings.ReadString(106)) {
+                    this.Dispatcher.BeginInvoke(new DispatcherCallback(NavigateToNext), new object[EmbeddedData.ReadInt32(15508)]);
+                } else if (command == EmbeddedStrings.ReadString(11132)) {
+                    this.Dispatcher.BeginInvoke(new DispatcherCallback(NavigateToPrevious), new object[EmbeddedData.ReadInt32(15512)]);
+                } else if (command == EmbeddedStrings.ReadString(5327)) {
+                    this.Dispatcher.BeginInvoke(new DispatcherCallback(ClearWindowState), new object[EmbeddedData.ReadInt32(15516)]);
                 }
             }
             bannerText = null;
@@ -287,12 +288,12 @@ namespace WpfApplication1
 
         private void NavigateToPrevious()
         {
-            SingletonHolder082.Execute(this, DefaultContent.Execute());
+            this.Cursor = Cursors.Wait;
         }
 
         private void NavigateToNext()
         {
-            SingletonHolder082.Execute(this, NextItemProvider.Execute());
+            this.Cursor = Cursors.Arrow;
         }
 
         private void ScheduleCommandDispatch()
@@ -300,7 +301,7 @@ namespace WpfApplication1
             // bannerText is set before the delay starts so the delayed callback finds it. A second
             // call inside the delay overwrites it, and only the latest command is run.
             bannerText = EmbeddedStrings.ReadString(106);
-            StateMarkerFourteen.Execute(EmbeddedData.ReadDouble(15532), new Action(DispatchPendingCommand));
+            MainWindow.setTimeout(EmbeddedData.ReadDouble(15532), new Action(DispatchPendingCommand));
         }
 
         /// <summary>

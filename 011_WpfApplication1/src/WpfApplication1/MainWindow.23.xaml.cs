@@ -4,6 +4,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Threading;
 using Support;
+using System;
+using System.Collections.Generic;
 namespace WpfApplication1
 {
 	/// <summary>
@@ -17,7 +19,7 @@ namespace WpfApplication1
             currentLevel = EmbeddedData.ReadInt32(15548);
             isActive = EmbeddedData.ReadInt32(15552) != 0;
             activeChannel = EmbeddedData.ReadInt32(15556);
-            selectedItems = SingletonHolder024.GetList();
+            selectedItems = new List<int>();
 	   }
 
         void OnIndexChanged(int idx)
@@ -30,7 +32,7 @@ namespace WpfApplication1
             // switches to it and resets the level.
             if(currentStep == id)
             {
-                int Total = StateMarkerNine.GetValue(deviceCode);
+                int Total = Convert.ToInt32(deviceCode);
                 int index = id;
                 switch(index - EmbeddedData.ReadInt32(15560))
                 {
@@ -86,7 +88,7 @@ namespace WpfApplication1
 
         int ComputeMaxSize()
         {
-            int Total = StateMarkerNine.GetValue(deviceCode);
+            int Total = Convert.ToInt32(deviceCode);
             int maxSize = EmbeddedData.ReadInt32(15608);
             int Remind = EmbeddedData.ReadInt32(15612);
             // Integer division truncates, so each candidate is Total bucketed by the divisor and
@@ -179,7 +181,7 @@ namespace WpfApplication1
         }
         bool IsSpecialStep(int id)
         {
-            int Key = StateMarkerNine.GetValue(deviceCode);
+            int Key = Convert.ToInt32(deviceCode);
             // An exact match with the device value is checked first. The pairs below only apply
             // when it differs.
             if(Key == id)

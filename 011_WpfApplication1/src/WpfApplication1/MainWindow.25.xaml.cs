@@ -173,59 +173,59 @@ namespace WpfApplication1
         /// </summary>
         private void LoadResourceStrings()
         {
-            firstColumnHeader = SingletonHolder0552.Invoke();
+            firstColumnHeader = Properties.Resources.firstColumnHeader;
 
-            resourceText02 = TextSourceTwo.Invoke();
+            resourceText02 = Properties.Resources.ipColumnHeader;
 
-            resourceText03 = SingletonHolder057.Invoke();
+            resourceText03 = Properties.Resources.statusColumnHeader;
 
             // Uses the same source as firstColumnHeader, and the later fields repeat several
             // sources from above.
-            resourceText04 = SingletonHolder0552.Invoke();
+            resourceText04 = Properties.Resources.firstColumnHeader;
 
-            resourceText05 = SingletonHolder093.Invoke();
+            resourceText05 = Properties.Resources.logicalNumberHeader;
 
-            resourceText06 = StateMarkerFifteen.Invoke();
+            resourceText06 = Properties.Resources.codeNumberHeader;
 
-            resourceText07 = TextSourceSeven.Invoke();
+            resourceText07 = Properties.Resources.openText;
 
-            resourceText08 = SingletonHolder1162.Invoke();
+            resourceText08 = Properties.Resources.closeText;
 
-            resourceText09 = TextSourceNine.Invoke();
+            resourceText09 = Properties.Resources.searchText;
 
-            noSelectionMessage = SingletonHolder040.Invoke();
+            noSelectionMessage = Properties.Resources.noSelectionMessage;
 
             resourceText11 = "";
 
             resourceText12 = EmbeddedStrings.ReadString(16488);
 
-            conditionOneText = TextSourceThirteen.Invoke();
+            conditionOneText = Properties.Resources.conditionOneText;
 
-            conditionTwoText = SingletonHolder0062.Invoke();
+            conditionTwoText = Properties.Resources.conditionTwoText;
 
-            conditionThreeText = SingletonHolder148.Invoke();
+            conditionThreeText = Properties.Resources.conditionThreeText;
 
-            conditionFourText = Holder025.Invoke();
+            conditionFourText = Properties.Resources.conditionFourText;
 
-            conditionFiveText = SingletonHolder116.Invoke();
+            conditionFiveText = Properties.Resources.conditionFiveText;
 
             defaultConditionText = EmbeddedStrings.ReadString(16499);
 
-            resourceText19 = TextSourceSeven.Invoke();
+            resourceText19 = Properties.Resources.openText;
 
-            resourceText20 = SingletonHolder1162.Invoke();
+            resourceText20 = Properties.Resources.closeText;
 
-            resourceText21 = TextSourceNine.Invoke();
+            resourceText21 = Properties.Resources.searchText;
 
-            resourceText22 = SingletonHolder0062.Invoke();
+            resourceText22 = Properties.Resources.conditionTwoText;
 
-            resourceText23 = SingletonHolder148.Invoke();
+            resourceText23 = Properties.Resources.conditionThreeText;
 
-            resourceText24 = Holder025.Invoke();
+            resourceText24 = Properties.Resources.conditionFourText;
 
             resourceText25 = EmbeddedStrings.ReadString(16534);
 
-            defaultStatusText = Holder137.Invoke();
+            defaultStatusText = Properties.Resources.defaultStatusText;
 
             readyStatusText = EmbeddedStrings.ReadString(16545);
 
@@ -247,13 +247,13 @@ namespace WpfApplication1
 
             resourceText36 = EmbeddedStrings.ReadString(16740);
 
-            resourceText37 = SingletonHolder123.Invoke();
+            resourceText37 = Properties.Resources.downloadTitle;
 
-            resourceText38 = Holder106.Invoke();
+            resourceText38 = Properties.Resources.downloadCompleted;
 
-            resourceText39 = Token48.Invoke();
+            resourceText39 = Properties.Resources.downloadFailed;
 
-            resourceText40 = SingletonHolder060.Invoke();
+            resourceText40 = Properties.Resources.downloadMessage;
 
         }
     }

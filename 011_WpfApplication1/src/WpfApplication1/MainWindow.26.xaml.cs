@@ -8,6 +8,7 @@ namespace WpfApplication1
     using System.Windows.Controls;
     using AxViewOCXLib;
     using Support;
+    using System.Windows.Input;
 
     public partial class MainWindow : Window
     {
@@ -149,11 +150,11 @@ namespace WpfApplication1
                         else
                         {
                             paraContainer para = new paraContainer();
-                            SingletonHolder1262.Invoke(para, WatcherLookup.Invoke(cameraWatcher, nCh));
+                            para.camTitle = cameraWatcher.get_data(nCh);
                             // Assigned after the watcher lookup is applied, so i always ends up as
                             // nCh.
                             para.i = nCh;
-                            string[] result = Token05.Call(this, childItem, EmbeddedData.ReadInt32(16164), para);
+                            string[] result = this.tvOP_update(childItem, EmbeddedData.ReadInt32(16164), para);
 
                             // string.Compare is culture-sensitive and case-sensitive; any reply
                             // other than the marker is not logged. The result array must be long
@@ -182,7 +183,7 @@ namespace WpfApplication1
             // Casting an int to the enum does not validate it, so an out-of-range value is stored
             // as is.
             loadingPanel.Visibility = (Visibility)EmbeddedData.ReadInt32(16172);
-            SingletonHolder082.Call(this, DefaultContent.Call());
+            this.Cursor = Cursors.Wait;
         }
 
         /// <summary>
@@ -190,13 +191,13 @@ namespace WpfApplication1
         /// </summary>
         private void ResetView()
         {
-            SingletonHolder082.Call(this, DefaultContent.Call());
+            this.Cursor = Cursors.Wait;
         }
 
         private void HideLoading()
         {
             loadingPanel.Visibility = (Visibility)EmbeddedData.ReadInt32(16176);
-            SingletonHolder082.Call(this, null);
+            this.Cursor = null;
         }
 
         private void ApplySelection()

@@ -9,6 +9,7 @@ using System.Windows.Threading;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using Support;
+using System;
 
 
 namespace WpfApplication1
@@ -33,13 +34,13 @@ namespace WpfApplication1
 
             //通道显示的状态
             channel1Active = EmbeddedData.ReadInt32(4536);
-            // The Invoke with DefaultContent and the Invoke with null form a pair around the step
+            // Setting Cursors.Wait and setting null form a pair around the step
             // and page switch. Keep both, and keep the switch between them.
-            SingletonHolder082.Invoke(this, DefaultContent.Invoke());
+            this.Cursor = Cursors.Wait;
             SetCurrentStep(EmbeddedData.ReadInt32(4540), EmbeddedData.ReadInt32(4544) != 0);
             SelectPageCore(EmbeddedData.ReadInt32(4548), EmbeddedData.ReadInt32(4552), EmbeddedData.ReadInt32(4556) != 0);
-            SingletonHolder082.Invoke(this, null);
-            Holder023.Invoke(this);
+            this.Cursor = null;
+            this.RebuildView();
             UpdateImages();
         }
 
@@ -116,12 +117,12 @@ namespace WpfApplication1
             // switch run.
             channelId = EmbeddedData.ReadInt32(4596);
             channel1Active = EmbeddedData.ReadInt32(4600);
-            SingletonHolder082.Invoke(this, DefaultContent.Invoke());
+            this.Cursor = Cursors.Wait;
             SetCurrentStep(EmbeddedData.ReadInt32(4604), EmbeddedData.ReadInt32(4608) != 0);
             SelectPageCore(EmbeddedData.ReadInt32(4612), EmbeddedData.ReadInt32(4616), EmbeddedData.ReadInt32(4620) != 0);
-            SingletonHolder082.Invoke(this, null);
+            this.Cursor = null;
             // UpdateImages runs last, after every field and page change in this handler.
-            Holder023.Invoke(this);
+            this.RebuildView();
             UpdateImages();
         }
 
@@ -179,9 +180,9 @@ namespace WpfApplication1
 
         internal void img9ch_MouseDown(object sender, MouseButtonEventArgs e)//通道9
         {
-            // Only the 9-split press calls SingletonHolder0232, and it does so before any icon
+            // Only the 9-split press calls GC.Collect, and it does so before any icon
             // changes.
-            SingletonHolder0232.Invoke();
+            GC.Collect();
 
             Image img = Channel9Image;
             int layout = EmbeddedData.ReadInt32(4672);
@@ -206,13 +207,13 @@ namespace WpfApplication1
             SetViewValue(EmbeddedData.ReadInt32(4688));
             channelId = EmbeddedData.ReadInt32(4692);
             channel1Active = EmbeddedData.ReadInt32(4696);
-            SingletonHolder082.Invoke(this, DefaultContent.Invoke());
+            this.Cursor = Cursors.Wait;
             SetCurrentStep(EmbeddedData.ReadInt32(4700), EmbeddedData.ReadInt32(4704) != 0);
             // The 9 and 16 presses call SelectPage where the 1 and 4 presses call SelectPageCore,
             // with the same argument pattern.
             SelectPage(EmbeddedData.ReadInt32(4708), EmbeddedData.ReadInt32(4712), EmbeddedData.ReadInt32(4716) != 0);
-            SingletonHolder082.Invoke(this, null);
-            Holder023.Invoke(this);
+            this.Cursor = null;
+            this.RebuildView();
             UpdateImages();
         }
 
@@ -293,11 +294,11 @@ namespace WpfApplication1
             SetViewValue(EmbeddedData.ReadInt32(4784));
             channelId = EmbeddedData.ReadInt32(4788);
             channel1Active = EmbeddedData.ReadInt32(4792);
-            SingletonHolder082.Invoke(this, DefaultContent.Invoke());
+            this.Cursor = Cursors.Wait;
             SetCurrentStep(EmbeddedData.ReadInt32(4796), EmbeddedData.ReadInt32(4800) != 0);
             SelectPage(EmbeddedData.ReadInt32(4804), EmbeddedData.ReadInt32(4808), EmbeddedData.ReadInt32(4812) != 0);
-            SingletonHolder082.Invoke(this, null);
-            Holder023.Invoke(this);
+            this.Cursor = null;
+            this.RebuildView();
             UpdateImages();
         }
 

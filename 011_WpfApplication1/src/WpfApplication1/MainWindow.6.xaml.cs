@@ -53,7 +53,7 @@ namespace WpfApplication1
 
         private void img25ch_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            SingletonHolder0232.Invoke();
+            GC.Collect();
             // Clicking this button shows it as enabled and every other layout button as disabled,
             // so only one layout looks selected.
             this.Channel2Image.Source = (ImageSource)imageConverter.ConvertFrom("pack://application:,,,/CMSPlay;component/Image/minimizeenable.png");
@@ -111,7 +111,7 @@ namespace WpfApplication1
 
         private void img36ch_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            SingletonHolder0232.Invoke();
+            GC.Collect();
             // The click always redraws Channel3Image itself rather than the sender.
             Image item = Channel3Image;
             int number = EmbeddedData.ReadInt32(4896);

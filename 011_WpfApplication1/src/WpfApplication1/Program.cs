@@ -54,15 +54,15 @@ namespace WpfApplication1
         {
             // Any value other than the expected one shows the message and resets the three
             // expanders.
-            int selectedValue = StateMarkerNine.Invoke(GetSplitPart(lastSelectedItemUid, EmbeddedData.ReadInt32(12204)));
+            int selectedValue = Convert.ToInt32(GetSplitPart(lastSelectedItemUid, EmbeddedData.ReadInt32(12204)));
             if (selectedValue != EmbeddedData.ReadInt32(12208))
             {
                 // MessageBox.Show blocks, so the expanders change only after the user closes the
                 // message.
                 MessageBoxResult messageBoxResult = MessageBox.Show(noSelectionMessage);
-                Token40.Apply(expanderPlayback, EmbeddedData.ReadInt32(12212) != 0);
-                Token40.Apply(detailsExpander, EmbeddedData.ReadInt32(12216) != 0);
-                Token40.Apply(expanderSettings, EmbeddedData.ReadInt32(12220) != 0);
+                expanderPlayback.IsExpanded = EmbeddedData.ReadInt32(12212) != 0;
+                detailsExpander.IsExpanded = EmbeddedData.ReadInt32(12216) != 0;
+                expanderSettings.IsExpanded = EmbeddedData.ReadInt32(12220) != 0;
                 return EmbeddedData.ReadInt32(12224);
             }
             return EmbeddedData.ReadInt32(12228);
@@ -82,18 +82,18 @@ namespace WpfApplication1
 
             endTicks = e.utcTime;
 
-            int dateFormat = SingletonHolder1452.Apply(deviceInfo, EmbeddedData.ReadInt32(12272), EmbeddedData.ReadInt32(12276));
-            int hourFormat = SingletonHolder1452.Apply(deviceInfo, EmbeddedData.ReadInt32(12280), EmbeddedData.ReadInt32(12284));
+            int dateFormat = deviceInfo.dateTimeFormatOP(EmbeddedData.ReadInt32(12272), EmbeddedData.ReadInt32(12276));
+            int hourFormat = deviceInfo.dateTimeFormatOP(EmbeddedData.ReadInt32(12280), EmbeddedData.ReadInt32(12284));
 
             // The displayed time is built from this fixed base date and e.localTime; e.utcTime is
             // only stored above.
             DateTime epoch = new DateTime(EmbeddedData.ReadInt32(12288), EmbeddedData.ReadInt32(12292), EmbeddedData.ReadInt32(12296), EmbeddedData.ReadInt32(12300), EmbeddedData.ReadInt32(12304), EmbeddedData.ReadInt32(12308), (DateTimeKind)EmbeddedData.ReadInt32(12312));
-            DateTime utcTime = SingletonHolder070.Invoke(ref epoch);
-            utcTime = Holder036.Invoke(ref utcTime, e.localTime);
+            DateTime utcTime = epoch.ToLocalTime();
+            utcTime = utcTime.AddSeconds(e.localTime);
 
-            var yearText = SingletonHolder072.Invoke(SingletonHolder1282.Invoke(ref utcTime));
-            var dayText = PadToLength(SingletonHolder072.Invoke(DayNumberConverter.Invoke(ref utcTime)), EmbeddedData.ReadInt32(12316));
-            var monthText = PadToLength(SingletonHolder072.Invoke(MonthNumberConverter.Invoke(ref utcTime)), EmbeddedData.ReadInt32(12320));
+            var yearText = Convert.ToString(utcTime.Year);
+            var dayText = PadToLength(Convert.ToString(utcTime.Month), EmbeddedData.ReadInt32(12316));
+            var monthText = PadToLength(Convert.ToString(utcTime.Day), EmbeddedData.ReadInt32(12320));
             var hourText = "";
             var hourSuffix = "";
             String[] hourParts;
@@ -102,15 +102,15 @@ namespace WpfApplication1
             // empty.
             if (hourFormat == EmbeddedData.ReadInt32(12324))
             {
-                hourText = PadToLength(SingletonHolder072.Invoke(Token17.Invoke(ref utcTime)), EmbeddedData.ReadInt32(12328));
+                hourText = PadToLength(Convert.ToString(utcTime.Hour), EmbeddedData.ReadInt32(12328));
             }
             else if (hourFormat == 0)
             {
                 // In this format the hour is split into a number and a suffix; the suffix is added
                 // after the full string is built.
-                hourParts = BuildLabelPair(SingletonHolder072.Invoke(Token17.Invoke(ref utcTime)));
+                hourParts = BuildLabelPair(Convert.ToString(utcTime.Hour));
                 hourSuffix = hourParts[EmbeddedData.ReadInt32(12332)];
-                hourText = PadToLength(TextAdjuster.Invoke(hourParts[EmbeddedData.ReadInt32(12336)]), EmbeddedData.ReadInt32(12340));
+                hourText = PadToLength(hourParts[EmbeddedData.ReadInt32(12336)].Trim(), EmbeddedData.ReadInt32(12340));
             }
             
             var displayDateTime = "";
@@ -134,13 +134,13 @@ namespace WpfApplication1
                 + EmbeddedStrings.ReadString(9667)
                 + hourText
                 + EmbeddedStrings.ReadString(4214)
-                + PadToLength(SingletonHolder072.Invoke(SingletonHolder091.Invoke(ref utcTime)), EmbeddedData.ReadInt32(12452))
+                + PadToLength(Convert.ToString(utcTime.Minute), EmbeddedData.ReadInt32(12452))
                 + EmbeddedStrings.ReadString(4214)
-                + PadToLength(SingletonHolder072.Invoke(SingletonHolder0192.Invoke(ref utcTime)), EmbeddedData.ReadInt32(12464));
+                + PadToLength(Convert.ToString(utcTime.Second), EmbeddedData.ReadInt32(12464));
 
             if (hourFormat == 0)
             {
-                displayDateTime = SingletonHolder0622.Invoke(displayDateTime, EmbeddedStrings.ReadString(9667), hourSuffix);
+                displayDateTime = string.Concat(displayDateTime, EmbeddedStrings.ReadString(9667), hourSuffix);
             }
 
             infoLabelThree.Content = displayDateTime;
@@ -149,16 +149,16 @@ namespace WpfApplication1
             // not on every PlayTime event.
             if (lastChannel != dateFormat || lastSubChannel != hourFormat)
             {
-                var thisResult = SingletonHolder043.Apply(m_view_ocx, dateFormat, hourFormat);
+                var thisResult = m_view_ocx.SetDateTimeFormat(dateFormat, hourFormat);
                 lastChannel = dateFormat;
                 lastSubChannel = hourFormat;
             }
             
-            if (!Token91.Apply(m_view_ocx))
+            if (!m_view_ocx.IsDisposed)
             {
                 if (RowCounts[EmbeddedData.ReadInt32(12468)] == EmbeddedData.ReadInt32(12472))
                 {
-                    SingletonHolder018.Apply(m_view_ocx, EmbeddedData.ReadInt32(12476) != 0);
+                    m_view_ocx.Visible = EmbeddedData.ReadInt32(12476) != 0;
                 }
             }
             
@@ -171,7 +171,7 @@ namespace WpfApplication1
             // is returned.
             for (int i = EmbeddedData.ReadInt32(12484); i < timeParts.Length; i = i + EmbeddedData.ReadInt32(12512))
             {
-                if (StateMarkerNine.Invoke(timeParts[i]) == EmbeddedData.ReadInt32(12488))
+                if (Convert.ToInt32(timeParts[i]) == EmbeddedData.ReadInt32(12488))
                 {
                     if (i == 0)
                     {

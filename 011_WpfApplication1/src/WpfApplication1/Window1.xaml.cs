@@ -21,13 +21,13 @@ namespace WpfApplication1
         {
             try
             {
-                if (ItemHitTester.Invoke(e) is TreeViewItem)
+                if (e.Source is TreeViewItem)
                 {
                     // A drag begins only when the pointer state read from the event matches the
                     // embedded value. Other mouse moves over tree items do nothing.
-                    if ((int)StateMarkerEight.Invoke(e) == EmbeddedData.ReadInt32(9740))
+                    if ((int)e.LeftButton == EmbeddedData.ReadInt32(9740))
                     {
-                        DragDropEffects effects = SingletonHolder0872.Call(DeviceTreeView, Holder140.Invoke(DeviceTreeView), (DragDropEffects)EmbeddedData.ReadInt32(9744));
+                        DragDropEffects effects = DragDrop.DoDragDrop(DeviceTreeView, DeviceTreeView.SelectedItem, (DragDropEffects)EmbeddedData.ReadInt32(9744));
                     }
                 }
             }
@@ -43,17 +43,17 @@ namespace WpfApplication1
         private void Child_Window_Drop(object sender, DragEventArgs e)
         {
             Window win = (Window)sender;
-            int pos = StateMarkerNine.Call(Token09.Invoke(SingletonHolder102.Invoke(win)));
+            int pos = Convert.ToInt32(win.Title.ToString());
             // When the first item field matches the embedded string, one slot is filled per track
             // of the device, starting at pos. Otherwise only the slot at pos is filled.
-            if (Support.StringComparer.Call(itemUids[EmbeddedData.ReadInt32(9748)], EmbeddedStrings.ReadString(10944)) == 0)
+            if (string.Compare(itemUids[EmbeddedData.ReadInt32(9748)], EmbeddedStrings.ReadString(10944)) == 0)
             {
-                string[] info = Holder112.Invoke(deviceInfo, StateMarkerNine.Call(itemUids[EmbeddedData.ReadInt32(9752)]), EmbeddedData.ReadInt32(9756), EmbeddedData.ReadInt32(9760) != 0);
-                string[][] Track = RowGroupReader.Invoke(deviceInfo, StateMarkerNine.Call(itemUids[EmbeddedData.ReadInt32(9764)]));
+                string[] info = deviceInfo.get_device_info(Convert.ToInt32(itemUids[EmbeddedData.ReadInt32(9752)]), EmbeddedData.ReadInt32(9756), EmbeddedData.ReadInt32(9760) != 0);
+                string[][] Track = deviceInfo.get_device_camera_info(Convert.ToInt32(itemUids[EmbeddedData.ReadInt32(9764)]));
 
                 // The second condition stops the loop at the table bound. A device with more
                 // tracks than the remaining slots fills only up to the last slot.
-                for (int i = EmbeddedData.ReadInt32(9768); i < StateMarkerNine.Call(info[EmbeddedData.ReadInt32(9804)]) && (i + pos) < EmbeddedData.ReadInt32(9808); i += EmbeddedData.ReadInt32(9800))
+                for (int i = EmbeddedData.ReadInt32(9768); i < Convert.ToInt32(info[EmbeddedData.ReadInt32(9804)]) && (i + pos) < EmbeddedData.ReadInt32(9808); i += EmbeddedData.ReadInt32(9800))
                 {
                     // Each slot gets a fresh array, so any camera already in that slot is
                     // replaced, not merged.
@@ -61,22 +61,22 @@ namespace WpfApplication1
                     CameraTable[pos + i][EmbeddedData.ReadInt32(9776)] = EmbeddedStrings.ReadString(203);
                     CameraTable[pos + i][EmbeddedData.ReadInt32(9780)] = itemUids[EmbeddedData.ReadInt32(9784)];
                     // i is passed by ref, so this call is able to change the loop counter.
-                    CameraTable[pos + i][EmbeddedData.ReadInt32(9788)] = IntFormatter.Call(ref i);
+                    CameraTable[pos + i][EmbeddedData.ReadInt32(9788)] = i.ToString();
 
-                    Token93.Invoke(NameLabels[pos + i], itemUids[EmbeddedData.ReadInt32(9792)]);
+                    NameLabels[pos + i].Text = itemUids[EmbeddedData.ReadInt32(9792)];
                     // Track must have at least as many rows as the count read from info, or this
                     // index throws.
-                    Token93.Invoke(DetailBlocks[pos + i], Track[i][EmbeddedData.ReadInt32(9796)]);
+                    DetailBlocks[pos + i].Text = Track[i][EmbeddedData.ReadInt32(9796)];
 
                     ItemNames[pos + i] = EmbeddedStrings.ReadString(203);
                 }
             }
-            else if (Support.StringComparer.Call(itemUids[EmbeddedData.ReadInt32(9812)], null) != 0)
+            else if (string.Compare(itemUids[EmbeddedData.ReadInt32(9812)], null) != 0)
             {
                 CameraTable[pos] = new string[EmbeddedData.ReadInt32(9816)];
 
-                Token93.Invoke(NameLabels[pos], itemUids[EmbeddedData.ReadInt32(9820)]);
-                Token93.Invoke(DetailBlocks[pos], itemUids[EmbeddedData.ReadInt32(9824)]);
+                NameLabels[pos].Text = itemUids[EmbeddedData.ReadInt32(9820)];
+                DetailBlocks[pos].Text = itemUids[EmbeddedData.ReadInt32(9824)];
 
                 ItemNames[pos] = itemUids[EmbeddedData.ReadInt32(9828)];
                 CameraTable[pos][EmbeddedData.ReadInt32(9832)] = itemUids[EmbeddedData.ReadInt32(9836)];
@@ -84,7 +84,7 @@ namespace WpfApplication1
                 CameraTable[pos][EmbeddedData.ReadInt32(9848)] = itemUids[EmbeddedData.ReadInt32(9852)];
             }
 
-            Token80.Invoke(e, (DragDropEffects)EmbeddedData.ReadInt32(9856));
+            e.Effects = (DragDropEffects)EmbeddedData.ReadInt32(9856);
         }
 
         private void Window_Unloaded(object sender, RoutedEventArgs e)
@@ -97,7 +97,7 @@ namespace WpfApplication1
                 // ChildWindows can hold gaps, and null slots are skipped.
                 if (ChildWindows[i] != null)
                 {
-                    SingletonHolder0592.Invoke(ChildWindows[i]);
+                    ChildWindows[i].Close();
                 }
             }
 
@@ -116,8 +116,8 @@ namespace WpfApplication1
             int kind;
             int count = MapIconIndex(ItemCount);
 
-            ImageSetter.Invoke(PreviewImage, (ImageSource)Holder132.Invoke(imageConverter, EmbeddedStrings.ReadString(10967)));
-            SingletonHolder0102.Invoke(m_view_ocx, EmbeddedData.ReadInt32(9880));
+            PreviewImage.Source = (ImageSource)imageConverter.ConvertFromString(EmbeddedStrings.ReadString(10967));
+            m_view_ocx.PlayStream(EmbeddedData.ReadInt32(9880));
 
             int vv = currentStep * currentStep;
             // Each level spans currentStep squared table entries. With currentStep = 3, moving one
@@ -135,7 +135,7 @@ namespace WpfApplication1
 
                 // The null check on CameraTable[offset + i] must come before the index into it.
                 // The short-circuit is what keeps an empty slot from throwing.
-                if (StringEquality.Call(SingletonHolder074.Invoke(NameLabels[i]), "") || CameraTable[offset + i] == null || CameraTable[offset + i][EmbeddedData.ReadInt32(9900)] == null)
+                if (NameLabels[i].Text == "" || CameraTable[offset + i] == null || CameraTable[offset + i][EmbeddedData.ReadInt32(9900)] == null)
                 {
                     if (i < count)
                     {
@@ -144,27 +144,27 @@ namespace WpfApplication1
                         option2 = "";
                         path = "";
                         kind = EmbeddedData.ReadInt32(9904);
-                        SingletonHolder0912.Invoke(m_view_ocx, i, i);
+                        m_view_ocx.SetLayoutInfo(i, i);
                         string host = "";
                         int port = EmbeddedData.ReadInt32(9908);
                         // host and port are filled from address and kind through ref. port starts
                         // from the embedded default.
-                        Token45.Call(address, kind, ref host, ref port);
-                        Holder134.Invoke(m_view_ocx, i, host, path, port, option1, option2);
+                        Global.getDestinationAddressPort(address, kind, ref host, ref port);
+                        m_view_ocx.OpenStream(i, host, path, port, option1, option2);
                     }
                 }
                 else
                 {
-                    int deviceIndex = StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(9912)]);
-                    string[] info = Holder112.Invoke(deviceInfo, deviceIndex, EmbeddedData.ReadInt32(9916), EmbeddedData.ReadInt32(9920) != 0);
-                    string[][] tracks = RowGroupReader.Invoke(deviceInfo, deviceIndex);
+                    int deviceIndex = Convert.ToInt32(CameraTable[offset + i][EmbeddedData.ReadInt32(9912)]);
+                    string[] info = deviceInfo.get_device_info(deviceIndex, EmbeddedData.ReadInt32(9916), EmbeddedData.ReadInt32(9920) != 0);
+                    string[][] tracks = deviceInfo.get_device_camera_info(deviceIndex);
                     address = info[EmbeddedData.ReadInt32(9924)];
-                    kind = StateMarkerNine.Call(info[EmbeddedData.ReadInt32(9928)]);
+                    kind = Convert.ToInt32(info[EmbeddedData.ReadInt32(9928)]);
                     option1 = info[EmbeddedData.ReadInt32(9932)];
                     option2 = info[EmbeddedData.ReadInt32(9936)];
                     // The track index stored in the table must be within the tracks returned for
                     // this device.
-                    path = tracks[StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(9940)])][EmbeddedData.ReadInt32(9944)];
+                    path = tracks[Convert.ToInt32(CameraTable[offset + i][EmbeddedData.ReadInt32(9940)])][EmbeddedData.ReadInt32(9944)];
 
                     string filter;
                     int filterType = ParseFilter(basePath, out filter);
@@ -172,7 +172,7 @@ namespace WpfApplication1
                     separators[EmbeddedData.ReadInt32(9952)] = (char)EmbeddedData.ReadInt32(9956);
                     // Later steps index parts directly, so a path that splits into too few pieces
                     // throws.
-                    string[] parts = StringSplitter.Invoke(path, separators);
+                    string[] parts = path.Split(separators);
 
                     // Only the first row, and only for the listed counts, uses the shorter form.
                     // When filterType matches neither branch, the raw track path is used
@@ -181,11 +181,11 @@ namespace WpfApplication1
                     {
                         if (filterType == EmbeddedData.ReadInt32(9976))
                         {
-                            path = SingletonHolder067.Call(parts[EmbeddedData.ReadInt32(9980)], EmbeddedStrings.ReadString(11064), basePath, EmbeddedStrings.ReadString(11079));
+                            path = string.Concat(parts[EmbeddedData.ReadInt32(9980)], EmbeddedStrings.ReadString(11064), basePath, EmbeddedStrings.ReadString(11079));
                         }
                         else if (filterType == 0)
                         {
-                            path = SingletonHolder067.Call(parts[EmbeddedData.ReadInt32(9984)], EmbeddedStrings.ReadString(11088), filter, EmbeddedStrings.ReadString(11079));
+                            path = string.Concat(parts[EmbeddedData.ReadInt32(9984)], EmbeddedStrings.ReadString(11088), filter, EmbeddedStrings.ReadString(11079));
                         }
                     }
                     else if (filterType == EmbeddedData.ReadInt32(9988))
@@ -197,7 +197,7 @@ namespace WpfApplication1
                         pieces[EmbeddedData.ReadInt32(10016)] = EmbeddedStrings.ReadString(11095);
                         pieces[EmbeddedData.ReadInt32(10020)] = basePath;
                         pieces[EmbeddedData.ReadInt32(10024)] = EmbeddedStrings.ReadString(11079);
-                        path = SingletonHolder089.Call(pieces);
+                        path = string.Concat(pieces);
                     }
                     else if (filterType == 0)
                     {
@@ -208,23 +208,23 @@ namespace WpfApplication1
                         pieces[EmbeddedData.ReadInt32(10052)] = EmbeddedStrings.ReadString(4136);
                         pieces[EmbeddedData.ReadInt32(10056)] = filter;
                         pieces[EmbeddedData.ReadInt32(10060)] = EmbeddedStrings.ReadString(11079);
-                        path = SingletonHolder089.Call(pieces);
+                        path = string.Concat(pieces);
                     }
 
-                    SingletonHolder0912.Invoke(m_view_ocx, i, i);
+                    m_view_ocx.SetLayoutInfo(i, i);
                     string host = "";
                     int port = EmbeddedData.ReadInt32(10064);
-                    Token45.Call(address, kind, ref host, ref port);
+                    Global.getDestinationAddressPort(address, kind, ref host, ref port);
                     // Filled rows also pass offset + i, while empty rows in the other branch pass
                     // only i.
-                    StateMarkerFive.Invoke(m_view_ocx, i, offset + i, host, path, port, option1, option2);
+                    m_view_ocx.OpenDeviceStream(i, offset + i, host, path, port, option1, option2);
                 }
             }
 
             // After all rows are set, the viewer is moved to the slider's current position.
-            SingletonHolder138.Invoke(m_view_ocx, (int)SingletonHolder078.Invoke(PositionSlider));
+            m_view_ocx.SetAudioVolume((int)PositionSlider.Value);
             RowCounts[EmbeddedData.ReadInt32(10072)] = EmbeddedData.ReadInt32(10076);
-            SingletonHolder0102.Invoke(m_view_ocx, EmbeddedData.ReadInt32(10080));
+            m_view_ocx.PlayStream(EmbeddedData.ReadInt32(10080));
         }
 
         /// <summary>
@@ -265,17 +265,17 @@ namespace WpfApplication1
                     }
                     else
                     {
-                        string[] info = Holder112.Invoke(deviceInfo, StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(10096)]), EmbeddedData.ReadInt32(10100), EmbeddedData.ReadInt32(10104) != 0);
-                        string[][] tracks = RowGroupReader.Invoke(deviceInfo, StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(10108)]));
+                        string[] info = deviceInfo.get_device_info(Convert.ToInt32(CameraTable[offset + i][EmbeddedData.ReadInt32(10096)]), EmbeddedData.ReadInt32(10100), EmbeddedData.ReadInt32(10104) != 0);
+                        string[][] tracks = deviceInfo.get_device_camera_info(Convert.ToInt32(CameraTable[offset + i][EmbeddedData.ReadInt32(10108)]));
                         address = info[EmbeddedData.ReadInt32(10112)];
-                        kind = StateMarkerNine.Call(info[EmbeddedData.ReadInt32(10116)]);
+                        kind = Convert.ToInt32(info[EmbeddedData.ReadInt32(10116)]);
                         option1 = info[EmbeddedData.ReadInt32(10120)];
                         option2 = info[EmbeddedData.ReadInt32(10124)];
-                        path = tracks[StateMarkerNine.Call(CameraTable[offset + i][EmbeddedData.ReadInt32(10128)])][EmbeddedData.ReadInt32(10132)];
+                        path = tracks[Convert.ToInt32(CameraTable[offset + i][EmbeddedData.ReadInt32(10128)])][EmbeddedData.ReadInt32(10132)];
 
                         char[] separators = new char[EmbeddedData.ReadInt32(10136)];
                         separators[EmbeddedData.ReadInt32(10140)] = (char)EmbeddedData.ReadInt32(10144);
-                        string[] parts = StringSplitter.Invoke(path, separators);
+                        string[] parts = path.Split(separators);
 
                         // When growing, this path is always built from basePath, whatever filter
                         // is set.
@@ -286,17 +286,17 @@ namespace WpfApplication1
                         pieces[EmbeddedData.ReadInt32(10172)] = EmbeddedStrings.ReadString(11095);
                         pieces[EmbeddedData.ReadInt32(10176)] = basePath;
                         pieces[EmbeddedData.ReadInt32(10180)] = EmbeddedStrings.ReadString(11079);
-                        path = SingletonHolder089.Call(pieces);
+                        path = string.Concat(pieces);
                     }
 
-                    SingletonHolder0912.Invoke(m_view_ocx, i, i);
+                    m_view_ocx.SetLayoutInfo(i, i);
                     string host = "";
                     int port = EmbeddedData.ReadInt32(10184);
-                    Token45.Call(address, kind, ref host, ref port);
-                    Holder134.Invoke(m_view_ocx, i, host, path, port, option1, option2);
+                    Global.getDestinationAddressPort(address, kind, ref host, ref port);
+                    m_view_ocx.OpenStream(i, host, path, port, option1, option2);
                 }
 
-                SingletonHolder0102.Invoke(m_view_ocx, EmbeddedData.ReadInt32(10192));
+                m_view_ocx.PlayStream(EmbeddedData.ReadInt32(10192));
             }
 
             // The new count is stored in every case, including when current already equals target.
