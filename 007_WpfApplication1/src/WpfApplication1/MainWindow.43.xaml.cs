@@ -51,10 +51,9 @@ namespace WpfApplication1 {
         /// button that was reset and then hovered ends up on the leave image.
         /// </summary>
         private void Quick_1_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e) {
-            // Button 1 draws through the field ca6dc44041fb23c1d6f94ebde19bd6948 rather than a
-            // Quick1Brush. Its leave, reset, release and move code must all target that same
-            // field.
-            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
+            // Button 1 draws through the field Quick1Brush. Its leave, reset, release and move code
+            // must all target that same field.
+            Quick1Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34184))));
         }
 
         /// <summary>
@@ -62,7 +61,7 @@ namespace WpfApplication1 {
         /// look is wanted, because the two keys differ.
         /// </summary>
         private void ResetQuick1() {
-            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
+            Quick1Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34275))));
         }
 
         /// <summary>
@@ -70,11 +69,11 @@ namespace WpfApplication1 {
         /// place.
         /// </summary>
         private void Quick_1_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
+            Quick1Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         private void Quick_1_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
-            ca6dc44041fb23c1d6f94ebde19bd6948.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
+            Quick1Brush.ImageSource = ((System.Windows.Media.ImageSource)(imageConverter.ConvertFrom(StringTable.GetString(34366))));
         }
 
         /// <summary>
