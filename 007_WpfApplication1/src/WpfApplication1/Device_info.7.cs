@@ -14,10 +14,10 @@ namespace WpfApplication1
             g_nMutexIdx += 4000;
             string strMutex;
             if (Flag == 0)
-                strMutex = ((object)"IndoorStationMutex").ToString();
+                strMutex = "IndoorStationMutex";
             else
-                strMutex = ((object)"CaptrueSnapMutex").ToString();
-            RegistryKey NvmsRegInfo = rootKey.OpenSubKey(((object)(strMutex + @"_AutoCloseMutex_" + g_nMutexIdx)).ToString());
+                strMutex = "CaptrueSnapMutex";
+            RegistryKey NvmsRegInfo = rootKey.OpenSubKey(strMutex + @"_AutoCloseMutex_" + g_nMutexIdx);
             // A missing key yields a one-element array, but a found key yields three, so callers
             // must check the length before reading the third element.
             if (NvmsRegInfo == null)
@@ -25,7 +25,7 @@ namespace WpfApplication1
             // The third element is 1 when the watched value is non-empty and 0 when it is empty.
             if (Flag == 0)
             {
-                if (((object)NvmsRegInfo.GetValue("dv_uid") ?? "").ToString() == "")
+                if ((NvmsRegInfo.GetValue("dv_uid") ?? "").ToString() == "")
                     return (new int[3] { 0, 1, 0 });
                 else
                     return (new int[3] { 0, 1, 1 });
@@ -33,7 +33,7 @@ namespace WpfApplication1
             }
             else
             {
-                if (((object)NvmsRegInfo.GetValue(((object)"CaptrueSnapMutex").ToString()) ?? "").ToString() == "")
+                if ((NvmsRegInfo.GetValue("CaptrueSnapMutex") ?? "").ToString() == "")
                     return (new int[3] { 0, 1, 0 });
                 else
                     return (new int[3] { 0, 1, 1 });
@@ -44,7 +44,7 @@ namespace WpfApplication1
         {
             // Device ids are zero-based while key numbers start at 1, so dvID 0 opens
             // "IndoorStationMutex_AutoCloseMutex_1".
-            RegistryKey NvmsRegInfo = rootKey.OpenSubKey(((object)("IndoorStationMutex" + @"_AutoCloseMutex_" + (dvID + 1))).ToString(), true);
+            RegistryKey NvmsRegInfo = rootKey.OpenSubKey("IndoorStationMutex" + @"_AutoCloseMutex_" + (dvID + 1), true);
             bool flag = false;
 
             if (NvmsRegInfo == null)
@@ -70,7 +70,7 @@ namespace WpfApplication1
         public int deviceStatOp(int dvId, int type, int stat = 0)
         {
             int httpserverport = 0;
-            RegistryKey regkey = rootKey.OpenSubKey(((object)("IndoorStationMutex" + @"_AutoCloseMutex_" + (dvId + 1))).ToString(), true);
+            RegistryKey regkey = rootKey.OpenSubKey("IndoorStationMutex" + @"_AutoCloseMutex_" + (dvId + 1), true);
             if (regkey == null)
                 return httpserverport;
 
@@ -78,9 +78,9 @@ namespace WpfApplication1
             {
                 try
                 {
-                    string devstat = ((object)(regkey.GetValue(((object)"dv_stat").ToString()))).ToString();
+                    string devstat = regkey.GetValue("dv_stat").ToString();
                     // An empty uid reports 0 even when a status is stored.
-                    if (((object)(regkey.GetValue(((object)"dv_uid").ToString()))).ToString() == "")
+                    if (regkey.GetValue("dv_uid").ToString() == "")
                     {
                         return ((int)0);
                     }
@@ -118,8 +118,8 @@ namespace WpfApplication1
         public string getDvUidByDid(int did)
         {
 
-            RegistryKey pc_id = rootKey.OpenSubKey(((object)("IndoorStationMutex" + @"_AutoCloseMutex_" + (did + 1))).ToString(), true); //has open  - write
-            if (pc_id == null || (pc_id.GetValue("dv_uid") != null && String.IsNullOrEmpty(((object)(pc_id.GetValue(((object)"dv_uid").ToString()))).ToString())))
+            RegistryKey pc_id = rootKey.OpenSubKey("IndoorStationMutex" + @"_AutoCloseMutex_" + (did + 1), true); //has open  - write
+            if (pc_id == null || (pc_id.GetValue("dv_uid") != null && String.IsNullOrEmpty(pc_id.GetValue("dv_uid").ToString())))
             {
                 return null;
             }
@@ -143,7 +143,7 @@ namespace WpfApplication1
                 pc_id.SetValue("dv_uid", GenerateUid(), RegistryValueKind.String);
 
             }
-            return ((object)(pc_id.GetValue(((object)"dv_uid").ToString()))).ToString();
+            return pc_id.GetValue("dv_uid").ToString();
         }
 
         public string[] getDvInfo_ByDvUid(string dvuid)
@@ -154,9 +154,9 @@ namespace WpfApplication1
 
             // Keys are scanned from 1 upward, and the scan stops at the first missing number, so
             // devices after a gap are never found.
-            for (j = 1; (NvmsRegInfo = rootKey.OpenSubKey(((object)("IndoorStationMutex" + @"_AutoCloseMutex_" + j)).ToString(), true)) != null; j++)
+            for (j = 1; (NvmsRegInfo = rootKey.OpenSubKey("IndoorStationMutex" + @"_AutoCloseMutex_" + j, true)) != null; j++)
             {
-                if (String.Compare(((object)(NvmsRegInfo.GetValue(((object)"dv_uid").ToString()))).ToString(), dvuid) == 0)
+                if (String.Compare(NvmsRegInfo.GetValue("dv_uid").ToString(), dvuid) == 0)
                 {
                     res = ReadRegistryValue(j - 1, 1, false);
                     Array.Resize<string>(ref res, res.Length);
@@ -187,16 +187,16 @@ namespace WpfApplication1
 
         public string get_RegSettings(string regKey, int encrypt = 0)
         {
-            RegistryKey NvmsRegInfo = rootKey.OpenSubKey(((object)"Softwares\\valrafen\\AutoCloseMutex").ToString(), false);
+            RegistryKey NvmsRegInfo = rootKey.OpenSubKey("Softwares\\valrafen\\AutoCloseMutex", false);
             try
             {
-                if (NvmsRegInfo.GetValue(((object)regKey).ToString()) == null)
+                if (NvmsRegInfo.GetValue(regKey) == null)
                 {
 
                     return null;
                 }
 
-                string retVal = ((object)(NvmsRegInfo.GetValue(((object)regKey).ToString())).ToString()).ToString();
+                string retVal = NvmsRegInfo.GetValue(regKey).ToString();
                 if (retVal == null)
                     return null;
                 if (encrypt == 1)
@@ -212,7 +212,7 @@ namespace WpfApplication1
         }
         public Boolean set_RegSettings(string regKey, string value, int encrypt = 0)
         {
-            RegistryKey NvmsRegInfo = rootKey.OpenSubKey(((object)"Softwares\\valrafen\\AutoCloseMutex").ToString(), true);
+            RegistryKey NvmsRegInfo = rootKey.OpenSubKey("Softwares\\valrafen\\AutoCloseMutex", true);
             string strval;
             if (encrypt == 1)
                 strval = cipher.Encode(value);

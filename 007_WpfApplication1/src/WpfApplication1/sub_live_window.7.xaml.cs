@@ -332,7 +332,7 @@ namespace WpfApplication1
                     {
                         int agentCh = BlobReader.ReadInt32(1220);
                         int eventCh = this.FindRecordIndex(row[BlobReader.ReadInt32(1224)], row[BlobReader.ReadInt32(1228)], ae);
-                        callback.stringValue = string.Concat((object)agentCh);
+                        callback.stringValue = string.Concat(agentCh);
                         string[] parts = new string[BlobReader.ReadInt32(1232)];
                         parts[BlobReader.ReadInt32(1236)] = eventCh.ToString();
                         callback.secondValue = string.Concat(parts);

@@ -23,7 +23,7 @@ namespace WpfApplication1
                     return "PASSWD_ERR";
                 }
             }
-            else if (mode == int.Parse("1"))
+            else if (mode == 1)
             {
                 try
                 {
@@ -37,8 +37,8 @@ namespace WpfApplication1
         }
         public int[] deviceLimitationChk()
         {
-            int dvCount = int.Parse("1");
-            int usedDvCount = int.Parse("0");
+            int dvCount = 1;
+            int usedDvCount = 0;
             RegistryKey playerReg;
             do
             {
@@ -49,14 +49,14 @@ namespace WpfApplication1
                 }
                 else if (Convert.ToString(playerReg.GetValue("code")) != "")
                 {
-                    usedDvCount += int.Parse("4");
+                    usedDvCount += 4;
                 }
-                dvCount += int.Parse("2");
+                dvCount += 2;
             } while (true);
             if ((dvCount - usedDvCount - 2) >= deviceLimit)
             {
                 int[] safeDevice = new Int32[2];
-                safeDevice[0] = int.Parse("1");
+                safeDevice[0] = 1;
                 safeDevice[1] = deviceLimit;
                 return safeDevice;
             }
@@ -70,7 +70,7 @@ namespace WpfApplication1
         }
         public int getDeviceCountInReg()
         {
-            int dvCount = int.Parse("1");
+            int dvCount = 1;
             do
             {
                 RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", dvCount));
@@ -78,17 +78,17 @@ namespace WpfApplication1
                 {
                     break;
                 }
-                dvCount += int.Parse("2");
+                dvCount += 2;
             } while (true);
-            return (dvCount - int.Parse("2"));
+            return (dvCount - 2);
         }
         public int[] getAllDeviceID()
         {
             int maxDvID = getDeviceCountInReg();
             Queue<int> DvIDStack = new Queue<int>();
-            for (int DvIDPoint = int.Parse("0"); DvIDPoint < maxDvID; DvIDPoint += int.Parse("2"))
+            for (int DvIDPoint = 0; DvIDPoint < maxDvID; DvIDPoint += 2)
             {
-                RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (DvIDPoint + int.Parse("1"))));
+                RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (DvIDPoint + 1)));
                 if (playerReg == null)
                 {
                     break;
@@ -105,7 +105,7 @@ namespace WpfApplication1
         }
         public string get_RegDV(int dvID, string regKey, int encrypt = 0)
         {
-            dvID = dvID + int.Parse("1");
+            dvID = dvID + 1;
             RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", dvID));
             try
             {
@@ -114,7 +114,7 @@ namespace WpfApplication1
                 {
                     return null;
                 }
-                if (encrypt == int.Parse("1"))
+                if (encrypt == 1)
                 {
                     return (cipher.Decode(returnData));
                 }
@@ -130,10 +130,10 @@ namespace WpfApplication1
         }
         public Boolean set_RegDV(int dvID, string regKey, string value, int encrypt = 0)
         {
-            dvID = dvID + int.Parse("1");
+            dvID = dvID + 1;
             RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", dvID), true);
             string writeValue;
-            if (encrypt == int.Parse("1"))
+            if (encrypt == 1)
             {
                 writeValue = cipher.Encode(value);
             }
@@ -153,7 +153,7 @@ namespace WpfApplication1
         }
         public string get_RegGP(int gpID, string regKey, int encrypt = 0)
         {
-            gpID = gpID + int.Parse("1");
+            gpID = gpID + 1;
             RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerGroup\\{0}", gpID));
             try
             {
@@ -162,7 +162,7 @@ namespace WpfApplication1
                 {
                     return null;
                 }
-                if (encrypt == int.Parse("1"))
+                if (encrypt == 1)
                 {
                     return (cipher.Decode(returnData));
                 }
@@ -178,10 +178,10 @@ namespace WpfApplication1
         }
         public Boolean set_RegGP(int gpID, string regKey, string value, int encrypt = 0)
         {
-            gpID = gpID + int.Parse("1");
+            gpID = gpID + 1;
             RegistryKey playerReg = baseKey.OpenSubKey(string.Format("SOFTWARE\\Microsoft\\PlayerGroup\\{0}", gpID), true);
             string writeValue;
-            if (encrypt == int.Parse("1"))
+            if (encrypt == 1)
             {
                 writeValue = cipher.Encode(value);
             }
@@ -207,36 +207,36 @@ namespace WpfApplication1
 
         private void SortRegistryEntries()
         {
-            int dvCount = int.Parse("1");
-            int rTimeUse = int.Parse("0");
-            int isFree = int.Parse("0");
+            int dvCount = 1;
+            int rTimeUse = 0;
+            int isFree = 0;
             int[] DvCount = new int[1];
 
             do
             {
-                int[] isNullReg = ReadDeviceSlots(dvCount, int.Parse("1"));
-                if (isNullReg[0] == int.Parse("0"))
+                int[] isNullReg = ReadDeviceSlots(dvCount, 1);
+                if (isNullReg[0] == 0)
                 {
 
                     break;
                 }
-                Array.Resize(ref DvCount, (dvCount + int.Parse("1")));
-                if (isNullReg[1] == int.Parse("1"))
+                Array.Resize(ref DvCount, (dvCount + 1));
+                if (isNullReg[1] == 1)
                 {
                     DvCount[dvCount] = rTimeUse;
-                    rTimeUse += int.Parse("1");
+                    rTimeUse += 1;
                 }
                 else
                 {
                     DvCount[dvCount] = int.Parse("-1");
-                    isFree = int.Parse("1");
+                    isFree = 1;
                 }
-                dvCount += int.Parse("2");
+                dvCount += 2;
 
             } while (true);
-            if (isFree == int.Parse("1"))
+            if (isFree == 1)
             {
-                for (int i = int.Parse("1"); i < dvCount; i += int.Parse("2"))
+                for (int i = 1; i < dvCount; i += 2)
                 {
                     RenumberEntry(i, DvCount[i]);
                 }
@@ -245,17 +245,17 @@ namespace WpfApplication1
         }
         private int RenumberEntry(int fromDvId, int toDvId)
         {
-            string playerLoc = string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (fromDvId + int.Parse("1")));
+            string playerLoc = string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (fromDvId + 1));
             if (toDvId == int.Parse("-1"))
             {
                 baseKey.DeleteSubKeyTree(playerLoc);
-                return int.Parse("1");
+                return 1;
             }
             else if (fromDvId == toDvId)
             {
-                return int.Parse("0");
+                return 0;
             }
-            string newPlayerLoc = string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (toDvId + int.Parse("1")));
+            string newPlayerLoc = string.Format("SOFTWARE\\Microsoft\\PlayerDevice\\{0}", (toDvId + 1));
             RegistryKey playerReg = baseKey.OpenSubKey(playerLoc, false);
             string[] valName = playerReg.GetValueNames();
             string[] valData = new string[valName.Length];
@@ -265,33 +265,33 @@ namespace WpfApplication1
             }
             baseKey.DeleteSubKeyTree(playerLoc);
             playerReg = baseKey.CreateSubKey(newPlayerLoc);
-            for (int j = int.Parse("0"); j < valName.Length; j += int.Parse("1"))
+            for (int j = 0; j < valName.Length; j += 1)
             {
                 playerReg.SetValue(valName[j], valData[j], RegistryValueKind.String);
             }
-            return int.Parse("1");
+            return 1;
         }
         private void RewriteEntries(int[] DvCount)
         {
-            int maxGP = int.Parse("0");
+            int maxGP = 0;
             do
             {
-                int[] isNullReg = ReadDeviceSlots(maxGP, int.Parse("1"));
-                if (isNullReg[0] == int.Parse("0"))
+                int[] isNullReg = ReadDeviceSlots(maxGP, 1);
+                if (isNullReg[0] == 0)
                 {
                     break;
                 }
-                string playerLoc = string.Format("SOFTWARE\\Microsoft\\PlayerGroup\\{0}", (maxGP + int.Parse("1")));
+                string playerLoc = string.Format("SOFTWARE\\Microsoft\\PlayerGroup\\{0}", (maxGP + 1));
                 RegistryKey playerReg = baseKey.OpenSubKey(playerLoc, true);
                 string val = Convert.ToString(playerReg.GetValue("DevicesID"));
                 string[] dv = val.Split(';');
                 val = "";
-                for (int j = int.Parse("0"); j < dv.Length - int.Parse("1"); j += int.Parse("1"))
+                for (int j = 0; j < dv.Length - 1; j += 1)
                 {
                     int dvId;
                     try
                     {
-                        dvId = int.Parse(dv[j]) - int.Parse("1");
+                        dvId = int.Parse(dv[j]) - 1;
                     }
                     catch (Exception)
                     {
@@ -306,14 +306,14 @@ namespace WpfApplication1
                         }
                         else
                         { //需更動
-                            dv[j] = (DvCount[dvId] + int.Parse("1")).ToString();
+                            dv[j] = (DvCount[dvId] + 1).ToString();
                         }
                     }
                     //處裡完畢
                     val = string.Concat(val, dv[j], ";");
                 }
                 playerReg.SetValue("DevicesID", val, RegistryValueKind.String);
-                maxGP += int.Parse("2");
+                maxGP += 2;
             } while (true);
             return;
         }

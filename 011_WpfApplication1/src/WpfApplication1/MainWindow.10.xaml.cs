@@ -237,16 +237,16 @@ namespace WpfApplication1
             InitializeViewOcx();
 
             TabItem tabItem = args.Source as TabItem;
-            if ((object)tabItem != null)
+            if (tabItem != null)
             {
                 TabControl tabControl = tabItem.Parent as TabControl;
-                if ((object)tabControl !=null)
+                if (tabControl !=null)
                 {
                     tabControl.Items.Remove(tabItem);
                     RefreshTabList(null, null);
                     RefreshScreenLayout(null, null);
                 }
-                if ((object)m_view_ocx != null)
+                if (m_view_ocx != null)
                 {
                     if (!m_view_ocx.GetHelpStatus())
                     {

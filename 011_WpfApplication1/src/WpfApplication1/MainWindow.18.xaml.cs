@@ -131,7 +131,7 @@ namespace WpfApplication1
                 row += Support.EmbeddedData.ReadInt32(14384);
             }
             int k = Support.EmbeddedData.ReadInt32(14388);
-            configValue = new VariantWrapper((object)k);
+            configValue = new VariantWrapper(k);
 
             string str = panel.Name;
             if (str != null && str == Support.EmbeddedStrings.ReadString(11699))
