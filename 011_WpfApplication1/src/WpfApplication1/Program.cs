@@ -88,12 +88,12 @@ namespace WpfApplication1
             // The displayed time is built from this fixed base date and e.localTime; e.utcTime is
             // only stored above.
             DateTime epoch = new DateTime(EmbeddedData.ReadInt32(12288), EmbeddedData.ReadInt32(12292), EmbeddedData.ReadInt32(12296), EmbeddedData.ReadInt32(12300), EmbeddedData.ReadInt32(12304), EmbeddedData.ReadInt32(12308), (DateTimeKind)EmbeddedData.ReadInt32(12312));
-            DateTime utcTime = epoch.ToLocalTime();
-            utcTime = utcTime.AddSeconds(e.localTime);
+            DateTime displayTime = epoch.ToLocalTime();
+            displayTime = displayTime.AddSeconds(e.localTime);
 
-            var yearText = Convert.ToString(utcTime.Year);
-            var dayText = PadToLength(Convert.ToString(utcTime.Month), EmbeddedData.ReadInt32(12316));
-            var monthText = PadToLength(Convert.ToString(utcTime.Day), EmbeddedData.ReadInt32(12320));
+            var yearText = Convert.ToString(displayTime.Year);
+            var monthText = PadToLength(Convert.ToString(displayTime.Month), EmbeddedData.ReadInt32(12316));
+            var dayText = PadToLength(Convert.ToString(displayTime.Day), EmbeddedData.ReadInt32(12320));
             var hourText = "";
             var hourSuffix = "";
             String[] hourParts;
@@ -102,13 +102,13 @@ namespace WpfApplication1
             // empty.
             if (hourFormat == EmbeddedData.ReadInt32(12324))
             {
-                hourText = PadToLength(Convert.ToString(utcTime.Hour), EmbeddedData.ReadInt32(12328));
+                hourText = PadToLength(Convert.ToString(displayTime.Hour), EmbeddedData.ReadInt32(12328));
             }
             else if (hourFormat == 0)
             {
                 // In this format the hour is split into a number and a suffix; the suffix is added
                 // after the full string is built.
-                hourParts = BuildLabelPair(Convert.ToString(utcTime.Hour));
+                hourParts = BuildLabelPair(Convert.ToString(displayTime.Hour));
                 hourSuffix = hourParts[EmbeddedData.ReadInt32(12332)];
                 hourText = PadToLength(hourParts[EmbeddedData.ReadInt32(12336)].Trim(), EmbeddedData.ReadInt32(12340));
             }
@@ -119,14 +119,14 @@ namespace WpfApplication1
             switch (dateFormat)
             {
                 case 1:
-                    displayDateTime = displayDateTime + dayText + EmbeddedStrings.ReadString(4165) + monthText + EmbeddedStrings.ReadString(4165) + yearText;
+                    displayDateTime = displayDateTime + monthText + EmbeddedStrings.ReadString(4165) + dayText + EmbeddedStrings.ReadString(4165) + yearText;
                     break;
                 case 2:
-                    displayDateTime = displayDateTime + monthText + EmbeddedStrings.ReadString(4165) + dayText + EmbeddedStrings.ReadString(4165) + yearText;
+                    displayDateTime = displayDateTime + dayText + EmbeddedStrings.ReadString(4165) + monthText + EmbeddedStrings.ReadString(4165) + yearText;
                     break;
                 case 0:
                 default:
-                    displayDateTime = displayDateTime + yearText + EmbeddedStrings.ReadString(4165) + dayText + EmbeddedStrings.ReadString(4165) + monthText;
+                    displayDateTime = displayDateTime + yearText + EmbeddedStrings.ReadString(4165) + monthText + EmbeddedStrings.ReadString(4165) + dayText;
                     break;
             }
 
@@ -134,9 +134,9 @@ namespace WpfApplication1
                 + EmbeddedStrings.ReadString(9667)
                 + hourText
                 + EmbeddedStrings.ReadString(4214)
-                + PadToLength(Convert.ToString(utcTime.Minute), EmbeddedData.ReadInt32(12452))
+                + PadToLength(Convert.ToString(displayTime.Minute), EmbeddedData.ReadInt32(12452))
                 + EmbeddedStrings.ReadString(4214)
-                + PadToLength(Convert.ToString(utcTime.Second), EmbeddedData.ReadInt32(12464));
+                + PadToLength(Convert.ToString(displayTime.Second), EmbeddedData.ReadInt32(12464));
 
             if (hourFormat == 0)
             {
