@@ -1,5 +1,5 @@
 // Stand-in for the USB HID device library that CMSLive (007) uses for its PTZ joystick
-// (MainWindow.2.xaml.cs InitializeUsbPort, MainWindow.3.xaml.cs). The original reads HID input
+// (MainWindow.ConstructorJoystickUsb.cs InitializeUsbPort, MainWindow.JoystickCalibration.cs). The original reads HID input
 // reports through Windows' HID API and learns of plugged devices from WM_DEVICECHANGE. This
 // stand-in has only the members CMSLive calls and finds the device through Linux's hidraw
 // interface: /sys/class/hidraw/*/device/uevent names each device's vendor and product id, and

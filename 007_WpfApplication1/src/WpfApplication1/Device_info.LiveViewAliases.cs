@@ -106,7 +106,7 @@ namespace WpfApplication1
             return GetDeviceName(id);
         }
 
-        /// <summary>A device's type, read as the camera drop reads it (MainWindow.34).</summary>
+        /// <summary>A device's type, read as the camera drop reads it (MainWindow.TabDropAndUnload).</summary>
         public string GetCamDevType(int id)
         {
             return group_device_name_op(id, BlobReader.ReadInt32(22048), "", BlobReader.ReadInt32(22052));

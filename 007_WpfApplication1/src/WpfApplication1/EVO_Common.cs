@@ -12,7 +12,7 @@ namespace EVO_Common
     }
 
     /// <summary>
-    /// The culture names stand as the main window names them (ApplyLanguage, MainWindow.41): the
+    /// The culture names stand as the main window names them (ApplyLanguage, MainWindow.LanguageWindowEvents): the
     /// language at list position N is "CULTURE_N".
     /// </summary>
     public static class LangDicID

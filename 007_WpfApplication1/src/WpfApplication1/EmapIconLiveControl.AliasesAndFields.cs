@@ -6,7 +6,7 @@ using AxWinProLib;
 namespace WpfApplication1
 {
     /// <summary>
-    /// The rest of an e-map camera icon: the names the e-map code (MainWindow.10-16, .45,
+    /// The rest of an e-map camera icon: the names the e-map code (the MainWindow.Emap* pieces,
     /// emapLiveStream) reads and writes. Where a name stands for a value the first part already
     /// holds, it reads and writes that value; the others are the icon's own fields.
     /// </summary>

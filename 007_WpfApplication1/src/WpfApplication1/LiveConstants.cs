@@ -131,7 +131,7 @@ namespace WpfApplication1
         }
 
         // The panel count a delete needs to exceed, as imgDelete_all_MouseUp tests it
-        // (MainWindow.8.xaml.cs).
+        // (MainWindow.EmapIconToolbar.cs).
         public const int StackPanelLength_Min = 0;
 
         public static string PTZ_NORMAL { get { return LiveText.Get("PTZ_NORMAL"); } }
@@ -144,13 +144,13 @@ namespace WpfApplication1
         public static string ERROR_MSG { get { return LiveText.Get("ERROR_MSG"); } }
     }
 
-    /// <summary>E-map two-way audio, audio and snapshot buttons (MainWindow.9).</summary>
+    /// <summary>E-map two-way audio, audio and snapshot buttons (MainWindow.EmapSnapshotAudio).</summary>
     internal static class Register_words
     {
         public const int image_2way_init_state = 1;
         public const int image_2way_pressed_state = 0;
         // The audio-on state: the state in which the viewer start restores the last volume
-        // (MainWindow.15), as the audio button does on entering it.
+        // (MainWindow.EmapIconActivation), as the audio button does on entering it.
         public static int audio_button_mouse_init { get { return global::App.Holders.BlobReader.ReadInt32(15836); } }
         public const int audio_button_mouse_pushed = 0;
         public const int MouseDown_flag = 1;
@@ -203,7 +203,7 @@ namespace WpfApplication1
         public const int mute = 0;
         public const int soundlevel_mute = 0;
         public const int value_2 = 100;
-        // The AllocateSlot mode that frees a channel's slot (MainWindow.15).
+        // The AllocateSlot mode that frees a channel's slot (MainWindow.EmapIconActivation).
         public static int emap_default_index { get { return global::App.Holders.BlobReader.ReadInt32(15756); } }
 
         // The e-map page file's name around the page number is in the string table, which is not
@@ -358,7 +358,7 @@ namespace WpfApplication1
                 }
 
                 // The camera row's mode and its status and channel fields, as the e-map camera
-                // drop reads them (MainWindow.13: GetCameraInfo, Status, Channel).
+                // drop reads them (MainWindow.EmapCameraDrop: GetCameraInfo, Status, Channel).
                 public static int CAMERA_INFO
                 {
                     get
@@ -436,7 +436,7 @@ namespace WpfApplication1
             }
         }
 
-        // The field the viewer start passes to get_device_info (MainWindow.35).
+        // The field the viewer start passes to get_device_info (MainWindow.ViewerChannelBinding).
         public static int DeviceIndex
         {
             get
@@ -455,7 +455,7 @@ namespace WpfApplication1
             }
         }
 
-        // The device record's address, as the viewer start reads it (MainWindow.35).
+        // The device record's address, as the viewer start reads it (MainWindow.ViewerChannelBinding).
         public static int ip
         {
             get
@@ -501,7 +501,7 @@ namespace WpfApplication1
             }
         }
 
-        // The device record's port, as the viewer start reads it (MainWindow.35).
+        // The device record's port, as the viewer start reads it (MainWindow.ViewerChannelBinding).
         public static int Port
         {
             get
@@ -514,7 +514,7 @@ namespace WpfApplication1
     /// <summary>Fields of a tree item's uid (MainWindow.getTreeValues).</summary>
     internal static class col
     {
-        // The device id field, as UpdateTabsForSelection reads it (MainWindow.27).
+        // The device id field, as UpdateTabsForSelection reads it (MainWindow.TabSelectionAndPolling).
         public static int dev_idx { get { return global::App.Holders.BlobReader.ReadInt32(19680); } }
 
         // No uid the files build has a screen position or height.
@@ -543,7 +543,7 @@ namespace WpfApplication1
     /// <summary>Fields of a device's login record.</summary>
     internal enum Device_Info_Index { ip = 0, port = 1, id = 2, pw = 3 }
 
-    /// <summary>The XML tag and attribute a device record is read by (MainWindow.4).</summary>
+    /// <summary>The XML tag and attribute a device record is read by (MainWindow.ViewerOcxStatus).</summary>
     internal static class TagName
     {
         public static int device
@@ -568,13 +568,13 @@ namespace WpfApplication1
 
     internal enum recStat { REC_STAT_STOP = 0, REC_STAT_RECORDING = 1 }
 
-    /// <summary>The e-map's window number on which a page change stops the workers, as the page delete compares it (MainWindow.10).</summary>
+    /// <summary>The e-map's window number on which a page change stops the workers, as the page delete compares it (MainWindow.EmapConfigPanel).</summary>
     internal static class profile_enum
     {
         public static int Favorit { get { return global::App.Holders.BlobReader.ReadInt32(14784); } }
     }
 
-    /// <summary>The window modes the e-map OSD button compares the viewer's answer with (MainWindow.8).</summary>
+    /// <summary>The window modes the e-map OSD button compares the viewer's answer with (MainWindow.EmapIconToolbar).</summary>
     internal static class VideoWinMode
     {
         public static int WIN_1X1 { get { return WindowMode("WIN_1X1"); } }
@@ -597,7 +597,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>The nStat slots of the site, button and playlist states (MainWindow.4).</summary>
+    /// <summary>The nStat slots of the site, button and playlist states (MainWindow.ViewerOcxStatus).</summary>
     internal static class SelectedItemTypeEnum
     {
         public static int Site { get { return StateSlot("Site"); } }
@@ -615,11 +615,11 @@ namespace WpfApplication1
     {
         public const int SubItemType = 0;
 
-        // The selected item's uid, where the tree selection stores it (MainWindow.18).
+        // The selected item's uid, where the tree selection stores it (MainWindow.VideoGridLayout).
         public static int SubItemUid { get { return global::App.Holders.BlobReader.ReadInt32(16580); } }
     }
 
-    /// <summary>The live window's kind, compared with ItemStates[1], which holds its window count (sub_live_window.9).</summary>
+    /// <summary>The live window's kind, compared with ItemStates[1], which holds its window count (sub_live_window.PageNavigation).</summary>
     internal static class AlarmListWindowType
     {
         public static int PlaybackWindow
@@ -755,7 +755,7 @@ namespace WpfApplication1
         public const bool useshowAddtoListMenu = true;
         public const int quadnumber = 4;
 
-        // The field GetPlayTimeNow reads on a button selection (MainWindow.4).
+        // The field GetPlayTimeNow reads on a button selection (MainWindow.ViewerOcxStatus).
         public static class PLAYTIME
         {
             public static int Second { get { return global::App.Holders.BlobReader.ReadInt32(23388); } }

@@ -1,6 +1,6 @@
 namespace WpfApplication1
 {
-    /// <summary>The main viewer's single layout, compared with the camera index SelectCamera is given (MainWindow.4).</summary>
+    /// <summary>The main viewer's single layout, compared with the camera index SelectCamera is given (MainWindow.ViewerOcxStatus).</summary>
     internal static class ViewLayout
     {
         public static int Single
@@ -14,7 +14,7 @@ namespace WpfApplication1
 
     public partial class MainWindow
     {
-        /// <summary>The group-view messages and the empty camera field (MainWindow.42).</summary>
+        /// <summary>The group-view messages and the empty camera field (MainWindow.CopyDataGroupSync).</summary>
         internal static class Console
         {
             public const string emptyview = "";
@@ -25,7 +25,7 @@ namespace WpfApplication1
 
 namespace CMSLive.Control
 {
-    /// <summary>Names of the version-check settings (MainWindow.22).</summary>
+    /// <summary>Names of the version-check settings (MainWindow.Layout25To64UpdateCheck).</summary>
     internal static class SettingKey
     {
         public static string version
@@ -53,7 +53,7 @@ namespace CMSLive.Model
     /// (Device_info.get_device_info). The first field holds the store's marker of a found device
     /// (ReadRegistryValue, BuildDeviceInfo); the others are read at the offsets the main window
     /// reads the same fields of that record at: the viewer's address, user and password
-    /// (MainWindow.35), the web page's port (Menu_open_web_Click) and the channel count
+    /// (MainWindow.ViewerChannelBinding), the web page's port (Menu_open_web_Click) and the channel count
     /// (Menu_open_in_subwindow_Click).
     /// </summary>
     internal static class Config

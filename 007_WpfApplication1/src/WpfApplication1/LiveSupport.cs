@@ -13,7 +13,7 @@ namespace WpfApplication1
     // its partial files call them by. Each forwards to the Device_info method or the viewer
     // control (004's AxViewOCX) method of the same shape.
 
-    /// <summary>Viewer control calls of the e-map tools (MainWindow.9).</summary>
+    /// <summary>Viewer control calls of the e-map tools (MainWindow.EmapSnapshotAudio).</summary>
     internal static class AxHelperClass
     {
         /// <summary>Two-way audio on one channel of an e-map: the audio type and HTTP port SetTwoWayAudioByCH needs are not in the files.</summary>
@@ -40,7 +40,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Layout commands of the main viewer (MainWindow.4).</summary>
+    /// <summary>Layout commands of the main viewer (MainWindow.ViewerOcxStatus).</summary>
     internal static class CMSLIVE
     {
         public static int ClickItem(AxViewOCX ocx, int channel)
@@ -98,7 +98,7 @@ namespace WpfApplication1
 
             /// <summary>
             /// The layout a play-state value stands for: the root of its split count, truncated, as
-            /// the live window's playlist event takes it (sub_live_window.10).
+            /// the live window's playlist event takes it (sub_live_window.ViewerEvents).
             /// </summary>
             public static string asf_GetLayout(int play)
             {
@@ -125,7 +125,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Playback of the selected view's recorder (MainWindow.44).</summary>
+    /// <summary>Playback of the selected view's recorder (MainWindow.VideoContextMenu).</summary>
     internal static class MultiTrack
     {
         /// <summary>Logs into the recorder through the main window's configuration control (as a live window's playback does); negative on failure.</summary>
@@ -360,10 +360,10 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Camera lists of a recorder for the layout tabs (MainWindow.39).</summary>
+    /// <summary>Camera lists of a recorder for the layout tabs (MainWindow.CameraListAndViewer).</summary>
     internal static class VariableClass
     {
-        // The tvItem kinds of a recorder's and a camera's tab (MainWindow.39).
+        // The tvItem kinds of a recorder's and a camera's tab (MainWindow.CameraListAndViewer).
         public static string DVR_Normal
         {
             get
@@ -452,7 +452,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Tree-item values (MainWindow.26): the group id and the camera values kept on an item.</summary>
+    /// <summary>Tree-item values (MainWindow.GroupNodeCameras): the group id and the camera values kept on an item.</summary>
     internal static class SubFunc
     {
         /// <summary>The group id a group item carries in its Uid (RebuildTree, MenuAddGroup_rClick).</summary>
@@ -495,7 +495,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Views onto the main window's device rows and tabs (MainWindow.4).</summary>
+    /// <summary>Views onto the main window's device rows and tabs (MainWindow.ViewerOcxStatus).</summary>
     internal sealed class Library
     {
         public static readonly Library Instance = new Library();
@@ -522,7 +522,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Values of the selected tree item (MainWindow.30).</summary>
+    /// <summary>Values of the selected tree item (MainWindow.CloseTabAndExpanders).</summary>
     internal static class CMSLiveCommon
     {
         public static string GetNodeValue(MainWindow owner, string uid, int index)
@@ -549,7 +549,7 @@ namespace WpfApplication1
         }
     }
 
-    /// <summary>Device checks and messages of the device menus (MainWindow.32).</summary>
+    /// <summary>Device checks and messages of the device menus (MainWindow.RecorderMenuCommands).</summary>
     internal static class ComM
     {
         public static string MSAIL_INIT_ERROR { get { return LiveText.Get("MSAIL_INIT_ERROR"); } }

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 namespace WpfApplication1
 {
     /// <summary>
-    /// A recorder the pollers (MainWindow.27, sub_live_window.7) check, and the cameras
+    /// A recorder the pollers (MainWindow.TabSelectionAndPolling, sub_live_window.TalkAndDiscovery) check, and the cameras
     /// DeviceTreeBuilder.ExpandDevices reads from it. The pollers fill it under two sets of names;
     /// each name of the second set is the same value as its first-set twin (DeviceKey is the
     /// Cookie, Address the Device_Id and Ip, Port the able, Channel the UID).

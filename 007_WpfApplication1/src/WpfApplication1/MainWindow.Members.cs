@@ -18,7 +18,7 @@ namespace WpfApplication1
     /// </summary>
     public partial class MainWindow : Window
     {
-        // A tree item's Uid joins its fields with glob_tag_splitter (MainWindow.4.xaml.cs), the
+        // A tree item's Uid joins its fields with glob_tag_splitter (MainWindow.TreeNodeCreate.cs), the
         // string RebuildTree joins them with; a device's parameter text joins its values with
         // glob_para_splitter.
         internal string glob_tag_splitter = StringTable.GetString(8589);
@@ -111,7 +111,7 @@ namespace WpfApplication1
         }
 
         // The caption of the program's warnings, as the missing-response warning gives it
-        // (MainWindow.2.cs, GetDeviceRow).
+        // (MainWindow.EmapDeviceStatus.cs, GetDeviceRow).
         internal const string STRING_WARNING = "Warning";
 
         internal string AssemblyVersion = typeof(MainWindow).Assembly.GetName().Version.ToString();
@@ -235,7 +235,7 @@ namespace WpfApplication1
             return getTreeValues(uid, 2);
         }
 
-        /// <summary>The selected item's device id ("DVid"), read as UpdateTabsForSelection reads it (MainWindow.27).</summary>
+        /// <summary>The selected item's device id ("DVid"), read as UpdateTabsForSelection reads it (MainWindow.TabSelectionAndPolling).</summary>
         private string getDvInfo(string uid, string name)
         {
             if (name == "DVid")
@@ -827,7 +827,7 @@ namespace WpfApplication1
             UpdateStatusIcon(icon.Index, status.GetState(icon.Channel));
         }
 
-        /// <summary>The tree operation the camera-title removal asks of a camera item (MainWindow.46).</summary>
+        /// <summary>The tree operation the camera-title removal asks of a camera item (MainWindow.TreeScanNestedTypes).</summary>
         private static string[] resCheck(TreeViewItem item, int mode, paraContainer values)
         {
             throw new NotSupportedException("MainWindow.resCheck: what the tree operation of mode BlobReader 26284 does to a camera item is not in the files.");
@@ -908,7 +908,7 @@ namespace WpfApplication1
             return InsertResult(true);
         }
 
-        // The device edit reads the insert's marker from two fields (MainWindow.33).
+        // The device edit reads the insert's marker from two fields (MainWindow.DeviceSettingsMenu).
         private static string[] InsertResult(bool done)
         {
             return TreeResult(done, null, -1, BlobReader.ReadInt32(21764), BlobReader.ReadInt32(21792));

@@ -7,12 +7,12 @@ using App.Holders;
 
 namespace WpfApplication1
 {
-    // The device-tree helpers MainWindow.tvOP_create (MainWindow.4.xaml.cs) builds the tree with.
+    // The device-tree helpers MainWindow.tvOP_create (MainWindow.TreeNodeCreate.cs) builds the tree with.
 
     /// <summary>Names and icon record of the device tree's layers.</summary>
     internal static class globals
     {
-        /// <summary>The caption of tvOP_create's error report, the one the camera checks give their alerts (MainWindow.4.cs).</summary>
+        /// <summary>The caption of tvOP_create's error report, the one the camera checks give their alerts (MainWindow.ViewerOcxStatus.cs).</summary>
         public const string splash_title = "CMS";
 
         /// <summary>The device layer's icon record, which tvOP_create splits to tag a device item.</summary>

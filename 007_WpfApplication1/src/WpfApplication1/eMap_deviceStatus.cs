@@ -185,7 +185,7 @@ namespace WpfApplication1
             }
         }
 
-        /// <summary>Status of one scene channel of an e-map device (MainWindow.2).</summary>
+        /// <summary>Status of one scene channel of an e-map device (MainWindow.EmapDeviceStatus).</summary>
         public enum chStatus { DISABLE = 0, FIRST = 1, SECOND = 2, THIRD = 3, FOURTH = 4 }
 
         /// <summary>The e-map device of a channel, from its record in the device store.</summary>

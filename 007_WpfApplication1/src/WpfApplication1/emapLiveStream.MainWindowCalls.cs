@@ -1,7 +1,7 @@
 namespace WpfApplication1
 {
     /// <summary>
-    /// The e-map live window's steps as the main window calls them (MainWindow.14): show the
+    /// The e-map live window's steps as the main window calls them (MainWindow.EmapResizeIconLookup): show the
     /// window, stop the camera playing, take the next camera, start it.
     /// </summary>
     public partial class emapLiveStream

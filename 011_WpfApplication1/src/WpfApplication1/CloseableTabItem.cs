@@ -2,7 +2,7 @@
 // linked into that project). The header shows the tab's Header next to a close button built in
 // code (no file gives the button's text or size, so it has none of its own); pressing the button
 // raises the routed CloseTabEvent from the tab, which bubbles up to the window's handler
-// (MainWindow.2.xaml.cs: AddHandler(CloseTabEvent, CloseTab)).
+// (MainWindow.ConstructorJoystickUsb.cs: AddHandler(CloseTabEvent, CloseTab)).
 // The fields are what the tab records of the view it shows: tree-node name and kind, device id and
 // layout number, the last two as strings, as the callers store and parse them.
 using System;
