@@ -35,27 +35,31 @@ namespace WpfApplication1
             bool ret = false;
 
             IntPtr ip = Marshal.StringToHGlobalAnsi(srcAddr);
-
-            // A false result means direct access, so address and port pass through unchanged.
-            if (validateIpAddress(ip) == false)
+            try
             {
-                dstPort = remotePort;
-                dstAddr = srcAddr;
-            }
-            else
-            {
-                dstPort = P2pAgentMgrOpenP2P(ip, remotePort);
-                // On port 0, dstPort is 0 and dstAddr keeps its incoming value.
-                if (dstPort == 0)
+                // A false result means direct access, so address and port pass through unchanged.
+                if (validateIpAddress(ip) == false)
                 {
-                    Marshal.FreeHGlobal(ip);
-                    return true;
+                    dstPort = remotePort;
+                    dstAddr = srcAddr;
                 }
-                // The returned port is on this machine, so the address becomes loopback.
-                dstAddr = "127.0.0.1";
+                else
+                {
+                    dstPort = P2pAgentMgrOpenP2P(ip, remotePort);
+                    // On port 0, dstPort is 0 and dstAddr keeps its incoming value.
+                    if (dstPort == 0)
+                    {
+                        return true;
+                    }
+                    // The returned port is on this machine, so the address becomes loopback.
+                    dstAddr = "127.0.0.1";
+                }
+                return ret;
             }
-            Marshal.FreeHGlobal(ip);
-            return ret;
+            finally
+            {
+                Marshal.FreeHGlobal(ip);
+            }
         }
     }
 }

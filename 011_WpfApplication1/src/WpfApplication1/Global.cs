@@ -28,30 +28,35 @@ namespace WpfApplication1
 
             // IP address인지 확인한다.
             IntPtr unmanagedIP = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(srcAddr);
-            // A literal IP opens no tunnel, so nothing needs closing later and remotePort passes
-            // through unchanged.
-            if (Global.validateIpAddress(unmanagedIP))
+            try
             {
-                // IP address이면 그대로 둔다.
-                dstPort = remotePort;
-                dstAddr = srcAddr;
-            }
-            else
-            {
-                // IP address가 아니면 p2p를 구성한다.
-                dstPort = Global.P2pAgentMgrOpenP2P(unmanagedIP, remotePort);
-                // On failure dstPort stays -1 and dstAddr keeps whatever the caller passed in.
-                if (dstPort == -1)
+                // A literal IP opens no tunnel, so nothing needs closing later and remotePort passes
+                // through unchanged.
+                if (Global.validateIpAddress(unmanagedIP))
                 {
-                    System.Runtime.InteropServices.Marshal.FreeHGlobal(unmanagedIP);
-                    return signalServerAvailable;
+                    // IP address이면 그대로 둔다.
+                    dstPort = remotePort;
+                    dstAddr = srcAddr;
                 }
+                else
+                {
+                    // IP address가 아니면 p2p를 구성한다.
+                    dstPort = Global.P2pAgentMgrOpenP2P(unmanagedIP, remotePort);
+                    // On failure dstPort stays -1 and dstAddr keeps whatever the caller passed in.
+                    if (dstPort == -1)
+                    {
+                        return signalServerAvailable;
+                    }
 
-                // port를 openp2p로 받아온다.
-                dstAddr = System.Net.IPAddress.Loopback.ToString();
+                    // port를 openp2p로 받아온다.
+                    dstAddr = System.Net.IPAddress.Loopback.ToString();
+                }
+                return signalServerAvailable;
             }
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(unmanagedIP);
-            return signalServerAvailable;
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(unmanagedIP);
+            }
         }
     }
 }
