@@ -74,7 +74,7 @@ namespace WpfApplication1
                 deviceCameraTitle_Container[] passSnapshot;
                 lock (m_listLock)
                 {
-                    // add_device polls this flag while the pass runs.
+                    // add_device and add_or_modify_device wait on this flag while the pass runs.
                     m_isUpdating = true;
                     passSnapshot = m_DeviceList.ToArray();
                 }
@@ -201,23 +201,26 @@ namespace WpfApplication1
 
         public bool add_device(deviceCameraTitle_Container dv)
         {
-            // Waits for any running pass to finish before the list is extended.
-            while (m_isUpdating == true)
-                Thread.Sleep(100);
-
-            bool addSuccess = true;
-            foreach (deviceCameraTitle_Container ddc in m_DeviceList.ToArray())
+            lock (m_listLock)
             {
-                // Duplicates are detected by reference, not by deviceID.
-                if (ddc == dv)
-                {
-                    addSuccess = false;
-                }
-            }
-            if (addSuccess == true)
-                m_DeviceList.Add(dv);
+                // Waits for any running pass to finish before the list is extended.
+                while (m_isUpdating == true)
+                    Monitor.Wait(m_listLock);
 
-            return addSuccess;
+                bool addSuccess = true;
+                foreach (deviceCameraTitle_Container ddc in m_DeviceList.ToArray())
+                {
+                    // Duplicates are detected by reference, not by deviceID.
+                    if (ddc == dv)
+                    {
+                        addSuccess = false;
+                    }
+                }
+                if (addSuccess == true)
+                    m_DeviceList.Add(dv);
+
+                return addSuccess;
+            }
         }
 
         public deviceCameraTitle_Container get_data(int dvID)
