@@ -1,11 +1,10 @@
 // Stand-in for the FTP client library CMSLive (007) sends its snapshots with (snapshotToFTP.do_upload,
 // FTP_setting's Test button); only the members CMSLive calls, the FTP work done by FluentFTP.
-// do_upload calls them in this order: OpenConnection, Upload, Login, set_SavingDirectory,
-// CloseConnection; so the connection, the account and the transfer mode are set up first, Upload
-// queues the file, and CloseConnection logs in, stores what was queued (creating its folder) and
-// reports whether all of it succeeded.
+// OpenConnection names the server, Login connects and logs in (FluentFTP does both in Connect),
+// set_SavingDirectory picks the transfer mode, Upload stores a file at once through the session
+// (creating its folder) and fails when no login was made, and CloseConnection disconnects and
+// reports whether the login and every upload succeeded.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using FluentFTP;
 
@@ -13,10 +12,9 @@ public class FtpClient
 {
     private string host;
     private int port;
-    private string user = "";
-    private string password = "";
     private bool passive = false;
-    private readonly List<KeyValuePair<string, byte[]>> uploads = new List<KeyValuePair<string, byte[]>>();
+    private FluentFTP.FtpClient session;
+    private bool succeeded = true;
 
     /// <summary>The bytes of the local file at path; null when it cannot be read.</summary>
     public byte[] FtpDownload(string path)
@@ -38,45 +36,56 @@ public class FtpClient
         this.port = port;
     }
 
-    /// <summary>The account the session logs in with.</summary>
+    /// <summary>Connects to the server and logs in with the account.</summary>
     public void Login(string user, string password)
     {
-        this.user = user ?? "";
-        this.password = password ?? "";
+        try
+        {
+            session = new FluentFTP.FtpClient(host, user ?? "", password ?? "", port);
+            session.Config.DataConnectionType = passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;
+            session.Connect();
+        }
+        catch (Exception)
+        {
+            succeeded = false;
+        }
     }
 
     /// <summary>Passive (true) data connections; active ones unless it is set.</summary>
     public void set_SavingDirectory(bool passive)
     {
         this.passive = passive;
+        if (session != null)
+        {
+            session.Config.DataConnectionType = passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;
+        }
     }
 
-    /// <summary>Queues data to be stored as folder/fileName.</summary>
+    /// <summary>Stores data as folder/fileName, creating the folder; fails without a login.</summary>
     public void Upload(string folder, string fileName, byte[] data)
-    {
-        uploads.Add(new KeyValuePair<string, byte[]>(string.IsNullOrEmpty(folder) ? fileName : folder + "/" + fileName, data));
-    }
-
-    /// <summary>
-    /// Connects, logs in, stores the queued files (creating their folders) and disconnects; true
-    /// when every step succeeded.
-    /// </summary>
-    public bool CloseConnection()
     {
         try
         {
-            using (FluentFTP.FtpClient client = new FluentFTP.FtpClient(host, user, password, port))
-            {
-                client.Config.DataConnectionType = passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;
-                client.Connect();
-                bool stored = true;
-                foreach (KeyValuePair<string, byte[]> upload in uploads)
-                {
-                    stored = client.UploadBytes(upload.Value, upload.Key, FtpRemoteExists.Overwrite, true) == FtpStatus.Success && stored;
-                }
-                client.Disconnect();
-                return stored;
-            }
+            string remotePath = string.IsNullOrEmpty(folder) ? fileName : folder + "/" + fileName;
+            succeeded = session != null && session.IsConnected && session.UploadBytes(data, remotePath, FtpRemoteExists.Overwrite, true) == FtpStatus.Success && succeeded;
+        }
+        catch (Exception)
+        {
+            succeeded = false;
+        }
+    }
+
+    /// <summary>Disconnects; true when the login and every upload succeeded.</summary>
+    public bool CloseConnection()
+    {
+        if (session == null)
+        {
+            return false;
+        }
+        try
+        {
+            session.Disconnect();
+            return succeeded;
         }
         catch (Exception)
         {
@@ -84,7 +93,8 @@ public class FtpClient
         }
         finally
         {
-            uploads.Clear();
+            session.Dispose();
+            session = null;
         }
     }
 }

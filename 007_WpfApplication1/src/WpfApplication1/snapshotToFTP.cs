@@ -141,12 +141,12 @@ namespace WpfApplication1
             if (l_fileData == null) return;
 
             l_ftp.OpenConnection(this.ftpServ, l_port);
+            l_ftp.Login(this.acc, this.passwd);
+            if (l_transMode == 0) { l_ftp.set_SavingDirectory((l_transMode == 0 ? true : false)); }
 
             // Remote folder is saveDir, then "1234", then year_month_day with month and day
             // zero-padded to two digits, e.g. month 3 and day 5 give "_03_05".
             l_ftp.Upload(this.saveDir + "1234" + DateTime.Now.Year + "_" + String.Format("{0:D2}", DateTime.Now.Month) + "_" + String.Format("{0:D2}", DateTime.Now.Day), l_fileName, l_fileData);
-            l_ftp.Login(this.acc, this.passwd);
-            if (l_transMode == 0) { l_ftp.set_SavingDirectory((l_transMode == 0 ? true : false)); }
             // Invoke blocks this thread until the message box is dismissed.
             if (!l_ftp.CloseConnection())
             {
