@@ -148,12 +148,6 @@ namespace WpfApplication1
                 try
                 {
                     playback_process.stopVideoCapture();
-
-                    var o = this;
-                    var opt1 = "ErrorMessage";
-                    var format = "CloseProcessError_Fmt";
-                    var index = playback_process.getDeviceIndex();
-                    MessageBox.Show(o, opt1, LocalizationManager.GetString(format, index.ToString(), "Closing Error: {0}"));
                 }
                 catch (Exception ex)
                 {
