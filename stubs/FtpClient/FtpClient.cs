@@ -1,9 +1,9 @@
 // Stand-in for the FTP client library CMSLive (007) sends its snapshots with (snapshotToFTP.do_upload,
 // FTP_setting's Test button); only the members CMSLive calls, the FTP work done by FluentFTP.
 // OpenConnection names the server, Login connects and logs in (FluentFTP does both in Connect),
-// set_SavingDirectory picks the transfer mode, Upload stores a file at once through the session
-// (creating its folder) and fails when no login was made, and CloseConnection disconnects and
-// reports whether the login and every upload succeeded.
+// set_SavingDirectory picks the transfer mode that Upload uses, Upload stores a file at once
+// through the session (creating its folder) and fails when no login was made, and
+// CloseConnection disconnects and reports whether the login and every upload succeeded.
 using System;
 using System.IO;
 using FluentFTP;
@@ -42,7 +42,6 @@ public class FtpClient
         try
         {
             session = new FluentFTP.FtpClient(host, user ?? "", password ?? "", port);
-            session.Config.DataConnectionType = passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;
             session.Connect();
         }
         catch (Exception)
@@ -55,19 +54,21 @@ public class FtpClient
     public void set_SavingDirectory(bool passive)
     {
         this.passive = passive;
-        if (session != null)
-        {
-            session.Config.DataConnectionType = passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;
-        }
     }
 
     /// <summary>Stores data as folder/fileName, creating the folder; fails without a login.</summary>
     public void Upload(string folder, string fileName, byte[] data)
     {
+        if (session == null || !session.IsConnected)
+        {
+            succeeded = false;
+            return;
+        }
         try
         {
             string remotePath = string.IsNullOrEmpty(folder) ? fileName : folder + "/" + fileName;
-            succeeded = session != null && session.IsConnected && session.UploadBytes(data, remotePath, FtpRemoteExists.Overwrite, true) == FtpStatus.Success && succeeded;
+            session.Config.DataConnectionType = passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;
+            succeeded = session.UploadBytes(data, remotePath, FtpRemoteExists.Overwrite, true) == FtpStatus.Success && succeeded;
         }
         catch (Exception)
         {
@@ -95,6 +96,7 @@ public class FtpClient
         {
             session.Dispose();
             session = null;
+            succeeded = true;
         }
     }
 }
